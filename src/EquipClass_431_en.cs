@@ -1,0 +1,80 @@
+using System.Drawing;
+
+namespace TALVEBEX {
+	public class EquipClass_431
+	{
+		public string eName ;
+		public string eVersion ;
+		public string eMac ;
+		public string eIp ;
+		public string eSlaveAddr ;
+
+		public int index ;
+
+		public bool isEncrypt ;
+		public int imageIndex ;
+		public byte[] secret = new byte[6] ;
+
+		public EquipClass_431()
+		{
+			this.eName = "" ;
+			eVersion = "" ;
+			eMac = "" ;
+			eIp = "" ;
+
+			imageIndex = 1 ;
+			isEncrypt = false ;
+			index = 0 ;
+		}
+	}
+
+	/// <summary>
+	/// Holds the discovered devices; eListArry has a fixed length set at construction and is not
+	/// resized here.
+	/// </summary>
+	public class EquipList_431 : EquipClass_431
+	{
+		public int logLen ;
+		public int equpipNum ;
+		public EquipClass_431 lastOperateEquip ;
+		public EquipClass_431[] eListArry ;
+
+		public Point size ;
+
+		public bool displayLogState ;
+
+		public EquipList_431()
+		{
+			displayLogState = true ;
+			logLen = 0 ;
+			equpipNum = 0 ;
+			// With the default constructor the list is empty, so the loop does nothing.
+			eListArry = new EquipClass_431[equpipNum] ;
+			lastOperateEquip = new EquipClass_431() ;
+			for( int i = 0 ; i < equpipNum ; i ++ )
+			{
+				eListArry[i] = new EquipClass_431() ;
+				eListArry[i].eIp = "" ;
+				eListArry[i].eVersion = "" ;
+				eListArry[i].eMac = "" ;
+			}
+		}
+
+		/// <summary>
+		/// Fills every slot with a fresh device so entries are never null; a negative num throws
+		/// when the array is created.
+		/// </summary>
+		public EquipList_431(int num)
+		{
+			displayLogState = true ;
+			logLen = 0 ;
+			equpipNum = num ;
+			eListArry = new EquipClass_431[equpipNum] ;
+			lastOperateEquip = new EquipClass_431() ;
+			for( int i = 0 ; i < equpipNum ; i ++ )
+			{
+				eListArry[i] = new EquipClass_431() ;
+			}
+		}
+	}
+}
