@@ -1,4 +1,3 @@
-using C5;
 using TALVEBEX;
 using Microsoft.Win32;
 using System;

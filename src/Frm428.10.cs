@@ -1,9 +1,6 @@
-using CSkin;
-using TALVEBEX.UI.TextBox;
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using WindowsFormsApplication1;
 using System.Security.Cryptography;
 
 

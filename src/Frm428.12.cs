@@ -1,4 +1,3 @@
-using CCWin;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Net.Sockets;
-using CSkin;
 using System.Runtime.InteropServices; //for Dllimport
 using System.Xml.Serialization;
 

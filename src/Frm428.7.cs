@@ -3,9 +3,6 @@ using System.Net.Sockets;
 using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using C5;
-using CCWin.SkinClass;
-using CCWin.SkinControl;
 
 
 

@@ -9,10 +9,7 @@ using static System.Net.Mime.MediaTypeNames;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
 using System.Media;
-using CCWin;
-using TALVEBEX.srPublicClass;
 using System.Windows.Forms.VisualStyles;
-using C5;
 using System.Security;
 
 namespace TALVEBEX

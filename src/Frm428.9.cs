@@ -5,17 +5,8 @@ using System.Resources;
 using System.IO.Ports;
 using System.ComponentModel.Design;
 
-using TALVEBEX.UI.Com;
-using TALVEBEX.UI.Button;
-using TALVEBEX.UI.TabControl;
-using TALVEBEX.UI.UiCom;
-using TALVEBEX.UI.Label;
-using TALVEBEX.UI.PictureBox;
-using TALVEBEX.UI.UiComboBox;
-using TALVEBEX.UI.Buttons;
 using TALVEBEX.UI.Combox;
 
-using TALVEBEX.Factory_Mode;
 
 namespace TALVEBEX
 {

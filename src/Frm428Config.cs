@@ -1,11 +1,6 @@
-using SharpCapture.Model;
 using System;
 using System.Windows.Forms;
-using ArFreeCapture;
-using CCWin;
 using System.Text;
-using CCWin.SkinControl;
-using CCWin.SkinClass;
 
 namespace TALVEBEX
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using CCWin;
-using TALVEBEX.App;
 using TALVEBEX.UI.Combox;
-using Data;
 
 namespace TALVEBEX
 {

@@ -7,7 +7,6 @@ using System.Threading;
 using System.Runtime.InteropServices; //enable import of dll
 using Microsoft.Win32.SafeHandles;
 using System.Net.Sockets;
-using C5;
 using System.Security.Cryptography;
 
 

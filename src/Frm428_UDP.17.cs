@@ -7,15 +7,7 @@ using System.Data.SqlTypes;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO.Ports;
-using CSkin;
-using CCWin;
-using TALVEBEX.UI.Common;
-using TALVEBEX.UI.Forms;
-using TALVEBEX.MyForms;
-using TALVEBEX.MyClass;
-using TALVEBEX.MyControl;
 using System.Net.Sockets;
-using C5;
 using System.Security;
 using System.Resources;
 

@@ -1,7 +1,4 @@
-using CCWin;
-using C5;
 using TALVEBEX;
-using TALVEBEX.InterFaceClass;
 using System;
 using System.Data;
 using System.IO.Ports;

@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
-using C5;
 using System.Text;
 using System.Security.Policy;
 using System.Data;
 using System.Data.SqlClient;
-using static TALVEBEX.MyTool;
-using TALVEBEX.GlobalVariable;
 using System.Net.Sockets;
 using System.Windows.Forms.DataVisualization.Charting;
 

@@ -5,13 +5,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO.Ports;
-using CSkin;
-using TALVEBEX.UI.LED;
 using System.Text.RegularExpressions;
 using System.Net.Sockets;
 using System.Diagnostics;
-using TALVEBEX.CSharpRedis;
-using TALVEBEX.mqtt;
 using System.Web;
 using System.Globalization;
 

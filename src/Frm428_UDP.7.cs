@@ -1,8 +1,5 @@
 #region csSkin
 
-using CCWin;
-using CCWin.SkinClass;
-using C5;
 using System;
 using System.Data;
 using System.IO.Ports;

@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using CSkin;
 using System.Web;
 
 namespace TALVEBEX

@@ -1,4 +1,3 @@
-using CCWin;
 using TALVEBEX;
 using System;
 using System.Drawing;

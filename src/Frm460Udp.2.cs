@@ -1,4 +1,3 @@
-using CCWin;
 using System;
 using System.Drawing;
 using System.Net;

@@ -1,4 +1,3 @@
-using CCWin;
 using System;
 using System.Collections.Concurrent;
 using System.IO.Ports;

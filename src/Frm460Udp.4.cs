@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using CCWin;
-using C5;
 using System.Data.OleDb;
 using System.Data;
 using DataTable = System.Data.DataTable;

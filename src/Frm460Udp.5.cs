@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using CCWin;
 using System.Web.Script.Serialization;
 using System.Security.Cryptography;
 using TALVEBEX.Properties;

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using CCWin;
 using System.Net.Sockets;
 using System.Threading;
 using System.IO;

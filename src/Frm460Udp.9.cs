@@ -4,8 +4,6 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO.Ports;
-using CCWin;
-using MyEncrypt;
 using System.Web.Script.Serialization;
 using System.Security.Authentication;
 

@@ -1,6 +1,4 @@
-using CCWin;
 using TALVEBEX.Properties;
-using LanguageGroup;
 using System;
 using System.Net.Sockets;
 using System.Net;

@@ -1,5 +1,3 @@
-using CCWin;
-using CCWin.SkinClass;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -10,9 +8,7 @@ using TPCANHandle = System.UInt16;
 using System.Net.Sockets;
 using Microsoft.Win32;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ToolTip;
-using C5;
 using System.Runtime.CompilerServices;
-using CCWin.Win32;
 
 namespace TALVEBEX
 {

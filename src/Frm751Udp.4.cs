@@ -4,11 +4,6 @@ using System.Drawing;
 using System.Net.Sockets;
 using System.Data;
 using System.Web.Script.Serialization;
-using CCWin.Win32.Const;
-using CCWin.Win32;
-using CCWin.SkinControl;
-using static MyClass.CrcTool;
-using static MyClass.FunctionLib;
 
 namespace TALVEBEX
 {

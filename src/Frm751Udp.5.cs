@@ -1,21 +1,17 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using CCWin;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Data;
 using System.Data.SqlClient;
-using C5;
 using System.IO.Ports;
 using System.Security.Cryptography;
 using Microsoft.SqlServer.Server;
 using System.Text;
 using Microsoft.Win32;
 using System.Net.Sockets;
-using 软件注册;
-using CCWin.SkinControl;
 
 namespace TALVEBEX
 {

@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using CCWin;
 using Microsoft.Win32;
 using System.Threading;
 using System.Text.RegularExpressions;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.Xml.Serialization;
-using C5;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms.DataVisualization.Charting;

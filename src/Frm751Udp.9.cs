@@ -3,13 +3,9 @@ using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using CCWin;
-using TALVEBEX.AllLib;
 using TALVEBEX.Properties;
-using ProtocolPacket;
 using System.ComponentModel;
 using System.Collections.Generic;
-using static TALVEBEX.AllLib.clsFileMisc;
 
 namespace TALVEBEX
 {

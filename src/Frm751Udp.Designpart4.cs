@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using CCWin;
-using CCWin.SkinClass;
 using System.Net.NetworkInformation;
 using System.Data.OleDb;
 using System.Security.Cryptography;

@@ -1,4 +1,3 @@
-using CCWin;
 using System;
 using System.Threading;
 using System.Windows.Forms;

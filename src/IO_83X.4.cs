@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO.Ports;
-using CSkin;
 using System.Drawing;
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CCWin.SkinControl;
 using System.Text.RegularExpressions;
 using System.Runtime.CompilerServices;
 using System.Web.Script.Serialization;

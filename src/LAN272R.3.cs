@@ -4,7 +4,6 @@ using System.IO.Ports;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using CSkin;
 
 namespace TALVEBEX
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using TALVEBEX.Properties;
 
-using CCWin;
 
 namespace TALVEBEX
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TALVEBEX._272R;
-using CSkin;
 
 namespace TALVEBEX
 {

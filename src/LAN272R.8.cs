@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using ToSelfDefinedClass;
 using System.Web;
-using MainForm;
 using System.IO.Ports;
 
 namespace TALVEBEX

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using CSkin;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;
 using System.Media;

@@ -6,8 +6,6 @@ using System.Threading;
 using System.Net.Sockets;
 using System.Web.Script.Serialization;
 using System.Drawing;
-using CSkin;
-using Data272RAssembly;
 using System.Security.Policy;
 
 namespace TALVEBEX

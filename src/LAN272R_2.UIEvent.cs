@@ -1,11 +1,9 @@
-using static UartComNet472.CommonMethod;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
 using System.IO;
 using System.Text;
-using Lan272LIB;
 using TALVEBEX._272R;
 
 

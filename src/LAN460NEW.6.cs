@@ -1,11 +1,7 @@
 using System.Windows.Forms;
-using CCWin;
-using PublicFunction;
-using ProtocolsSpace;
 using System.Media;
 
 using System.Net.Sockets;
-using TALVEBEX.LAN460NEWClass;
 
 namespace TALVEBEX
 {

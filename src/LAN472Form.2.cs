@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CSkin;
-using ComCommonUsed;
 namespace TALVEBEX
 {
     public partial class LAN472Form : NormalFromClass

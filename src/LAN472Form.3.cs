@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Text;
 using System.IO.Ports;
-using CSkin;
 using Parity = System.IO.Ports.Parity;
 using System.IO;
 using TALVEBEX;

@@ -1,4 +1,3 @@
-using CCWin.SkinControl;
 using TALVEBEX;
 using System;
 using System.Drawing.Drawing2D;

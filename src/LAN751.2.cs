@@ -4,9 +4,7 @@ using System.IO.Ports;
 using System.Threading;
 using System.Drawing;
 using System.Text;
-using CSkin;
 using System.Windows.Forms.DataVisualization.Charting;
-using C5;
 using System.Collections.Generic;
 using TALVEBEX.Properties;
 

@@ -1,5 +1,3 @@
-using C5;
-using CSkin;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -7,7 +7,6 @@ using System.Resources;
 using System.Reflection;
 using TALVEBEX.Properties;
 
-using CSkin;
 namespace TALVEBEX
 {
     public partial class LAN751 : NormalFromClass

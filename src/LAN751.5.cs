@@ -1,4 +1,3 @@
-using CSkin;
 using TALVEBEX;
 using TALVEBEX._751;
 using System;

@@ -1,8 +1,3 @@
-using China;
-using China.LAN751_V3;
-using China.Properties;
-using China.Resources.Version;
-using CSkin;
 using TALVEBEX._751;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using CSkin;
 using TALVEBEX.Properties;
 using System;
 using System.ComponentModel;

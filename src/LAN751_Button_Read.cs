@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Text.RegularExpressions;
-using CSkin;
 
 namespace TALVEBEX
 {

@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using CSkin;
 using System.Text.RegularExpressions;
 using Microsoft.Win32;
 using System.Web.Script.Serialization;
@@ -11,7 +10,6 @@ using System.Net.Mime;
 using System.Data.OleDb;
 using System.Data.SqlTypes;
 using System.Windows.Forms.DataVisualization.Charting;
-using C5;
 using System.Net.NetworkInformation;
 namespace TALVEBEX
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TALVEBEX.Ali;
 using System.Drawing;
 using System.IO.Ports;
 using System.Threading;

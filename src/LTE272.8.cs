@@ -1,6 +1,4 @@
-using TALVEBEX.DeviceInfo272;
 using TALVEBEX.Properties;
-using TALVEBEX.Tools;
 using System;
 using System.Drawing;
 using System.IO.Ports;

@@ -1,5 +1,4 @@
 using System;
-using static TALVEBEX.ClassType.Class472Page1;
 
 namespace TALVEBEX
 {

@@ -1,9 +1,7 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using ToolV2;
 using TALVEBEX._364B;
-using CCWin;
 namespace TALVEBEX
 {
     public partial class LTE362 : NormalFromClass

@@ -1,6 +1,3 @@
-using C5;
-using CCWin;
-using library.other;
 using System;
 using System.IO.Ports;
 using System.Net.Sockets;
@@ -9,7 +6,6 @@ using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows;
 using System.Windows.Forms;
-using TimerS;
 using Application = System.Windows.Forms.Application;
 using Button = System.Windows.Forms.Button;
 using CheckBox = System.Windows.Forms.CheckBox;

@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using C5;
 
 namespace TALVEBEX
 {

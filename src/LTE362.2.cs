@@ -1,4 +1,3 @@
-using CCWin;
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;

@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Runtime.Remoting.Messaging;
-using CSkin;
 using System.Web.UI;
-using LAN260;
 using System.Diagnostics.Eventing.Reader;
-using LAN362;
 namespace TALVEBEX
 {
     public partial class LTE362 : NormalFromClass

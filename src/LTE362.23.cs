@@ -1,9 +1,7 @@
-using CSkin;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using static TALVEBEX.LTE6E.LowPowerMode;
 
 namespace TALVEBEX
 {

@@ -1,4 +1,3 @@
-using CSkin;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,6 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using C5;
 using System.Web.Script.Serialization;
 using System.Web;
 using System.Runtime.CompilerServices;

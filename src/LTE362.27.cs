@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using LanguageMode;
 
 namespace TALVEBEX
 {

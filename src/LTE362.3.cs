@@ -1,4 +1,3 @@
-using CSkin;
 using System;
 using System.IO.Ports;
 using System.Net.NetworkInformation;

@@ -1,6 +1,3 @@
-using CCWin;
-using CCWin.SkinClass;
-using C5;
 using System;
 using System.Windows.Forms;
 using System.Security.Cryptography;

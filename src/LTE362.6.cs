@@ -6,7 +6,6 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 
 
-using MyGROUP;
 using System.Security.Cryptography;
 
 namespace TALVEBEX

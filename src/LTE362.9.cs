@@ -1,13 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using NormalTool;
 using System.Xml.Serialization;
 using System.Threading;
-using LanguageTool;
 using System.Text.RegularExpressions;
 using System.Drawing.Imaging;
-using NormalTool.UIControl;
 
 namespace TALVEBEX
 {

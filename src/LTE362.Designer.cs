@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using CSkin;
-using C5;
 using System.Resources;
 using System.Web.Configuration;
 using System.Web;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TALVEBEX._209A;
 using System.Web.Script.Serialization;
 
 namespace TALVEBEX

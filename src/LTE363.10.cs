@@ -1,5 +1,3 @@
-using CSkin;
-using C5;
 using System;
 using System.Windows.Forms;
 using System.Net.Sockets;

@@ -6,12 +6,9 @@ using System.Threading;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
-using MsManage;
 using System.Net.NetworkInformation;
-using MyModemTest;
 
 using System.Drawing.Imaging;
-using SQLManage;
 using System.Web.UI;
 using System.Net.Sockets;
 using System.Web.Script.Serialization;

@@ -1,10 +1,3 @@
-using C5;
-using CSkin;
-using LAN467;
-using LAN468;
-using LAN469;
-using LAN470;
-using LAN471;
 using System;
 using System.Data.OleDb;
 using System.IO.Ports;
@@ -16,7 +9,6 @@ using System.Web;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using zlib;
 
 
 namespace TALVEBEX

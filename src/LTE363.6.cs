@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using System.IO.Ports;
 using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;
-using C5;
 
 namespace TALVEBEX
 {

@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;      //实现JSON序列化和反序列化要引用这个
 using System.Windows.Forms.DataVisualization.Charting;
-using CCWin;
 using System.Windows.Forms.VisualStyles;
 using System.Web.UI;
 using System.Web.Script.Serialization;      //实现JSON序列化和反序列化要引用这个

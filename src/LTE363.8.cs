@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Drawing;
 using System.Windows.Forms;
-using C5;
 using System.Web.Script.Serialization;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;

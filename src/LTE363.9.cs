@@ -12,7 +12,6 @@ using TALVEBEX;
 using System.IO;
 using System.Threading;
 using static TALVEBEX.UserControl3;
-using 蓝阳物联数据平台;
 
 namespace TALVEBEX
 {

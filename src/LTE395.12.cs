@@ -1,12 +1,3 @@
-using ADKLTEDLL;
-using ADKWCDMADLL;
-using ADTuning;
-using C5;
-using CSkin;
-using LAN_Common;
-using SMT3000_API;
-using QMSI2600;
-using QMSL7991;
 using System;
 using System.IO.Ports;
 using System.Runtime.CompilerServices;

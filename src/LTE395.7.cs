@@ -5,7 +5,6 @@ using System.Drawing.Text;
 using System.IO.Ports;
 using System.Diagnostics;
 using System.Xml.Serialization;
-using C5;
 using TALVEBEX.Properties;
 
 namespace TALVEBEX

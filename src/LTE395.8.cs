@@ -6,8 +6,6 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO;
-using UtilityHelper;
-using CSkin;
 namespace TALVEBEX
 {
     public partial class LTE395 : NormalFromClass

@@ -2,12 +2,9 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using Dotnet4.Utilities.UtilityTools;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Text;
-using C5;
-using Jalnonex.Command;
 
 namespace TALVEBEX
 {

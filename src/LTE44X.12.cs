@@ -1,4 +1,3 @@
-using CSkin;
 using System;
 using System.Drawing;
 using System.Threading;

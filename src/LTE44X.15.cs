@@ -1,4 +1,3 @@
-using CSkin;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

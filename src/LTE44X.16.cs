@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using CSkin;
 using System.Drawing;
-using UdpLib;
 using System.Timers;
-using HelpClass;
 using System.Timers;
 
 namespace TALVEBEX

@@ -1,5 +1,3 @@
-using CCWin.SkinControl;
-using DataAnalyzing;
 using System;
 using System.IO.Ports;
 using System.Net.Sockets;

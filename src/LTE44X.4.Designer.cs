@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using C5;
 using System.Windows.Forms.DataVisualization.Charting;
-using CSkin;
 using TALVEBEX;
 using System.Resources;
 using System.Net.Sockets;

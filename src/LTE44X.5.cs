@@ -5,9 +5,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Text.RegularExpressions;
-using CCWin;
-using CCWin.SkinControl;
-using CCWin.SkinClass;
 namespace TALVEBEX
 {
     public partial class LTE44X : NormalFromClass

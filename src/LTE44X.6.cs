@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CCWin;
 using System.Data.OleDb;
 
 namespace TALVEBEX

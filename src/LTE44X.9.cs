@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
-using vtortu.mode;
 
 namespace TALVEBEX
 {

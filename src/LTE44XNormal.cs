@@ -1,5 +1,3 @@
-using C5;
-using CSkin;
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
-using CCWin;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Media;

@@ -7,8 +7,6 @@ using System.Security.Policy;
 using System.Text.RegularExpressions;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
-using static TALVEBEX.Skin.HelpLibrary;
-using static TALVEBEX.Skin.WifiHelper;
 namespace TALVEBEX
 {
     public partial class LTE892F : System.Windows.Forms.Form

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Text.RegularExpressions;
-using CCWin;
-using CCWin.Win32;
-using CCWin.SkinControl;
 
 using System.Web.Script.Serialization;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -1,5 +1,3 @@
-using CCWin;
-using CCWin.SkinControl;
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;

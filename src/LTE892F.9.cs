@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
-using C5;
 using System.IO.Ports;
 using System.Threading;
 using System.Text.RegularExpressions;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Web.Script.Serialization;
 using System.IO.Ports;
 using System.Text.RegularExpressions;
-using Common;
 using TALVEBEX.Properties;
 using static System.Net.Mime.MediaTypeNames;
 using System.Linq;

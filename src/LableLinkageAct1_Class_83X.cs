@@ -1,4 +1,3 @@
-using C5;
 using TALVEBEX.Properties;
 using System.Data.SqlTypes;
 using System.Diagnostics.Eventing.Reader;

@@ -5,13 +5,13 @@ namespace TALVEBEX
     /// <summary>
     /// One Modbus polling group; the constructor fills the defaults shown on a fresh form row.
     /// </summary>
-    public class ModbusCacheClass1
+    public class ModbusCacheClass
     {
         /// <summary>
         /// Defaults: group 1, disabled, station 1, function code 1, start 0, length 10. Numbers
         /// stay strings so they map straight to text boxes.
         /// </summary>
-        public ModbusCacheClass1() //构造函数置空
+        public ModbusCacheClass() //构造函数置空
         {
             this.sequence = "1";
             this.enabled = false;

@@ -4,8 +4,6 @@ using System.Data;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Kernel;
-using SerialPortCR;
 namespace TALVEBEX
 {
     public partial class NB161 : NormalFromClass

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using DHGetEquipmentResIdleTime;
-using As_DataStatistics;
 
 
 using TALVEBEX;

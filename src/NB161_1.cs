@@ -1,6 +1,5 @@
 namespace TALVEBEX
 {
-  using CSkin;
   using System;
   using System.Diagnostics;
   using System.IO.Ports;

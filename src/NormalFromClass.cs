@@ -1766,7 +1766,7 @@ namespace TALVEBEX
         /// ReversePanelVisiable 翻转Panel的Visiable的状态
         /// </summary>
         /// <param name="Name"></param>
-        public void ReversePanelVisiable(DataPoint Name)
+        public void ReversePanelVisiable(UserControl Name)
         {
             try
             {
@@ -1820,7 +1820,7 @@ namespace TALVEBEX
         /// AsynchronousReversePanelVisiable 翻转Panel的Visiable的状态线程
         /// </summary>
         /// <param name="Name"></param>
-        void AsynchronousReversePanelVisiable(DataPoint Name)
+        void AsynchronousReversePanelVisiable(UserControl Name)
         {
             try
             {
@@ -3078,7 +3078,7 @@ namespace TALVEBEX
         /// DelegateReverseDataPointVisiable 翻转DataPoint的Visiable
         /// </summary>
         /// <param name="Name"></param>
-        private delegate void DelegateReverseDataPointVisiable(DataPoint Name);
+        private delegate void DelegateReverseDataPointVisiable(UserControl Name);
 
         #endregion
 

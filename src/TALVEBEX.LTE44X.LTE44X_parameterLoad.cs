@@ -2,7 +2,6 @@ using System;
 using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using BelmeRex;
 
 namespace TALVEBEX
 {

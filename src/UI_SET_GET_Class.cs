@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text.RegularExpressions;
-using TALVEBEX.User_Conrol.Single_Conrol;
 using TALVEBEX.UI.Combox;
 
 namespace TALVEBEX

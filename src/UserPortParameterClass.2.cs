@@ -1,4 +1,3 @@
-using CCWin.SkinClass;
 using System;
 using System.Drawing;
 using System.Text.RegularExpressions;

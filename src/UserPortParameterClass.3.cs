@@ -1,4 +1,3 @@
-using SocketClass;
 using System.Web.SessionState;
 using System.Windows.Forms;
 

@@ -8,7 +8,6 @@ using System.Text;
 using System.IO.Ports;
 using System.Security.Principal;
 using System.Text.RegularExpressions;
-using CCWin.Win32;
 /********************************************************************/
 namespace TALVEBEX
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Drawing.Imaging;
 using System.Web.UI;
-using CSkin;
 using System.Web.UI.WebControls;
 
 

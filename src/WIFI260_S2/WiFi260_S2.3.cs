@@ -1,14 +1,11 @@
-using CSkin;
 using System;
 using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using TimeControl;
 using System.Linq;
 using System.Text;
 using System.Net.Sockets;
-using SocketProject;
 using System.Security.Cryptography;
 using System.Web.UI;
 using System.Web.Script.Serialization;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.IO.Ports;
 
-using CSkin;
 
 namespace TALVEBEX._894D {
     public partial class Frm894D : Form {

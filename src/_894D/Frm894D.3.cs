@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
 using System.Text.RegularExpressions;
-using CSkin ;
 
 namespace TALVEBEX._894D
 {

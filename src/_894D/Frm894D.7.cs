@@ -1,7 +1,3 @@
-using CSkin;
-using TALVEBEX.NetServer1;
-using TALVEBEX.NetServer1.TcpNetLibrary;
-using TALVEBEX.Util;
 using System.Collections.Concurrent;
 using System.Drawing;
 using System.IO.Ports;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using TALVEBEX.Function;
 
 namespace TALVEBEX._894D
 {
@@ -941,7 +940,6 @@ namespace TALVEBEX._894D
 
         #region 其他事件
         // 界面退出按钮
-        public delegate void SendClose(int index);
         public event SendClose CloseFrom;
         private void button1_Click(object sender, EventArgs e)
         {

@@ -1,12 +1,10 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using UCNetSerial;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Drawing;
-using C5;
 
 namespace TALVEBEX._894D
 {

@@ -1,12 +1,8 @@
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Drawing;
-using C5;
-using CSkin;
 using System.Data.SqlTypes;
 using System.Web.Script.Serialization;
-using TALVEBEX._894D.Tools;
-using static TALVEBEX._894D.Tools.DecodeWriteData;
 
 
 

@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
-using TALVEBEX.Util;
-using C5;
-using TALVEBEX.Util.Json;
-using TALVEBEX.Resource;
 using System.Drawing;
 
 namespace TALVEBEX._894D

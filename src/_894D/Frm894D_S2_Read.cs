@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using WUT_Lan;
 using System.IO.Ports;
 using Microsoft.Win32;
 using System.Text.RegularExpressions;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Web;
-using Tool_2._0;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace TALVEBEX._894D

@@ -1,5 +1,3 @@
-using CSkin;
-using TALVEBEX.T103;
 using System;
 using System.Drawing;
 using System.IO.Ports;

@@ -5,9 +5,7 @@ using System.IO.Ports;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using TALVEBEX.De_DLL;
 using TALVEBEX.Properties;
-using CCWin;
 
 namespace TALVEBEX._894D
 {

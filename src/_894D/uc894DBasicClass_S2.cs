@@ -1,4 +1,3 @@
-using TALVEBEX._894D.Tools;
 
 namespace TALVEBEX._894D
 {

@@ -1,0 +1,100 @@
+using System;
+using System.Drawing;
+using System.IO.Ports;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace TALVEBEX
+{
+    /// <summary>
+    /// The launcher: one entry per device form in the build. Choosing one creates that form,
+    /// shows it and hides the launcher; the form's "back" (CloseFrom or Hide) shows it again.
+    /// </summary>
+    public class InitForm : Form
+    {
+        /// <summary>The device forms of the program, in the order the launcher lists them.</summary>
+        public static readonly string[] FormNames =
+        {
+            "Frm428", "Frm428_UDP", "Frm460Udp", "Frm751Udp", "Frm894D", "Frm894D_S2", "Frm894D_S3",
+            "IO_83X", "LAN272R", "LAN460NEW", "LAN472Form", "LAN751", "LTE272", "LTE362", "LTE363",
+            "LTE395", "LTE431", "LTE44X", "LTE892F", "NB161", "WIFI260_S2.WiFi260_S2", "WifiF1",
+        };
+
+        private readonly FlowLayoutPanel list = new FlowLayoutPanel();
+
+        /// <summary>The form opened last, or null.</summary>
+        public Form Current { get; private set; }
+
+        public InitForm()
+        {
+            Text = "TALVEBEX";
+            ClientSize = new Size(520, 420);
+            list.Dock = DockStyle.Fill;
+            list.AutoScroll = true;
+            Controls.Add(list);
+            foreach (string name in FormNames)
+            {
+                Type type = FormType(name);
+                if (type == null)
+                {
+                    continue;
+                }
+                Button entry = new Button();
+                entry.Name = type.Name;
+                entry.Text = type.Name;
+                entry.Size = new Size(150, 40);
+                entry.Click += (sender, e) => OpenForm(type.Name);
+                list.Controls.Add(entry);
+            }
+        }
+
+        /// <summary>The type of a device form in the build, or null.</summary>
+        public static Type FormType(string name)
+        {
+            return typeof(InitForm).Assembly.GetType("TALVEBEX." + name);
+        }
+
+        /// <summary>Creates the named form with the constructor it has, shows it and hides the launcher.</summary>
+        public Form OpenForm(string name)
+        {
+            Type type = Array.Find(FormNames, n => n == name || n.EndsWith("." + name)) is string full ? FormType(full) : null;
+            if (type == null)
+            {
+                return null;
+            }
+            // The 894D forms take the product number: 1 is the 894D layout.
+            Form form = type.GetConstructor(Type.EmptyTypes) != null
+                ? (Form)Activator.CreateInstance(type)
+                : (Form)Activator.CreateInstance(type, 1);
+            EventInfo closeFrom = type.GetEvent("CloseFrom");
+            if (closeFrom != null)
+            {
+                closeFrom.AddEventHandler(form, new SendClose(index => BackToLauncher(form)));
+            }
+            form.VisibleChanged += (sender, e) =>
+            {
+                if (!form.Visible && !Visible)
+                {
+                    Show();
+                }
+            };
+            Current = form;
+            SerialReceiveBridge.Attach(form);
+            form.Show();
+            Hide();
+            return form;
+        }
+
+        private void BackToLauncher(Form form)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => BackToLauncher(form)));
+                return;
+            }
+            form.Hide();
+            Show();
+        }
+    }
+}
