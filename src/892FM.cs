@@ -11,7 +11,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace TALVEBEX
 {
-    public class LTE892F : System.Windows.Forms.Form
+    public partial class LTE892F : System.Windows.Forms.Form
     {
         /// <summary>
         /// This signature takes a control and returns its Checked state as a bool.
@@ -22,8 +22,6 @@ namespace TALVEBEX
         /// This signature takes a text box and returns its Text as a string.
         /// </summary>
         private delegate string DelegateReadTextBoxText(System.Windows.Forms.TextBox Name);
-
-        public delegate void PrintInfodelegate(string str);
 
         public delegate void SpecialDelegate();
     }

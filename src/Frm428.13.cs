@@ -14,7 +14,6 @@ namespace TALVEBEX
         /// Each click handler sets it before starting a thread, and the worker method clears it
         /// when its call returns.
         /// </summary>
-        public static bool isThreadAlive;
 
         #region 界面切换
         /// <summary>

@@ -1535,12 +1535,9 @@ namespace TALVEBEX
         /// <summary>
         /// Reply timeout in ms passed to WaitRespondData by the setters shown here.
         /// </summary>
-        private static int WatiTime = 200;
         /// <summary>
         /// Static, so the busy state is shared across all instances of this form.
         /// </summary>
-        public static bool isThreadAlive = false;
-        private static byte[] response;
     }
     #endregion
 

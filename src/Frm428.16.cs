@@ -1032,10 +1032,8 @@ namespace TALVEBEX
         /// This value is passed as the last argument of every WaitRespondData call in the log
         /// query.
         /// </summary>
-        static int WatiTime = 1000;
 
 
-        public static bool isThreadAlive = false;
 
 
         /// <summary>

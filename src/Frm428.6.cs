@@ -17,8 +17,6 @@ namespace TALVEBEX
 
         static int WatiTime = 100;
         static int BaduRateValue = 9600;
-        public static bool isThreadAlive = false;
-        static byte[] response = new byte[50];
         static int ReceiveLen = 0;//处理完的数据存放在缓存区中
 
         #endregion

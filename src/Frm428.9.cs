@@ -15,20 +15,16 @@ namespace TALVEBEX
         /*定义的私有变量*/
         #region
         /*定义的全局变量及属性设置*/
-        static int WatiTime;
         /// <summary>
         /// Guard flag for the background read. read_all_Click sets it before starting the thread,
         /// and ReadPollString clears it in its finally block. While it is true, further clicks are
         /// ignored.
         /// </summary>
-        public static bool isThreadAlive = false;
         /// <summary>
         /// Shared reply buffer of 128 bytes. Indexes below are fixed offsets into it: byte 2 is the
         /// reply byte count and data starts at byte 3. A read of 60 data bytes touches up to index
         /// 62, which stays within the buffer.
         /// </summary>
-        static byte[] response = new byte[128];//接收数据的数组
-        static int ReceiveLen = 0;
 
         #endregion
         /// <summary>

@@ -11,24 +11,20 @@ namespace TALVEBEX
         /// Timeout in milliseconds for waiting on write acknowledgements. The single-register reads
         /// use a shorter 600 ms wait.
         /// </summary>
-        private static int WatiTime=1600;
         /// <summary>
         /// This flag keeps a second configuration thread from starting while one is talking on the
         /// port. Every button handler returns early when it is set. Each batch worker clears it on
         /// both the success and failure path of the final save.
         /// </summary>
-        public static bool isThreadAlive = false;
         /// <summary>
         /// This buffer is shared by all reads in the form. After a one-register read, response[3]
         /// and response[4] hold that register's high and low bytes, which follow the address,
         /// function code and byte count.
         /// </summary>
-        private static byte[] response = new byte[VOLTAGE];
         /// <summary>
         /// Holds the number of bytes received into response. The CRC16.Check calls rely on it to
         /// know how much of the buffer is the frame.
         /// </summary>
-        private static int ReceiveLen = 0;
 
         /// <summary>
         /// Writes the second local port from textBox37 as one register at 0x4204, then waits for

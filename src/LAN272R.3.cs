@@ -11,7 +11,7 @@ namespace TALVEBEX
     /// Form class for one gateway model. It reads the device's settings over the serial link and
     /// loads them into the form controls.
     /// </summary>
-    public class LAN272R : NormalFromClass
+    public partial class LAN272R : NormalFromClass
     {
         /// <summary>
         /// Runs on a worker thread. It enters command mode, checks the version, sends AT+ALL? and

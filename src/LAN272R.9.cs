@@ -23,7 +23,7 @@ using System.ComponentModel.Design;
 
 namespace TALVEBEX
 {
-    public partial class LAN272R : CSkin.NormalFromClass
+    public partial class LAN272R : NormalFromClass
     {
         #region InitializeComponentPart5部分代码界面初始化
         /// <summary>

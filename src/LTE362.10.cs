@@ -549,10 +549,6 @@ namespace TALVEBEX
         /// These fields are static, so every instance of this form shares the same four channel
         /// tables.
         /// </summary>
-        static LableLinkageAct_Class Socket_1_Table;
-        static LableLinkageAct_Class Socket_2_Table;
-        static LableLinkageAct_Class Socket_3_Table;
-        static LableLinkageAct_Class Socket_4_Table;
 
 
     }

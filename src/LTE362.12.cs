@@ -9,7 +9,6 @@ namespace TALVEBEX
 {
     public partial class LTE362 : TALVEBEX.NormalFromClass
     {
-        private static int waitTime;
 
         // *****************************************************************
         // 读取相应参数

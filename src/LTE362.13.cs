@@ -9,7 +9,6 @@ namespace TALVEBEX{
     {
         #region   自动识别 LTE362 工具 填充 自身参数
 
-        static int waitTime;
         #region 2 MQTT 副服务器参数 读取 LTE362
 
         /// <summary>

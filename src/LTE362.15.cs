@@ -19,9 +19,6 @@ namespace TALVEBEX
         /// These flags are static, so they are shared by every LTE362 instance rather than held per
         /// window.
         /// </summary>
-        static bool waitReturn = false;
-        static bool needDataSource;
-        static bool needHexSend;
         #endregion
 
         #region 轮训模式切换响应

@@ -27,7 +27,7 @@ using Thread = System.Threading.Thread;
 
 namespace TALVEBEX
 {
-    public class LTE362 : NormalFromClass
+    public partial class LTE362 : NormalFromClass
     {
         /// <summary>
         /// Parses a saved parameter text section by section and copies each value into pFunction.

@@ -14,8 +14,6 @@ namespace TALVEBEX
         /// Shared by all instances and set from both the UI thread and the worker thread without
         /// locking.
         /// </summary>
-        private static bool isThreadAlive;
-        private static int waitTime;
 
         /// <summary>
         /// Writes the backup MQTT settings for channel 4 only when ReserveMode4 index 1 is

@@ -25,11 +25,6 @@ namespace TALVEBEX
         #endregion
 
         #region 联动控件
-        private static LableLinkageAct_Class BasicTable; //基本参数部分
-        private static LableLinkageAct_Class Socket_1_Table; //连接1参数
-        private static LableLinkageAct_Class Socket_2_Table; //连接2参数
-        private static LableLinkageAct_Class Socket_3_Table;
-        private static LableLinkageAct_Class Socket_4_Table;
         #endregion
 
         #region json文件相关

@@ -32,13 +32,7 @@ namespace TALVEBEX
         /// SerialPort raises DataReceived on a worker thread, and WinForms controls must be updated
         /// on their UI thread through Invoke with delegate types like these.
         /// </summary>
-        private delegate void ChangeRichTextBoxText(RichTextBox Name, string Data, Color color);
-        private delegate void ChangeComboBoxEnabled(ComboBox Name, bool State);
-        private delegate void DelegateLoadButtonImage(Button name, Bitmap imageName);
-        private delegate void DelegateChangePanelVisiable(Panel Name, bool State);
         private delegate void DelegateInt(int selected);
-        private delegate void DelegateChangeButtonEnabled(Button Name, bool Enabled);
-        private delegate void DelegateChangeLabelEnabled(Label Name, bool Enabled);
         private delegate void DelegateChangeIntStringString(int Index, string Str1, string Str2);
         #endregion
 
@@ -90,9 +84,9 @@ namespace TALVEBEX
             this.button3 = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Button();
-            this.chanControl = new TALVEBEX.Channel.UserControl1();
-            this.dataPoint1 = new TALVEBEX.DataPoint.UserControl3();
-            this.pUControl = new TALVEBEX.Excitation.UserControl2();
+            this.chanControl = new UserControl1();
+            this.dataPoint1 = new UserControl3();
+            this.pUControl = new UserControl2();
             this.panel_comport.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -168,6 +168,7 @@ namespace TALVEBEX
                             Printf(recvBuf[i].ToString("X2"));
                             Printf(" ");
                         }
+                        strComRecv += Encoding.Default.GetString(recvBuf);
                         // Received bytes are copied into strComRecvHex at the current index, and
                         // the index is then set to this chunk's length rather than advanced by it;
                         // button_send_Click resets it to 0 before each send.
@@ -195,6 +196,7 @@ namespace TALVEBEX
                             Printf(recvBuf[i].ToString("X2"));
                             Printf(" ");
                         }
+                        strComRecv += Encoding.Default.GetString(recvBuf);
                         recvBuf.CopyTo(strComRecvHex, strComRecvHexIndex);
                         strComRecvHexIndex = num;
                     }
@@ -567,7 +569,7 @@ namespace TALVEBEX
                 {
                     delStr += "\r\n【HTTP传输模式  配置失败】\r\n";
                 }
-                if (!setParmeter("AT+HTTPURL=1," + GetTextBoxText(HTTPURL1)))
+                if (!setParmeter("AT+HTTPURL=1,\"" + GetTextBoxText(HTTPURL1) + "\""))
                 {
                     delStr += "\r\n【HTTP URL  配置失败】\r\n";
                 }

@@ -30,11 +30,6 @@ namespace TALVEBEX
         /// </summary>
         private System.Windows.Forms.TextBox[] pollStrText;//定义数组---自定义轮询字符串1//定义数组---且数组元素在此文件中初始化
 
-        /// <summary>
-        /// This is static, so every NB161 instance shares one linkage table. A second form built
-        /// later overwrites the control arrays the first form set.
-        /// </summary>
-        private static LableLinkageAct_Class Socket_1_Table;
 
         #region . 变量声明
 

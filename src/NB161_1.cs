@@ -36,7 +36,7 @@ namespace TALVEBEX
         {
           if (this.Get_intot_AT() == false)
           {
-            this.strError += "\r\n【未进入配置状态】\r\n"; return;
+            strError += "\r\n【未进入配置状态】\r\n"; return;
           }
           else
           {
@@ -208,7 +208,7 @@ namespace TALVEBEX
           {
             if (this.Get_intot_AT() == false)
             {
-              this.strError += "\r\n【AT+MQTTALL 未进入配置状态】\r\n"; return;
+              strError += "\r\n【AT+MQTTALL 未进入配置状态】\r\n"; return;
             }
             else
             {
@@ -347,7 +347,7 @@ namespace TALVEBEX
           {
             if (this.Get_intot_AT() == false)
             {
-              this.strError += "\r\n【AT+POLLALL 未进入配置状态】\r\n"; return;
+              strError += "\r\n【AT+POLLALL 未进入配置状态】\r\n"; return;
             }
             else
             {

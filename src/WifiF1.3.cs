@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Reflection.Emit;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using SScanfSpace;
 using static TALVEBEX.NormalFromClass;
 using static TALVEBEX.WifiF1;
 
@@ -946,7 +947,6 @@ namespace TALVEBEX
 		//读取参数 显示  WIFI
 		//
 		//*********************************************************
-		public delegate void delegatestring(string str);
         private void LoadSSIDParmeterControls(string[] Data)
         {
             if ((Data[0] == "0") || (Data[0] == "1"))

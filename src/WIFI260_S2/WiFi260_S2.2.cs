@@ -1,5 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
+using SScanfSpace;
 
 namespace TALVEBEX.WIFI260_S2 {
     public partial class WiFi260_S2 : NormalFromClass {

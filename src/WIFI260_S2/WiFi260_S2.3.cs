@@ -377,7 +377,6 @@ namespace TALVEBEX.WIFI260_S2
                 }
             }
         }
-        public delegate void delegatestring(string str);   // 聲明代理
         /// <summary>
         /// Keeps the SSID box and the WIFISSIDText field holding the same string.
         /// </summary>
@@ -638,7 +637,6 @@ namespace TALVEBEX.WIFI260_S2
             }
         }
 
-        public delegate void PrintInfodelegate(string str);
         /// <summary>
         /// Can be called from any thread. Off the UI thread it re-calls itself through a blocking
         /// Invoke, so the caller waits until the text is shown.
@@ -683,8 +681,6 @@ namespace TALVEBEX.WIFI260_S2
             }
         }
 
-        public delegate WiFi260_S2Class1 DelegateGetWiFi260_S2Class1();
-        public delegate void DelegateWiFi260_S2Class1(WiFi260_S2Class1 pfclass);
         /// <summary>
         /// Copies every control into the shared publicFunction object and returns that same
         /// instance. It does not create a new one, so every caller gets the same object back.
