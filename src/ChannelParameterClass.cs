@@ -715,7 +715,7 @@ namespace TALVEBEX
     /// <summary>
     /// Carries the fields of EquipClass1 as well as the list held in eListArry.
     /// </summary>
-    public class EquipList1 : EquipClass1
+    public class EquipList : EquipClass1
     {
         public int logLen;
         public int equpipNum;
@@ -728,9 +728,9 @@ namespace TALVEBEX
 
         /// <summary>
         /// equpipNum is 0 here, so eListArry is empty and the loop body never runs. A sized list
-        /// comes from EquipList1(int).
+        /// comes from EquipList(int).
         /// </summary>
-        public EquipList1()
+        public EquipList()
         {
             displayLogState = true;
             logLen = 0;
@@ -752,7 +752,7 @@ namespace TALVEBEX
         /// num sets both equpipNum and the array length. Every slot gets a new EquipClass1, so none
         /// is null. A negative num throws OverflowException when the array is created.
         /// </summary>
-        public EquipList1(int num)
+        public EquipList(int num)
         {
 
             displayLogState = true;

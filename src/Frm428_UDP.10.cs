@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
+using static TALVEBEX.ModBusSend;
 
 namespace TALVEBEX
 {

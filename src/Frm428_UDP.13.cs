@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using static TALVEBEX.ModBusSend;
 
 namespace TALVEBEX
 {

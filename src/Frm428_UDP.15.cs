@@ -6,6 +6,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Threading;
 using System.Net.Sockets;
+using static TALVEBEX.ModBusSend;
 
 namespace TALVEBEX
 {

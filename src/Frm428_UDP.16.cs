@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using static TALVEBEX.ModBusSend;
 
 namespace TALVEBEX
 {

@@ -10,6 +10,7 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Security;
 using System.Resources;
+using static TALVEBEX.ModBusSend;
 
 
 namespace TALVEBEX

@@ -3,6 +3,7 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
+using static TALVEBEX.ModBusSend;
 
 namespace TALVEBEX
 {

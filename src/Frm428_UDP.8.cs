@@ -4,6 +4,7 @@ using System.Text;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
+using static TALVEBEX.ModBusSend;
 
 namespace TALVEBEX
 {

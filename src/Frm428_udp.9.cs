@@ -3,6 +3,7 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Web;
+using static TALVEBEX.ModBusSend;
 
 namespace TALVEBEX
 {
