@@ -116,7 +116,7 @@ namespace TALVEBEX
         public string jsonPubTime = "60";                       //临时缓存：轮询时间，此时间为3参数下的时间设置
 
         //透传
-        public UDataPointClass[] userDataPoint = new UDataPointClass[10];
+        public DataPointClass[] userDataPoint = new DataPointClass[10];
 
         //其他设置
         public int CboNetState = 0;                             //网络状态指示灯
@@ -342,7 +342,7 @@ namespace TALVEBEX
                     // Every entry of userDataPoint is created here; the array starts as ten nulls,
                     // so any other construction path must fill it before use. The num field is
                     // 1-based: entry 0 gets num 1.
-                    userDataPoint[i] = new UDataPointClass();//透传
+                    userDataPoint[i] = new DataPointClass();//透传
                     userDataPoint[i].num = i + 1;//透传
                 }
             }

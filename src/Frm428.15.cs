@@ -329,7 +329,7 @@ namespace TALVEBEX
                 // already closed, so the main form always shows the port as closed after this form
                 // hides.
                 this.comport_opend = false;
-                base.LoadButtonImage(base.open_com, Resources.软件图标01_16);
+                base.LoadButtonImage(this.open_com, Resources.软件图标01_16);
                 base.Hide();
             }
             catch (Exception exception)
@@ -360,7 +360,7 @@ namespace TALVEBEX
             {
                 Printf("\r\n WIFI Mac地址读取失败");
             }
-            this.isThreadAlive = false;
+            isThreadAlive = false;
         }
 
         private void button99_Click(object sender, EventArgs e)
@@ -395,7 +395,7 @@ namespace TALVEBEX
         {
             try
             {
-                if (base.NotOpenPort())
+                if (this.NotOpenPort())
                 {
                     return;
                 }
@@ -412,8 +412,8 @@ namespace TALVEBEX
                 System.Text.Encoding asciiEncoding = System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);
                 byte[] sendBuffer = CommandArrangeFunctionLastAddZero(dev_addr, 0x10, Wifi_Ssid, buffer2, 30);
-                base.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                this.SendDataToSerialPort(sendBuffer);
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置 Wifi 账号 失败");
                 }
@@ -434,8 +434,8 @@ namespace TALVEBEX
                 System.Text.Encoding asciiEncoding = System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);
                 byte[] sendBuffer = CommandArrangeFunctionLastAddZero(dev_addr, 0x10, Wifi_Ssid, buffer2, 30);
-                base.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                this.SendDataToSerialPort(sendBuffer);
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置 Wifi 账号 失败");
                 }
@@ -456,8 +456,8 @@ namespace TALVEBEX
                 System.Text.Encoding asciiEncoding =System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);
                 byte[] sendBuffer = CommandArrangeFunctionLastAddZero(dev_addr, 0x10, Wifi_Password, buffer2, 30);
-                base.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                this.SendDataToSerialPort(sendBuffer);
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置 Wifi 密码 失败");
                 }
@@ -581,9 +581,9 @@ namespace TALVEBEX
                 System.Text.Encoding asciiEncoding = System.Text.Encoding.Default;
                 byte[] bytes = asciiEncoding.GetBytes(this.textBox17.Text);
                 bytes.CopyTo(buffer2, 0);
-                byte[] sendBuffer = this.SendTrainCyclostyle(dev_addr, buffer2, SOKET_ADDRESS, 30, 0x10);
+                byte[] sendBuffer = SendTrainCyclostyle(dev_addr, buffer2, SOKET_ADDRESS, 30, 0x10);
                 this.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置 目标服务器地址 错误：");
                 }
@@ -620,9 +620,9 @@ namespace TALVEBEX
                 int num = this.comboBox54.SelectedIndex;
                 buffer2[0] = (byte)(num & 0xff);
                 buffer2[1] = (byte)(num / 0x100);
-                byte[] sendBuffer = base.CommandArrangeFunction(dev_addr, 0x10, SOKET_MODE, buffer2, 1);
+                byte[] sendBuffer = this.CommandArrangeFunction(dev_addr, 0x10, SOKET_MODE, buffer2, 1);
                 this.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置WIFI网络模式 失败");
                 }
@@ -676,9 +676,9 @@ namespace TALVEBEX
                 {
                     return;
                 }
-                byte[] sendBuffer = this.SendTrainCyclostyle(dev_addr, buffer, num3, 1, 0x10);
+                byte[] sendBuffer = SendTrainCyclostyle(dev_addr, buffer, num3, 1, 0x10);
                 this.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置 目标服务器端口 错误：");
                 }
@@ -730,9 +730,9 @@ namespace TALVEBEX
                 int num = this.comboBox55.SelectedIndex;
                 buffer2[0] = (byte)(num & 0xff);
                 buffer2[1] = (byte)(num / 0x100);
-                byte[] sendBuffer = base.CommandArrangeFunction(dev_addr, 0x10, DHCP_MODE, buffer2, 1);
+                byte[] sendBuffer = this.CommandArrangeFunction(dev_addr, 0x10, DHCP_MODE, buffer2, 1);
                 this.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置DHCP模式 失败");
                 }
@@ -765,8 +765,8 @@ namespace TALVEBEX
                 System.Text.Encoding asciiEncoding = System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);
                 byte[] sendBuffer = CommandArrangeFunctionLastAddZero(dev_addr, 0x10, DHCP_IP, buffer2, 15);
-                base.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                this.SendDataToSerialPort(sendBuffer);
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置 静态IP 失败");
                 }
@@ -798,8 +798,8 @@ namespace TALVEBEX
                 System.Text.Encoding asciiEncoding =System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);
                 byte[] sendBuffer = CommandArrangeFunctionLastAddZero(dev_addr, 0x10, DHCP_G, buffer2, 15);
-                base.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                this.SendDataToSerialPort(sendBuffer);
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置 网关 失败");
                 }
@@ -831,8 +831,8 @@ namespace TALVEBEX
                 System.Text.Encoding asciiEncoding = System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);
                 byte[] sendBuffer = CommandArrangeFunctionLastAddZero(dev_addr, 0x10, DHCP_DNS, buffer2, 15);
-                base.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                this.SendDataToSerialPort(sendBuffer);
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置 DNS 失败");
                 }
@@ -852,8 +852,8 @@ namespace TALVEBEX
                 System.Text.Encoding asciiEncoding = System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);
                 byte[] sendBuffer = CommandArrangeFunctionLastAddZero(dev_addr, 0x10, DHCP_S, buffer2, 15);
-                base.SendDataToSerialPort(sendBuffer);
-                if (!base.WaitRespondData(dev_addr, 0x10, WatiTime))
+                this.SendDataToSerialPort(sendBuffer);
+                if (!this.WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
                     this.Printf("\r\n 设置 子网掩码 失败");
                 }
@@ -1034,7 +1034,7 @@ namespace TALVEBEX
         {
             try
             {
-                if (base.NotOpenPort())
+                if (this.NotOpenPort())
                 {
                     return;
                 }

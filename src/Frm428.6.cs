@@ -173,8 +173,7 @@ namespace TALVEBEX
                     serialPort1.DataBits = Convert.ToInt32(comboBox_comdata.SelectedItem);//数据位
                     serialPort1.StopBits = comboBox_comstop.SelectedIndex == 0 ? StopBits.One : StopBits.Two;
 
-                    // This scales from the current value rather than from a fixed base, so each
-                    // open applies the factor again.
+                    SearchDeviceWaitTime = 300;
                     SearchDeviceWaitTime = (int)(SearchDeviceWaitTime * 0.6 + 0.4 * SearchDeviceWaitTime * (double)9600 / (double)BaduRateValue);
                     // WatiTime is reset to its 500 ms base before scaling, so reopening at another
                     // baud rate does not build on the last result.
@@ -802,19 +801,17 @@ namespace TALVEBEX
 
         public bool saveModBusAddress(int addr, byte[] mydata, byte stat, int con)
         {
-            // The frame goes to modbusid, the selected list entry, not to dev_addr. The reply
-            // check uses the same address.
-            byte[] arr = ModBusSend.SendTrainCyclostyle(modbusid, mydata, addr, con, stat);
+            byte[] arr = ModBusSend.SendTrainCyclostyle(dev_addr, mydata, addr, con, stat);
             SendDataToSerialPort(arr);//发送
             // The wait is 2000 ms longer than for normal commands, which allows for the device to
             // store the change before it replies.
-            WaitRespondData(modbusid, 0x06, 2000 + WatiTime);
+            WaitRespondData(dev_addr, stat, 2000 + WatiTime);
 
             if (ReceiveLen != 8)
             {
                 return false;
             }
-            if (response[0] != modbusid || response[1] != stat || response[2] != (addr >> 8) || response[3] != (addr & 0xff))
+            if (response[0] != dev_addr || response[1] != stat || response[2] != (addr >> 8) || response[3] != (addr & 0xff))
             {
                 return false;
             }

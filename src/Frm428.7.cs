@@ -28,7 +28,7 @@ namespace TALVEBEX
                 SendDataToSerialPort(SendArry);
                 // The result of the wait is ignored, so a missed reply is caught only by the CRC
                 // check on whatever is in response at that moment.
-                WaitRespondData(dev_addr, 3, 8, this.WatiTime);
+                WaitRespondData(dev_addr, 3, 8, WatiTime);
                 if (CRC16.Check(response, ReceiveLen))
                 {
                     // response[2] is the data byte count of the reply, and the data starts at
@@ -190,7 +190,7 @@ namespace TALVEBEX
                 // This uses the same request layout as rule 5 but reads the CONDITION_CTL6 block.
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, CONDITION_CTL6, 4, _btnNumber);
                 SendDataToSerialPort(SendArry);
-                WaitRespondData(dev_addr, 3, 8,this.WatiTime);
+                WaitRespondData(dev_addr, 3, 8,WatiTime);
                 if (CRC16.Check(response, ReceiveLen))
                 {
                     for (int i = 0; i < response[2]; i++)
@@ -311,7 +311,7 @@ namespace TALVEBEX
                 // This uses the same request layout as rule 5 but reads the CONDITION_CTL7 block.
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, CONDITION_CTL7, 4, _btnNumber);
                 SendDataToSerialPort(SendArry);
-                WaitRespondData(dev_addr, 3, 8, this.WatiTime);
+                WaitRespondData(dev_addr, 3, 8, WatiTime);
                 if (CRC16.Check(response, ReceiveLen))
                 {
                     for (int i = 0; i < response[2]; i++)
@@ -431,7 +431,7 @@ namespace TALVEBEX
                 // This uses the same request layout as rule 5 but reads the CONDITION_CTL8 block.
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, CONDITION_CTL8, 4, _btnNumber);
                 SendDataToSerialPort(SendArry);
-                WaitRespondData(dev_addr, 3, 8, this.WatiTime);
+                WaitRespondData(dev_addr, 3, 8, WatiTime);
                 if (CRC16.Check(response, ReceiveLen))
                 {
                     for (int i = 0; i < response[2]; i++)
@@ -751,7 +751,7 @@ namespace TALVEBEX
 
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, MQTTADDRESSENABLE, 1, _btnNumber);
                 SendDataToSerialPort(SendArry);
-                WaitRespondData(dev_addr, 3, 2, this.WatiTime);
+                WaitRespondData(dev_addr, 3, 2, WatiTime);
                 if (CRC16.Check(response, ReceiveLen))
                 {
                     for (int i = 0; i < response[2]; i++)
@@ -808,7 +808,7 @@ namespace TALVEBEX
                 SendDataToSerialPort(SendArry);
                 // Long topics get four times the normal wait. If that wait fails, a further 300 ms
                 // pause gives late bytes a chance to arrive before the CRC check.
-                if (!WaitRespondData(dev_addr, 3, regnum * 2, this.WatiTime * 4))
+                if (!WaitRespondData(dev_addr, 3, regnum * 2, WatiTime * 4))
                 {
                     System.Threading.Thread.Sleep(300);
                 }
@@ -875,7 +875,7 @@ namespace TALVEBEX
                 }
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, SUBSCRIBETOPIC, (ushort)regnum, _btnNumber);
                 SendDataToSerialPort(SendArry);
-                if (!WaitRespondData(dev_addr, 3, regnum * 2, this.WatiTime * 4))
+                if (!WaitRespondData(dev_addr, 3, regnum * 2, WatiTime * 4))
                 {
                     System.Threading.Thread.Sleep(300);
                 }
@@ -930,7 +930,7 @@ namespace TALVEBEX
                 // there is only a 10 ms pause before the CRC check.
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, CLIENTID, 60, _btnNumber);
                 SendDataToSerialPort(SendArry);
-                if (!WaitRespondData(dev_addr, 3, 120, this.WatiTime))
+                if (!WaitRespondData(dev_addr, 3, 120, WatiTime))
                 {
                     System.Threading.Thread.Sleep(10);
                 }
@@ -983,7 +983,7 @@ namespace TALVEBEX
                 // fails, it asks again for 30 registers (60 bytes).
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, MQTTPASSWORD, 40, _btnNumber);
                 SendDataToSerialPort(SendArry);
-                if (WaitRespondData(dev_addr, 3, 80, this.WatiTime))
+                if (WaitRespondData(dev_addr, 3, 80, WatiTime))
                 {
                     if (CRC16.Check(response, ReceiveLen))
                     {
@@ -1013,7 +1013,7 @@ namespace TALVEBEX
                 // after them.
                 SendArry = SendTrainCyclostyle(dev_addr, null, MQTTPASSWORD, 30, _btnNumber);
                 SendDataToSerialPort(SendArry);
-                if (WaitRespondData(dev_addr, 3,60, this.WatiTime))
+                if (WaitRespondData(dev_addr, 3,60, WatiTime))
                 {
                     if (CRC16.Check(response, ReceiveLen))
                     {
@@ -1063,7 +1063,7 @@ namespace TALVEBEX
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, MQTTUSERID, 30, _btnNumber);
                 SendDataToSerialPort(SendArry);
                 // Waits for twice the normal time for the 30-register (60-byte) user ID.
-                WaitRespondData(dev_addr, 3, 60, this.WatiTime + this.WatiTime);
+                WaitRespondData(dev_addr, 3, 60, WatiTime + WatiTime);
                 if (CRC16.Check(response, ReceiveLen))
                 {
                     for (int i = 0; i < response[2]; i++)
@@ -1111,7 +1111,7 @@ namespace TALVEBEX
 
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, MQTTPORT, 1, _btnNumber);
                 SendDataToSerialPort(SendArry);
-                WaitRespondData(dev_addr, 3, 2, this.WatiTime);
+                WaitRespondData(dev_addr, 3, 2, WatiTime);
                 if (CRC16.Check(response, ReceiveLen))
                 {
                     for (int i = 0; i < response[2]; i++)
@@ -1151,7 +1151,7 @@ namespace TALVEBEX
                 // Reads 30 registers, which is up to 60 characters of broker host text.
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, MQTTADDRESS, 30, _btnNumber);
                 SendDataToSerialPort(SendArry);
-                if (!WaitRespondData(dev_addr, 3, 60, this.WatiTime))
+                if (!WaitRespondData(dev_addr, 3, 60, WatiTime))
                 {
                     System.Threading.Thread.Sleep(300);
                 }
@@ -1201,7 +1201,7 @@ namespace TALVEBEX
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, MQTTSSL, 1, _btnNumber);
 
                 SendDataToSerialPort(SendArry);
-                WaitRespondData(dev_addr, 3, 2, this.WatiTime);
+                WaitRespondData(dev_addr, 3, 2, WatiTime);
                 if (CRC16.Check(response, ReceiveLen))
                 {
                     for (int i = 0; i < response[2]; i++)

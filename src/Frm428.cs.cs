@@ -85,8 +85,8 @@ namespace TALVEBEX
 
                 if (CRC16.Check(response, ReceiveLen))
                 {
-                    HeartDataLen = response[3] * 255 + response[4];
-                    HeartDataLenLabel.Text = "心跳包长度为" + (response[3] * 255 + response[4]).ToString();
+                    HeartDataLen = response[3] * 256 + response[4];
+                    HeartDataLenLabel.Text = "心跳包长度为" + (response[3] * 256 + response[4]).ToString();
                     return  true;
                 }
                 else

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace TALVEBEX
 {
-    public partial class Frm460Udp : CCSkinMain
+    public partial class Frm460Udp : CCWin.CCSkinMain
     {
 
         private void Button8_Click(object sender, EventArgs e)

@@ -10,7 +10,7 @@ using TALVEBEX.Properties;
 
 namespace TALVEBEX
 {
-    public partial class Frm460Udp : CCSkinMain
+    public partial class Frm460Udp : CCWin.CCSkinMain
     {
         /// <summary>
         /// Runs on the UI thread on each timer tick; the timer is stopped during the work and
@@ -210,7 +210,7 @@ namespace TALVEBEX
                 {
                     byte[] arry = System.Text.Encoding.UTF8.GetBytes(Data);
                     socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                    socket.SendTo(arry, arry.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8081));
+                    socket.SendTo(arry, arry.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), 8081));
                     // The buffer is cleared after the send so that only replies to this command
                     // are matched by AtCmdIsOK.
                     strComRecv = "";
@@ -254,13 +254,13 @@ namespace TALVEBEX
                         Array.Copy(tail, 0, CRC, arry.Length, 6);
 
                         socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                        socket.SendTo(CRC, CRC.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8081));
+                        socket.SendTo(CRC, CRC.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), 8081));
                     }
                     else
                     {
                         byte[] arry = System.Text.Encoding.UTF8.GetBytes(Data);
                         socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                        socket.SendTo(arry, arry.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8081));
+                        socket.SendTo(arry, arry.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), 8081));
                     }
 
 

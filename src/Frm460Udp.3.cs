@@ -11,7 +11,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace TALVEBEX
 {
-    public partial class Frm460Udp : CCSkinMain
+    public partial class Frm460Udp : CCWin.CCSkinMain
     {
         /// <summary>
         /// Reads every setting from the device in command mode, fills the form from the replies and

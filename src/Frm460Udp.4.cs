@@ -1,4 +1,5 @@
 using System;
+using MyConvertSpace;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
@@ -9,7 +10,7 @@ using TALVEBEX.Properties;
 
 namespace TALVEBEX
 {
-    public partial class Frm460Udp : CCSkinMain
+    public partial class Frm460Udp : CCWin.CCSkinMain
     {
         #region 获取设备的日志列表，显示到datagridview中
 

@@ -1,4 +1,5 @@
 using System;
+using MyConvertSpace;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -11,7 +12,7 @@ using System.Security.Policy;
 
 namespace TALVEBEX
 {
-    public partial class Frm460Udp : CCSkinMain
+    public partial class Frm460Udp : CCWin.CCSkinMain
     {
         /// <summary>
         /// Builds the full configuration text, one "\r\n"-prefixed line per setting, in a fixed

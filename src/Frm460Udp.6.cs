@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 
 namespace TALVEBEX
 {
-    public partial class Frm460Udp : CCSkinMain
+    public partial class Frm460Udp : CCWin.CCSkinMain
     {
         private void Label86_Click(object sender, EventArgs e)
         {

@@ -9,7 +9,7 @@ using System.Security.Authentication;
 
 namespace TALVEBEX
 {
-    public partial class Frm460Udp : CCSkinMain
+    public partial class Frm460Udp : CCWin.CCSkinMain
     {
         /// <summary>
         /// Thread-safe resize. Off the UI thread it uses BeginInvoke and returns before the size is

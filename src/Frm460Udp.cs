@@ -356,6 +356,9 @@ namespace TALVEBEX
                 // The listener runs at the highest thread priority.
                 th.Priority = ThreadPriority.Highest;
                 th.Start();
+                comm_timer.Elapsed += comm_timerout;
+                comm_timer.Interval = 1000;
+                comm_timer_start();
             }
             catch (Exception)
             {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace TALVEBEX
 {
-    public partial class Frm751Udp : CCSkinMain
+    public partial class Frm751Udp : CCWin.CCSkinMain
     {
         /// <summary>
         /// Needs all control fields constructed first; port 2 and 3 panels start hidden.

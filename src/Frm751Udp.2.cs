@@ -441,7 +441,7 @@ namespace TALVEBEX
                 {
                     byte[] bytes = System.Text.Encoding.UTF8.GetBytes(Data);
                     socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                    socket.SendTo(bytes, bytes.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8081));
+                    socket.SendTo(bytes, bytes.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), 8081));
                     // strComRecv is cleared around the send, so AtCmdIsOK only matches replies
                     // that arrive after this command.
                     strComRecv = "";
@@ -480,13 +480,13 @@ namespace TALVEBEX
                         System.Array.Copy(result, commonHead, result.Length);
                         System.Array.Copy(tail, 0, commonHead, result.Length, 6);
                         socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                        socket.SendTo(commonHead, commonHead.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8081));
+                        socket.SendTo(commonHead, commonHead.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), 8081));
                     }
                     else
                     {
                         byte[] result = System.Text.Encoding.UTF8.GetBytes(Data);
                         socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                        socket.SendTo(result, result.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8081));
+                        socket.SendTo(result, result.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), 8081));
                     }
                     strComRecv = "";
                     Thread.Sleep(5);

@@ -1,4 +1,5 @@
 using System;
+using MyConvertSpace;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Net.Sockets;

@@ -14,7 +14,7 @@ using System.Media;
 
 namespace TALVEBEX
 {
-    public partial class Frm751Udp : CCSkinMain          //Skin_Color
+    public partial class Frm751Udp : CCWin.CCSkinMain          //Skin_Color
     {
         /// <summary>
         /// This parses one device reply made of "+KEY:..." lines separated by CRLF and loads each

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 
 namespace TALVEBEX
 {
-    public partial class Frm751Udp : CCSkinMain
+    public partial class Frm751Udp : CCWin.CCSkinMain
     {
         /// <summary>
         /// Creates all controls and suspends their layout, then the three Part methods run in

@@ -12,7 +12,7 @@ using System.Data.SqlClient;
 namespace TALVEBEX
 {
     public partial class Frm751Udp
-      : CCSkinMain
+      : CCWin.CCSkinMain
     {
 
         /// <summary>
@@ -734,7 +734,7 @@ namespace TALVEBEX
             RestoreDownBack = TALVEBEX.Properties.Resources.口2;
             RestoreMouseBack = TALVEBEX.Properties.Resources.口2;
             RestoreNormlBack = TALVEBEX.Properties.Resources.口2;
-            RoundStyle = RoundStyle.None;
+            RoundStyle = CCWin.RoundStyle.None;
             ShadowColor = System.Drawing.Color.Transparent;
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Jalnonex";

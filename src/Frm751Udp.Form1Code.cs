@@ -1,10 +1,11 @@
 using System;
+using MyConvertSpace;
 using System.Threading;
 using System.Windows.Forms;
 
 namespace TALVEBEX
 {
-    public partial class Frm751Udp : CCSkinMain
+    public partial class Frm751Udp : CCWin.CCSkinMain
     {
         /// <summary>
         /// 设置信息

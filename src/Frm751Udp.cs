@@ -450,6 +450,9 @@ namespace TALVEBEX
                 this.th = new Thread(new ThreadStart(this.Listener));
                 this.th.Priority = ThreadPriority.Highest;
                 this.th.Start();
+                this.comm_timer.Elapsed += this.comm_timerout;
+                this.comm_timer.Interval = 1000;
+                this.comm_timer_start();
             }
             catch (Exception)
             {

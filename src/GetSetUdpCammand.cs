@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using TALVEBEX.Entity;
 
 namespace TALVEBEX
 {
@@ -64,7 +65,7 @@ namespace TALVEBEX
             if (tRecvThreadudp != null)
             {
                 byte[] sendbytes = Encoding.Default.GetBytes("overt");
-                IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, updport);//255.255.255.255
+                IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), updport);//255.255.255.255
                 updclientbroadCast.Send(sendbytes, sendbytes.Length, ipep);
                 updclientbroadCast.Close();
                 updclientbroadCast = null;
@@ -92,7 +93,7 @@ namespace TALVEBEX
             search_Title();
             string cmd = "at+tas";
             byte[] sendbytes = Encoding.Default.GetBytes(cmd);
-            IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, updport);//255.255.255.255
+            IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), updport);//255.255.255.255
 
             if (sendCompelet != null) sendCompelet("搜索设备:\r\n\r\n");
             updclientbroadCast.Send(sendbytes, sendbytes.Length, ipep);
@@ -699,7 +700,7 @@ namespace TALVEBEX
                 // Ensures the socket and receive thread exist before sending.
                 search_Title();
                 byte[] sendbytes = Encoding.Default.GetBytes(str_send);
-                IPEndPoint ipep = new IPEndPoint(IPAddress.Broadcast, updport);//255.255.255.255
+                IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), updport);//255.255.255.255
                 updclientbroadCast.Send(sendbytes, sendbytes.Length, ipep);
 
 

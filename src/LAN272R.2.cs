@@ -185,46 +185,46 @@ namespace TALVEBEX
         {
             try
             {
-                TALVEBEX.Properties.Settings.Default.ComBaudRate = comboBox_combaud.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.ComBaudRate_460_Save = comboBox_combaud.SelectedIndex;
                 TALVEBEX.Properties.Settings.Default.ComParity = comboBox_comparity.SelectedIndex;  //添加串口验证选项内下拉菜单记忆
                 TALVEBEX.Properties.Settings.Default.ComData = comboBox_comdata.SelectedIndex;  //添加串口数据位选项内下拉菜单记忆
                 TALVEBEX.Properties.Settings.Default.ComStop = comboBox_comstop.SelectedIndex;  //添加串口停止位选项内下拉菜单记忆
                 TALVEBEX.Properties.Settings.Default.CboCIPHead_460_Save = CboCIPHead.SelectedIndex; //上传注册包和心跳包的类型的
 
 
-                TALVEBEX.Properties.Settings.Default.NetTypeMode = keepServerAlive.SelectedIndex;
-                TALVEBEX.Properties.Settings.Default.comboBox_data_lenMode = dataLen.SelectedIndex;
-                TALVEBEX.Properties.Settings.Default.comboBox_stop_bitMode = stopBit.SelectedIndex;
-                TALVEBEX.Properties.Settings.Default.comboBox_parityMode = parity.SelectedIndex;
-                TALVEBEX.Properties.Settings.Default.HeartModeMode = heartEn.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.keepServerAlive_460_Save = keepServerAlive.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.dataLen_460_Save = dataLen.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.stopBit_460_Save = stopBit.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.parity_460_Save = parity.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.heartEn_460_Save = heartEn.SelectedIndex;
                 TALVEBEX.Properties.Settings.Default.relinkTime_460_Save = relinkTime.Text;
 
-                TALVEBEX.Properties.Settings.Default.RegisterModeMode = sendMode.SelectedIndex;
-                TALVEBEX.Properties.Settings.Default.omboBox_DTUID_modeMode = regisEn.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.sendMode_460_Save = sendMode.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.regisEn_460_Save = regisEn.SelectedIndex;
 
-                TALVEBEX.Properties.Settings.Default.textBox_DTUID_dataInformation = regisData.Text;
-                TALVEBEX.Properties.Settings.Default.textBox_heart_timeInformation = heartTime.Text;
-                TALVEBEX.Properties.Settings.Default.textBox_heart_dataInformation = hDataType.Text;
+                TALVEBEX.Properties.Settings.Default.regisData_460_Save = regisData.Text;
+                TALVEBEX.Properties.Settings.Default.heartTime_460_Save = heartTime.Text;
+                TALVEBEX.Properties.Settings.Default.heartData_460_Save = heartData.Text;
 
-                TALVEBEX.Properties.Settings.Default.textBox_Sever_ipInformation = rClientTargetIp.Text;
-                TALVEBEX.Properties.Settings.Default.textBox_Sever_ip_portInformation = rClientPort.Text;
-                TALVEBEX.Properties.Settings.Default.textBox_DsctimeInformation = dsctime.Text;
-                TALVEBEX.Properties.Settings.Default.textBox_maskInformation = sub.Text;
-                TALVEBEX.Properties.Settings.Default.textBox_DNSInformation = dns.Text;
-                TALVEBEX.Properties.Settings.Default.textBox_gateInformation = gw.Text;
-                TALVEBEX.Properties.Settings.Default.textBox_local_IPInformation = lIp.Text;
+                TALVEBEX.Properties.Settings.Default.rClientTargetIp_460_Save = rClientTargetIp.Text;
+                TALVEBEX.Properties.Settings.Default.rClientPort_460_Save = rClientPort.Text;
+                TALVEBEX.Properties.Settings.Default.dsctime_460_Save = dsctime.Text;
+                TALVEBEX.Properties.Settings.Default.sub_460_Save = sub.Text;
+                TALVEBEX.Properties.Settings.Default.dns_460_Save = dns.Text;
+                TALVEBEX.Properties.Settings.Default.gw_460_Save = gw.Text;
+                TALVEBEX.Properties.Settings.Default.lIp_460_Save = lIp.Text;
 
-                TALVEBEX.Properties.Settings.Default.DTUCloudIDInformation = cloudId.Text;
-                TALVEBEX.Properties.Settings.Default.DTUPasswordInformation = cloudPassword.Text;
-                TALVEBEX.Properties.Settings.Default.textBox_local_IP_portInformation = lClientPort.Text;
-                TALVEBEX.Properties.Settings.Default.comboBox_baudInformation = baudRate.Text;
+                TALVEBEX.Properties.Settings.Default.cloudId_460_Save = cloudId.Text;
+                TALVEBEX.Properties.Settings.Default.cloudPassword_460_Save = cloudPassword.Text;
+                TALVEBEX.Properties.Settings.Default.lClientPort_460_Save = lClientPort.Text;
+                TALVEBEX.Properties.Settings.Default.baudRate_460_Save = baudRate.SelectedIndex;
 
-                TALVEBEX.Properties.Settings.Default.ModbusPollModeMode = pollEn.SelectedIndex;
-                TALVEBEX.Properties.Settings.Default.PollingTimeInformation = pollTime.Text;
-                TALVEBEX.Properties.Settings.Default.textBox_ACKtimeInformation = acktime.Text;
+                TALVEBEX.Properties.Settings.Default.pollEn_460_Save = pollEn.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.pollTime_460_Save = pollTime.Text;
+                TALVEBEX.Properties.Settings.Default.acktime_460_Save = acktime.Text;
 
                 TALVEBEX.Properties.Settings.Default.ComEnter = checkBox_newline.Checked;
-                TALVEBEX.Properties.Settings.Default.PorttimeInformation = porttime.Text;
+                TALVEBEX.Properties.Settings.Default.porttime_460_Save = porttime.Text;
                 TALVEBEX.Properties.Settings.Default.SendDataFormatIsHexMode = this.SendDataFormatIsHex.Checked;
                 TALVEBEX.Properties.Settings.Default.CRC16EnableMode = this.CRC16Enable.Checked;
 
@@ -252,6 +252,80 @@ namespace TALVEBEX
                 TALVEBEX.Properties.Settings.Default.SubQos_751_Save = SubQos.SelectedIndex;
                 TALVEBEX.Properties.Settings.Default.PubEn_751_Save = PubEn.SelectedIndex;
                 TALVEBEX.Properties.Settings.Default.PubQos_751_Save = PubQos.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.baudRate2_460_Save = baudRate2.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.dataLen2_460_Save = dataLen2.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.stopBit2_460_Save = stopBit2.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.parity2_460_Save = parity2.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.baudRate3_460_Save = baudRate3.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.dataLen3_460_Save = dataLen3.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.stopBit3_460_Save = stopBit3.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.parity3_460_Save = parity3.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.textBox_comsend_460_Save = textBox_comsend.Text;
+                TALVEBEX.Properties.Settings.Default.mac_460_Save = mac.Text;
+                TALVEBEX.Properties.Settings.Default.uartPacketTime_460_Save = uartPacketTime.Text;
+                TALVEBEX.Properties.Settings.Default.comboBoxUartPacket_460_Save = comboBoxUartPacket.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.comboBoxUartPacket2_460_Save = comboBoxUartPacket2.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.comboBoxUartPacket3_460_Save = comboBoxUartPacket3.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.WorkMode_460_Save = WorkMode.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.ComboBoxDHCP_460_Save = ComboBoxDHCP.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.macMulCast_460_Save = macMulCast.Text;
+                TALVEBEX.Properties.Settings.Default.rClientAnalyseIp_460_Save = rClientAnalyseIp.Text;
+                TALVEBEX.Properties.Settings.Default.lServerPort_460_Save = lServerPort.Text;
+                TALVEBEX.Properties.Settings.Default.rDoubleAnalyseIp2_460_Save = rDoubleAnalyseIp2.Text;
+                TALVEBEX.Properties.Settings.Default.lDoublePort2_460_Save = lDoublePort2.Text;
+                TALVEBEX.Properties.Settings.Default.lDoublePort1_460_Save = lDoublePort1.Text;
+                TALVEBEX.Properties.Settings.Default.rDoubleTarget2_460_Save = rDoubleTarget2.Text;
+                TALVEBEX.Properties.Settings.Default.rDoublePort2_460_Save = rDoublePort2.Text;
+                TALVEBEX.Properties.Settings.Default.rDoubleTargetIP1_460_Save = rDoubleTargetIP1.Text;
+                TALVEBEX.Properties.Settings.Default.rDoubleAnalyseIp1_460_Save = rDoubleAnalyseIp1.Text;
+                TALVEBEX.Properties.Settings.Default.rDoublePort1_460_Save = rDoublePort1.Text;
+                TALVEBEX.Properties.Settings.Default.lCloudPort_460_Save = lCloudPort.Text;
+                TALVEBEX.Properties.Settings.Default.isReturnHead_460_Save = isReturnHead.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.lHttpPort_460_Save = lHttpPort.Text;
+                TALVEBEX.Properties.Settings.Default.httpHead_460_Save = httpHead.Text;
+                TALVEBEX.Properties.Settings.Default.linkMode_460_Save = linkMode.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.method_460_Save = method.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.rHttpPath_460_Save = rHttpPath.Text;
+                TALVEBEX.Properties.Settings.Default.rHttpTarget_460_Save = rHttpTarget.Text;
+                TALVEBEX.Properties.Settings.Default.rHttpTargetAnalyseIp_460_Save = rHttpTargetAnalyseIp.Text;
+                TALVEBEX.Properties.Settings.Default.rHttpPort_460_Save = rHttpPort.Text;
+                TALVEBEX.Properties.Settings.Default.rDataType_460_Save = rDataType.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.hDataType_460_Save = hDataType.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.resttime_460_Save = resttime.Text;
+                TALVEBEX.Properties.Settings.Default.restartLogState_460_Save = restartLogState.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.netState_460_Save = netState.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.startState_460_Save = startState.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.tcpModbusEn_460_Save = tcpModbusEn.SelectedIndex;
+                TALVEBEX.Properties.Settings.Default.crc10_460_Save = crc10.Checked;
+                TALVEBEX.Properties.Settings.Default.str10_460_Save = str10.Text;
+                TALVEBEX.Properties.Settings.Default.str9En_460_Save = str9En.Checked;
+                TALVEBEX.Properties.Settings.Default.str10En_460_Save = str10En.Checked;
+                TALVEBEX.Properties.Settings.Default.str9_460_Save = str9.Text;
+                TALVEBEX.Properties.Settings.Default.crc9_460_Save = crc9.Checked;
+                TALVEBEX.Properties.Settings.Default.str5_460_Save = str5.Text;
+                TALVEBEX.Properties.Settings.Default.str5En_460_Save = str5En.Checked;
+                TALVEBEX.Properties.Settings.Default.crc5_460_Save = crc5.Checked;
+                TALVEBEX.Properties.Settings.Default.crc8_460_Save = crc8.Checked;
+                TALVEBEX.Properties.Settings.Default.str6En_460_Save = str6En.Checked;
+                TALVEBEX.Properties.Settings.Default.str6_460_Save = str6.Text;
+                TALVEBEX.Properties.Settings.Default.str8_460_Save = str8.Text;
+                TALVEBEX.Properties.Settings.Default.crc6_460_Save = crc6.Checked;
+                TALVEBEX.Properties.Settings.Default.str7En_460_Save = str7En.Checked;
+                TALVEBEX.Properties.Settings.Default.str8En_460_Save = str8En.Checked;
+                TALVEBEX.Properties.Settings.Default.str7_460_Save = str7.Text;
+                TALVEBEX.Properties.Settings.Default.crc7_460_Save = crc7.Checked;
+                TALVEBEX.Properties.Settings.Default.str1_460_Save = str1.Text;
+                TALVEBEX.Properties.Settings.Default.str1En_460_Save = str1En.Checked;
+                TALVEBEX.Properties.Settings.Default.crc1_460_Save = crc1.Checked;
+                TALVEBEX.Properties.Settings.Default.crc4_460_Save = crc4.Checked;
+                TALVEBEX.Properties.Settings.Default.str2En_460_Save = str2En.Checked;
+                TALVEBEX.Properties.Settings.Default.str2_460_Save = str2.Text;
+                TALVEBEX.Properties.Settings.Default.str4_460_Save = str4.Text;
+                TALVEBEX.Properties.Settings.Default.crc2_460_Save = crc2.Checked;
+                TALVEBEX.Properties.Settings.Default.str3En_460_Save = str3En.Checked;
+                TALVEBEX.Properties.Settings.Default.str4En_460_Save = str4En.Checked;
+                TALVEBEX.Properties.Settings.Default.str3_460_Save = str3.Text;
+                TALVEBEX.Properties.Settings.Default.crc3_460_Save = crc3.Checked;
                 // Nothing is written to disk until this call. An exception in any line above skips
                 // it, so no change from this pass is kept.
                 TALVEBEX.Properties.Settings.Default.Save();//保存设置

@@ -121,7 +121,7 @@ namespace TALVEBEX
                 {
                     // Devices with version 754 report three UART lines, numbered 1 to 3, in one
                     // block.
-                    r = new Regex(@"\+UARTCFG:\r\n1:(\d),(\d),(\d),(\d)\r\n2:(\d),(\d),(\d),(\d)\r\n3:(\d),(\d),(\d),(\d)\r\n");
+                    r = new Regex(@"\+UARTCFG:\r\n1:(\d+),(\d),(\d),(\d)\r\n2:(\d+),(\d),(\d),(\d)\r\n3:(\d+),(\d),(\d),(\d)\r\n");
 
                     m = r.Match(strComRecv);
 
@@ -132,15 +132,15 @@ namespace TALVEBEX
                         LoadComboBoxSelectedIndex(this.parity, Convert.ToInt32(m.Groups[3].Value.ToString()));
                         LoadComboBoxSelectedIndex(this.stopBit, Convert.ToInt32(m.Groups[4].Value.ToString()));
 
-                        LoadComboBoxText(this.baudRate, m.Groups[5].Value.ToString());
-                        LoadComboBoxSelectedIndex(this.dataLen, Convert.ToInt32(m.Groups[6].Value.ToString()));
-                        LoadComboBoxSelectedIndex(this.parity, Convert.ToInt32(m.Groups[7].Value.ToString()));
-                        LoadComboBoxSelectedIndex(this.stopBit, Convert.ToInt32(m.Groups[8].Value.ToString()));
+                        LoadComboBoxText(this.baudRate2, m.Groups[5].Value.ToString());
+                        LoadComboBoxSelectedIndex(this.dataLen2, Convert.ToInt32(m.Groups[6].Value.ToString()));
+                        LoadComboBoxSelectedIndex(this.parity2, Convert.ToInt32(m.Groups[7].Value.ToString()));
+                        LoadComboBoxSelectedIndex(this.stopBit2, Convert.ToInt32(m.Groups[8].Value.ToString()));
 
-                        LoadComboBoxText(this.baudRate, m.Groups[9].Value.ToString());
-                        LoadComboBoxSelectedIndex(this.dataLen, Convert.ToInt32(m.Groups[10].Value.ToString()));
-                        LoadComboBoxSelectedIndex(this.parity, Convert.ToInt32(m.Groups[11].Value.ToString()));
-                        LoadComboBoxSelectedIndex(this.stopBit, Convert.ToInt32(m.Groups[12].Value.ToString()));
+                        LoadComboBoxText(this.baudRate3, m.Groups[9].Value.ToString());
+                        LoadComboBoxSelectedIndex(this.dataLen3, Convert.ToInt32(m.Groups[10].Value.ToString()));
+                        LoadComboBoxSelectedIndex(this.parity3, Convert.ToInt32(m.Groups[11].Value.ToString()));
+                        LoadComboBoxSelectedIndex(this.stopBit3, Convert.ToInt32(m.Groups[12].Value.ToString()));
                     }
 
                     // A packet time of 0 selects index 0 in the packet-mode box. Any other value
@@ -249,7 +249,7 @@ namespace TALVEBEX
 
                 r = new Regex(@"\+TCPCFG:(\d+),(\d+),(\d),(\d+).(\d+).(\d+).(\d+),\""([^\""]*)\""\r\n");
                 m = r.Match(strComRecv);
-                if (m.Groups.Count == 9)
+                if (m.Success)
                 {
                     LoadTextBoxText(this.lClientPort, m.Groups[1].Value.ToString());
                     // One local port value is shared by every working mode's local-port box.
@@ -312,7 +312,7 @@ namespace TALVEBEX
                 r = new Regex(@"\+DTUCLOUD:(\d),\""([^\""]*)\"",\""([^\""]*)\""\r\n");
                 m = r.Match(strComRecv);
 
-                if (m.Groups.Count == 4)
+                if (m.Success)
                 {
                     LoadTextBoxText(this.cloudId, m.Groups[2].Value.ToString());
                     LoadTextBoxText(this.cloudPassword, m.Groups[3].Value.ToString());
@@ -323,7 +323,7 @@ namespace TALVEBEX
                 r = new Regex(@"\+DTUCLOUD:\""([^\""]*)\"",\""([^\""]*)\""\r\n");
                 m = r.Match(strComRecv);
 
-                if (m.Groups.Count == 3)
+                if (m.Success)
                 {
                     LoadTextBoxText(this.cloudId, m.Groups[1].Value.ToString());
                     LoadTextBoxText(this.cloudPassword, m.Groups[2].Value.ToString());
@@ -348,7 +348,7 @@ namespace TALVEBEX
                 //40H双连接双网模式 第二通道参数
                 r = new Regex(@"\+SECONDSERVERADDRESS:(\d+),(\d+),(\d+).(\d+).(\d+).(\d+),\""([^\""]*)\""\r\n");
                 m = r.Match (strComRecv);
-                if (m.Groups.Count == 8)
+                if (m.Success)
                 {
                     LoadTextBoxText(this.lDoublePort2, m.Groups[1].Value.ToString());
                     LoadTextBoxText(this.rDoublePort2, m.Groups[2].Value.ToString());
@@ -446,7 +446,7 @@ namespace TALVEBEX
 
                     LoadComboBoxText(this.version, s);
 
-                    r = new Regex(@"V(.*)_D20(\\d+)\r\n");
+                    r = new Regex(@"V(.*)_D20(\d+)");
                     m = r.Match(s);
                     if (m.Groups.Count == 3)
                     {

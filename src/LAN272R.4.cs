@@ -434,7 +434,11 @@ namespace TALVEBEX
 
         private void buttonMac_Click(object sender, EventArgs e)
         {
-
+            if (!isSerialPortOpen) { Printf("未打开串口\r\n"); return; }
+            if (isThreadAlive) { return; }
+            isThreadAlive = true;
+            myThread = new Thread(new ThreadStart(SetMACFunction));
+            myThread.Start();
         }
 
         /// <summary>
@@ -1001,6 +1005,7 @@ namespace TALVEBEX
         #region ========注册/绑定函数============
         private void regisEn_SelectedIndexChanged(object sender, EventArgs e)
         {
+            RegisLinkage(regisEn.SelectedIndex);
         }//regis使能改变联动
         /// <summary>
         /// 0 disables everything. 1 enables only sendMode and the panel. 2 also enables the data
@@ -1060,6 +1065,7 @@ namespace TALVEBEX
         #region 心跳/轮询
         private void heartEn_SelectedIndexChanged(object sender, EventArgs e)
         {
+            HeartLinkage(heartEn.SelectedIndex);
         }//hear使能改变联动
         /// <summary>
         /// 0 disables the heartbeat type, interval, data and panel. 1 enables them. Other values

@@ -388,13 +388,9 @@ namespace TALVEBEX
                 else
                     printStr += "\r\n 4G/Wifi基本参数2读取失败";
 
-                // This has the same layout as the local network section above, but without a DNS
-                // line. It is a separate section in the file. Because "本地网络参数=" is also a
-                // substring of "设备本地网络参数=", Regex.Match returns the first occurrence. That
-                // occurrence is the device section if it comes first in the file and has only
-                // three address lines matching this layout, so the order of the two sections in
-                // the file matters.
-                regex = new Regex("本地网络参数=(\\d)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(([0-9A-F]{2})((-[0-9A-F]{2}){5}))");
+                // The WiFi section: DHCP, then local IP, gateway, mask and comboBox15, one address a
+                // line. The leading \n keeps it from matching inside "设备本地网络参数=".
+                regex = new Regex("\\n本地网络参数=(\\d)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)");
                 match = regex.Match(oriStr);
                 if (match.Success)
                 {
@@ -402,8 +398,7 @@ namespace TALVEBEX
                     pFunction.LocalIp = match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value;
                     pFunction.Gateway = match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value + "." + match.Groups[9].Value;
                     pFunction.SubMask = match.Groups[10].Value + "." + match.Groups[11].Value + "." + match.Groups[12].Value + "." + match.Groups[13].Value;
-                    // Group 14 is the full MAC text, as in the device section.
-                    pFunction.comboBox15 = match.Groups[14].Value;
+                    pFunction.comboBox15 = match.Groups[14].Value + "." + match.Groups[15].Value + "." + match.Groups[16].Value + "." + match.Groups[17].Value;
                 }
                 else
                     printStr += "\r\n 本地网络参数读取失败";

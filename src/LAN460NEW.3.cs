@@ -129,7 +129,7 @@ namespace TALVEBEX
                 // the target and the analyse boxes are blanked.
                 r = new Regex(@"\+TCPCFG:(\d+),(\d+),(\d),(\d+).(\d+).(\d+).(\d+),\""([^\""]*)\""\r\n");
                 m = r.Match(strComRecv);
-                if (m.Groups.Count == 9)
+                if (m.Success)
                 {
                     LoadTextBoxText(lClientPort, m.Groups[1].Value.ToString());
                     LoadTextBoxText(lServerPort, m.Groups[1].Value.ToString());
@@ -177,14 +177,14 @@ namespace TALVEBEX
                 // Both run, so if both somehow matched, the second would win.
                 r = new Regex(@"\+DTUCLOUD:(\d),\""([^\""]*)\"",\""([^\""]*)\""\r\n");
                 m = r.Match(strComRecv);
-                if (m.Groups.Count == 4)
+                if (m.Success)
                 {
                     LoadTextBoxText(cloudId, m.Groups[2].Value.ToString());
                     LoadTextBoxText(cloudPassword, m.Groups[3].Value.ToString());
                 }
                 r = new Regex(@"\+DTUCLOUD:\""([^\""]*)\"",\""([^\""]*)\""\r\n");
                 m = r.Match(strComRecv);
-                if (m.Groups.Count == 3)
+                if (m.Success)
                 {
                     LoadTextBoxText(cloudId, m.Groups[1].Value.ToString());
                     LoadTextBoxText(cloudPassword, m.Groups[2].Value.ToString());
@@ -204,7 +204,7 @@ namespace TALVEBEX
                 // The second-server address follows the same domain/no-domain split as TCPCFG.
                 r = new Regex(@"\+SECONDSERVERADDRESS:(\d+),(\d+),(\d+).(\d+).(\d+).(\d+),\""([^\""]*)\""" + "\r\n");
                 m = r.Match(strComRecv);
-                if (m.Groups.Count == 8)
+                if (m.Success)
                 {
                     LoadTextBoxText(lDoublePort2, m.Groups[1].Value.ToString());
                     LoadTextBoxText(rDoublePort2, m.Groups[2].Value.ToString());
@@ -259,7 +259,7 @@ namespace TALVEBEX
 
                 // PINMUX is read only for this product version. For other versions the PinReuse
                 // box keeps whatever it held.
-                if (versionNumber == ProductVersion.ePS3800_H20)
+                if (versionNumber == 755)
                 {
                     r = new Regex(@"\+PINMUX:(\d)\r\n");
                     m = r.Match(strComRecv);
@@ -288,10 +288,7 @@ namespace TALVEBEX
                 {
                     string tmpStr = m.Groups[1].Value.ToString();
                     LoadComboBoxText(version, tmpStr);
-                    // @"\\d" in a verbatim string is a literal backslash followed by "d", not a
-                    // digit class. The pattern also demands \r\n after the date, although tmpStr
-                    // was cut before \r by the CGMR capture.
-                    r = new Regex(@"V(.*)_D20(\\d+)\r\n");
+                    r = new Regex(@"V(.*)_D20(\d+)");
                     m = r.Match(tmpStr);
                     if (m.Groups.Count == 3)
                     {
@@ -408,10 +405,15 @@ namespace TALVEBEX
                 {
                     LoadTextBoxText(rHttpPath, m.Groups[1].Value.ToString());
                 }
+                r = new Regex(@"\+LINKDELAY:(\d+)\r\n");
+                m = r.Match(strComRecv);
+                if (m.Groups.Count == 2)
+                {
+                    LoadTextBoxText(relinkTime, m.Groups[1].Value.ToString());
+                }
                 // HTTPHEAD is queried on its own because its text is length-prefixed and may hold
                 // characters the line patterns cannot capture. strComRecv is replaced by this
-                // reply, so every later pattern (LINKDELAY) searches the HTTPHEAD response, not
-                // the AT+ALL? one.
+                // reply, so it comes after every pattern that searches the AT+ALL? one.
                 SerialPortWrite("AT+HTTPHEAD?", true);
                 if (AtCmdIsOK("OK", waitTime))
                 {
@@ -427,12 +429,6 @@ namespace TALVEBEX
                         if (tmpIndex != -1 && argLen > 0)
                             LoadTextBoxText(httpHead, strComRecv.Substring(tmpIndex + 2,argLen));
                     }
-                }
-                r = new Regex(@"\+LINKDELAY:(\d+)\r\n");
-                m = r.Match(strComRecv);
-                if (m.Groups.Count == 2)
-                {
-                    LoadTextBoxText(relinkTime, m.Groups[1].Value.ToString());
                 }
                 // The last argument of LoadComboBoxSelectedIndex appears to be a bound or default
                 // for the index. For WorkMode it is 8, while most boxes use 1 or 2.

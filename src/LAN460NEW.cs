@@ -490,68 +490,132 @@ namespace TALVEBEX
         {
             try
             {
-                Settings.Default.ComBaudRate = comboBox_combaud.SelectedIndex;
+                Settings.Default.ComBaudRate_460_Save = comboBox_combaud.SelectedIndex;
                 Settings.Default.ComParity = comboBox_comparity.SelectedIndex;
                 Settings.Default.ComData = comboBox_comdata.SelectedIndex;
                 Settings.Default.ComStop = comboBox_comstop.SelectedIndex;
                 Settings.Default.CboCIPHead_460_Save = CboCIPHead.SelectedIndex;
                 //TCP模式
-                Settings.Default.NetTypeMode = keepServerAlive.SelectedIndex;
+                Settings.Default.keepServerAlive_460_Save = keepServerAlive.SelectedIndex;
                 //数据位长度
-                Settings.Default.comboBox_data_lenMode = dataLen.SelectedIndex;
+                Settings.Default.dataLen_460_Save = dataLen.SelectedIndex;
                 //停止位长度
-                Settings.Default.comboBox_stop_bitMode = stopBit.SelectedIndex;
+                Settings.Default.stopBit_460_Save = stopBit.SelectedIndex;
                 //校验位保存
-                Settings.Default.comboBox_parityMode = parity.SelectedIndex;
+                Settings.Default.parity_460_Save = parity.SelectedIndex;
                 //心跳包
-                Settings.Default.HeartModeMode = heartEn.SelectedIndex;
+                Settings.Default.heartEn_460_Save = heartEn.SelectedIndex;
                 Settings.Default.relinkTime_460_Save = relinkTime.Text;
 
                 //注册包选择Enable combobox index
-                Settings.Default.RegisterModeMode = sendMode.SelectedIndex;
+                Settings.Default.sendMode_460_Save = sendMode.SelectedIndex;
                 //组合框选择的索引Enable
-                Settings.Default.omboBox_DTUID_modeMode = regisEn.SelectedIndex;
+                Settings.Default.regisEn_460_Save = regisEn.SelectedIndex;
                 //组合框选择的数据的注册包
-                Settings.Default.textBox_DTUID_dataInformation = regisData.Text;
+                Settings.Default.regisData_460_Save = regisData.Text;
                 //心跳包时间
-                Settings.Default.textBox_heart_timeInformation = heartTime.Text;
+                Settings.Default.heartTime_460_Save = heartTime.Text;
                 //心跳包数据
-                Settings.Default.textBox_heart_dataInformation = hDataType.Text;
+                Settings.Default.heartData_460_Save = heartData.Text;
                 //目的IP地址
-                Settings.Default.textBox_Sever_ipInformation = rClientTargetIp.Text;
+                Settings.Default.rClientTargetIp_460_Save = rClientTargetIp.Text;
                 //目的IP端口信息
-                Settings.Default.textBox_Sever_ip_portInformation = rClientPort.Text;
+                Settings.Default.rClientPort_460_Save = rClientPort.Text;
                 //重试时间
-                Settings.Default.textBox_DsctimeInformation = dsctime.Text;
+                Settings.Default.dsctime_460_Save = dsctime.Text;
                 //子网掩码
-                Settings.Default.textBox_maskInformation = sub.Text;
+                Settings.Default.sub_460_Save = sub.Text;
                 //DNS
-                Settings.Default.textBox_DNSInformation = dns.Text;
+                Settings.Default.dns_460_Save = dns.Text;
                 //Gate
-                Settings.Default.textBox_gateInformation = gw.Text;
+                Settings.Default.gw_460_Save = gw.Text;
                 //本地IP
-                Settings.Default.textBox_local_IPInformation = lIp.Text;
+                Settings.Default.lIp_460_Save = lIp.Text;
                 //云ID
-                Settings.Default.DTUCloudIDInformation = cloudId.Text;
+                Settings.Default.cloudId_460_Save = cloudId.Text;
                 //云端密码
-                Settings.Default.DTUPasswordInformation = cloudPassword.Text;
+                Settings.Default.cloudPassword_460_Save = cloudPassword.Text;
                 //本地IP端口
-                Settings.Default.textBox_local_IP_portInformation = lClientPort.Text;
+                Settings.Default.lClientPort_460_Save = lClientPort.Text;
                 //波特率
-                Settings.Default.comboBox_baudInformation = baudRate.Text;
+                Settings.Default.baudRate_460_Save = baudRate.SelectedIndex;
                 //modbus问询
-                Settings.Default.ModbusPollModeMode = pollEn.SelectedIndex;
+                Settings.Default.pollEn_460_Save = pollEn.SelectedIndex;
 
-                Settings.Default.PollingTimeInformation = pollTime.Text;
+                Settings.Default.pollTime_460_Save = pollTime.Text;
                 //ACK超时
-                Settings.Default.textBox_ACKtimeInformation = acktime.Text;
+                Settings.Default.acktime_460_Save = acktime.Text;
                 //自动换行
                 Settings.Default.ComEnter = checkBox_newline.Checked;
-                Settings.Default.PorttimeInformation = porttime.Text;//端口限制时间切换时间
-                //输出数据发送格式
+                Settings.Default.porttime_460_Save = porttime.Text;
                 Settings.Default.SendDataFormatIsHexMode = SendDataFormatIsHex.Checked;
                 Settings.Default.CRC16EnableMode = CRC16Enable.Checked;
                 Settings.Default.PinReuse_Save = PinReuse.SelectedIndex;
+                Settings.Default.textBox_comsend_460_Save = textBox_comsend.Text;
+                Settings.Default.mac_460_Save = mac.Text;
+                Settings.Default.uartPacketTime_460_Save = uartPacketTime.Text;
+                Settings.Default.comboBoxUartPacket_460_Save = comboBoxUartPacket.SelectedIndex;
+                Settings.Default.WorkMode_460_Save = WorkMode.SelectedIndex;
+                Settings.Default.ComboBoxDHCP_460_Save = ComboBoxDHCP.SelectedIndex;
+                Settings.Default.macMulCast_460_Save = macMulCast.Text;
+                Settings.Default.rClientAnalyseIp_460_Save = rClientAnalyseIp.Text;
+                Settings.Default.lServerPort_460_Save = lServerPort.Text;
+                Settings.Default.rDoubleAnalyseIp2_460_Save = rDoubleAnalyseIp2.Text;
+                Settings.Default.lDoublePort2_460_Save = lDoublePort2.Text;
+                Settings.Default.lDoublePort1_460_Save = lDoublePort1.Text;
+                Settings.Default.rDoubleTarget2_460_Save = rDoubleTarget2.Text;
+                Settings.Default.rDoublePort2_460_Save = rDoublePort2.Text;
+                Settings.Default.rDoubleTargetIP1_460_Save = rDoubleTargetIP1.Text;
+                Settings.Default.rDoubleAnalyseIp1_460_Save = rDoubleAnalyseIp1.Text;
+                Settings.Default.rDoublePort1_460_Save = rDoublePort1.Text;
+                Settings.Default.lCloudPort_460_Save = lCloudPort.Text;
+                Settings.Default.isReturnHead_460_Save = isReturnHead.SelectedIndex;
+                Settings.Default.lHttpPort_460_Save = lHttpPort.Text;
+                Settings.Default.httpHead_460_Save = httpHead.Text;
+                Settings.Default.linkMode_460_Save = linkMode.SelectedIndex;
+                Settings.Default.method_460_Save = method.SelectedIndex;
+                Settings.Default.rHttpPath_460_Save = rHttpPath.Text;
+                Settings.Default.rHttpTarget_460_Save = rHttpTarget.Text;
+                Settings.Default.rHttpTargetAnalyseIp_460_Save = rHttpTargetAnalyseIp.Text;
+                Settings.Default.rHttpPort_460_Save = rHttpPort.Text;
+                Settings.Default.rDataType_460_Save = rDataType.SelectedIndex;
+                Settings.Default.hDataType_460_Save = hDataType.SelectedIndex;
+                Settings.Default.resttime_460_Save = resttime.Text;
+                Settings.Default.restartLogState_460_Save = restartLogState.SelectedIndex;
+                Settings.Default.netState_460_Save = netState.SelectedIndex;
+                Settings.Default.startState_460_Save = startState.SelectedIndex;
+                Settings.Default.tcpModbusEn_460_Save = tcpModbusEn.SelectedIndex;
+                Settings.Default.crc10_460_Save = crc10.Checked;
+                Settings.Default.str10_460_Save = str10.Text;
+                Settings.Default.str9En_460_Save = str9En.Checked;
+                Settings.Default.str10En_460_Save = str10En.Checked;
+                Settings.Default.str9_460_Save = str9.Text;
+                Settings.Default.crc9_460_Save = crc9.Checked;
+                Settings.Default.str5_460_Save = str5.Text;
+                Settings.Default.str5En_460_Save = str5En.Checked;
+                Settings.Default.crc5_460_Save = crc5.Checked;
+                Settings.Default.crc8_460_Save = crc8.Checked;
+                Settings.Default.str6En_460_Save = str6En.Checked;
+                Settings.Default.str6_460_Save = str6.Text;
+                Settings.Default.str8_460_Save = str8.Text;
+                Settings.Default.crc6_460_Save = crc6.Checked;
+                Settings.Default.str7En_460_Save = str7En.Checked;
+                Settings.Default.str8En_460_Save = str8En.Checked;
+                Settings.Default.str7_460_Save = str7.Text;
+                Settings.Default.crc7_460_Save = crc7.Checked;
+                Settings.Default.str1_460_Save = str1.Text;
+                Settings.Default.str1En_460_Save = str1En.Checked;
+                Settings.Default.crc1_460_Save = crc1.Checked;
+                Settings.Default.crc4_460_Save = crc4.Checked;
+                Settings.Default.str2En_460_Save = str2En.Checked;
+                Settings.Default.str2_460_Save = str2.Text;
+                Settings.Default.str4_460_Save = str4.Text;
+                Settings.Default.crc2_460_Save = crc2.Checked;
+                Settings.Default.str3En_460_Save = str3En.Checked;
+                Settings.Default.str4En_460_Save = str4En.Checked;
+                Settings.Default.str3_460_Save = str3.Text;
+                Settings.Default.crc3_460_Save = crc3.Checked;
+                //输出数据发送格式
                 Settings.Default.Save();
             }
             catch (Exception ex)

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using SScanfSpace;
+using MyConvertSpace;
 namespace TALVEBEX
 {
     public partial class LAN472Form : NormalFromClass
@@ -257,6 +259,16 @@ namespace TALVEBEX
                 if (AtCmdIsOK("OK", WaitTime) == false)
                     strError += "\r\n TCPCFG2 错误\r";
 
+                strtosend = "AT+KEEPSERVE1=" + GetComboBoxSelectedIndex(KeepServe1).ToString();
+                SerialPortWrite(strtosend, true);
+                if (AtCmdIsOK("OK", WaitTime) == false)
+                    strError += "\r\n S1 KEEPSERVE 错误\r";
+
+                strtosend = "AT+KEEPSERVE2=" + GetComboBoxSelectedIndex(KeepServe2).ToString();
+                SerialPortWrite(strtosend, true);
+                if (AtCmdIsOK("OK", WaitTime) == false)
+                    strError += "\r\n S2 KEEPSERVE 错误\r";
+
                 strtosend = "AT+TCPMODBUS1=" + GetComboBoxSelectedIndex(TcpModbus1).ToString();
                 SerialPortWrite(strtosend, true);
                 if (AtCmdIsOK("OK", WaitTime) == false)
@@ -370,6 +382,8 @@ namespace TALVEBEX
                         Printf("\r\n 读取参数失败\r\n");
                         return;
                     }
+                    SerialPortWrite("AT+ALL?", true);
+                    AtCmdIsOK("OK", WaitTime);
                 }
                 GetParmeter();
                 return;
@@ -432,7 +446,7 @@ namespace TALVEBEX
                 }
                 // Each group is sent to the UI thread with BeginInvoke. The arrays are new for
                 // each group, so later parsing does not change data that is still queued.
-                MAC.BeginInvoke(new delegateStringArry(LoadComonNetControls), tempCommonNetData);
+                MAC.BeginInvoke(new delegateStringArry(LoadComonNetControls), new object[] { tempCommonNetData });
 
                 string[] tempCommonNetAliveData = new string[10];
                 Para[0] = 10;
@@ -483,7 +497,7 @@ namespace TALVEBEX
                     tempCommonNetAliveData[3] = "-1";
                     strError += "\r\n【未读取到 固件 参数】\r";
                 }
-                SoftVersion.BeginInvoke(new delegateStringArry(LoadCommonNetAliveControls), tempCommonNetAliveData);
+                SoftVersion.BeginInvoke(new delegateStringArry(LoadCommonNetAliveControls), new object[] { tempCommonNetAliveData });
 
 
 
@@ -794,8 +808,7 @@ namespace TALVEBEX
                         PollStrEnData[i - 1] = false;
                     }
                 }
-                // Both poll lists pass 2 as the index argument.
-                this.S1PollStr1.BeginInvoke(new delegateIntBoolArryStringArry(LoadPollStrParmeter), 2, PollStrEnData, PollStrData);
+                this.S1PollStr1.BeginInvoke(new delegateIntBoolArryStringArry(LoadPollStrParmeter), 1, PollStrEnData, PollStrData);
 
 
                 string[] PollStrData2 = new string[10];
@@ -845,7 +858,7 @@ namespace TALVEBEX
                     PollData[2] = "-1";
                     PollData[3] = "-1";
                 }
-                this.S1PollEn.BeginInvoke(new delegateStringArry(LoadPollEnabledParmeterControls), PollData);
+                this.S1PollEn.BeginInvoke(new delegateStringArry(LoadPollEnabledParmeterControls), new object[] { PollData });
             }
             catch (System.Exception ex)
             {

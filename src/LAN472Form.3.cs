@@ -9,12 +9,9 @@ using System.IO;
 using TALVEBEX;
 namespace TALVEBEX
 {
-    public partial class LAN472Form : CSkin.NormalFromClass
+    public partial class LAN472Form : NormalFromClass
     {
-        Thread threadGetParam;
 
-        Thread thdTrigger;
-        LAN472Class1 publicFunction;
         /// <summary>
         /// Index 1 fills S1's controls and any other value fills S2's. Data must hold at least 4
         /// entries. The first three are parsed as integers, and the first one (registration type)
@@ -189,9 +186,6 @@ namespace TALVEBEX
 
 
 
-        bool comport_opend = false;
-        bool isThreadAlive = false;
-        string strError = null;
 
         #region 重启设备
         private void Restart_Click(object sender, EventArgs e)
@@ -502,7 +496,6 @@ namespace TALVEBEX
      
 
         #region 信息显示与读取
-        public delegate void PrintInfodelegate(String str);
         public void printInfo(String str)
         {
             // Calls from worker threads are sent to the UI thread with a blocking Invoke, so the
@@ -542,190 +535,93 @@ namespace TALVEBEX
         #region 控件操作区 
 
         //Common
-        public My472ComonClass CommonClass;
         //S1
-        public My472SelfClass S1;
         //S2
-        public My472SelfClass S2;
 
 
         //S1
-        ComboBox LocalIp;
-        ComboBox DHCP;
 
-        ComboBox RegistMode1;
 
-        ComboBox RegistStyle1;
 
 
         
-        CheckBox S1PollStrEn4;
 
-        CheckBox S1PollStrEn3;
 
-        CheckBox S1PollStrEn2;
 
-        CheckBox S1PollStrEn1;
 
-        ComboBox BaudRate1;                    //波特率 
-        ComboBox DataBit1;
-        ComboBox StopBit1;          //停止位
-        ComboBox Parity1;                  //校验位
 
-        ComboBox MAC;
-        ComboBox DNS;
-        ComboBox SubMask;
-        ComboBox Gateway;
-        ComboBox DscTime;
-        ComboBox AckTime;
-        ComboBox PortTime;
-        ComboBox SoftVersion;
-        ComboBox KeepServe1;
 
-        ComboBox LocalPort1;
-        ComboBox TargetPort1;
-        ComboBox AnalyseIp1;
-        ComboBox TargetIp1;
 
-        ComboBox NetWorkMode1;
 
 
 
-        ComboBox RegistInformation1;
 
-        ComboBox RegistFormat1;
 
-        ComboBox TcpModbus1;
 
-        ComboBox S1PollStr3;
 
-        ComboBox S1PollStr2;
 
-        ComboBox S1PollStr4;
 
-        ComboBox S1PollStr1;
 
-        ComboBox HeartInformation1;
 
-        ComboBox HeartFormat1;
 
-        ComboBox HeartTime1;
 
-        ComboBox HeartEn1;
 
 
 
-        ComboBox S1PollStr9;
 
-        ComboBox S1PollStr10;
 
-        CheckBox S1PollStrEn10;
 
-        CheckBox S1PollStrEn9;
 
-        ComboBox S1PollStr7;
 
-        ComboBox S1PollStr6;
 
-        ComboBox S1PollStr8;
 
-        ComboBox S1PollStr5;
 
-        CheckBox S1PollStrEn8;
 
-        CheckBox S1PollStrEn7;
 
-        CheckBox S1PollStrEn6;
 
-        CheckBox S1PollStrEn5;
 
 
-        ComboBox S2PollStr9;
 
-        ComboBox S2PollStr10;
 
-        CheckBox S2PollStrEn10;
 
-        CheckBox S2PollStrEn9;
 
-        ComboBox S2PollStr7;
 
-        ComboBox S2PollStr6;
 
-        ComboBox S2PollStr8;
 
-        ComboBox S2PollStr5;
 
-        CheckBox S2PollStrEn8;
 
-        CheckBox S2PollStrEn7;
 
-        CheckBox S2PollStrEn6;
 
-        CheckBox S2PollStrEn5;
 
-        ComboBox S2PollStr3;
 
-        ComboBox S2PollStr2;
 
-        ComboBox S2PollStr4;
 
-        ComboBox S2PollStr1;
 
-        ComboBox HeartInformation2;
 
-        ComboBox HeartFormat2;
 
-        CheckBox S2PollStrEn4;
 
-        ComboBox HeartTime2;
 
-        CheckBox S2PollStrEn3;
 
-        ComboBox HeartEn2;
 
-        ComboBox RegistInformation2;
 
-        ComboBox RegistFormat2;
 
-        CheckBox S2PollStrEn2;
 
-        ComboBox TcpModbus2;
 
-        ComboBox KeepServe2;
 
-        CheckBox S2PollStrEn1;
 
-        ComboBox LocalPort2;
 
-        ComboBox TargetPort2;
 
-        ComboBox AnalyseIp2;
 
-        ComboBox TargetIp2;
 
-        ComboBox NetWorkMode2;
 
-        ComboBox DataBit2;
-        ComboBox BaudRate2; //波特率
-        ComboBox StopBit2;
-        ComboBox Parity2;//校验位
 
-        ComboBox RegistStyle2;
 
-        ComboBox RegistMode2;
-        RichTextBox textBox_comrev;
-        Button ClearReceiveTextBoxButton;
        
 
         // S1PollTime
-        ComboBox S1PollTime;
 
-        ComboBox S1PollEn;
 
-        ComboBox S2PollTime;
 
-        ComboBox S2PollEn;
         #endregion
         # region controls
 

@@ -423,6 +423,18 @@ namespace TALVEBEX
         }
         private void SaveParmeter()
         {
+            Properties.Settings.Default.ComParity = GetComboBoxSelectedIndex(comboBox_comparity);
+            Properties.Settings.Default.ComData = GetComboBoxSelectedIndex(comboBox_comdata);
+            Properties.Settings.Default.ComStop = GetComboBoxSelectedIndex(comboBox_comstop);
+            Properties.Settings.Default.DHCPSave = GetComboBoxSelectedIndex(DHCP);
+            Properties.Settings.Default.LocalIpSave = GetComboBoxText(LocalIp);
+            Properties.Settings.Default.GatewaySave = GetComboBoxText(Gateway);
+            Properties.Settings.Default.SubMaskSave = GetComboBoxText(SubMask);
+            Properties.Settings.Default.DNSSave = GetComboBoxText(DNS);
+            Properties.Settings.Default.DscTimeSave = GetComboBoxText(DscTime);
+            Properties.Settings.Default.AckTimeSave = GetComboBoxText(AckTime);
+            Properties.Settings.Default.PortTimeSave = GetComboBoxText(PortTime);
+            Properties.Settings.Default.Save();
         }
         #endregion
 
@@ -821,6 +833,16 @@ namespace TALVEBEX
         {
             panel_comport.Visible = State;
             panel_comport_visible = State;
+        }
+
+        //返回：关闭串口后隐藏窗体
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            if (comport_opend)
+            {
+                OPenPort_Click(sender, e);
+            }
+            this.Hide();
         }
         #endregion
 

@@ -359,7 +359,11 @@ namespace TALVEBEX
 
         private void buttonMac_Click(object sender, EventArgs e)
         {
-
+            if (!isSerialPortOpen) { Printf("未打开串口\r\n"); return; }
+            if (isThreadAlive) { return; }
+            isThreadAlive = true;
+            myThread = new Thread(new ThreadStart(SetMACFunction));
+            myThread.Start();
         }
         /// <summary>
         /// Sends AT+MACADDR with the mac text box value, then AT&amp;W to store it. The message it

@@ -1316,6 +1316,7 @@ namespace TALVEBEX
             this.label70.Size = new System.Drawing.Size(70, 20);
             this.label70.TabIndex = 336;
             this.label70.Text = "MAC地址";
+            this.label70.Click += new System.EventHandler(this.buttonMac_Click);
             // 
             // ComboBoxDHCP
             // 

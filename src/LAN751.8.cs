@@ -19,7 +19,7 @@ namespace TALVEBEX
 
         public delegate void PrintInfodelegate(string str);
     }
-    public class ChannelParameterClass_892F
+    public class ChannelParameterClass_83X
     {
         public bool WorkModeLable1;
 
@@ -236,11 +236,11 @@ namespace TALVEBEX
 
         public string HTTPURL2;
 
-        public int cleardialog1;
+        public bool cleardialog1;
 
-        public int Keepdialog1;
+        public bool Keepdialog1;
 
-        public int KeepwillEn1;
+        public bool KeepwillEn1;
 
         public int checkBox5;
 
@@ -250,15 +250,15 @@ namespace TALVEBEX
 
         public int registformat1;
 
-        public int heartformat1;
+        public bool heartformat1;
 
         public bool checkBox1;
 
         public bool checkBox3;
 
-        public int TCPHex1;
+        public bool TCPHex1;
 
-        public int TCPModbus1;
+        public bool TCPModbus1;
 
         public bool WEBSOCKETcheckBox;
 
@@ -267,7 +267,7 @@ namespace TALVEBEX
         /// flag set. The label flags and WebsocketPanel keep their false default until a mode
         /// method runs through LogicLinkageFucntion.
         /// </summary>
-        public ChannelParameterClass_892F()
+        public ChannelParameterClass_83X()
         {
             WorkModePanel1 = true;
             ReserveTargetpanel1 = false;
@@ -338,8 +338,8 @@ namespace TALVEBEX
             sendTopic1Split1 = "0";
             sendTopic2Split1 = "0";
             secondePubTopic1 = "0";
-            Keepdialog1 = 0;
-            cleardialog1 = 0;
+            Keepdialog1 = false;
+            cleardialog1 = false;
             Dtucloud1 = 1;
             DtuCloudaccount1 = "123456";
             DtuCloudPassword1 = "123456";
@@ -940,7 +940,7 @@ namespace TALVEBEX
         /// instance this method is called on. Pass the same object to update its own flags. A
         /// workmode1 outside 0 to 8 matches no case and leaves every flag as it was.
         /// </summary>
-        public void LogicLinkageFucntion(ChannelParameterClass_892F channelPC)
+        public void LogicLinkageFucntion(ChannelParameterClass_83X channelPC)
         {
             // Mode numbers map to layouts as follows: 0 closed, 1 TCP/UDP, 2 MQTT, 3 Iot, 4
             // DtuCloud, 5 HTTP, 6 Ali, 7 Onenet and 8 Websocket. Modes 3 and 4 produce identical
@@ -983,7 +983,7 @@ namespace TALVEBEX
         /// </summary>
         private delegate void ChangePanelSize(Panel Name, Size Size);
     }
-    public class DataPointClass_892F
+    public class DataPointClass1_272
     {
         public int num;
         public int CboEn;
@@ -1000,7 +1000,7 @@ namespace TALVEBEX
         public string TxtUinit;
         public string TxtNextDelay;
 
-        public DataPointClass_892F()
+        public DataPointClass1_272()
         {
             CboEn = 0;
             TxtSAddr = "1";
@@ -1017,7 +1017,7 @@ namespace TALVEBEX
             CboFNum = 1;
         }
     }
-    public class DataCollectClass_892F
+    public class DataCollectClass_272
     {
         public int index;
         public int PollMode;
@@ -1026,7 +1026,7 @@ namespace TALVEBEX
         /// Array sizes are fixed at 128 data points and 20 poll entries. The constructor loops
         /// repeat these literals, so a size change has to be made in both places.
         /// </summary>
-        public DataPointClass_892F[] dP = new DataPointClass_892F[128];
+        public DataPointClass1_272[] dP = new DataPointClass1_272[128];
         public bool[] pollEn = new bool[20];
         public string[] pollStr = new string[20];
         public bool[] pollCrc = new bool[20];
@@ -1068,7 +1068,7 @@ namespace TALVEBEX
 
         public eName Equip;
 
-        public DataCollectClass_892F()
+        public DataCollectClass_272()
         {
             index = 0;
             PollMode = 0;
@@ -1087,7 +1087,7 @@ namespace TALVEBEX
             for (int i = 0; i < 128; i++)
             {
                 if (dP[i] == null)
-                    dP[i] = new DataPointClass_892F();
+                    dP[i] = new DataPointClass1_272();
             }
             // Poll strings start empty rather than null. The flag arrays are already false by
             // default, and the loop only restates that.

@@ -219,7 +219,7 @@ namespace TALVEBEX
                     // boxes.
                     r = new Regex(@"\+TCPCFG:(\d+),(\d+),(\d),(\d+).(\d+).(\d+).(\d+),\""([^\""]*)\""\r\n");
                     m = r.Match(strComRecv);
-                    if (m.Groups.Count == 9)
+                    if (m.Success)
                     {
                         // The local port is shared by every work-mode page, so one value fills all
                         // of them; the remote port and target below are handled the same way.
@@ -284,14 +284,14 @@ namespace TALVEBEX
                     // patterns are tried, and whichever matches fills the same two boxes.
                     r = new Regex(@"\+DTUCLOUD:(\d),\""([^\""]*)\"",\""([^\""]*)\""\r\n");
                     m = r.Match(strComRecv);
-                    if (m.Groups.Count == 4)
+                    if (m.Success)
                     {
                         LoadTextBoxText(cloudId, m.Groups[2].Value.ToString());
                         LoadTextBoxText(cloudPassword, m.Groups[3].Value.ToString());
                     }
                     r = new Regex(@"\+DTUCLOUD:\""([^\""]*)\"",\""([^\""]*)\""\r\n");
                     m = r.Match(strComRecv);
-                    if (m.Groups.Count == 3)
+                    if (m.Success)
                     {
                         LoadTextBoxText(cloudId, m.Groups[1].Value.ToString());
                         LoadTextBoxText(cloudPassword, m.Groups[2].Value.ToString());
@@ -314,7 +314,7 @@ namespace TALVEBEX
                     // box.
                     r = new Regex(@"\+SECONDSERVERADDRESS:(\d+),(\d+),(\d+).(\d+).(\d+).(\d+),\""([^\""]*)\""\r\n");
                     m = r.Match(strComRecv);
-                    if (m.Groups.Count == 8)
+                    if (m.Success)
                     {
                         LoadTextBoxText(lDoublePort2, m.Groups[1].Value.ToString());
                         LoadTextBoxText(rDoublePort2, m.Groups[2].Value.ToString());
@@ -395,7 +395,7 @@ namespace TALVEBEX
                         // eVersion.
                         String s = m.Groups[1].Value.ToString();
                         LoadComboBoxText(version, s);
-                        r = new Regex(@"V(.*)_D20(\\d+)\r\n");
+                        r = new Regex(@"V(.*)_D20(\d+)");
                         m = r.Match(s);
                         if (m.Groups.Count == 3)
                         {

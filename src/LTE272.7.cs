@@ -519,7 +519,6 @@ namespace TALVEBEX
 
         #endregion
         #region 导入参数
-        private delegate void PrintInfodelegate(string strprintText);
         /// <summary>
         /// This is safe to call from any thread. Calls from worker threads are marshalled
         /// synchronously through Invoke onto the thread that owns textBox_comrev.
@@ -763,8 +762,6 @@ namespace TALVEBEX
                     {
                         retStr += "\r\n 通道" + (i + 1).ToString() + "云参数读取失败";
                     }
-                    // This section has 11 capture groups. CloseSubtopic1 is taken from group 1,
-                    // the first IP octet, while group 12 is never read.
                     r = new Regex(@"MQTT连接参数=" + (i + 1).ToString() + @",(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d*),(\d)");   //创建匹配规则
                     m = r.Match(str);                                                      //在str上根据r匹配
                     if (m.Success)
@@ -775,9 +772,9 @@ namespace TALVEBEX
                         chanParmArry[i].mqttuserid1 = m.Groups[7].Value;
                         chanParmArry[i].mqttpassword1 = m.Groups[8].Value;
                         chanParmArry[i].ClientID1 = m.Groups[9].Value;
-                        chanParmArry[i].CloseSubtopic1 = Convert.ToInt32(m.Groups[1].Value);
-                        chanParmArry[i].Mqttheart1 = m.Groups[10].Value;
-                        chanParmArry[i].Keepdialog1 = m.Groups[11].Value == "1" ? true : false;
+                        chanParmArry[i].CloseSubtopic1 = Convert.ToInt32(m.Groups[10].Value);
+                        chanParmArry[i].Mqttheart1 = m.Groups[11].Value;
+                        chanParmArry[i].Keepdialog1 = m.Groups[12].Value == "1" ? true : false;
                     }
                     else
                     {

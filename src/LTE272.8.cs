@@ -96,9 +96,9 @@ namespace TALVEBEX
             this.button1 = new System.Windows.Forms.Label();
             this.labelpublic = new System.Windows.Forms.Label();
             this.button3 = new System.Windows.Forms.Button();
-            this.dataPoint1 = new TALVEBEX.DeviceInfo272.UserControl3_272();
-            this.pUControl = new TALVEBEX.DeviceInfo272.UserControl2_272();
-            this.chanControl = new TALVEBEX.DeviceInfo272.UserControl1_272();
+            this.dataPoint1 = new TALVEBEX.UserControl3_272();
+            this.pUControl = new TALVEBEX.UserControl2_272();
+            this.chanControl = new TALVEBEX.UserControl1_272();
             this.button2 = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
             this.panel_comport.SuspendLayout();

@@ -451,6 +451,10 @@ namespace TALVEBEX
         #endregion 页面选择切换
 
         #region /*******************  供一键配置使用的子函数***********/
+        bool AtCmdIsOK(string cmpStr)
+        {
+            return AtCmdIsOK(cmpStr, waitTime);
+        }
         /// <summary>
         /// Polls the shared receive buffer every 100 ms until the reply contains cmpStr (true) or a
         /// failure condition is met (false). If millisecond is zero or negative, neither loop runs

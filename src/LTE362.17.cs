@@ -451,13 +451,13 @@ namespace TALVEBEX
             // isThreadAlive is the only guard against overlapping imports. A click is ignored
             // while it is true; otherwise it is set before the thread starts, so a quick second
             // click cannot start a second worker.
-            if (this.isThreadAlive == true)
+            if (isThreadAlive == true)
             {
                 return;
             }
             else
             {
-                this.isThreadAlive = true;
+                isThreadAlive = true;
                 // The worker thread is kept in thdTrigger. The form's other code may use that
                 // field to check on the worker or stop it.
                 this.thdTrigger = new System.Threading.Thread(new System.Threading.ThreadStart(this.ImportParmeterHandle));
@@ -522,7 +522,7 @@ namespace TALVEBEX
             }
             catch (Exception e)
             {
-                this.isThreadAlive = false;
+                isThreadAlive = false;
                 this.printInfo("\r\n" + e.ToString() + "\r\n");
                 return;
             }
@@ -531,7 +531,7 @@ namespace TALVEBEX
                 // This runs as soon as BeginInvoke has queued the work, usually before the dialog
                 // has even opened. Clicking the button again while the dialog is still showing
                 // therefore passes the isThreadAlive check and queues a second import.
-                this.isThreadAlive = false;
+                isThreadAlive = false;
             }
 
             return;

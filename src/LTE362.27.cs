@@ -33,6 +33,35 @@ namespace TALVEBEX
 
 		private static int mustHaveDataTime = 2000;
 
+		private static int waitTime2 = 1000;
+
+		private TALVEBEX._364B._364BClass1 publicFunction;
+
+		private TALVEBEX._364B._364BClass1 pFunction;
+
+		private UserControl1_362[] MyControl;
+
+		private CheckBox[] gpsChooseCheckBox;
+
+		private System.Threading.Thread myThread;
+
+		private System.Threading.Thread thdTrigger;
+
+		/// <summary>
+		/// Work mode indexes of the workmode1-4 lists; UDP (7) is handled as DISABLE.
+		/// </summary>
+		private enum enumWorkMode
+		{
+			DISABLE = 0,
+			DTU = 1,
+			DTUOverMQTT = 2,
+			ALINKOverMQTT = 3,
+			AWSOverMQTT = 4,
+			HTTP = 5,
+			ALINKCOAP = 6,
+			UDP = 7
+		}
+
 		/// <summary>
 		/// The base-unit and socket tables are static as well, so all instances read and update the
 		/// same five tables.

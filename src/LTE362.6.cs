@@ -1,4 +1,5 @@
 using System;
+using MyConvertSpace;
 using System.Drawing;
 using System.IO.Ports;
 using System.Threading;

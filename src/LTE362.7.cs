@@ -1,4 +1,5 @@
 using System;
+using MyConvertSpace;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Drawing.Printing;
@@ -23,7 +24,7 @@ namespace TALVEBEX
                 // command, as the selected index of each ReserveMode box, e.g.
                 // "AT+SECSERVER=1,0,0,0". Sending it here also rewrites the switches of the other
                 // three channels with whatever their boxes hold now.
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 // This command waits 1000 ms instead of the usual 1500 ms, and its result never
                 // reaches strError in either branch.
                 if (AtCmdIsOK("OK", 1000) == false)
@@ -39,7 +40,7 @@ namespace TALVEBEX
                 // The trailing ",1" selects channel 1 for this and each later per-channel command.
                 // The port text goes out unquoted and unchecked, so whatever is typed is what the
                 // device receives.
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -53,7 +54,7 @@ namespace TALVEBEX
                 }
                 //Mqtt ClientID
                 value = "AT+CLIENTID=\"" + GetTextBoxText(ClientID1) + "\",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
                 }
@@ -65,7 +66,7 @@ namespace TALVEBEX
                 }
                 //Mqtt用户名密码
                 value = "AT+USERPWD=\"" + GetTextBoxText(mqttuserid1) + "\",\"" + GetTextBoxText(mqttpassword1) + "\",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
                 }
@@ -78,7 +79,7 @@ namespace TALVEBEX
                 // The keep flag is a checkbox turned into 0 or 1 through Convert.ToInt32, so an
                 // unchecked box sends 0. The topic goes between quotes with no escaping, so a
                 // quote typed into the topic would end the field early.
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -92,7 +93,7 @@ namespace TALVEBEX
                 value = "AT+AUTOSUB=" + GetComboBoxSelectedIndex(subSwitch1).ToString() + ",\"" + GetTextBoxText(Subtxt1) + "\"," + GetComboBoxSelectedIndex(SubQos1).ToString() + ",1";
                 // The switch and QoS fields are combo box indexes, so their meaning depends on the
                 // order of the items in each box.
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -106,7 +107,7 @@ namespace TALVEBEX
                 value = "AT+WILL=\"" + GetTextBoxText(willtopic1) + "\",\"" + GetTextBoxText(willmessage1) + "\"," + GetComboBoxSelectedIndex(willqos1).ToString() + "," + Convert.ToInt32(GetCheckBoxChecked(KeepwillEn1)).ToString() + ",1";
                 // The will topic and message are quoted the same way as the publish topic, and the
                 // QoS is again a combo index.
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -118,7 +119,7 @@ namespace TALVEBEX
                 //清除回话
                 value = "AT+CLEANSESSION=" + Convert.ToInt32(GetCheckBoxChecked(cleardialog1)).ToString() + ",1";
                 // Only the 0/1 from the checkbox and the channel number are sent.
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -131,7 +132,7 @@ namespace TALVEBEX
                 value = "AT+MQTTKEEP=" + GetTextBoxText(Mqttheart1) + ",1";
                 // The heartbeat text goes out as typed, with no numeric check. An empty box
                 // produces "AT+MQTTKEEP=,1".
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -143,7 +144,7 @@ namespace TALVEBEX
                 //SSL
                 value = "AT+MQTTSSL=" + GetComboBoxSelectedIndex(SSLConnect1).ToString() + ",1";
                 // The SSL mode is the combo index, so 0 is the first item in the list.
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -156,7 +157,7 @@ namespace TALVEBEX
                 value = "AT+BLOCKINFO=" + GetComboBoxSelectedIndex(CloseSubtopic1).ToString() + "," + GetComboBoxSelectedIndex(CloseSubtopic2).ToString() + "," + GetComboBoxSelectedIndex(CloseSubtopic3).ToString() + "," + GetComboBoxSelectedIndex(CloseSubtopic4).ToString();
                 // BLOCKINFO is built from the four CloseSubtopic boxes and, like SECSERVER,
                 // carries no channel suffix. It is the same command that channel 2 sends.
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -178,7 +179,7 @@ namespace TALVEBEX
                     // The second publish topic has only a switch index and a topic, with no QoS or
                     // keep flag.
                     value = "AT+SECONDAUTOPUB=" + GetComboBoxSelectedIndex(secondPubSwitch1).ToString() + ",\"" + GetTextBoxText(secondePubTopic1) + "\",1";
-                    SerialPortWrite(value);
+                    SerialPortWrite(value, true);
                     if (AtCmdIsOK("OK", 1500) == true)
                     {
 
@@ -192,7 +193,7 @@ namespace TALVEBEX
                     // is channel 1, topic 1, followed by the enable index and a quoted split
                     // string.
                     value = "AT+MQTTPUBID=1,1," + GetComboBoxSelectedIndex(sendTopicEn1).ToString() + ",\"" + GetTextBoxText(sendTopic1Split1) + "\"";
-                    SerialPortWrite(value);
+                    SerialPortWrite(value, true);
                     if (AtCmdIsOK("OK", 1500) == true)
                     {
 
@@ -204,7 +205,7 @@ namespace TALVEBEX
 
                     // "1,2" is channel 1, topic 2.
                     value = "AT+MQTTPUBID=1,2," + GetComboBoxSelectedIndex(sendTopic2En1).ToString() + ",\"" + GetTextBoxText(sendTopic2Split1) + "\"";
-                    SerialPortWrite(value);
+                    SerialPortWrite(value, true);
                     if (AtCmdIsOK("OK", 1500) == true)
                     {
 
@@ -233,7 +234,7 @@ namespace TALVEBEX
             string value = "";
             //dtucloud
             value = "AT+DTUCLOUD=" + GetComboBoxSelectedIndex(Dtucloud1).ToString() + ",\"" + GetTextBoxText(DtuCloudaccount1) + "\",\"" + GetTextBoxText(DtuCloudPassword1) + "\",1";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -253,7 +254,7 @@ namespace TALVEBEX
             // The direct-cloud mode reuses the same publish and subscribe controls as channel 1's
             // MQTT mode. Whichever mode is sent, the same boxes feed AUTOPUB and AUTOSUB.
             value = "AT+AUTOPUB=" + GetComboBoxSelectedIndex(pubSwitch1).ToString() + ",\"" + GetTextBoxText(pubtxt1) + "\"," + GetComboBoxSelectedIndex(PubQos1).ToString() + "," + Convert.ToInt32(GetCheckBoxChecked(Keepdialog1)).ToString() + ",1";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -266,7 +267,7 @@ namespace TALVEBEX
             //阿里云订阅
             value = "";
             value = "AT+AUTOSUB=" + GetComboBoxSelectedIndex(subSwitch1).ToString() + ",\"" + GetTextBoxText(Subtxt1) + "\"," + GetComboBoxSelectedIndex(SubQos1).ToString() + ",1";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -282,7 +283,7 @@ namespace TALVEBEX
             // unchanged. The product key, device secret and device name are each quoted, in that
             // order.
             value = "AT+ALYMQTT=" + Convert.ToInt32(GetComboBoxSelectedIndex(ALYStateModeSelected1)).ToString() + ",\"" + GetTextBoxText(ALYProductKey1) + "\",\"" + GetTextBoxText(ALYDeviceSecret1) + "\",\"" + GetTextBoxText(ALYDeviceName1) + "\",1";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -294,7 +295,7 @@ namespace TALVEBEX
             //Region ID 设置
             value = "";
             value = "AT+ALYREGIONID=\"" + GetTextBoxText(RegionID1) + "\",1";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -317,7 +318,7 @@ namespace TALVEBEX
                 // choice.
                 value = "AT+IPPORT=\"\",1883,1";
             }
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -336,7 +337,7 @@ namespace TALVEBEX
             string value = "";
             //HTTP模式
             value = "AT+HTTPEN=1," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPMode1)).ToString() + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPHeadMode1)).ToString() + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPReconnectMode1)).ToString();
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -348,7 +349,7 @@ namespace TALVEBEX
             }
             //URL
             value = "AT+HTTPURL=1," + GetTextBoxText(HTTPURL1);
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -359,7 +360,7 @@ namespace TALVEBEX
             }
             //头内容
             value = "AT+HTTPHEAD=1," + GetTextBoxText(HTTPHeadInformation1);
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -395,7 +396,7 @@ namespace TALVEBEX
                                                                                 + GetComboBoxText(Subtxt1_3).Trim() + "\",\""
                                                                                 + GetComboBoxText(Subtxt1_4).Trim() + "\"";
                 }
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -423,7 +424,7 @@ namespace TALVEBEX
                 if (GetComboBoxSelectedIndex(ReserveMode1) != 1) return;//非备用服务器模式下 退出设置
                 //IP
                 string value = "AT+IP2PORT=\"" + GetTextBoxText(RMqttip1) + "\"," + GetTextBoxText(RMqttPort1) + ",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 // The backup server IP waits 1000 ms, while the rest of this block waits 1500 ms.
                 if (AtCmdIsOK("OK", 1000) == true)
                 {
@@ -436,7 +437,7 @@ namespace TALVEBEX
                 }
                 //Mqtt ClientID
                 value = "AT+CLIENT2ID=\"" + GetTextBoxText(RMqttClientId1) + "\",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -448,7 +449,7 @@ namespace TALVEBEX
                 }
                 //Mqtt用户名密码
                 value = "AT+USER2PWD=\"" + GetTextBoxText(RMqttAccount1) + "\",\"" + GetTextBoxText(RMqttPassword1) + "\",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -460,7 +461,7 @@ namespace TALVEBEX
                 }
                 //Mqtt订阅
                 value = "AT+AUTOSUB2=" + Convert.ToInt32(GetCheckBoxChecked(checkBox1)).ToString() + ",\"" + GetTextBoxText(RMqttSub1) + "\"," + GetComboBoxSelectedIndex(RMSubQos1).ToString() + ",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -471,7 +472,7 @@ namespace TALVEBEX
                 }
                 //Mqtt推送
                 value = "AT+AUTOPUB2=" + Convert.ToInt32(GetCheckBoxChecked(checkBox3)).ToString() + ",\"" + GetTextBoxText(RMqttPub1) + "\"," + GetComboBoxSelectedIndex(RMPubQos1).ToString() + "," + Convert.ToInt32(GetCheckBoxChecked(RKeepLog1)).ToString() + ",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -483,7 +484,7 @@ namespace TALVEBEX
                 }
                 //遗嘱内容
                 value = "AT+WILL2=\"" + GetTextBoxText(RWillTopic1) + "\",\"" + GetTextBoxText(RWillInformation1) + "\"," + GetComboBoxSelectedIndex(RWillQos1).ToString() + "," + Convert.ToInt32(GetCheckBoxChecked(RKWill1)).ToString() + ",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -495,7 +496,7 @@ namespace TALVEBEX
                 }
                 //清除回话
                 value = "AT+CLEANSESSION2=" + Convert.ToInt32(GetCheckBoxChecked(checkBox5)).ToString() + ",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -507,7 +508,7 @@ namespace TALVEBEX
                 }
                 //Mqtt心跳
                 value = "AT+MQTT2KEEP=" + GetTextBoxText(RMqttHeart1) + ",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -519,7 +520,7 @@ namespace TALVEBEX
                 }
                 //SSL
                 value = "AT+MQTT2SSL=" + GetComboBoxSelectedIndex(ReserveSSL1).ToString() + ",1";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -542,7 +543,7 @@ namespace TALVEBEX
             string value = "AT+DTUMODE=" + GetComboBoxSelectedIndex(workmode2).ToString() + ",2";
             // The work mode goes first because the switch below chooses its parameter set from
             // that same combo index.
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
             }
@@ -552,7 +553,7 @@ namespace TALVEBEX
             }
             //TCPModbus
             value = "AT+TCPMODBUS=" + Convert.ToInt32(GetCheckBoxChecked(TCPModbus2)).ToString() + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
             }
@@ -562,7 +563,7 @@ namespace TALVEBEX
             }
             //TCPHex
             value = "AT+TCPHEX=" + Convert.ToInt32(GetCheckBoxChecked(TCPHex2)).ToString() + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
             }
@@ -629,7 +630,7 @@ namespace TALVEBEX
             string value = "";
             //目标IP
             value = "AT+DSCADDR=2,\"" + GetComboBoxText(dtulinkmode2) + "\",\"" + MyHandle.ReturnVaildIpAddress(GetTextBoxText(targetip2)) + "\"," + GetTextBoxText(targetport2);
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
             }
@@ -643,7 +644,7 @@ namespace TALVEBEX
             {
                 // The backup target is sent only when ReserveMode2 has index 1.
                 value = "AT+DSC2ADDR=2,\"" + GetComboBoxText(ReserveLinkMode2) + "\",\"" + MyHandle.ReturnVaildIpAddress(GetTextBoxText(ReserveIP2)) + "\"," + GetTextBoxText(ReservePort2);
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
                 }
@@ -657,7 +658,7 @@ namespace TALVEBEX
             // SECSERVER is sent after the target addresses, and its reply is not added to
             // strError.
             value = "AT+SECSERVER=" + GetComboBoxSelectedIndex(ReserveMode1).ToString() + "," + GetComboBoxSelectedIndex(ReserveMode2).ToString() + "," + GetComboBoxSelectedIndex(ReserveMode3).ToString() + "," + GetComboBoxSelectedIndex(ReserveMode4).ToString();
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1000) == true)
             {
             }
@@ -675,7 +676,7 @@ namespace TALVEBEX
             // Fields in order: interval text, format flag (0/1 from the checkbox), quoted heart
             // data, then channel 2. The interval is not checked as a number.
             value = "AT+KEEPALIVE=" + GetTextBoxText(hearttime2) + "," + Convert.ToInt32(GetCheckBoxChecked(heartformat2)).ToString() + ",\"" + GetTextBoxText(heart2) + "\",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
             }
@@ -692,7 +693,7 @@ namespace TALVEBEX
                  + "," + Convert.ToInt32(GetCheckBoxChecked(registformat2)).ToString()
                  + ",\"" + GetTextBoxText(registdata2)
                  + "\",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
             }
@@ -708,14 +709,14 @@ namespace TALVEBEX
             string value;
             //备用服务器切换
             value = "AT+SECSERVER=" + GetComboBoxSelectedIndex(ReserveMode1).ToString() + "," + GetComboBoxSelectedIndex(ReserveMode2).ToString() + "," + GetComboBoxSelectedIndex(ReserveMode3).ToString() + "," + GetComboBoxSelectedIndex(ReserveMode4).ToString();
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1000) == true)
             {
             }
             //IP
             value = "";
             value = "AT+IPPORT=\"" + GetTextBoxText(MqttIP2) + "\"," + GetTextBoxText(MqttPort2) + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -727,7 +728,7 @@ namespace TALVEBEX
             //Mqtt ClientID
             value = "";
             value = "AT+CLIENTID=\"" + GetTextBoxText(ClientID2) + "\",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -739,7 +740,7 @@ namespace TALVEBEX
             //Mqtt用户名密码
             value = "";
             value = "AT+USERPWD=\"" + GetTextBoxText(mqttuserid2) + "\",\"" + GetTextBoxText(mqttpassword2) + "\",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -751,7 +752,7 @@ namespace TALVEBEX
             //Mqtt推送
             value = "";
             value = "AT+AUTOPUB=" + GetComboBoxSelectedIndex(pubSwitch2).ToString() + ",\"" + GetTextBoxText(pubtxt2) + "\"," + GetComboBoxSelectedIndex(PubQos2).ToString() + "," + Convert.ToInt32(GetCheckBoxChecked(Keepdialog2)).ToString() + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -764,7 +765,7 @@ namespace TALVEBEX
             //Mqtt订阅
             value = "";
             value = "AT+AUTOSUB=" + GetComboBoxSelectedIndex(subSwitch2).ToString() + ",\"" + GetTextBoxText(Subtxt2) + "\"," + GetComboBoxSelectedIndex(SubQos2).ToString() + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -777,7 +778,7 @@ namespace TALVEBEX
             //遗嘱消息
             value = "";
             value = "AT+WILL=\"" + GetTextBoxText(willtopic2) + "\",\"" + GetTextBoxText(willmessage2) + "\"," + GetComboBoxSelectedIndex(willqos2).ToString() + "," + Convert.ToInt32(GetCheckBoxChecked(KeepwillEn2)).ToString() + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -789,7 +790,7 @@ namespace TALVEBEX
             //清除回话
             value = "";
             value = "AT+CLEANSESSION=" + Convert.ToInt32(GetCheckBoxChecked(cleardialog2)).ToString() + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -801,7 +802,7 @@ namespace TALVEBEX
             //Mqtt心跳
             value = "";
             value = "AT+MQTTKEEP=" + GetTextBoxText(Mqttheart2) + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -813,7 +814,7 @@ namespace TALVEBEX
             //SSL
             value = "";
             value = "AT+MQTTSSL=" + GetComboBoxSelectedIndex(SSLConnect2).ToString() + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -824,7 +825,7 @@ namespace TALVEBEX
             }
             //黑名单
             value = "AT+BLOCKINFO=" + GetComboBoxSelectedIndex(CloseSubtopic1).ToString() + "," + GetComboBoxSelectedIndex(CloseSubtopic2).ToString() + "," + GetComboBoxSelectedIndex(CloseSubtopic3).ToString() + "," + GetComboBoxSelectedIndex(CloseSubtopic4).ToString();
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -839,7 +840,7 @@ namespace TALVEBEX
             if (versionNumber > 369)
             {
                 value = "AT+SECONDAUTOPUB=" + GetComboBoxSelectedIndex(secondPubSwitch2).ToString() + ",\"" + GetTextBoxText(secondePubTopic2) + "\",2";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -850,7 +851,7 @@ namespace TALVEBEX
                 }
                 // "2,1" is channel 2, topic 1.
                 value = "AT+MQTTPUBID=2,1," + GetComboBoxSelectedIndex(sendTopicEn2).ToString() + ",\"" + GetTextBoxText(sendTopic1Split2) + "\"";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -861,7 +862,7 @@ namespace TALVEBEX
                 }
                 // "2,2" is channel 2, topic 2.
                 value = "AT+MQTTPUBID=2,2," + GetComboBoxSelectedIndex(sendTopic2En2).ToString() + ",\"" + GetTextBoxText(sendTopic2Split2) + "\"";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -881,7 +882,7 @@ namespace TALVEBEX
             // The cloud settings go out in one command for channel 2. Modes 3 and 4 both come
             // here.
             value = "AT+DTUCLOUD=" + GetComboBoxSelectedIndex(Dtucloud2).ToString() + ",\"" + GetTextBoxText(DtuCloudaccount2) + "\",\"" + GetTextBoxText(DtuCloudPassword2) + "\",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -899,7 +900,7 @@ namespace TALVEBEX
             //阿里云推送
             value = "";
             value = "AT+AUTOPUB=" + GetComboBoxSelectedIndex(pubSwitch2).ToString() + ",\"" + GetTextBoxText(pubtxt2) + "\"," + GetComboBoxSelectedIndex(PubQos2).ToString() + "," + Convert.ToInt32(GetCheckBoxChecked(Keepdialog2)).ToString() + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -912,7 +913,7 @@ namespace TALVEBEX
             //阿里云订阅
             value = "";
             value = "AT+AUTOSUB=" + GetComboBoxSelectedIndex(subSwitch2).ToString() + ",\"" + GetTextBoxText(Subtxt2) + "\"," + GetComboBoxSelectedIndex(SubQos2).ToString() + ",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -927,7 +928,7 @@ namespace TALVEBEX
             // The ALYMQTT fields go in the same order as channel 1: mode index, product key,
             // device secret, device name, channel.
             value = "AT+ALYMQTT=" + Convert.ToInt32(GetComboBoxSelectedIndex(ALYStateModeSelected2)).ToString() + ",\"" + GetTextBoxText(ALYProductKey2) + "\",\"" + GetTextBoxText(ALYDeviceSecret2) + "\",\"" + GetTextBoxText(ALYDeviceName2) + "\",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -939,7 +940,7 @@ namespace TALVEBEX
             //Region ID 设置
             value = "";
             value = "AT+ALYREGIONID=\"" + GetTextBoxText(RegionID2) + "\",2";
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -960,7 +961,7 @@ namespace TALVEBEX
             {
                 value = "AT+IPPORT=\"\",1883,2";
             }
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -979,7 +980,7 @@ namespace TALVEBEX
             // The channel number is the first field of HTTPEN, followed by the mode, head mode and
             // reconnect indexes.
             value = "AT+HTTPEN=2," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPMode2)).ToString() + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPHeadMode2)).ToString() + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPReconnectMode2)).ToString();
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -992,7 +993,7 @@ namespace TALVEBEX
             //URL
             value = "";
             value = "AT+HTTPURL=2," + GetTextBoxText(HTTPURL2);
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -1004,7 +1005,7 @@ namespace TALVEBEX
             //头内容
             value = "";
             value = "AT+HTTPHEAD=2," + GetTextBoxText(HTTPHeadInformation2);
-            SerialPortWrite(value);
+            SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
 
@@ -1025,7 +1026,7 @@ namespace TALVEBEX
                 if (GetComboBoxSelectedIndex(ReserveMode2) != 1) return;//非备用服务器模式下 退出设置
                 //IP
                 string value = "AT+IP2PORT=\"" + GetTextBoxText(RMqttip2) + "\"," + GetTextBoxText(RMqttPort2) + ",2";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1000) == true)
                 {
 
@@ -1037,7 +1038,7 @@ namespace TALVEBEX
                 }
                 //Mqtt ClientID
                 value = "AT+CLIENT2ID=\"" + GetTextBoxText(RMqttClientId2) + "\",2";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -1049,7 +1050,7 @@ namespace TALVEBEX
                 }
                 //Mqtt用户名密码
                 value = "AT+USER2PWD=\"" + GetTextBoxText(RMqttAccount2) + "\",\"" + GetTextBoxText(RMqttPassword2) + "\",2";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -1061,7 +1062,7 @@ namespace TALVEBEX
                 }
                 //Mqtt订阅
                 value = "AT+AUTOSUB2=" + Convert.ToInt32(GetCheckBoxChecked(checkBox4)).ToString() + ",\"" + GetTextBoxText(RMqttSub2) + "\"," + GetComboBoxSelectedIndex(RMSubQos2).ToString() + ",2";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -1072,7 +1073,7 @@ namespace TALVEBEX
                 }
                 //Mqtt推送
                 value = "AT+AUTOPUB2=" + Convert.ToInt32(GetCheckBoxChecked(checkBox6)).ToString() + ",\"" + GetTextBoxText(RMqttPub2) + "\"," + GetComboBoxSelectedIndex(RMPubQos2).ToString() + "," + Convert.ToInt32(GetCheckBoxChecked(RKeepLog2)).ToString() + ",2";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -1084,7 +1085,7 @@ namespace TALVEBEX
                 }
                 //遗嘱内容
                 value = "AT+WILL2=\"" + GetTextBoxText(RWillTopic2) + "\",\"" + GetTextBoxText(RWillInformation2) + "\"," + GetComboBoxSelectedIndex(RWillQos2).ToString() + "," + Convert.ToInt32(GetCheckBoxChecked(RKWill2)).ToString() + ",2";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -1096,7 +1097,7 @@ namespace TALVEBEX
                 }
                 //清除回话
                 value = "AT+CLEANSESSION2=" + Convert.ToInt32(GetCheckBoxChecked(checkBox2)).ToString() + ",2";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -1108,7 +1109,7 @@ namespace TALVEBEX
                 }
                 //Mqtt心跳
                 value = "AT+MQTT2KEEP=" + GetTextBoxText(RMqttHeart2) + ",2";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 
@@ -1120,7 +1121,7 @@ namespace TALVEBEX
                 }
                 //SSL
                 value = "AT+MQTT2SSL=" + GetComboBoxSelectedIndex(ReserveSSL2).ToString() + ",2";
-                SerialPortWrite(value);
+                SerialPortWrite(value, true);
                 if (AtCmdIsOK("OK", 1500) == true)
                 {
 

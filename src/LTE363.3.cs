@@ -32,10 +32,10 @@ namespace TALVEBEX
                     Regex regex2 = new Regex("\\+CERTIFICATE: (\\d+),1,(\\d+),\\\"\\\"");
                     Match match = regex.Match(strComRecv);
                     Match match2 = regex2.Match(strComRecv);
-                    if (match2.Groups.Count == 3)
+                    if (match2.Success)
                     {
                     }
-                    else if (match.Groups.Count == 4)
+                    else if (match.Success)
                     {
                         // Every selector block writes AcrtCombox from its own reply line. When
                         // several items are present, the value from selector 4 is the one that
@@ -61,10 +61,10 @@ namespace TALVEBEX
                     regex2 = new Regex("\\+CERTIFICATE: (\\d+),2,(\\d+),\\\"\\\"");
                     match = regex.Match(strComRecv);
                     match2 = regex2.Match(strComRecv);
-                    if (match2.Groups.Count == 3)
+                    if (match2.Success)
                     {
                     }
-                    else if (match.Groups.Count == 4)
+                    else if (match.Success)
                     {
                         pFunction.AcrtCombox = Convert.ToInt32(match.Groups[1].Value.ToString());
                         if (match.Groups[3].Value.ToString().Length == Convert.ToInt32(match.Groups[2].Value.ToString()))
@@ -83,10 +83,10 @@ namespace TALVEBEX
                     regex2 = new Regex("\\+CERTIFICATE: (\\d+),3,(\\d+),\\\"\\\"");
                     match = regex.Match(strComRecv);
                     match2 = regex2.Match(strComRecv);
-                    if (match2.Groups.Count == 3)
+                    if (match2.Success)
                     {
                     }
-                    else if (match.Groups.Count == 4)
+                    else if (match.Success)
                     {
                         pFunction.AcrtCombox = Convert.ToInt32(match.Groups[1].Value.ToString());
                         if (match.Groups[3].Value.ToString().Length == Convert.ToInt32(match.Groups[2].Value.ToString()))
@@ -105,10 +105,10 @@ namespace TALVEBEX
                     regex2 = new Regex("\\+CERTIFICATE: (\\d+),4,(\\d+),\\\"\\\"");
                     match = regex.Match(strComRecv);
                     match2 = regex2.Match(strComRecv);
-                    if (match2.Groups.Count == 3)
+                    if (match2.Success)
                     {
                     }
-                    else if (match.Groups.Count == 4)
+                    else if (match.Success)
                     {
                         pFunction.AcrtCombox = Convert.ToInt32(match.Groups[1].Value.ToString());
                         if (match.Groups[3].Value.ToString().Length == Convert.ToInt32(match.Groups[2].Value.ToString()))

@@ -996,7 +996,7 @@ namespace TALVEBEX
             {
                 // The query contains "?", so the reply is echoed live and also collected in
                 // strComRecv for parsing below.
-                SerialPortWrite("AT+AUTOSTATUS?", true);
+                SerialPortWrite("AT+DTUFILTER?", true);
                 if (AtCmdIsOK("OK", 2000))
                 {
 

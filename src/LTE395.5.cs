@@ -144,6 +144,7 @@ namespace TALVEBEX
                 }
                 
                 if (!AskDtuStatus()) { strError += "\r\n 读取 设备状态变化 错误\r\n"; }
+                if (!AskDtuFilter()) { strError += "\r\n 读取 过滤来电 错误\r\n"; }
                 // AskGPSData sends its own command and overwrites strComRecv. It must therefore
                 // run before AT+DTUALL?, whose reply all the parsers below read.
                 if (!AskGPSData()) { strError += "\r\n 读取 GPS参数 错误\r\n"; }

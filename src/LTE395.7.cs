@@ -190,7 +190,7 @@ namespace TALVEBEX
             try
             {
                 panel_comport_visible = !panel_comport_visible;
-                NormalFromClass.LoadPanelVisiable(panel_comport, panel_comport_visible);
+                LoadPanelVisiable(panel_comport, panel_comport_visible);
             }
             catch (Exception ex)
             {
@@ -291,7 +291,7 @@ namespace TALVEBEX
                     NeedReOpenPort = false;
                     panel_comport.Visible = false;
                     panel_comport_visible = false;
-                    NormalFromClass.LoadLabelImage(this.OPenPort, Resources.图标_39);
+                    LoadLabelImage(this.OPenPort, Resources.图标_39);
                 }
                 else
                 {
@@ -306,19 +306,19 @@ namespace TALVEBEX
                         closing = false;
                         SerialSelecteEnabledChange(true);
                         comport_opend = false;
-                        NormalFromClass.LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
+                        LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
                     }
                     else
                     {
                         comport_opend = false;
-                        NormalFromClass.LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
+                        LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
                     }
                 }
             }
             catch (Exception ex)
             {
                 Printf("\r\n OpenSerialPort" + ex.Message.ToString());
-                NormalFromClass.LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
+                LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
                 SerialSelecteEnabledChange(true);
             }
         }
@@ -333,7 +333,7 @@ namespace TALVEBEX
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "error: 打开串口失败", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
-                NormalFromClass.LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
+                LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
                 SerialSelecteEnabledChange(true);
             }
         }
@@ -466,7 +466,7 @@ namespace TALVEBEX
         /// <summary>
         /// Work mode and cloud selection are kept consistent in both directions. Mode index 3 pairs
         /// with cloud 1, mode 4 with cloud 2, and every other mode with cloud 0. Picking cloud 0
-        /// sets the mode to 1, not 0.
+        /// turns a cloud mode (3 or 4) into mode 1 and leaves any other mode as it is.
         /// </summary>
         private void Workmode1_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -504,7 +504,7 @@ namespace TALVEBEX
             {
                 workmode1.SelectedIndex = 4;
             }
-            else
+            else if (workmode1.SelectedIndex == 3 || workmode1.SelectedIndex == 4)
             {
                 workmode1.SelectedIndex = 1;
             }
@@ -540,7 +540,7 @@ namespace TALVEBEX
             {
                 workmode2.SelectedIndex = 4;
             }
-            else
+            else if (workmode2.SelectedIndex == 3 || workmode2.SelectedIndex == 4)
             {
                 workmode2.SelectedIndex = 1;
             }
@@ -556,7 +556,7 @@ namespace TALVEBEX
             {
                 workmode3.SelectedIndex = 4;
             }
-            else
+            else if (workmode3.SelectedIndex == 3 || workmode3.SelectedIndex == 4)
             {
                 workmode3.SelectedIndex = 1;
             }
@@ -612,7 +612,7 @@ namespace TALVEBEX
             {
                 workmode4.SelectedIndex = 4;
             }
-            else
+            else if (workmode4.SelectedIndex == 3 || workmode4.SelectedIndex == 4)
             {
                 workmode4.SelectedIndex = 1;
             }
@@ -631,12 +631,12 @@ namespace TALVEBEX
                     serialPort1.Close();
                     closing = false;
                     comport_opend = false;
-                    NormalFromClass.LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
+                    LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
                 }
                 else
                 {
                     comport_opend = false;
-                    NormalFromClass.LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
+                    LoadLabelImage(this.OPenPort, Resources.软件图标01_16);
                 }
                 this.Hide();
             }
@@ -654,7 +654,7 @@ namespace TALVEBEX
         {
             try
             {
-                IsHexDisplay = NormalFromClass.GetCheckBoxChecked(HEXDisplay);
+                IsHexDisplay = GetCheckBoxChecked(HEXDisplay);
             }
             catch (Exception ex)
             {

@@ -7,9 +7,7 @@ namespace TALVEBEX
     {
         #region 变量定义
 
-        static bool isThreadAlive = false;
 
-        private static byte[] response;//串口响应命令变量
 
         #endregion
 

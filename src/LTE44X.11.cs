@@ -13,12 +13,10 @@ namespace TALVEBEX
         /// Reply timeout in ms used by every wait in SetLog. The static initializer copies
         /// ParaClass.Delay_ms once, when the type is first used.
         /// </summary>
-        private static int WatiTime = ParaClass.Delay_ms;
         /// <summary>
         /// Reply buffer read by SetLog after each successful WaitRespondData. All log blocks share
         /// it, so each block must be parsed before the next request is sent.
         /// </summary>
-        private static byte[] response;
 
         private void button4_Click_1(object sender, EventArgs e)
         {

@@ -53,8 +53,6 @@ namespace TALVEBEX
         }
 
 
-        private static int WatiTime;
-        private static bool isThreadAlive = false;
         private void button45_Click_1(object sender, EventArgs e)
         {
             try

@@ -11,11 +11,6 @@ namespace TALVEBEX
 {
     public partial class LTE44X : NormalFromClass
     {
-        private static int WatiTime;
-        private static int BaduRateValue;
-        private static bool isThreadAlive;
-        private static byte[] response;
-        private static int ReceiveLen;
 
         /// <summary>
         /// Prints the usual step-by-step workflow into the receive text box. It only writes text

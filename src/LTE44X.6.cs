@@ -11,18 +11,15 @@ namespace TALVEBEX
         /// Static, so one value is shared by every LTE44X instance. WatiTime is the timeout passed
         /// to every WaitRespondData call in this file.
         /// </summary>
-        private static int WatiTime;
         /// <summary>
         /// Cleared in the finally of ReadPollAll, so it drops to false even when that method
         /// throws.
         /// </summary>
-        private static bool isThreadAlive;
         /// <summary>
         /// Every read below takes its payload from this one shared buffer. Each method copies out
         /// what it needs right after its own WaitRespondData succeeds and before the next request
         /// is sent, so the reads must stay sequential.
         /// </summary>
-        private static byte[] response;
         #endregion
 
         #region 获取数据

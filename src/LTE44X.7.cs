@@ -12,19 +12,16 @@ namespace TALVEBEX
         /// Serial answer timeout shared by every read and write in this form. It is static, so all
         /// instances and worker threads see the same value.
         /// </summary>
-        static int WatiTime;                                    //串口等待回应时间
         /// <summary>
         /// isThreadAlive is the single busy flag for the serial line. Each button checks it, sets
         /// it before starting a worker, and each worker clears it in finally. This keeps two
         /// request/answer exchanges from interleaving on the port. readLoRa decides whether the
         /// full read also queries the LoRa-only settings.
         /// </summary>
-        static bool isThreadAlive, readLoRa;   //判断线程是否开启，判断是LoRa网关
         /// <summary>
         /// Last answer frame. The readers below take the payload from index 3 onward, after a wait
         /// has succeeded, so it must not be read before then.
         /// </summary>
-        static byte[] response;
         #endregion
 
         #region  【读取自定义轮询字符串】

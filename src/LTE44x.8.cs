@@ -17,27 +17,22 @@ namespace TALVEBEX
         /// Milliseconds each reply wait allows the device to answer. Every send in this file waits
         /// with this same value.
         /// </summary>
-        private static int WatiTime = 200;//毫秒 等待单片机 返回  
         /// <summary>
         /// Busy flag shared by the queue worker and the read buttons. Whoever sets it true starts a
         /// job, and that job's finally block clears it. While it is true, the queue starts nothing
         /// new and the MQTT and LoRa buttons return at once.
         /// </summary>
-        private static bool isThreadAlive = false;//线程运行标志
         /// <summary>
         /// Receive buffer of 356 bytes, shared through static storage by every instance of the
         /// form. Only the first ReceiveLen bytes are valid.
         /// </summary>
-        private static byte[] response = new byte[356];//接收数据内存区
         /// <summary>
         /// Count of valid bytes in response. The queue worker compares it across polls to tell when
         /// incoming data has stopped growing.
         /// </summary>
-        private static int ReceiveLen = 0;//接收数组有效长度
         /// <summary>
         /// Counts idle polls used to decide when to show received data.
         /// </summary>
-        private static int repeatCount = 0;
         //继电器输出
         private void button_do_Set2()
         {

@@ -595,7 +595,7 @@ namespace TALVEBEX
                 // AT+WEBSOCKET? is only sent for TAS_LTE_892F_WIFI at version 417 or later, and
                 // for TAS_LTE_363E or E39 at version 114 or later. Other models skip straight to
                 // the HTTP URL query.
-                if (equip == LTE892F.eName.TAS_LTE_892F_WIFI && versionNumber >= 417 || equip == LTE892F.eName.TAS_LTE_363E && versionNumber >= 114 || equip == eName.E39 && versionNumber >= 114)
+                if (equip == eName.TAS_LTE_892F_WIFI && versionNumber >= 417 || equip == eName.TAS_LTE_363E && versionNumber >= 114 || equip == eName.E39 && versionNumber >= 114)
                 {
                     SerialPortWrite("AT+WEBSOCKET?", true);
                     if (AtCmdIsOK("\r\nOK\r\n", waitTime))

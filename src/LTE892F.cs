@@ -48,7 +48,7 @@ namespace TALVEBEX
         ChannelParameterClass1[] chanParmArry = new ChannelParameterClass1[4];
         private int dPIndex = 0;
         private EquipList equipList;
-        private PublicFunctionClass_892F pFunction;
+        private PublicFunctionClass1 pFunction;
         private DataCollectClass dataCollect;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         private UserControl2_892F pUControl;
@@ -162,7 +162,7 @@ namespace TALVEBEX
 
                 if (pFunction == null)
                 {
-                    pFunction = new PublicFunctionClass_892F();
+                    pFunction = new PublicFunctionClass1();
                 }
                 if (equipList == null)
                 {

@@ -777,6 +777,7 @@ namespace TALVEBEX
                             // Read never asks for more bytes than were present at that moment.
                             byte[] buf = new byte[n];//声明一个临时数组存储当前来的串口数据
                             serialPort1.Read(buf, 0, n);//读取缓冲数据
+                            strComRecv += Encoding.Default.GetString(buf);
 
                             // With DataSource checked, each chunk is framed with an "->Rx:" prefix
                             // and a newline. Without it, the raw data is appended continuously.
@@ -811,9 +812,6 @@ namespace TALVEBEX
                                     Printf("\r\n->Rx:");
                                     // Encoding.Default is the system ANSI code page, so non-ASCII
                                     // bytes decode differently from one Windows locale to another.
-                                    // strComRecv keeps growing with every chunk and is never
-                                    // trimmed here.
-                                    strComRecv += Encoding.Default.GetString(buf);
                                     Printf(Encoding.Default.GetString(buf));
                                     Printf("\r\n");
                                 }
@@ -832,7 +830,6 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    strComRecv += Encoding.Default.GetString(buf);
                                     Printf(Encoding.Default.GetString(buf));
                                 }
                              }

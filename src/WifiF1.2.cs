@@ -433,7 +433,7 @@ namespace TALVEBEX
                     return true;
                 }
                 Printf("\r\n进入配置状态失败");
-                return true;
+                return false;
             }
             catch (Exception e)
             {
@@ -448,15 +448,15 @@ namespace TALVEBEX
             {
                 int Count = 0;//计时
                 DateTime RecevieOverTime = DateTime.Now;
-                // Polls every 100 ms for at most 600 rounds, about 60 s. It returns true as soon
-                // as strComRecv contains "OK" and false as soon as it contains "ERROR". It also
+                // Polls every 100 ms for at most millisecond ms. It returns true as soon
+                // as strComRecv contains cmpStr and false as soon as it contains "ERROR". It also
                 // returns false once 1500 ms pass with no unread bytes in the port buffer.
-                while (Count < 60000)
+                while (Count < millisecond)
                 {
                     if (serialPort1.BytesToRead > 0)
                     {
                         // Any unread byte restarts the 1500 ms silence window, so a steady stream
-                        // keeps the wait going until the 60 s cap.
+                        // keeps the wait going until the millisecond cap.
                         RecevieOverTime = DateTime.Now;
                     }
                     else
@@ -464,8 +464,8 @@ namespace TALVEBEX
                     {
                         return false;//1500ms内没有收到任何数据，跳出
                     }
-                    // OK is tested before ERROR, so a buffer holding both counts as success.
-                    if (strComRecv.Contains("OK"))
+                    // cmpStr is tested before ERROR, so a buffer holding both counts as success.
+                    if (strComRecv.Contains(cmpStr))
                     {
                         return true;
                     }

@@ -40,7 +40,7 @@ namespace TALVEBEX
                     Regex reg = new Regex(@"_V(\d)\.(\d)_D");
                     Match rt = reg.Match(strComRecv);
 
-                    if (rt.Groups.Count == 3)
+                    if (rt.Success)
                     {
                         // The two digits are combined into a two-digit number, so "_V3.2_D" gives
                         // 3*10+2 = 32. The version checks in GetParmeter compare against this
@@ -144,7 +144,7 @@ namespace TALVEBEX
                         //读取 主动上报
                         regex = new Regex(@"\+AUTOSTATUS:(\d+),(\d+)");
                         match = regex.Match(strComRecv);
-                        if (match.Groups.Count == 3)
+                        if (match.Success)
                         {
                             LoadComboBoxSelectedIndex(ConnectReport, Convert.ToInt32(match.Groups[1].Value.ToString()), 3);
                             LoadComboBoxSelectedIndex(ATReadyReport, Convert.ToInt32(match.Groups[2].Value.ToString()), 1);
@@ -157,7 +157,7 @@ namespace TALVEBEX
                         //重连间隔
                         regex = new Regex(@"\+RELINKTIME:(\d+)\r");
                         match = regex.Match(strComRecv);
-                        if (match.Groups.Count == 2)
+                        if (match.Success)
                         {
                             LoadComboBoxText(RelinkTime, match.Groups[1].Value.ToString());
                         }
@@ -169,7 +169,7 @@ namespace TALVEBEX
                         //重启时间
                         regex = new Regex(@"\+RESTIME:(\d+)");
                         match = regex.Match(strComRecv);
-                        if (match.Groups.Count == 2)
+                        if (match.Success)
                         {
                             LoadComboBoxText(RestarTime, match.Groups[1].Value);
                         }
@@ -181,7 +181,7 @@ namespace TALVEBEX
                         //打包时间参数
                         regex = new Regex(@"\+DTUPACKET:(\d+),(\d+)");
                         match = regex.Match(strComRecv);
-                        if (match.Groups.Count == 3)
+                        if (match.Success)
                         {
                             LoadComboBoxText(packetTime, match.Groups[1].Value.ToString());
                             LoadComboBoxText(packetLen, match.Groups[2].Value.ToString());
@@ -197,7 +197,7 @@ namespace TALVEBEX
                     {
                         regex = new Regex(@"\+ICMPEN:(\d+)");
                         match = regex.Match(strComRecv);
-                        if (match.Groups.Count == 2)
+                        if (match.Success)
                         {
                             LoadComboBoxSelectedIndex(ICMPEn, Convert.ToInt32(match.Groups[1].Value.ToString()), 1);
                         } 
@@ -306,7 +306,7 @@ namespace TALVEBEX
                     //http
                     regex = new Regex(@"\+HTTPEN:0,(\d),(\d)\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 3)
+                    if (match.Success)
                     {
                         LoadComboBoxSelectedIndex(HTTPMode, Convert.ToInt32(match.Groups[1].ToString()));
                         LoadComboBoxSelectedIndex(HTTPHeadMode, Convert.ToInt32(match.Groups[2].ToString()));
@@ -319,7 +319,7 @@ namespace TALVEBEX
                     // The URL runs to the end of its line, and the leading number is not used.
                     regex = new Regex(@"\+HTTPURL:(\d+),(.*)\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 3)
+                    if (match.Success)
                     {
                         LoadComboBoxText(HTTPURL, match.Groups[2].ToString());
                     }
@@ -332,7 +332,7 @@ namespace TALVEBEX
                     // quote.
                     regex = new Regex(@"\+HTTPHEAD:(\d+),\""([^\""]*)\""\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 3)
+                    if (match.Success)
                     {
                         LoadTextBoxText(HTTPHeadInformation, match.Groups[2].ToString());
                     }
@@ -344,7 +344,7 @@ namespace TALVEBEX
                     //mqtt
                     regex = new Regex(@"\+IPPORT:\""([^\""]*)\"",(\d+)\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 3)
+                    if (match.Success)
                     {
                         LoadTextBoxText(MqttIP1, match.Groups[1].ToString());
                         LoadTextBoxText(MqttPort1, match.Groups[2].ToString());
@@ -356,7 +356,7 @@ namespace TALVEBEX
 
                     regex = new Regex(@"\+CLIENTID:\""([^\""]*)\"",0\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 2)
+                    if (match.Success)
                     {
                         LoadTextBoxText(ClientID1, match.Groups[1].ToString());
 
@@ -368,7 +368,7 @@ namespace TALVEBEX
 
                     regex = new Regex(@"\+USERPWD:\""([^\""]*)\"",\""([^\""]*)\""\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 3)
+                    if (match.Success)
                     {
                         LoadTextBoxText(mqttuserid1, match.Groups[1].ToString());
                         LoadTextBoxText(mqttpassword1, match.Groups[2].ToString());
@@ -380,7 +380,7 @@ namespace TALVEBEX
 
                     regex = new Regex(@"\+MQTTSUB:(\d+),\""([^\""]*)\"",(\d+),1\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 4)
+                    if (match.Success)
                     { //+MQTTSUB:0,"凤凰山下",0,1
                         LoadComboBoxSelectedIndex(SubEn1, Convert.ToInt32(match.Groups[1].ToString()));
                         LoadTextBoxText(Subtxt1, match.Groups[2].ToString());
@@ -395,7 +395,7 @@ namespace TALVEBEX
                     // matched ",1". Both lines share the +MQTTSUB tag.
                     regex = new Regex(@"\+MQTTSUB:(\d+),\""([^\""]*)\"",(\d+),2\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 4)
+                    if (match.Success)
                     { //+MQTTSUB:0,"凤凰山下",0,2
                         LoadComboBoxSelectedIndex(SubEn2, Convert.ToInt32(match.Groups[1].ToString()));
                         LoadTextBoxText(Subtxt2, match.Groups[2].ToString());
@@ -409,7 +409,7 @@ namespace TALVEBEX
                     // Only the publish line ending in ",1" is read.
                     regex = new Regex(@"\+MQTTPUB:(\d+),\""([^\""]*)\"",(\d+),(\d+),1\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 5)
+                    if (match.Success)
                     { //+MQTTPUB:0,"凤凰山下",0,0,1
                         LoadComboBoxSelectedIndex(PubEn1, Convert.ToInt32(match.Groups[1].ToString()));
                         LoadTextBoxText(Pubtxt1, match.Groups[2].ToString());
@@ -424,7 +424,7 @@ namespace TALVEBEX
 
                     regex = new Regex(@"\+WILL:\""([^\""]*)\"",\""([^\""]*)\"",(\d),(\d)\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 5)
+                    if (match.Success)
                     {
                         LoadTextBoxText(willtopic1, match.Groups[1].ToString());
                         LoadTextBoxText(willmessage1, match.Groups[2].ToString());
@@ -438,7 +438,7 @@ namespace TALVEBEX
 
                     regex = new Regex(@"\+MQTTKEEP:(\d+)\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 2)
+                    if (match.Success)
                     {
                         LoadTextBoxText(Mqttheart1, match.Groups[1].ToString());
                     }
@@ -449,7 +449,7 @@ namespace TALVEBEX
 
                     regex = new Regex(@"\+CLEANSESSION:(\d+)\r");
                     match = regex.Match(strComRecv);
-                    if (match.Groups.Count == 2)
+                    if (match.Success)
                     {
                         LoadCheckBoxChecked(cleardialog1, MyConvert.StringToBool(match.Groups[1].ToString()));
                     }

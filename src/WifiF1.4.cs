@@ -16,12 +16,12 @@ namespace TALVEBEX
     {
         private void DHCP_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            DHCPEnabledChangeSTA();
         }
 
         private void DHCP1_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            DHCPEnabledChangeAP();
         }
         /// <summary>
         /// Local-network fields 1 to 4 are disabled when DHCP index 1 is chosen or wifimode is 1,
@@ -78,6 +78,7 @@ namespace TALVEBEX
 
         private void NetWorkMode1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            APNETWorkModeChange();
         }
 
         /// <summary>

@@ -706,6 +706,7 @@ namespace TALVEBEX
 			this.button3.TabIndex = 344;
 			this.button3.Text = "MAC地址";
 			this.button3.UseVisualStyleBackColor = false;
+			this.button3.Click += new System.EventHandler(this.Button3_Click);
 			this.label31.AutoSize = true;
 			this.label31.BackColor = System.Drawing.Color.FromArgb(235, 235, 240);
 			this.label31.Font = new System.Drawing.Font("微软雅黑", 10f);
@@ -728,6 +729,7 @@ namespace TALVEBEX
 			this.DHCP1.Name = "DHCP1";
 			this.DHCP1.Size = new System.Drawing.Size(187, 20);
 			this.DHCP1.TabIndex = 334;
+			this.DHCP1.SelectedIndexChanged += new System.EventHandler(this.DHCP1_SelectedIndexChanged);
 			this.label13.AutoSize = true;
 			this.label13.BackColor = System.Drawing.Color.FromArgb(235, 235, 240);
 			this.label13.Font = new System.Drawing.Font("微软雅黑", 10f);
@@ -850,6 +852,7 @@ namespace TALVEBEX
 			this.NetWorkMode1.Name = "NetWorkMode1";
 			this.NetWorkMode1.Size = new System.Drawing.Size(195, 20);
 			this.NetWorkMode1.TabIndex = 323;
+			this.NetWorkMode1.SelectedIndexChanged += new System.EventHandler(this.NetWorkMode1_SelectedIndexChanged);
 			this.label30.AutoSize = true;
 			this.label30.BackColor = System.Drawing.Color.FromArgb(235, 235, 240);
 			this.label30.Font = new System.Drawing.Font("微软雅黑", 10f);

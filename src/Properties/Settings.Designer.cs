@@ -2113,7 +2113,7 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("8")]
         public int ComBaudRate_894D_Save {
             get {
                 return ((int)(this["ComBaudRate_894D_Save"]));
@@ -2125,7 +2125,7 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public int ComData {
             get {
                 return ((int)(this["ComData"]));
@@ -8569,7 +8569,7 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("9600")]
         public string comboBox_baudInformation {
             get {
                 return ((string)(this["comboBox_baudInformation"]));
@@ -8605,7 +8605,7 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("8")]
         public int comboBox_combaud_363_Save {
             get {
                 return ((int)(this["comboBox_combaud_363_Save"]));
@@ -8629,7 +8629,7 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public int comboBox_comdata_363_Save {
             get {
                 return ((int)(this["comboBox_comdata_363_Save"]));
@@ -8701,7 +8701,7 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public int comboBox_data_lenMode {
             get {
                 return ((int)(this["comboBox_data_lenMode"]));

@@ -610,6 +610,7 @@ namespace TALVEBEX.WIFI260_S2
               
                 byte[] received_buf = new byte[num];
                 serialPort1.Read(received_buf, 0, num);
+                strComRecv += System.Text.Encoding.Default.GetString(received_buf);
 
                 if (DataSource.Checked)    //接收区数据显示--hex -rtb  -开
                 {
@@ -632,10 +633,7 @@ namespace TALVEBEX.WIFI260_S2
                     else
                     {
                         Printf("\r\n->Rx:");
-                        // Text mode decodes with the system default code page and appends to
-                        // strComRecv without limit, so that string grows for as long as the port
-                        // stays open.
-                        strComRecv += System.Text.Encoding.Default.GetString(received_buf);
+                        // Text mode decodes with the system default code page.
                         Printf(System.Text.Encoding.Default.GetString(received_buf));
                         Printf("\r\n");
                     }
@@ -656,7 +654,6 @@ namespace TALVEBEX.WIFI260_S2
                     else
                     {
                         //根据配置文件选择是否显示 MD---2022.1
-                        strComRecv += System.Text.Encoding.Default.GetString(received_buf);
                         Printf(System.Text.Encoding.Default.GetString(received_buf));
                     }
                 }
@@ -681,6 +678,12 @@ namespace TALVEBEX.WIFI260_S2
         {
             try
             {
+                // Focus, Select and ScrollToCaret must run on the UI thread too.
+                if (textBox_comrev.InvokeRequired)
+                {
+                    textBox_comrev.Invoke(new delegatestring(Printf), Str);
+                    return;
+                }
                 // Each call appends text, moves the caret to the end and scrolls, so the receive
                 // view follows the newest data.
                 AddRichTextBoxText(textBox_comrev, Str, Color.Black);   //方法名和类型名不能完全相同--已经在另一个文件定义过了,这里是RichTextbox

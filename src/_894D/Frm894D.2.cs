@@ -436,7 +436,7 @@ namespace TALVEBEX._894D {
             // conversion failures instead of letting them escape.
             regex = new Regex(@"\+WEBSOCKET: (\d),(\d),(\d),(\d)");
             match = regex.Match(strComRecv);
-            if (match.Groups.Count == 5) {
+            if (match.Success) {
                 try {
                     chnOP[0].CboWebFormat = Convert.ToInt32(match.Groups[1].ToString());
                     chnOP[1].CboWebFormat = Convert.ToInt32(match.Groups[2].ToString());
@@ -469,7 +469,7 @@ namespace TALVEBEX._894D {
             for (int i = 0; i < 20; i++) {
                 regex = new Regex(@"\+POLLSTR" + (i + 1).ToString() + @": (\d),(\d),\""(.*)\""");
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 4) {
+                if (match.Success) {
                     // Field order is enable, CRC flag, then the string. A missing entry is reset
                     // to disabled, empty and no CRC, so stale strings from an earlier read do not
                     // survive.
@@ -484,7 +484,7 @@ namespace TALVEBEX._894D {
 
                 regex = new Regex(@"\+POLL2STR" + (i + 1).ToString() + @": (\d),(\d),\""(.*)\""");
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 4) {
+                if (match.Success) {
                     cOP[1].en[i] = match.Groups[1].Value.ToString() == "1" ? true : false;
                     cOP[1].str[i] = match.Groups[3].Value.ToString();
                     cOP[1].crc[i] = match.Groups[2].Value.ToString() == "1" ? true : false;
@@ -536,7 +536,7 @@ namespace TALVEBEX._894D {
                 string pattern = @"\+REGCFG: " + (k + 1).ToString() + @",(\d+),(\d),(\d+),(\d),(\d+),(\d),(\d),(-?\d+),\""([^\""]*)\"",(\d),(\d+)\" + "\r" + @"\" + "\n";
                 regex = new Regex(pattern);
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 12) {
+                if (match.Success) {
                     cOP[0].dpA[k].TxtSAddr = match.Groups[1].Value.ToString();
                     // The device function number is 1-based and the combo index 0-based. Function
                     // 3 gives index 2, which is also the default below.
@@ -570,7 +570,7 @@ namespace TALVEBEX._894D {
                 pattern = @"\+JSONCUSTOMVALUE: " + (k + 1).ToString() + @",\""([^\""]*)\""";
                 regex = new Regex(pattern);
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 2) {
+                if (match.Success) {
                     cOP[0].dpA[k].uIputStr = match.Groups[1].Value.ToString();
                 } else {
                     cOP[0].dpA[k].uIputStr = "";
@@ -580,7 +580,7 @@ namespace TALVEBEX._894D {
                 pattern = @"\+JSONCFG: " + (k + 1).ToString() + @",(\d),\""([^\""]*)\"",(\d),(\d)\" + "\r" + @"\" + "\n";
                 regex = new Regex(pattern);
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 5) {
+                if (match.Success) {
                     cOP[0].dpA[k].CboEn = Convert.ToInt32(match.Groups[1].Value.ToString());
                     cOP[0].dpA[k].TxtKeyStr = match.Groups[2].Value.ToString();
                     cOP[0].dpA[k].CboDFrom = Convert.ToInt32(match.Groups[3].Value.ToString());
@@ -596,7 +596,7 @@ namespace TALVEBEX._894D {
                 pattern = @"\+REG2CFG: " + (k + 1).ToString() + @",(\d+),(\d),(\d+),(\d),(\d+),(\d),(\d),(-?\d+),\""([^\""]*)\"",(\d),(\d+)\" + "\r" + @"\" + "\n";
                 regex = new Regex(pattern);
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 12) {
+                if (match.Success) {
                     cOP[1].dpA[k].TxtSAddr = match.Groups[1].Value.ToString();
                     cOP[1].dpA[k].CboFNum = Convert.ToInt32(match.Groups[2].Value.ToString()) - 1;
                     cOP[1].dpA[k].TxtRAddr = match.Groups[3].Value.ToString();
@@ -620,7 +620,7 @@ namespace TALVEBEX._894D {
                 pattern = @"\+JSON2CUSTOMVALUE: " + (k + 1).ToString() + @",\""([^\""]*)\""";
                 regex = new Regex(pattern);
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 2) {
+                if (match.Success) {
                     cOP[1].dpA[k].uIputStr = match.Groups[1].Value.ToString();
                 } else {
                     cOP[1].dpA[k].uIputStr = "";
@@ -628,7 +628,7 @@ namespace TALVEBEX._894D {
                 pattern = @"\+JSON2CFG: " + (k + 1).ToString() + @",(\d),\""([^\""]*)\"",(\d),(\d)\" + "\r" + @"\" + "\n";
                 regex = new Regex(pattern);
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 5) {
+                if (match.Success) {
                     cOP[1].dpA[k].CboEn = Convert.ToInt32(match.Groups[1].Value.ToString());
                     cOP[1].dpA[k].TxtKeyStr = match.Groups[2].Value.ToString();
                     cOP[1].dpA[k].CboDFrom = Convert.ToInt32(match.Groups[3].Value.ToString());

@@ -100,7 +100,7 @@ namespace TALVEBEX._894D
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    bOP.CboApnEncryptMOde = Convert.ToInt32(match.Groups[1].Value.ToString());
+                    bOP.CboCertificateChannel = Convert.ToInt32(match.Groups[1].Value.ToString());
                     // The declared length must equal the number of characters captured between the
                     // quotes. On a mismatch the field is cleared and an error is noted. Because .
                     // stops at line breaks, the value and its closing quote must sit on one line.
@@ -703,7 +703,7 @@ namespace TALVEBEX._894D
                 errStr += "\r\n配置 通道" + i.ToString() + " Mqtt 清除会话标志 错误";
             }
             //协议保活心跳
-            if (SetParmeter("AT+MQTTKEEP=" + chnOP[0].TxtMqttHeart + "," + i.ToString() + "\r\n") == false)
+            if (SetParmeter("AT+MQTTKEEP=" + chnOP[c].TxtMqttHeart + "," + i.ToString() + "\r\n") == false)
             {
                 errStr += "\r\n配置 通道" + i.ToString() + " Mqtt 协议心跳 错误";
             }            

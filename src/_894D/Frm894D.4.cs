@@ -13,58 +13,6 @@ namespace TALVEBEX._894D
 {
     public partial class Frm894D : Form
     {
-        //通道信息
-        uc894DBasicClass bOP;
-        eName euqip;
-
-        //线程
-        //串口线程
-        public Thread myThread;
-        private Thread thdTrigger;
-        private  Regex regex;
-        private Match match;
-
-        //是否是S2版本。S2版本中。平台注册的ascii版本顺序要改变。
-        bool  IsS2;
-
-        //输出信息显示框
-        private System.Windows.Forms.RichTextBox textBox_comrev;
-        private System.Windows.Forms.TextBox textBox_comsend;
-
-        private uc894DBasic UC894DBasic;
-        private uc894DChannel UC894DChannel;
-        private uc894DCollect UC894DCollect;
-
-        //防止数据覆盖控件
-        private System.Windows.Forms.ComboBox CboStopBit;
-        private System.Windows.Forms.ComboBox CboDataLen;
-        private System.Windows.Forms.ComboBox CboParity;
-        private System.Windows.Forms.ComboBox CboBaudrate;
-
-        //自定义一个串口
-        private SerialPort serialPort1;
-
-        //对话框中的通道控件数组
-        uc894DChannelClass[] chnOP;
-        //对话框中的采集参数控件数组
-        uc894DCollectClass[] cOP;
-
-        /// <summary>
-        /// Packed firmware version (major×100 + minor×10 + patch). It is 0 until a version reply
-        /// has been parsed.
-        /// </summary>
-        int version = 0;
-
-        //是否在HEXSEND 中添加new line
-        bool addNewLine;
-
-        //返回串口数据
-        public string strComRecv = null;
-        private string errStr;
-       
-        //窗体编号；
-        public int frmIndex;
-
         //双击发送信息
         public static bool isThreadAlive;
         private static bool needDataSource = false;
@@ -878,8 +826,7 @@ namespace TALVEBEX._894D
 
             //刷新页面
             UC894DBasic.RefreshControl(bOP);
-            UC894DCollect.RefreshControl(cOP[0]);
-            UC894DCollect.RefreshControl(cOP[1]);
+            UC894DCollect.RefreshControl(cOP[frmIndex == 6 ? 1 : 0]);
 
         }
 

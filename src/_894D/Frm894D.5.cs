@@ -373,8 +373,8 @@ namespace TALVEBEX._894D
                         // The group order (mode, number, dotted address) is the same as for 目标服务器
                         // above.
                         chnOP[i].Cbo2IsUdp   = Convert.ToInt32(msMatch.Groups[1].Value);
-                        chnOP[i].Txt2TcpIp   = msMatch.Groups[2].Value;
-                        chnOP[i].Txt2TcpPort = msMatch.Groups[3].Value +"."+ msMatch.Groups[4].Value +"."+ 
+                        chnOP[i].Txt2TcpPort = msMatch.Groups[2].Value;
+                        chnOP[i].Txt2TcpIp   = msMatch.Groups[3].Value +"."+ msMatch.Groups[4].Value +"."+ 
                                                 msMatch.Groups[5].Value + "." + msMatch.Groups[6].Value;
                     }
                     else
@@ -612,12 +612,11 @@ namespace TALVEBEX._894D
                 // The report is built with the word 读取 and shown with 导入 in its place. When every
                 // entry matched, it prints an empty string.
                 printInfo(res.Replace("读取", "导入"));
-                // The channel panel shows only the currently selected channel, so only indexes 0
-                // to 3 are refreshed. Other imported channels appear when they are selected.
-                if (chanCtrlIndex < 4) UC894DChannel.RefreshControl(chnOP[chanCtrlIndex]);
-                // The same applies to the serial-port panel, which is refreshed only for indexes 0
-                // and 1.
-                if (cCtrlIndex < 2) UC894DCollect.RefreshControl(cOP[cCtrlIndex]);
+                // The channel panel shows only the currently selected channel (pages 1 to 4), so
+                // only that one is refreshed. Other imported channels appear when they are selected.
+                if (frmIndex >= 1 && frmIndex <= 4) UC894DChannel.RefreshControl(chnOP[frmIndex - 1]);
+                // The same applies to the serial-port panel (pages 5 and 6).
+                if (frmIndex >= 5 && frmIndex <= 6) UC894DCollect.RefreshControl(cOP[frmIndex - 5]);
                 // The basic panel is refreshed last and has no index check because bOP is a single
                 // object.
                 UC894DBasic.RefreshControl(bOP);
@@ -652,6 +651,12 @@ namespace TALVEBEX._894D
                 thdTrigger = new Thread(OutPutParmeterFunction);
                 thdTrigger.Start();
             }
+        }
+
+        private string ConvertControlToString()
+        {
+            GetNowParameter(frmIndex);
+            return uc894DExport.ToText(bOP, cOP, chnOP, true);
         }
 
         private void OutPutParmeterFunction()

@@ -13,14 +13,10 @@ namespace TALVEBEX._894D
         /// These flags are static, so every Frm894D window shares one copy; changing display or
         /// send options in one open window changes them for all.
         /// </summary>
-        public static bool isThreadAlive = false;
         private static bool closing = false;
         private static int mustHaveDataTime = 1500;
         private static bool isHexDisplay = false;
-        private static bool needDataSource = false;
-        private static bool needHexSend = false;
         private static bool needCrc16Check = false;
-        private static bool waitReturn = false;
         public delegate void BoolValueChangedHandler(bool newValue);
         private delegate void ChangeRichTextBoxText(string Data, Color color);
         private delegate string DelegateReadTextBoxText(TextBox Name);

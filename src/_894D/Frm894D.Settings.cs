@@ -6,9 +6,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DBasicClass_S2 Basic_894D_S2_Save {
+        public global::TALVEBEX._894D.uc894DBasicClass_S2 Basic_894D_S2_Save {
             get {
-                return ((global::TALVEBEX.uc894DBasicClass_S2)(this["Basic_894D_S2_Save"]));
+                return ((global::TALVEBEX._894D.uc894DBasicClass_S2)(this["Basic_894D_S2_Save"]));
             }
             set {
                 this["Basic_894D_S2_Save"] = value;
@@ -17,9 +17,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DBasicClass_S3 Basic_894D_S3_Save {
+        public global::TALVEBEX._894D.uc894DBasicClass_S3 Basic_894D_S3_Save {
             get {
-                return ((global::TALVEBEX.uc894DBasicClass_S3)(this["Basic_894D_S3_Save"]));
+                return ((global::TALVEBEX._894D.uc894DBasicClass_S3)(this["Basic_894D_S3_Save"]));
             }
             set {
                 this["Basic_894D_S3_Save"] = value;
@@ -28,9 +28,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DBasicClass Basic_894D_Save {
+        public global::TALVEBEX._894D.uc894DBasicClass Basic_894D_Save {
             get {
-                return ((global::TALVEBEX.uc894DBasicClass)(this["Basic_894D_Save"]));
+                return ((global::TALVEBEX._894D.uc894DBasicClass)(this["Basic_894D_Save"]));
             }
             set {
                 this["Basic_894D_Save"] = value;
@@ -39,9 +39,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass_S2 Channel_1_894D_S2_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass_S2 Channel_1_894D_S2_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass_S2)(this["Channel_1_894D_S2_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass_S2)(this["Channel_1_894D_S2_Save"]));
             }
             set {
                 this["Channel_1_894D_S2_Save"] = value;
@@ -50,9 +50,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass_S3 Channel_1_894D_S3_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass_S3 Channel_1_894D_S3_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass_S3)(this["Channel_1_894D_S3_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass_S3)(this["Channel_1_894D_S3_Save"]));
             }
             set {
                 this["Channel_1_894D_S3_Save"] = value;
@@ -61,9 +61,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass Channel_1_894D_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass Channel_1_894D_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass)(this["Channel_1_894D_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass)(this["Channel_1_894D_Save"]));
             }
             set {
                 this["Channel_1_894D_Save"] = value;
@@ -72,9 +72,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass_S2 Channel_2_894D_S2_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass_S2 Channel_2_894D_S2_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass_S2)(this["Channel_2_894D_S2_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass_S2)(this["Channel_2_894D_S2_Save"]));
             }
             set {
                 this["Channel_2_894D_S2_Save"] = value;
@@ -83,9 +83,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass_S3 Channel_2_894D_S3_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass_S3 Channel_2_894D_S3_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass_S3)(this["Channel_2_894D_S3_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass_S3)(this["Channel_2_894D_S3_Save"]));
             }
             set {
                 this["Channel_2_894D_S3_Save"] = value;
@@ -94,9 +94,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass Channel_2_894D_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass Channel_2_894D_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass)(this["Channel_2_894D_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass)(this["Channel_2_894D_Save"]));
             }
             set {
                 this["Channel_2_894D_Save"] = value;
@@ -105,9 +105,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass_S2 Channel_3_894D_S2_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass_S2 Channel_3_894D_S2_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass_S2)(this["Channel_3_894D_S2_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass_S2)(this["Channel_3_894D_S2_Save"]));
             }
             set {
                 this["Channel_3_894D_S2_Save"] = value;
@@ -116,9 +116,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass_S3 Channel_3_894D_S3_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass_S3 Channel_3_894D_S3_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass_S3)(this["Channel_3_894D_S3_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass_S3)(this["Channel_3_894D_S3_Save"]));
             }
             set {
                 this["Channel_3_894D_S3_Save"] = value;
@@ -127,9 +127,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass Channel_3_894D_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass Channel_3_894D_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass)(this["Channel_3_894D_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass)(this["Channel_3_894D_Save"]));
             }
             set {
                 this["Channel_3_894D_Save"] = value;
@@ -138,9 +138,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass_S2 Channel_4_894D_S2_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass_S2 Channel_4_894D_S2_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass_S2)(this["Channel_4_894D_S2_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass_S2)(this["Channel_4_894D_S2_Save"]));
             }
             set {
                 this["Channel_4_894D_S2_Save"] = value;
@@ -149,9 +149,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass_S3 Channel_4_894D_S3_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass_S3 Channel_4_894D_S3_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass_S3)(this["Channel_4_894D_S3_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass_S3)(this["Channel_4_894D_S3_Save"]));
             }
             set {
                 this["Channel_4_894D_S3_Save"] = value;
@@ -160,9 +160,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DChannelClass Channel_4_894D_Save {
+        public global::TALVEBEX._894D.uc894DChannelClass Channel_4_894D_Save {
             get {
-                return ((global::TALVEBEX.uc894DChannelClass)(this["Channel_4_894D_Save"]));
+                return ((global::TALVEBEX._894D.uc894DChannelClass)(this["Channel_4_894D_Save"]));
             }
             set {
                 this["Channel_4_894D_Save"] = value;
@@ -171,9 +171,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DCollectClass_S2 Collect_1_894D_S2_Save {
+        public global::TALVEBEX._894D.uc894DCollectClass_S2 Collect_1_894D_S2_Save {
             get {
-                return ((global::TALVEBEX.uc894DCollectClass_S2)(this["Collect_1_894D_S2_Save"]));
+                return ((global::TALVEBEX._894D.uc894DCollectClass_S2)(this["Collect_1_894D_S2_Save"]));
             }
             set {
                 this["Collect_1_894D_S2_Save"] = value;
@@ -182,9 +182,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DCollectClass_S3 Collect_1_894D_S3_Save {
+        public global::TALVEBEX._894D.uc894DCollectClass_S3 Collect_1_894D_S3_Save {
             get {
-                return ((global::TALVEBEX.uc894DCollectClass_S3)(this["Collect_1_894D_S3_Save"]));
+                return ((global::TALVEBEX._894D.uc894DCollectClass_S3)(this["Collect_1_894D_S3_Save"]));
             }
             set {
                 this["Collect_1_894D_S3_Save"] = value;
@@ -193,9 +193,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DCollectClass Collect_1_894D_Save {
+        public global::TALVEBEX._894D.uc894DCollectClass Collect_1_894D_Save {
             get {
-                return ((global::TALVEBEX.uc894DCollectClass)(this["Collect_1_894D_Save"]));
+                return ((global::TALVEBEX._894D.uc894DCollectClass)(this["Collect_1_894D_Save"]));
             }
             set {
                 this["Collect_1_894D_Save"] = value;
@@ -204,9 +204,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DCollectClass_S2 Collect_2_894D_S2_Save {
+        public global::TALVEBEX._894D.uc894DCollectClass_S2 Collect_2_894D_S2_Save {
             get {
-                return ((global::TALVEBEX.uc894DCollectClass_S2)(this["Collect_2_894D_S2_Save"]));
+                return ((global::TALVEBEX._894D.uc894DCollectClass_S2)(this["Collect_2_894D_S2_Save"]));
             }
             set {
                 this["Collect_2_894D_S2_Save"] = value;
@@ -215,9 +215,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DCollectClass_S3 Collect_2_894D_S3_Save {
+        public global::TALVEBEX._894D.uc894DCollectClass_S3 Collect_2_894D_S3_Save {
             get {
-                return ((global::TALVEBEX.uc894DCollectClass_S3)(this["Collect_2_894D_S3_Save"]));
+                return ((global::TALVEBEX._894D.uc894DCollectClass_S3)(this["Collect_2_894D_S3_Save"]));
             }
             set {
                 this["Collect_2_894D_S3_Save"] = value;
@@ -226,9 +226,9 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::TALVEBEX.uc894DCollectClass Collect_2_894D_Save {
+        public global::TALVEBEX._894D.uc894DCollectClass Collect_2_894D_Save {
             get {
-                return ((global::TALVEBEX.uc894DCollectClass)(this["Collect_2_894D_Save"]));
+                return ((global::TALVEBEX._894D.uc894DCollectClass)(this["Collect_2_894D_Save"]));
             }
             set {
                 this["Collect_2_894D_Save"] = value;

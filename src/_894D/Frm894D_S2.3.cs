@@ -26,12 +26,12 @@ namespace TALVEBEX._894D
             // Otherwise nothing is parsed and false is returned.
             if (AtCmdIsOK("+CERTIFICATE: ", 4000) && AtCmdIsOK("\r\nOK\r\n", 4000))
             {
-                // The first number in record 1 also sets CboApnEncryptMOde.
+                // The first number in record 1 is the certificate channel.
                 regex = new Regex("\\+CERTIFICATE: (\\d),1,(\\d+),\\\"(.*)\\\"");
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    bOP.CboApnEncryptMOde = Convert.ToInt32(match.Groups[1].Value.ToString());
+                    bOP.CboCertificateChannel = Convert.ToInt32(match.Groups[1].Value.ToString());
                     // The declared length must equal the length of the captured text. On a
                     // mismatch the field is cleared and an error is queued. The capture runs to
                     // the last quote on the same line, since . does not match a newline.
@@ -579,7 +579,7 @@ namespace TALVEBEX._894D
             {
                 errStr += "\r\n配置 通道" + i.ToString() + " Mqtt 清除会话标志 错误";
             }
-            if (!SetParmeter("AT+MQTTKEEP=" + chnOP[0].TxtMqttHeart + "," + i.ToString() + "\r\n"))
+            if (!SetParmeter("AT+MQTTKEEP=" + chnOP[c].TxtMqttHeart + "," + i.ToString() + "\r\n"))
             {
                 errStr += "\r\n配置 通道" + i.ToString() + " Mqtt 协议心跳 错误";
             }

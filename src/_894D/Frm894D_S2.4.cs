@@ -672,8 +672,7 @@ namespace TALVEBEX._894D
                 // are refreshed.
                 analyse_version_reponse();
                 UC894DBasic.RefreshControl(bOP);
-                UC894DCollect.RefreshControl(cOP[0]);
-                UC894DCollect.RefreshControl(cOP[1]);
+                UC894DCollect.RefreshControl(cOP[frmIndex == 6 ? 1 : 0]);
             }
         }
 

@@ -422,10 +422,9 @@ namespace TALVEBEX._894D
                 // The read and import paths share these messages, so the verb is swapped here.
                 // When every section matched, strFlag is empty and an empty string is printed.
                 printInfo(strFlag.Replace("读取", "导入"));
-                // Only the channel and the port currently shown are refreshed, and only when their
-                // index is below 4 and 2 respectively.
-                if (chanCtrlIndex < 4) UC894DChannel.RefreshControl(chnOP[chanCtrlIndex]);
-                if (cCtrlIndex < 2) UC894DCollect.RefreshControl(cOP[cCtrlIndex]);
+                // Only the channel (pages 1 to 4) or the port (pages 5 and 6) currently shown is refreshed.
+                if (frmIndex >= 1 && frmIndex <= 4) UC894DChannel.RefreshControl(chnOP[frmIndex - 1]);
+                if (frmIndex >= 5 && frmIndex <= 6) UC894DCollect.RefreshControl(cOP[frmIndex - 5]);
                 UC894DBasic.RefreshControl(bOP);
             }
             catch (Exception ee)
@@ -452,6 +451,12 @@ namespace TALVEBEX._894D
                 thdTrigger = new Thread(new ThreadStart(OutPutParmeterFunction));
                 thdTrigger.Start();
             }
+        }
+
+        private string ConvertControlToString()
+        {
+            GetNowParameter(frmIndex);
+            return uc894DExport.ToText(bOP, cOP, chnOP, true);
         }
 
         private void OutPutParmeterFunction()

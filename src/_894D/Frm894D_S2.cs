@@ -46,7 +46,6 @@ namespace TALVEBEX._894D
 
         string errStr = "";
 
-        public delegate void BoolValueChangedHandler(object sender, BoolValueChangedArgs e);
 
         public event BoolValueChangedHandler BoolValueChanged;
 

@@ -467,7 +467,7 @@ namespace TALVEBEX._894D
 			// WEBSOCKET
 			regex = new Regex(@"\+WEBSOCKET: (\d),(\d),(\d),(\d)");
 			match = regex.Match(strComRecv);
-			if(match.Groups.Count==5){
+			if (match.Success){
 				try{
 					// Groups[n].ToString() yields the captured text, the same as .Value used
 					// elsewhere.
@@ -503,7 +503,7 @@ namespace TALVEBEX._894D
 				//1串口1
 				regex = new Regex(@"\+POLLSTR"+(liInt+1).ToString()+@": (\d),(\d),\""(.*)\"""+@"");
 				match = regex.Match(strComRecv);
-				if(match.Groups.Count==4){
+				if (match.Success){
 					// Field order in the reply is enable, CRC flag, then string; only "1" counts
 					// as true.
 					cOP[0].en [liInt]=match.Groups[1].Value.ToString()=="1"?true:false;
@@ -519,7 +519,7 @@ namespace TALVEBEX._894D
 				//2串口2
 				regex = new Regex(@"\+POLL2STR"+(liInt+1).ToString()+@": (\d),(\d),\""(.*)\"""+@"");
 				match = regex.Match(strComRecv);
-				if(match.Groups.Count==4){
+				if (match.Success){
 					cOP[1].en [liInt]=match.Groups[1].Value.ToString()=="1"?true:false;
 					cOP[1].str [liInt]=match.Groups[3].Value.ToString();
 					cOP[1].crc [liInt]=match.Groups[2].Value.ToString()=="1"?true:false;
@@ -570,7 +570,7 @@ namespace TALVEBEX._894D
 				string str1=@"\+REGCFG: "+(siInt+1).ToString()+@",(\d+),(\d),(\d+),(\d),(\d+),(\d),(\d),(-?\d+),\""([^\""]*)\"",(\d),(\d+)\r\n";
 				regex = new Regex(str1);
 				match = regex.Match(strComRecv);
-				if(match.Groups.Count==12){
+				if (match.Success){
 					cOP[0].dpA[siInt].TxtSAddr=match.Groups[1].Value.ToString();
 					// The device function code becomes a 0-based list index: code 3 is stored as
 					// 2.
@@ -608,7 +608,7 @@ namespace TALVEBEX._894D
 				// closing quote ends the value.
 				regex = new Regex(str);
 				match = regex.Match(strComRecv);
-				if(match.Groups.Count==2){
+				if (match.Success){
 					cOP[0].dpA[siInt].uIputStr=match.Groups[1].Value.ToString();
 				}else{
 					cOP[0].dpA[siInt].uIputStr="";
@@ -617,7 +617,7 @@ namespace TALVEBEX._894D
 				str=@"\+JSONCFG: "+(siInt+1).ToString()+@",(\d),\""([^\""]*)\"",(\d),(\d)\r\n";
 				regex = new Regex(str);
 				match = regex.Match(strComRecv);
-				if(match.Groups.Count==5){
+				if (match.Success){
 					// Only the enable flag, key string and data source are taken from JSONCFG.
 					cOP[0].dpA[siInt].CboEn=Convert.ToInt32(match.Groups[1].Value.ToString());
 					cOP[0].dpA[siInt].TxtKeyStr=match.Groups[2].Value.ToString();
@@ -636,7 +636,7 @@ namespace TALVEBEX._894D
 				// same offsets and defaults.
 				regex = new Regex(str1);
 				match = regex.Match(strComRecv);
-				if(match.Groups.Count==12){
+				if (match.Success){
 					cOP[1].dpA[siInt].TxtSAddr=match.Groups[1].Value.ToString();
 					cOP[1].dpA[siInt].CboFNum =Convert.ToInt32(match.Groups[2].Value.ToString())-1;
 					cOP[1].dpA[siInt].TxtRAddr=match.Groups[3].Value.ToString();
@@ -662,7 +662,7 @@ namespace TALVEBEX._894D
 				str=@"\+JSON2CUSTOMVALUE: "+(siInt+1).ToString()+@",\""([^\""]*)\""";
 				regex = new Regex(str);
 				match = regex.Match(strComRecv);
-				if(match.Groups.Count==2){
+				if (match.Success){
 					cOP[1].dpA[siInt].uIputStr=match.Groups[1].Value.ToString();
 				}else{
 					cOP[1].dpA[siInt].uIputStr="";
@@ -671,7 +671,7 @@ namespace TALVEBEX._894D
 				str=@"\+JSON2CFG: "+(siInt+1).ToString()+@",(\d),\""([^\""]*)\"",(\d),(\d)\r\n";
 				regex = new Regex(str);
 				match = regex.Match(strComRecv);
-				if(match.Groups.Count==5){
+				if (match.Success){
 					cOP[1].dpA[siInt].CboEn=Convert.ToInt32(match.Groups[1].Value.ToString());
 					cOP[1].dpA[siInt].TxtKeyStr=match.Groups[2].Value.ToString();
 					cOP[1].dpA[siInt].CboDFrom=Convert.ToInt32(match.Groups[3].Value.ToString());

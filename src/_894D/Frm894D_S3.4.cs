@@ -535,7 +535,7 @@ namespace TALVEBEX._894D
             match = regex.Match(strComRecv);
             // Unlike the other fields, a missing WEBSOCKET line is recorded as an error, and a
             // conversion failure is caught so the rest of the parse still runs.
-            if(match.Groups.Count == 5)
+            if (match.Success)
             {
                 try
                 {
@@ -572,7 +572,7 @@ namespace TALVEBEX._894D
                 //+POLLSTR1: 0,0,""
                 regex = new Regex("\\+POLLSTR" + (i + 1).ToString() + ": (\\d),(\\d),\\\"(.*)\\\"");
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 4)
+                if (match.Success)
                 {
                     // The first digit is the enable flag and the second the CRC flag; only "1"
                     // counts as true.
@@ -620,7 +620,7 @@ namespace TALVEBEX._894D
                 string regexString = "\\+REGCFG: " + (i + 1).ToString() + ",(\\d+),(\\d),(\\d+),(\\d),(\\d+),(\\d),(\\d),(-?\\d+),\\\"([^\\\"]*)\\\",(\\d),(\\d+)" + "\\r\\n";
                 regex = new Regex(regexString);
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 12)
+                if (match.Success)
                 {
                     cOP[0].dpA[i].TxtSAddr= match.Groups[1].Value.ToString();
                     // The device number is stored one lower as the combo index, so 3 becomes 2.
@@ -657,7 +657,7 @@ namespace TALVEBEX._894D
                 // The value text cannot hold a quote, and a missing line clears it.
                 regex = new Regex(regexString);
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 2)
+                if (match.Success)
                 {
                     cOP[0].dpA[i].uIputStr = match.Groups[1].Value.ToString();
                 }
@@ -670,7 +670,7 @@ namespace TALVEBEX._894D
                 regexString = "\\+JSONCFG: " + (i + 1).ToString() + ",(\\d),\\\"([^\\\"]*)\\\",(\\d),(\\d)" + "\r\n";
                 regex = new Regex(regexString);
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 5)
+                if (match.Success)
                 {
                     cOP[0].dpA[i].CboEn = Convert.ToInt32(match.Groups[1].Value.ToString());
                     cOP[0].dpA[i].TxtKeyStr= match.Groups[2].Value.ToString();

@@ -36,7 +36,7 @@ namespace TALVEBEX._894D
                 if (match.Groups.Count == 4)
                 {
                     // The leading mode digit is taken only from the type 1 (CA) line.
-                    bOP.CboApnEncryptMOde = Convert.ToInt32(match.Groups[1].Value.ToString());
+                    bOP.CboCertificateChannel = Convert.ToInt32(match.Groups[1].Value.ToString());
                     // The declared length must equal the number of captured characters. For
                     // example, "+CERTIFICATE: 0,1,5,"abcde"" passes because 5 equals 5. On a
                     // mismatch the field is cleared rather than left holding partial text.
@@ -132,7 +132,9 @@ namespace TALVEBEX._894D
                 errStr = "";
                 GetVersion();
                 ReadDtuAll();
+                ReadCertificate();
                 ReadRcmdcloudEn();
+                ReadJSONSET();
             }
             catch (Exception ex)
             {
@@ -508,8 +510,7 @@ namespace TALVEBEX._894D
             {
                 errStr += "\r\n配置 通道" + chnNo.ToString() + " Mqtt 清除会话标志 错误";
             }
-            // The keepalive value is read from chnOP[0] whichever channel is being set.
-            if (!SetParmeter("AT+MQTTKEEP=" + chnOP[0].TxtMqttHeart + "," + chnNo.ToString() + "\r\n"))
+            if (!SetParmeter("AT+MQTTKEEP=" + chnOP[chn].TxtMqttHeart + "," + chnNo.ToString() + "\r\n"))
             {
                 errStr += "\r\n配置 通道" + chnNo.ToString() + " Mqtt 协议心跳 错误";
             }

@@ -649,8 +649,7 @@ namespace TALVEBEX._894D
 
             // Runs after parsing so the panels show the Equip and version just stored.
             UC894DBasic.RefreshControl(bOP);
-            UC894DCollect.RefreshControl(cOP[0]);
-            UC894DCollect.RefreshControl(cOP[1]);
+            UC894DCollect.RefreshControl(cOP[frmIndex == 6 ? 1 : 0]);
 
         }
 

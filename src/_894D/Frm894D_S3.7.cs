@@ -519,12 +519,12 @@ namespace TALVEBEX._894D
                 // 输出导入状态
                 printInfo(err.Replace("读取", "导入"));
 
-                // Only the channel screen for an index below 4 and the port screen for an index
-                // below 2 are refreshed. The parsed values are stored in chnOP and cOP either way.
-                if(chanCtrlIndex < 4)//大于4的就是分通道界面
-                   UC894DChannel.RefreshControl(chnOP[chanCtrlIndex]);//刷新控件
-                if(cCtrlIndex < 2)//大于2的就是分串口界面
-                   UC894DCollect.RefreshControl(cOP[cCtrlIndex]);//刷新控件
+                // Only the channel screen (pages 1 to 4) or the port screen (pages 5 and 6) shown is
+                // refreshed. The parsed values are stored in chnOP and cOP either way.
+                if(frmIndex >= 1 && frmIndex <= 4)
+                   UC894DChannel.RefreshControl(chnOP[frmIndex - 1]);//刷新控件
+                if(frmIndex >= 5 && frmIndex <= 6)
+                   UC894DCollect.RefreshControl(cOP[frmIndex - 5]);//刷新控件
                 UC894DBasic.RefreshControl(bOP);//刷新控件
             }
             catch (Exception ex)
@@ -561,6 +561,12 @@ namespace TALVEBEX._894D
         Function:       OutPutParmeterFunction
         Description:    导出参数
         *************************************************/
+        private string ConvertControlToString()
+        {
+            GetNowParameter(frmIndex);
+            return uc894DExport.ToText(bOP, cOP, chnOP, false);
+        }
+
         private void OutPutParmeterFunction()
         {
             try

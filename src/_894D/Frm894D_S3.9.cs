@@ -6,7 +6,6 @@ namespace TALVEBEX._894D
     public partial class Frm894D_S3 : Form
     {
         public delegate void BoolValueChangedHandler(bool newValue);
-        private delegate void ChangeRichTextBoxText(string Data, Color color);
         public delegate void PrintInfodelegate(string str);
         private delegate string DelegateReadTextBoxText(TextBox Name);
 

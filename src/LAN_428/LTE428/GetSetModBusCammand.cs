@@ -1,6 +1,7 @@
 using System;
 using System.IO.Ports;
 using System.Text;
+using TALVEBEX;
 
 namespace LAN_428.LTE428
 {
@@ -28,7 +29,7 @@ namespace LAN_428.LTE428
         public bool readDoOnOff(int mydo)
         {
             byte[] data = new byte[] { 0, 0xff };
-            return writerModBusAddress(mydo, data, 5);
+            return writerModBusAddress(mydo, data, (byte)5, 1);
         }
         public bool wirtDoOnOff(int addr, int action)
         {

@@ -1,0 +1,171 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TALVEBEX.Tests
+{
+    /// <summary>Frm894D / _S2 / _S3 (4G DTU, serial AT) against the stand-in on their own link.</summary>
+    public class Frm894DTests
+    {
+        private const string Tty = "/dev/ttyUSB17";
+
+        private static Form OpenWithPort(string name)
+        {
+            Form form = Ui.Open<Form>("_894D." + name);
+            Ui.Call(form, "BtnRefreshPort_Click", null, EventArgs.Empty);
+            Ui.Pump(100);
+            Ui.Get<ComboBox>(form, "CboPortName").SelectedItem = Tty;
+            Ui.Call(form, "BtnOPenPort_Click", null, EventArgs.Empty);
+            Assert.True(Ui.WaitUntil(() => Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen, 3000));
+            return form;
+        }
+
+        private static string Shown(Form form)
+        {
+            return Ui.Get<RichTextBox>(form, "textBox_comrev").Text;
+        }
+
+        private static void Run(Form form, string handler)
+        {
+            Ui.Call(form, handler, null, EventArgs.Empty);
+            Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive"), 60000), handler);
+        }
+
+        /// <summary>A control of a page (user control) by the data field it shows.</summary>
+        private static Control Field(Form form, string page, string name)
+        {
+            return Ui.Get<Control>(form, page).Controls.Find(name, true).Single();
+        }
+
+        private static void Page(Form form, int index)
+        {
+            Ui.Call(form, "RefreshFrm894D", index);
+            Ui.Pump(300);
+        }
+
+        [Theory]
+        [InlineData("Frm894D", "894D")]
+        [InlineData("Frm894D_S2", "894D_S2")]
+        [InlineData("Frm894D_S3", "894D_S3")]
+        public void ReadAllFillsThePages(string name, string model)
+        {
+            using (StandIn dev = StandIn.Start(model, Tty))
+            {
+                Form form = OpenWithPort(name);
+                Run(form, "Read_All_Click");
+                Assert.Contains("读取完成", Shown(form));
+                Assert.Equal("894D-SEED", Field(form, "UC894DBasic", "TxtDeviceId").Text);
+                Assert.Equal("861234567890123", Field(form, "UC894DBasic", "TxtIMEI").Text);
+                // the certificate channel goes to its own field, not to the APN encryption mode
+                Assert.Equal(1, ((ComboBox)Field(form, "UC894DBasic", "CboCertificateChannel")).SelectedIndex);
+                Assert.Equal(0, ((ComboBox)Field(form, "UC894DBasic", "CboApnEncryptMOde")).SelectedIndex);
+                Page(form, 2);
+                Assert.Equal("mqtt2.local", Field(form, "UC894DChannel", "TxtMqttIp").Text);
+                Assert.Equal(2, ((ComboBox)Field(form, "UC894DChannel", "CboWorkMode")).SelectedIndex);
+                Assert.True(Field(form, "UC894DChannel", "PnlMqtt").Visible);
+                Page(form, 5);
+                Assert.Equal("010300000001", Field(form, "UC894DCollect", "str0").Text);
+                // asking the version redraws the collect page with the port it shows (port 1)
+                Ui.Get<Control>(form, "UC894DBasic").Controls.Find("BtnVersion", true).OfType<Button>().Single().PerformClick();
+                Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive") && dev.Log.Contains("AT+CGMR"), 10000));
+                Ui.Pump(300);
+                Assert.Equal("10", Field(form, "UC894DCollect", "TxtPollTime").Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("Frm894D", "894D")]
+        [InlineData("Frm894D_S2", "894D_S2")]
+        [InlineData("Frm894D_S3", "894D_S3")]
+        public void ConfigModeResetRestartAndBack(string name, string model)
+        {
+            using (StandIn dev = StandIn.Start(model, Tty))
+            {
+                Form form = OpenWithPort(name);
+                Run(form, "Enter_Config_Click");
+                Run(form, "Exit_Config_Click");
+                Run(form, "Reset_Fac_Click");
+                Run(form, "Restart_Click");
+                Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+CFUN=1,1"), 5000));
+                Assert.Equal(new[] { "+++", "ATO", "AT&F", "AT+CFUN=1,1" }, dev.Log.Where(c => c != "AT").ToArray());
+                Ui.Call(form, "button1_Click", null, EventArgs.Empty);
+                Ui.Pump(200);
+                Assert.False(form.Visible);
+            }
+        }
+
+        [Theory]
+        [InlineData("Frm894D", "894D")]
+        [InlineData("Frm894D_S2", "894D_S2")]
+        [InlineData("Frm894D_S3", "894D_S3")]
+        public void WritesTheShownPage(string name, string model)
+        {
+            using (StandIn dev = StandIn.Start(model, Tty))
+            {
+                Form form = OpenWithPort(name);
+                Run(form, "Read_All_Click");
+                Field(form, "UC894DBasic", "TxtDeviceId").Text = "NEW-ID";
+                Run(form, "Save_Config_Click");
+                Assert.Equal("\"NEW-ID\"", dev.Get("DEVICEID"));
+                Assert.Contains("AT&W", dev.Log);
+                // channel 2 in MQTT mode sends its own MQTT heartbeat
+                Page(form, 2);
+                Field(form, "UC894DChannel", "TxtMqttHeart").Text = "77";
+                Run(form, "Save_Config_Click");
+                Assert.Contains("AT+MQTTKEEP=77,2", dev.Log);
+            }
+        }
+
+        [Theory]
+        [InlineData("Frm894D", "894D")]
+        [InlineData("Frm894D_S2", "894D_S2")]
+        [InlineData("Frm894D_S3", "894D_S3")]
+        public void SingleQueriesAndTerminal(string name, string model)
+        {
+            using (StandIn dev = StandIn.Start(model, Tty))
+            {
+                Form form = OpenWithPort(name);
+                foreach (string b in new[] { "BtnVersion", "BtnDeviceId", "BtnIMEI", "BtnICCID", "BtnIMSI", "BtnCSQ" })
+                {
+                    Ui.Get<Control>(form, "UC894DBasic").Controls.Find(b, true).OfType<Button>().Single().PerformClick();
+                    Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive"), 15000), b);
+                }
+                Ui.Pump(300);
+                foreach (string c in new[] { "AT+CGMR", "AT+DEVICEID?", "AT+GSN?", "AT+ICCID?", "AT+IMSI?", "AT+CSQ?" })
+                    Assert.Contains(c, dev.Log);
+                Assert.Equal("25", Field(form, "UC894DBasic", "TxtCSQ").Text);
+                Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+CACHE?";
+                Ui.Call(form, "BtnSend_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => Shown(form).Contains("+CACHE: 1"), 5000));
+            }
+        }
+
+        /// <summary>Export writes what import reads back (the file dialogs around them are left out).</summary>
+        [Theory]
+        [InlineData("Frm894D", "894D")]
+        [InlineData("Frm894D_S2", "894D_S2")]
+        [InlineData("Frm894D_S3", "894D_S3")]
+        public void ExportThenImportRestoresTheShownPage(string name, string model)
+        {
+            using (StandIn dev = StandIn.Start(model, Tty))
+            {
+                Form form = OpenWithPort(name);
+                Run(form, "Read_All_Click");
+                Page(form, 1);
+                string text = (string)Ui.Call(form, "ConvertControlToString");
+                Assert.Contains("产品信息=894D-SEED,", text);
+                Field(form, "UC894DChannel", "TxtTcpPort").Text = "1";
+                Field(form, "UC894DChannel", "Txt2TcpIp").Text = "x";
+                Field(form, "UC894DBasic", "TxtDeviceId").Text = "x";
+                Page(form, 1);
+                Ui.Call(form, "ConvertStringToControl", text);
+                Ui.Pump(300);
+                Assert.Equal("5001", Field(form, "UC894DChannel", "TxtTcpPort").Text);
+                Assert.Equal("127.0.1.1", Field(form, "UC894DChannel", "Txt2TcpIp").Text);
+                Assert.Equal("6001", Field(form, "UC894DChannel", "Txt2TcpPort").Text);
+                Assert.Equal("894D-SEED", Field(form, "UC894DBasic", "TxtDeviceId").Text);
+            }
+        }
+    }
+}

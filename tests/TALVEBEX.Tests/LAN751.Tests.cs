@@ -1,0 +1,257 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TALVEBEX.Tests
+{
+    /// <summary>The jobs of the three serial servers (LAN460NEW, LAN751, LAN272R), each through its own form.</summary>
+    public abstract class LanAtJobs<T> where T : Form
+    {
+        protected const string Tty = "/dev/ttyUSB15";
+        protected abstract string Model { get; }
+
+        protected T Connect(StandIn dev)
+        {
+            T form = Ui.Open<T>();
+            Ui.Call(form, "RefreshPortButton_Click", null, EventArgs.Empty);
+            Ui.Get<ComboBox>(form, "comboBox_comport").SelectedItem = Tty;
+            Ui.Call(form, "OPenPort_Click", null, EventArgs.Empty);
+            Assert.True(Ui.WaitUntil(() => Ui.Get<bool>(form, "isSerialPortOpen")));
+            return form;
+        }
+
+        protected void Run(T form, string handler)
+        {
+            Ui.Call(form, handler, null, EventArgs.Empty);
+            Ui.Pump(100);
+            Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive"), 60000));
+            Ui.Pump(300);
+        }
+
+        protected static string Text(Form form, string control) => Ui.Get<Control>(form, control).Text;
+
+        protected static void SetText(Form form, string control, string text) => Ui.Get<Control>(form, control).Text = text;
+
+        protected T ReadAll(StandIn dev)
+        {
+            T form = Connect(dev);
+            Run(form, "Read_All_Click");
+            return form;
+        }
+
+        [Fact]
+        public void OpensAndClosesThePort()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                T form = Connect(dev);
+                Ui.Call(form, "OPenPort_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isSerialPortOpen")));
+            }
+        }
+
+        [Fact]
+        public void EntersAndLeavesConfigMode()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                T form = Connect(dev);
+                Run(form, "Enter_Config_Click");
+                Assert.Contains("+++", dev.Log);
+                Run(form, "Exit_Config_Click");
+                Assert.Contains("ATO", dev.Log);
+            }
+        }
+
+        [Fact]
+        public void ReadAllFillsTheControls()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                T form = ReadAll(dev);
+                Assert.Equal("192.168.0.7", Text(form, "lIp"));
+                Assert.Equal("9C-A5-25-00-75-10", Text(form, "mac"));
+                Assert.Equal("01-00-5E-00-00-01", Text(form, "macMulCast"));
+                Assert.Equal("115200", Text(form, "baudRate"));
+                Assert.Equal("010300000001", Text(form, "str1"));
+                Assert.Equal("cloud1", Text(form, "cloudId"));
+                Assert.Equal("10.1.2.3", Text(form, "rClientTargetIp"));
+                Assert.Equal("5", Text(form, "relinkTime"));
+                Assert.Equal("beat", Text(form, "heartData"));
+            }
+        }
+
+        [Fact]
+        public void WriteAllChangesTheDeviceAndTheSettings()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                T form = ReadAll(dev);
+                SetText(form, "lIp", "192.168.0.99");
+                SetText(form, "heartData", "pulse");
+                SetText(form, "rClientTargetIp", "10.1.2.9");
+                Run(form, "setParamterButton_Click");
+                Assert.Equal("192.168.0.99", dev.Get("IP"));
+                Assert.Equal("1,0,pulse,60", dev.Get("KEEPALIVE"));
+                Assert.StartsWith("8080,9000,0,10.1.2.9", dev.Get("TCPCFG"));
+                Assert.Equal(new[] { "AT&W", "AT+CFUN=1,1" }, dev.Log.Skip(dev.Log.Count - 2));
+                Assert.True(Ui.WaitUntil(() => Properties.Settings.Default.lIp_460_Save == "192.168.0.99"));
+                Assert.Equal("pulse", Properties.Settings.Default.heartData_460_Save);
+                Assert.Equal(Ui.Get<ComboBox>(form, "baudRate").SelectedIndex, Properties.Settings.Default.baudRate_460_Save);
+            }
+        }
+
+        [Fact]
+        public void RestartsAndResetsTheDevice()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                T form = Connect(dev);
+                Run(form, "Restart_Click");
+                Assert.Contains("AT+CFUN=1,1", dev.Log);
+                Run(form, "Reset_Fac_Click");
+                Assert.Contains("AT&F", dev.Log);
+            }
+        }
+
+        [Fact]
+        public void SetsTheMulticastMac()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                T form = Connect(dev);
+                SetText(form, "macMulCast", "01-00-5E-00-00-07");
+                Run(form, "buttonMacMulCast_Click");
+                Assert.Equal("01-00-5E-00-00-07", dev.Get("MULMAC"));
+            }
+        }
+
+        [Fact]
+        public void ExportThenImportRestoresTheControls()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                T form = ReadAll(dev);
+                string text = (string)Ui.Call(form, "ConvertControlToString");
+                SetText(form, "lIp", "1.1.1.1");
+                SetText(form, "str1", "");
+                Ui.Call(form, "ConvertStringToControl", text);
+                Assert.True(Ui.WaitUntil(() => Text(form, "lIp") == "192.168.0.7"));
+                Assert.Equal("010300000001", Text(form, "str1"));
+            }
+        }
+
+        [Fact]
+        public void TerminalSendsTheTypedLine()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                T form = Connect(dev);
+                Ui.Get<CheckBox>(form, "checkBox_newline").Checked = true;
+                SetText(form, "textBox_comsend", "AT+MACADDR?");
+                Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+MACADDR?")));
+            }
+        }
+
+        [Fact]
+        public void BackReturnsToTheLauncher()
+        {
+            T form = Ui.Open<T>();
+            Ui.Call(form, "chooseProduct_Click", null, EventArgs.Empty);
+            Assert.True(Ui.WaitUntil(() => !form.Visible && Application.OpenForms.OfType<InitForm>().Any(f => f.Visible)));
+        }
+    }
+
+    public class LAN460NEWJobs : LanAtJobs<LAN460NEW>
+    {
+        protected override string Model => "LAN460NEW";
+
+        [Fact]
+        public void ReadsPinMuxOnThe755()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                Assert.Equal(1, Ui.Get<ComboBox>(ReadAll(dev), "PinReuse").SelectedIndex);
+            }
+        }
+    }
+
+    public class LAN751Jobs : LanAtJobs<LAN751>
+    {
+        protected override string Model => "LAN751";
+
+        [Fact]
+        public void ReadsThreePortsOnThe754()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN751 form = ReadAll(dev);
+                Assert.Equal("38400", Text(form, "baudRate3"));
+                Assert.Equal("50", Text(form, "uartPacketTime3"));
+            }
+        }
+
+        [Fact]
+        public void SetsTheMac()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN751 form = Connect(dev);
+                SetText(form, "mac", "9C-A5-25-00-75-22");
+                Run(form, "buttonMac_Click");
+                Assert.Equal("9C-A5-25-00-75-22", dev.Get("MACADDR"));
+            }
+        }
+    }
+
+    public class LAN272RJobs : LanAtJobs<LAN272R>
+    {
+        protected override string Model => "LAN272R";
+
+        [Fact]
+        public void ReadsAndWritesTheLoraAnd4GBlocks()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN272R form = ReadAll(dev);
+                Assert.Equal("9600", Text(form, "ConveyingSpeed"));
+                Assert.Equal("10.9.8.7", Text(form, "textBox1"));
+                SetText(form, "MLADDR", "4321");
+                SetText(form, "textBox1", "10.9.8.6");
+                Run(form, "setParamterButton_Click");
+                Assert.Equal("4321", dev.Get("MLADDR"));
+                Assert.Equal("\"TCP\",\"10.9.8.6\",7000", dev.Get("DSCADDR"));
+            }
+        }
+
+        [Fact]
+        public void SetsTheMac()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN272R form = Connect(dev);
+                SetText(form, "mac", "9C-A5-25-00-72-22");
+                Run(form, "buttonMac_Click");
+                Assert.Equal("9C-A5-25-00-72-22", dev.Get("MACADDR"));
+            }
+        }
+
+        [Fact]
+        public void RegisterAndHeartbeatChoicesEnableTheirFields()
+        {
+            LAN272R form = Ui.Open<LAN272R>();
+            Ui.Get<ComboBox>(form, "regisEn").SelectedIndex = 1;
+            Ui.Get<ComboBox>(form, "heartEn").SelectedIndex = 1;
+            Ui.Get<ComboBox>(form, "regisEn").SelectedIndex = 0;
+            Ui.Get<ComboBox>(form, "heartEn").SelectedIndex = 0;
+            Assert.False(Ui.Get<Control>(form, "regisData").Enabled);
+            Assert.False(Ui.Get<Control>(form, "heartData").Enabled);
+            Ui.Get<ComboBox>(form, "regisEn").SelectedIndex = 2;
+            Ui.Get<ComboBox>(form, "heartEn").SelectedIndex = 1;
+            Assert.True(Ui.Get<Control>(form, "regisData").Enabled);
+            Assert.True(Ui.Get<Control>(form, "heartData").Enabled);
+        }
+    }
+}
