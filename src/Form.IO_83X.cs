@@ -575,7 +575,7 @@ namespace TALVEBEX
 
                 for (productIndex = 0; productIndex < jsonMaxLength; productIndex++)
                 {
-                    regX = @"\+JSONCFG:" + (productIndex + 1).ToString() + @",(\d),\""([^\""]*)\"",(\d),(\d)\\\r\\\n";
+                    regX = @"\+JSONCFG:" + (productIndex + 1).ToString() + @",(\d),\""([^\""]*)\"",(\d),(\d)\r\n";
                     r = new Regex(regX);
                     m = r.Match(strComRecv);
                     if (m.Groups.Count == 5)
@@ -600,7 +600,7 @@ namespace TALVEBEX
                 }
                 for (productIndex = 0; productIndex < jsonMaxLength; productIndex++)
                 {
-                    regX = @"\+REGCFG:" + (productIndex + 1).ToString() + @",(\d+),(\d),(\d+),(\d),(\d+),(\d),(\d),([\-]{0,1}[\d]{1,}),\""([^\""]*)\"",(\d),(\d+)\\\r\\\n";
+                    regX = @"\+REGCFG:" + (productIndex + 1).ToString() + @",(\d+),(\d),(\d+),(\d),(\d+),(\d),(\d),([\-]{0,1}[\d]{1,}),\""([^\""]*)\"",(\d),(\d+)\r\n";
                     r = new Regex(regX);
                     m = r.Match(strComRecv);
                     if (m.Groups.Count == 12)

@@ -192,8 +192,7 @@ namespace TALVEBEX
         {
             // Runs the rebuild on the form's thread and waits until it has finished before the
             // handler returns, so the lists are complete when the event ends.
-            IAsyncResult ia = this.BeginInvoke(new SpecialDelegate(Conditional_set1_input_change));
-            this.EndInvoke(ia);
+            this.Invoke(new SpecialDelegate(Conditional_set1_input_change));
         }
 
 
@@ -257,8 +256,7 @@ namespace TALVEBEX
         private void Conditional_set2_SelectionChanged(object sender, EventArgs e)
         {
             // Runs the rebuild on the form's thread and waits until it completes.
-            IAsyncResult ia = this.BeginInvoke(new SpecialDelegate(Conditional_set2_input_change));
-            this.EndInvoke(ia);
+            this.Invoke(new SpecialDelegate(Conditional_set2_input_change));
         }
 
         /// <summary>
@@ -320,8 +318,7 @@ namespace TALVEBEX
         private void Conditional_set3_SelectionChanged(object sender, EventArgs e)
         {
             // Runs the rebuild on the form's thread and waits until it completes.
-            IAsyncResult ia = this.BeginInvoke(new SpecialDelegate(Conditional_set3_input_change));
-            this.EndInvoke(ia);
+            this.Invoke(new SpecialDelegate(Conditional_set3_input_change));
         }
 
         /// <summary>
@@ -383,8 +380,7 @@ namespace TALVEBEX
         private void Conditional_set4_SelectionChanged(object sender, EventArgs e)
         {
             // Runs the rebuild on the form's thread and waits until it completes.
-            IAsyncResult ia = this.BeginInvoke(new SpecialDelegate(Conditional_set4_input_change));
-            this.EndInvoke(ia);
+            this.Invoke(new SpecialDelegate(Conditional_set4_input_change));
         }
 
 
@@ -450,8 +446,7 @@ namespace TALVEBEX
         private void Conditional_set5_SelectionChanged(object sender, EventArgs e)
         {
             // Runs the rebuild on the form's thread and waits until it completes.
-            IAsyncResult ia = this.BeginInvoke(new SpecialDelegate(Conditional_set5_input_change));
-            this.EndInvoke(ia);
+            this.Invoke(new SpecialDelegate(Conditional_set5_input_change));
         }
 
 
@@ -515,8 +510,7 @@ namespace TALVEBEX
         private void Conditional_set6_SelectionChanged(object sender, EventArgs e)
         {
             // Runs the rebuild on the form's thread and waits until it completes.
-            IAsyncResult ia = this.BeginInvoke(new SpecialDelegate(Conditional_set6_input_change));
-            this.EndInvoke(ia);
+            this.Invoke(new SpecialDelegate(Conditional_set6_input_change));
         }
         /// <summary>
         /// 联动7输入参数类型切换
@@ -577,8 +571,7 @@ namespace TALVEBEX
         private void Conditional_set7_SelectionChanged(object sender, EventArgs e)
         {
             // Runs the rebuild on the form's thread and waits until it completes.
-            IAsyncResult ia = this.BeginInvoke(new SpecialDelegate(Conditional_set7_input_change));
-            this.EndInvoke(ia);
+            this.Invoke(new SpecialDelegate(Conditional_set7_input_change));
         }
 
         /// <summary>
@@ -641,8 +634,7 @@ namespace TALVEBEX
         {
 
             // Runs the rebuild on the form's thread and waits until it completes.
-            IAsyncResult ia = this.BeginInvoke(new SpecialDelegate(Conditional_set8_input_change));
-            this.EndInvoke(ia);
+            this.Invoke(new SpecialDelegate(Conditional_set8_input_change));
         }
 
 

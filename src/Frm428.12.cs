@@ -418,8 +418,7 @@ namespace TALVEBEX
         private void InputConditionSelectedItemChange(int WidgetIndex, int SelectedIndex)//输出条件选中下拉框的下标发生变化
         {
             DelegateIntInt data1 = new DelegateIntInt(AsynchrousChangeRemoteConditionUnputLinkage);
-            IAsyncResult result = RemoteConditionInputArry[WidgetIndex].BeginInvoke(data1, new object[] { WidgetIndex, SelectedIndex });
-            RemoteConditionInputArry[WidgetIndex].EndInvoke(result);
+            RemoteConditionInputArry[WidgetIndex].Invoke(data1, new object[] { WidgetIndex, SelectedIndex });
         }
 
         /// <summary>

@@ -21,7 +21,6 @@ namespace TALVEBEX
         /// <summary>
         /// 读取线程是否正在运行
         /// </summary>
-        public static bool isThreadAlive = false;
         /// <summary>
         /// Gates the LoRa block in read_allParmeter: the LoRa settings are read only while this is
         /// true, and it starts out false.

@@ -253,7 +253,6 @@ namespace TALVEBEX
         /// MyListHandle starts nothing. Every queued action must set it back to false when it
         /// finishes.
         /// </summary>
-        public static bool isThreadAlive = false;
         /// <summary>
         /// Adds a device action to the worker queue. The queue is not trimmed, it is emptied: with
         /// 6 actions pending, adding a 7th discards all 6 and leaves only the new one. The queue

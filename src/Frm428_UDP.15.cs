@@ -13,8 +13,6 @@ namespace TALVEBEX
     public partial class Frm428_UDP : NormalFromClass
     {
         #region 变量定义
-        private static int WatiTime;
-        public static bool isThreadAlive;
         #endregion
 
         #region 上报类型选择

@@ -18,9 +18,7 @@ namespace TALVEBEX
     public partial class Frm428_UDP : NormalFromClass
     {
         #region 全局变量
-        public static bool isThreadAlive = false;   //线程是否活着
 
-        static int WatiTime = 100;                  //设备响应等待时间
         #endregion
 
         #region 继电器状态设置

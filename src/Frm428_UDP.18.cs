@@ -16,7 +16,6 @@ namespace TALVEBEX
         /// <summary>
         /// 判断当前是否有线程存活
         /// </summary>
-        public static bool isThreadAlive = false;
         /// <summary>
         /// 停止事件
         /// </summary>

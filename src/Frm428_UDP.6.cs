@@ -16,7 +16,6 @@ namespace TALVEBEX
 {
     public partial class Frm428_UDP : NormalFromClass
     {
-        public static bool isThreadAlive;
         #region Frm428函数
 
         private void cfg_flow_Click(object sender, EventArgs e)
@@ -718,7 +717,6 @@ namespace TALVEBEX
         }
         #endregion
         #region MODBUS业务级功能
-        private static int WatiTime;
         private void time_Click(object sender, System.EventArgs e)
         {
             try

@@ -116,8 +116,7 @@ namespace TALVEBEX
                 this.threadFindEquipment.Priority = ThreadPriority.Lowest;
                 // The list is cleared on the UI thread, and the code waits for that before the
                 // thread starts. This way the new results are not wiped by a late clear.
-                IAsyncResult asyncResult = EuqipmentList.BeginInvoke(new SpecialDelegate(EuqipmentListClearfunction));
-                EuqipmentList.EndInvoke(asyncResult);
+                EuqipmentList.Invoke(new SpecialDelegate(EuqipmentListClearfunction));
                 threadFindEquipment.Start();
                 LoadLabelText(Log2, "设备搜索中......");
             }

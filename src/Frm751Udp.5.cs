@@ -309,8 +309,7 @@ namespace TALVEBEX
                 threadFindEquipment.Priority = ThreadPriority.Lowest;
                 // Clearing the list is marshalled to the UI thread and waited on before the search
                 // thread starts, so old rows are never mixed with the new search results.
-                IAsyncResult result = EuqipmentList.BeginInvoke(new SpecialDelegate(this.EuqipmentListClearfunction));
-                EuqipmentList.EndInvoke(result);
+                EuqipmentList.Invoke(new SpecialDelegate(this.EuqipmentListClearfunction));
                 threadFindEquipment.Start();
                 LoadLabelText(Log2, "设备搜索中......");
             }

@@ -98,7 +98,7 @@ namespace TALVEBEX
                     regSeg = new System.Text.RegularExpressions.Regex(@"_C(\d+)L(\d+)_(\d)\.(\d)\.(\d)_D");
 
                     match = regSeg.Match(strComRecv);
-                    if ((match.Groups.Count) == 6)
+                    if (match.Success)
                     {
                         versionNumber = Convert.ToInt32(match.Groups[3].ToString()) * 100 + Convert.ToInt32(match.Groups[4].ToString()) * 10 + Convert.ToInt32(match.Groups[5].ToString());
                     }
@@ -106,7 +106,7 @@ namespace TALVEBEX
                     // is the threshold used below.
                     regSeg = new System.Text.RegularExpressions.Regex(@"_V(\d)\.(\d)\.(\d)_D");
                     match = regSeg.Match(strComRecv);
-                    if ((match.Groups.Count) == 4)
+                    if (match.Success)
                     {
                         _VversionNumber = Convert.ToInt32(match.Groups[1].ToString()) * 100 + Convert.ToInt32(match.Groups[2].ToString()) * 10 + Convert.ToInt32(match.Groups[3].ToString());
                     }
@@ -158,7 +158,7 @@ namespace TALVEBEX
                     // check later on.
                     regSeg = new System.Text.RegularExpressions.Regex(@"_(\d)\.(\d)\.(\d)_D");
                     match = regSeg.Match(strComRecv);
-                    if ((match.Groups.Count) == 4)
+                    if (match.Success)
                     {
 
                         versionNumber = Convert.ToInt32(match.Groups[1].ToString()) * 100 + Convert.ToInt32(match.Groups[2].ToString()) * 10 + Convert.ToInt32(match.Groups[3].ToString());

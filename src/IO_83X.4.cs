@@ -745,6 +745,12 @@ namespace TALVEBEX
                     Read_AT_DTUALL_Parmeter_363E(strComRecv);
                     ReadEquipInfo_363E(strComRecv);
                     Read_Certificate_363E(strComRecv);
+                    ReadGPSInformation_363E(strComRecv);
+                    ReadMqttAllParameter_363E(strComRecv);
+                    ReadReserveMQTTParmeter_363E(strComRecv);
+                    Read_AT_ONENET_Parmeter_363E(strComRecv);
+                    Read_AT_WEBSOCKET_Parmeter_363E(strComRecv);
+                    Read_AT_HTTP_Parmeter_363E(strComRecv);
                     ReadPollParameter_363E(strComRecv);
                     Read_AT_POLLSTR_Parmeter_363E(strComRecv);
                     ReadJsonParmeter_363E(strComRecv);
@@ -916,11 +922,11 @@ namespace TALVEBEX
 
                 // An empty quoted value means the slot holds no certificate, and the field keeps
                 // its current value.
-                if (match1.Groups.Count == 3)
+                if (match1.Success)
                 {
                     //单向认证加密没有证书
                 }
-                else if (match.Groups.Count == 4)
+                else if (match.Success)
                 {
                     pFunction.AcrtCombox = Convert.ToInt32(match.Groups[1].Value.ToString());
 
@@ -949,11 +955,11 @@ namespace TALVEBEX
                 match = regex.Match(strComRecv);
                 match1 = regex1.Match(strComRecv);
 
-                if (match1.Groups.Count == 3)
+                if (match1.Success)
                 {
                     //单向认证加密没有证书
                 }
-                else if (match.Groups.Count == 4)
+                else if (match.Success)
                 {
                     pFunction.AcrtCombox = Convert.ToInt32(match.Groups[1].Value.ToString());
 
@@ -979,11 +985,11 @@ namespace TALVEBEX
                 match = regex.Match(strComRecv);
                 match1 = regex1.Match(strComRecv);
 
-                if (match1.Groups.Count == 3)
+                if (match1.Success)
                 {
                     //单向认证加密没有证书
                 }
-                else if (match.Groups.Count == 4)
+                else if (match.Success)
                 {
                     pFunction.AcrtCombox = Convert.ToInt32(match.Groups[1].Value.ToString());
 
@@ -1008,11 +1014,11 @@ namespace TALVEBEX
                 match = regex.Match(strComRecv);
                 match1 = regex1.Match(strComRecv);
 
-                if (match1.Groups.Count == 3)
+                if (match1.Success)
                 {
                     //单向认证加密没有证书
                 }
-                else if (match.Groups.Count == 4)
+                else if (match.Success)
                 {
                     pFunction.AcrtCombox = Convert.ToInt32(match.Groups[1].Value.ToString());
 

@@ -366,9 +366,8 @@ namespace TALVEBEX
             }
         }
         /// <summary>
-        /// Asks for everything with AT+ALL?. If there is no OK, it tries to enter command mode and
-        /// goes on without sending AT+ALL? again, so the parse then sees only the mode-entry
-        /// replies.
+        /// Asks for everything with AT+ALL?. If there is no OK, it enters command mode and asks
+        /// again.
         /// </summary>
         private void startGetParam()
         {

@@ -239,8 +239,8 @@ namespace TALVEBEX
                     pFunction.SerialPort2WorkMode = Convert.ToInt32(match.Groups[1].Value);
                     pFunction.SerialPort2BaudRate = Convert.ToInt32(match.Groups[2].Value);
                     pFunction.SerialProt2DataLen = Convert.ToInt32(match.Groups[3].Value);
-                    pFunction.SerialPort2Parity = Convert.ToInt32(match.Groups[4].Value);
-                    pFunction.SerialPort2Stopbit = Convert.ToInt32(match.Groups[5].Value);
+                    pFunction.SerialPort2Stopbit = Convert.ToInt32(match.Groups[4].Value);
+                    pFunction.SerialPort2Parity = Convert.ToInt32(match.Groups[5].Value);
                 }
                 else
                 {

@@ -150,6 +150,7 @@ namespace TALVEBEX
             textBox_comsend.Size = new System.Drawing.Size(358, 69);
             textBox_comsend.TabIndex = 346;
             this.textBox_comsend.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_comsend_KeyUp);
+            this.textBox_comsend.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_comsend_KeyDown);
             // 
             // panel_comport
             // 
@@ -448,6 +449,7 @@ namespace TALVEBEX
             label267.Size = new System.Drawing.Size(65, 20);
             label267.TabIndex = 246;
             label267.Text = "打包长度";
+            label267.MouseHover += new System.EventHandler(label267_MouseHover);
             // 
             // packetLen
             // 
@@ -457,6 +459,7 @@ namespace TALVEBEX
             packetLen.Name = "packetLen";
             packetLen.Size = new System.Drawing.Size(134, 20);
             packetLen.TabIndex = 247;
+            packetLen.MouseHover += new System.EventHandler(packetLen_MouseHover);
             // 
             // label265
             // 
@@ -481,6 +484,7 @@ namespace TALVEBEX
             label264.Size = new System.Drawing.Size(65, 20);
             label264.TabIndex = 243;
             label264.Text = "分包时间";
+            label264.MouseHover += new System.EventHandler(label264_MouseHover);
             // 
             // packetTime
             // 
@@ -490,6 +494,7 @@ namespace TALVEBEX
             packetTime.Name = "packetTime";
             packetTime.Size = new System.Drawing.Size(134, 20);
             packetTime.TabIndex = 244;
+            packetTime.MouseHover += new System.EventHandler(packetTime_MouseHover);
             // 
             // BaudRateToolTip
             // 

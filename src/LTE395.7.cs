@@ -348,11 +348,10 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;
-                // BeginInvoke followed at once by EndInvoke makes this a blocking call: the flag
-                // stays set until RefreshSerialPort has finished, so a second click meanwhile
-                // returns early instead of clearing the list twice.
-                IAsyncResult aaa = comboBox_comport.BeginInvoke(new SpecialDelegate(RefreshSerialPort));
-                comboBox_comport.EndInvoke(aaa);
+                // Invoke makes this a blocking call (BeginInvoke with EndInvoke on the UI thread
+                // never returns under Mono): the flag stays set until RefreshSerialPort has
+                // finished, so a second click meanwhile returns early instead of clearing the list twice.
+                comboBox_comport.Invoke(new SpecialDelegate(RefreshSerialPort));
             }
             catch (Exception ex)
             {

@@ -505,13 +505,10 @@ namespace TALVEBEX
                     Printf(buf[i].ToString("X2"));
                     Printf(" ");
                 }
-                // Copies at strComRecvHexIndex, but the index is then set to n rather than
-                // advanced by n. A second chunk therefore lands at offset n of the first and can
-                // overflow or misplace data. A single-chunk reply always starts at 0.
                 buf.CopyTo(strComRecvHex, strComRecvHexIndex);
                 Printf("\r\n");
               
-                strComRecvHexIndex = n;
+                strComRecvHexIndex += n;
                 // Encoding.Default is the system ANSI code page. The AT replies matched here are
                 // ASCII.
                 strComRecv += Encoding.Default.GetString(buf);

@@ -1362,7 +1362,7 @@ namespace TALVEBEX
         {
             try
             {
-                AddMyList(new Action(AskWifiModeMacAddress));
+                AddMyList(() => AskWIFIModeMacAddress());
             }
             catch (Exception ee)
             {

@@ -838,7 +838,7 @@ namespace TALVEBEX
                             Printf(serialPort1.PortName);
                             Printf("]");
                             Printf("\r\n");
-                            for (int i = 0; i < response_len; i++)
+                            for (int i = 0; i < ReceiveLen; i++)
                             {
                                 Printf(response[i].ToString("X2"));
                                 Printf(" ");

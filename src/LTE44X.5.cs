@@ -590,8 +590,8 @@ namespace TALVEBEX
                         Int32 NowVersionL_1 = Convert.ToInt32(DeviceModel_Match.Groups[3].Value.ToString());
                         Int32 NowVersionL_2 = Convert.ToInt32(DeviceModel_Match.Groups[4].Value.ToString());
                         // Packs the version into one integer: major times 1000, minor times
-                        // SerialPortWatiTime, then the last two digits as tens and units.
-                        versionN = NowVersionH * 1000 + NowVersionM * SerialPortWatiTime + NowVersionL_1 * 10 + NowVersionL_2;
+                        // 100, then the last two digits as tens and units.
+                        versionN = NowVersionH * 1000 + NowVersionM * 100 + NowVersionL_1 * 10 + NowVersionL_2;
                     }
                     else
                     {
@@ -602,7 +602,7 @@ namespace TALVEBEX
                             Int32 NowVersionH = Convert.ToInt32(DeviceModel_Match.Groups[1].Value.ToString());
                             Int32 NowVersionM = Convert.ToInt32(DeviceModel_Match.Groups[2].Value.ToString());
                             Int32 NowVersionL = Convert.ToInt32(DeviceModel_Match.Groups[3].Value.ToString());
-                            versionN = NowVersionH * 1000 + NowVersionM * SerialPortWatiTime + NowVersionL * 10;
+                            versionN = NowVersionH * 1000 + NowVersionM * 100 + NowVersionL * 10;
                         }
                     }
                     // versionN is a field and is not reset when no version pattern is found. In
@@ -763,13 +763,6 @@ namespace TALVEBEX
             {
                 Printf("\r\n 读取接收超时时间 异常" + Err_Mess.Message.ToString());
                 return false;
-            }
-            finally
-            {
-                // Runs on every exit path, including success, timeout and exception. isThreadAlive
-                // is therefore always false after this read, which makes it the last step of a
-                // read sequence.
-                this.isThreadAlive = false;
             }
         }
         //读取定时重启

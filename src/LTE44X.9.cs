@@ -772,17 +772,6 @@ namespace TALVEBEX
                
 
                 get_mcu_sw_ver(); //读取版本号
-
-                //读取PT
-                {
-                    // This read request writes the value 0x0001 to register 21088 with function 6.
-                    // The frame is sent, but no reply is awaited in this method.
-                    byte[] data = new byte[2];
-                    data[0] = 0;
-                    data[1] = 0x1;
-                    byte[] Instr_Frame = SendTrainCyclostyle(dev_addr, data, (ushort)21088, 1, 6);
-                    SendDataToSerialPort(Instr_Frame);
-                }
             }
             catch (Exception ex)
             {

@@ -141,6 +141,8 @@ namespace TALVEBEX
         ComboBox[] ReportStartAddressArry;
         ComboBox[] ReportTypeArry;
         ComboBox[] ReportAddressLenArry;
+        private int rtu_rs485_mode_pre = 0;
+        private int rtu_output_status_pre = 0;
 
 
         private bool WaitRespondData(int headAddress, int FucntionNumber, int TimeNumber) //串口或者以太网 有返回数据包
@@ -322,7 +324,7 @@ namespace TALVEBEX
         {
             try
             {
-                rtu_rs485_mode_pre = System.Convert.ToInt32(rs485_mode.Text.Trim());
+                rtu_rs485_mode_pre = rs485_mode.SelectedIndex + 1;
                 int length = 16;//16为7e长度 コマンド区分7e
                 byte command = (byte)length;
 
@@ -829,7 +831,7 @@ namespace TALVEBEX
                     Printf("\r\n  设置 MODBUS地址 错误：");
                     return;
                 }
-                modbusid = temp;
+                dev_addr = temp;
                 string str = temp.ToString();
                 comboBox_dev.Items.Clear();
                 AddComboBoxItem(comboBox_dev, str);
@@ -1053,7 +1055,7 @@ namespace TALVEBEX
             try
             {
                 int temp;
-                temp = GetComboBoxSelectedIndex(comboBox53);
+                temp = GetComboBoxSelectedIndex(CboTcpUdp);
 
                 byte[] strTemp = new byte[VOLTAGE];
                 int length = 16;//16为7e长度 コマンド区分7e
@@ -1084,7 +1086,7 @@ namespace TALVEBEX
         {
             try
             {
-                rtu_output_status_pre = System.Convert.ToInt32(output_status.Text);
+                rtu_output_status_pre = output_status.SelectedIndex + 1;
                 int length = 16;//16为7e长度 コマンド区分7e
                 byte command = (byte)length;
 
@@ -1260,7 +1262,7 @@ namespace TALVEBEX
    
           
 
-                Byte CommunicationState = READDATA;
+                Byte CommunicationState = FunctionCode03;
                 Byte TxLen = (Byte)(CommunicationState);
 
                 int NumberByte = 1;
@@ -1282,7 +1284,7 @@ namespace TALVEBEX
                     }
                     if (RxBuffer[0] != 0) return false;
                     if (RxBuffer[1] > 5) return false;
-                    LoadComboBoxSelectedIndex(comboBox53, RxBuffer[1]);
+                    LoadComboBoxSelectedIndex(CboTcpUdp, RxBuffer[1]);
 
 
                     return true;
@@ -1313,7 +1315,7 @@ namespace TALVEBEX
 
                 Byte[] RxBuffer = new Byte[VOLTAGE];
                 int RxLen = 0;
-                Byte CommunicationState = READDATA;
+                Byte CommunicationState = FunctionCode03;
                 Byte TxLen = (Byte)(CommunicationState);
             
                 int NumberByte = 30;
@@ -1372,7 +1374,7 @@ namespace TALVEBEX
                 Byte[] RxBuffer = new Byte[VOLTAGE];
                 int RxLen = 0;
 
-                Byte CommunicationState = READDATA;
+                Byte CommunicationState = FunctionCode03;
                 Byte TxLen = (Byte)(CommunicationState);
 
                 int NumberByte = 1;
@@ -1424,7 +1426,7 @@ namespace TALVEBEX
 
                 int resultdata = 0;
 
-                Byte CommunicationState = READDATA;
+                Byte CommunicationState = FunctionCode03;
                 Byte TxLen = (Byte)(CommunicationState);
 
                
@@ -1478,7 +1480,7 @@ namespace TALVEBEX
                 Byte[] RxBuffer = new Byte[VOLTAGE];
                 int RxLen = 0;
 
-                Byte CommunicationState = READDATA;
+                Byte CommunicationState = FunctionCode03;
                 Byte TxLen = (Byte)(CommunicationState);
                
                 int NumberByte = 30;
@@ -1538,7 +1540,7 @@ namespace TALVEBEX
                 Byte[] RxBuffer = new Byte[VOLTAGE];
                 int RxLen = 0;
 
-                Byte CommunicationState = READDATA;
+                Byte CommunicationState = FunctionCode03;
                 Byte TxLen = (Byte)(CommunicationState);
               
                 int NumberByte = 30;
@@ -1599,7 +1601,7 @@ namespace TALVEBEX
 
                 Byte[] RxBuffer = new Byte[VOLTAGE];
 
-                Byte TxLen = (Byte)(READDATA);
+                Byte TxLen = (Byte)(FunctionCode03);
 
 
                 Byte[] TempSendDataBuffer;
@@ -1637,7 +1639,7 @@ namespace TALVEBEX
         private bool Get_HeartData_Length()//读取心跳长度
         {
             int address = DTU_HEARTDATALENGTH;
-            const Byte TxLen = (Byte)(READDATA);
+            const Byte TxLen = (Byte)(FunctionCode03);
 
             try
             {
@@ -1675,7 +1677,7 @@ namespace TALVEBEX
             int address = DTU_HEARTDATA;
 
             Byte[] RxBuffer = new Byte[VOLTAGE];
-            Byte CommunicationState = READDATA;
+            Byte CommunicationState = FunctionCode03;
             Byte TxLen = (Byte)(CommunicationState);
        
             int NumberByte = 30;
@@ -1758,7 +1760,7 @@ namespace TALVEBEX
                 Byte[] RxBuffer = new Byte[VOLTAGE];
                 int RxLen = 0;
 
-                Byte CommunicationState = READDATA;
+                Byte CommunicationState = FunctionCode03;
                 Byte TxLen = (Byte)(CommunicationState);
     
                 int NumberByte = 4;
@@ -2121,6 +2123,282 @@ namespace TALVEBEX
             {
                 this.Printf("\r\n SetWifiDHCP_DNS" + exception.Message.ToString());
             }
+        }
+
+        private bool WaitSpecialData(byte[] sent, int TimeNumber)
+        {
+            for (int i = 0; i < TimeNumber; i += 10)
+            {
+                if (ReceiveLen == sent.Length)
+                {
+                    for (int j = 0; j < sent.Length; j++) if (response[j] != sent[j]) return false;
+                    return true;
+                }
+                Thread.Sleep(10);
+            }
+            return false;
+        }
+
+        private bool WaitSpecialData(int headAddress, int FucntionNumber, int len, int TimeNumber)
+        {
+            for (int i = 0; i < TimeNumber; i += 10)
+            {
+                if (response[0] == headAddress && response[1] == FucntionNumber && ReceiveLen == len) return true;
+                Thread.Sleep(10);
+            }
+            return false;
+        }
+
+        private bool ReadRegisters(int addr, int count)
+        {
+            SendDataToSerialPort(SendTrainCyclostyle(dev_addr, null, addr, count, FunctionCode03));
+            return WaitRespondData(dev_addr, FunctionCode03, count * 2, WatiTime);
+        }
+
+        private string ReadText(int addr)
+        {
+            if (!ReadRegisters(addr, dev_reg_len)) return null;
+            int len = Array.IndexOf(response, (byte)0, 3, response[2]) - 3;
+            return System.Text.Encoding.Default.GetString(response, 3, len < 0 ? response[2] : len);
+        }
+
+        private bool get_mcu_hw_ver()
+        {
+            string s = ReadText(HARDW_VERSION);
+            if (s == null) return false;
+            LoadLabelText(label_mcu_hwver, hw_ver_or + s);
+            return true;
+        }
+
+        private bool get_mcu_sw_ver()
+        {
+            string s = ReadText(SOFTW_VERSION);
+            if (s == null) return false;
+            LoadLabelText(label_mcu_softver, soft_ver_or + s);
+            return true;
+        }
+
+        private bool get_mcu_time()
+        {
+            if (!ReadRegisters(TIME_NORMAL, 4)) return false;
+            LoadLabelText(label_time, (2000 + int.Parse(response[3].ToString("X2"))) + "-" + response[4].ToString("X2") + "-" + response[5].ToString("X2") + " " + response[6].ToString("X2") + ":" + response[7].ToString("X2") + ":" + response[8].ToString("X2"));
+            return true;
+        }
+
+        private bool get_mcu_di()
+        {
+            if (!ReadRegisters(DIGITAL_INPUT, 4)) return false;
+            PictureBox[] di = { button_di_1, button_di_2, button_di_3, button_di_4 };
+            for (int i = 0; i < 4; i++) di[i].BackgroundImage = response[4 + 2 * i] == 1 ? Properties.Resources.自定义开 : Properties.Resources.OFF;
+            return true;
+        }
+
+        private bool get_mcu_do()
+        {
+            SendDataToSerialPort(SendTrainCyclostyle(dev_addr, null, DIGITAL_OUTPUT, 4, 0x01));
+            if (!WaitSpecialData(dev_addr, 1, 6, WatiTime)) return false;
+            RefreshRelayPicture();
+            return true;
+        }
+
+        private bool get_mcu_ai()
+        {
+            if (!ReadRegisters(VOLTAGE, 4)) return false;
+            double[] v = new double[4];
+            Label[] lab = { label_v1, label_v2, label_v3, label_v4 };
+            for (int i = 0; i < 4; i++)
+            {
+                v[i] = (response[3 + 2 * i] * 256 + response[4 + 2 * i]) / 1000.0;
+                LoadLabelText(lab[i], InputVoltageMode == 0 ? v[i].ToString("0.000") : (v[i] * 1000).ToString("0"));
+            }
+            g_v1_value = v[0]; g_v2_value = v[1]; g_v3_value = v[2]; g_v4_value = v[3];
+            return true;
+        }
+
+        private bool get_mcu_current()
+        {
+            if (!ReadRegisters(CURRENT, 4)) return false;
+            double[] a = new double[4];
+            Label[] lab = { label_current1, label_current2, label_current3, label_current4 };
+            for (int i = 0; i < 4; i++)
+            {
+                a[i] = (response[3 + 2 * i] * 256 + response[4 + 2 * i]) / 1000.0;
+                LoadLabelText(lab[i], InputCurrentMode == 0 ? a[i].ToString("0.000") : (a[i] * 1000).ToString("0"));
+            }
+            g_a1_value = a[0]; g_a2_value = a[1]; g_a3_value = a[2]; g_a4_value = a[3];
+            return true;
+        }
+
+        private bool get_mcu_temp()
+        {
+            if (!ReadRegisters(TEMPERATURE, 4)) return false;
+            Label[] lab = { label_temp1, label_temp2, label_temp3, label_temp4 };
+            for (int i = 0; i < 4; i++)
+            {
+                double c = (short)(response[3 + 2 * i] * 256 + response[4 + 2 * i]) / 10.0;
+                LoadLabelText(lab[i], (InputTemperatureMode == 0 ? c : c * 9 / 5 + 32).ToString("0.0"));
+            }
+            return true;
+        }
+
+        private bool get_mcu_dtuid_mode()
+        {
+            if (!ReadRegisters(DTU_ID_MODE, 1)) return false;
+            LoadComboBoxSelectedIndex(comboBox_reg, response[4]);
+            return true;
+        }
+
+        private bool get_DTURegisterLen()
+        {
+            if (!ReadRegisters(DTU_ID_DATALENGTH, 1)) return false;
+            registerLen = response[3] * 256 + response[4];
+            LoadLabelText(RegisterDataLenLabel, "注册包长度为" + registerLen.ToString());
+            return true;
+        }
+
+        private bool get_mcu_dtuid_data()
+        {
+            if (!ReadRegisters(DTU_ID_DATA, 30)) return false;
+            int len = Math.Min(registerLen, 60);
+            rtu_reg_data_pre = checkBox1.Checked ? BitConverter.ToString(response, 3, len).Replace("-", "") : System.Text.Encoding.Default.GetString(response, 3, len);
+            LoadTextBoxText(dtu_reg, rtu_reg_data_pre);
+            return true;
+        }
+
+        private bool Get_RemoteControlDoDelay_addr()
+        {
+            if (!ReadRegisters(reomteDoControlDelay, 3)) return false;
+            LoadTextBoxText(textBox123, ((response[3] << 24) | (response[4] << 16) | (response[5] << 8) | response[6]).ToString());
+            LoadComboBoxSelectedIndex(comboBox51, response[8]);
+            return true;
+        }
+
+        private void rtu_dtu_apn_name_set()
+        {
+            SetApnText(dtu_apn_name, APN_ADDRESS, "\r\n 设置APN地址 失败");
+        }
+
+        private void rtu_dtu_apn_user_set()
+        {
+            SetApnText(dtu_apn_user, APN_ACCOUNT, "\r\n 设置APN用户名 失败");
+        }
+
+        private void SetApnText(TextBox box, int addr, string err)
+        {
+            try
+            {
+                if (NotOpenPort()) return;
+                box.Text = box.Text.Trim();
+                byte[] data = new byte[60];
+                for (int i = 0; i < box.Text.Length && i < 60; i++) data[i] = Convert.ToByte(box.Text[i]);
+                SendDataToSerialPort(CommandArrangeFunctionLastAddZero(dev_addr, 0x10, addr, data, 30));
+                if (WaitRespondData(dev_addr, 0x10, WatiTime) == false) Printf(err);
+            }
+            catch (Exception e)
+            {
+                Printf(err + e.Message.ToString());
+            }
+        }
+
+        private void SetHttpEn() { SetHttpWord(UDP_en, CboHttpEn.SelectedIndex == 1 ? 5 : 0, "HTTP 使能"); }
+
+        private void SetHttpMode() { SetHttpWord(HTTPMETHORD, CboHttpMode.SelectedIndex, "HTTP 方法"); }
+
+        private void SetHttpHeadReturn() { SetHttpWord(HTTPRETURNHEAD, CboHttpHeadReturn.SelectedIndex, "HTTP HEAD返回模式"); }
+
+        private void SetHttpRelinkMode() { SetHttpWord(HTTPRELINKMODE, CboHttpRelinkMode.SelectedIndex, "HTTP 重连模式"); }
+
+        private void SetHttpWord(int addr, int value, string name)
+        {
+            try
+            {
+                if (NotOpenPort() || value < 0) return;
+                SendDataToSerialPort(CommandArrangeFunction(dev_addr, 0x10, addr, new byte[] { (byte)(value >> 8), (byte)value }, 1));
+                if (!WaitRespondData(dev_addr, 0x10, WatiTime)) Printf("\r\n " + name + " 设置 失败");
+            }
+            catch (Exception err)
+            {
+                Printf("\r\n " + name + " 设置 异常" + err.Message.ToString());
+            }
+        }
+
+        private void SetHttpUrl()
+        {
+            try
+            {
+                if (NotOpenPort()) return;
+                TxtHttpUrl.Text = TxtHttpUrl.Text.Replace(" ", "");
+                byte[] rtu_send = new byte[242];
+                for (int i = 0; i < TxtHttpUrl.Text.Length && i < 242; i++) rtu_send[i] = Convert.ToByte(TxtHttpUrl.Text[i]);
+                SendDataToSerialPort(CommandArrangeFunctionLastAddZero(dev_addr, 0x10, HTTPURL, rtu_send, 121));
+                if (!WaitRespondData(dev_addr, 0x10, WatiTime)) Printf("\r\n HTTP URL 设置 失败");
+            }
+            catch (Exception err)
+            {
+                Printf("\r\n HTTP URL 设置 异常" + err.Message.ToString());
+            }
+        }
+
+        private void BtnSearch_Click(object sender, EventArgs e)
+        {
+            if (NotOpenPort() || isThreadAlive) return;
+            BlockingLoadButtonText(BtnSearch, "搜索中");
+            AddMyList(Search_Start);
+        }
+
+        private void BtnReadPollAll_Click_1(object sender, EventArgs e)
+        {
+            AddMyList(ReadPollAll);
+        }
+
+        private void BtnStartRefresh_Click(object sender, EventArgs e)
+        {
+            refresh_on = !refresh_on;
+            BtnStartRefresh.Text = refresh_on ? "关闭" : "开启";
+            if (refresh_on) RefreshTimer_start();
+        }
+
+        private void BtnVolateChange_Click(object sender, EventArgs e)
+        {
+            InputVoltageMode ^= 1;
+            label316.Text = InputVoltageMode == 0 ? "4路电压V" : "4路电压mV";
+        }
+
+        private void BtnCurrentChange_Click(object sender, EventArgs e)
+        {
+            InputCurrentMode ^= 1;
+            label315.Text = InputCurrentMode == 0 ? "4路电流mA" : "4路电流uA";
+        }
+
+        private void BtnTemperatureChange_Click(object sender, EventArgs e)
+        {
+            InputTemperatureMode ^= 1;
+            LblTemperature.Text = InputTemperatureMode == 0 ? "1路温度℃" : "1路温度℉";
+        }
+
+        private void BtnReadTime_Click(object sender, EventArgs e)
+        {
+            AddMyList(ReadCurrentTime);
+        }
+
+        private void BtnCheckTime_Click(object sender, EventArgs e)
+        {
+            AddMyList(CheckTime);
+        }
+
+        private void CboChoosePnl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Panel[] pnl = { Pnlbasic, PnlDevice, Pnl4G, PnlLoRa, PnlWifi, PnlDTUWorkMode, PnlKAlive, PollPanel, PnlReport, PnlTimeReport, PnlConditions, LogPanel1 };
+            for (int i = 0; i < pnl.Length; i++) pnl[i].Visible = i == CboChoosePnl.SelectedIndex;
+            LogPanel2.Visible = LogPanel3.Visible = LogPanel4.Visible = LogPanel5.Visible = false;
+            CboDTUWorkMode_SelectedIndexChanged(sender, e);
+        }
+
+        private void CboDTUWorkMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Panel[] mode = { PnlNet, PnlNet, PnlMqtt, PnlTasCloud, PnlTasCloud, PnlHttp, PnlCT };
+            Panel shown = CboDtuWorkMode.SelectedIndex >= 0 && PnlDTUWorkMode.Visible ? mode[CboDtuWorkMode.SelectedIndex] : null;
+            foreach (Panel p in new Panel[] { PnlNet, PnlMqtt, PnlTasCloud, PnlHttp, PnlCT }) p.Visible = p == shown;
         }
     }
 }

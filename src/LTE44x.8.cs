@@ -521,8 +521,7 @@ namespace TALVEBEX
 
         /// <summary>
         /// Worker loop that never returns and is meant to run on a background thread. Jobs run
-        /// synchronously on this thread, one at a time. Each job must clear the busy flag itself,
-        /// because the loop only sets it.
+        /// synchronously on this thread, one at a time; the loop sets the busy flag around each.
         /// </summary>
         private void MyListHandle()
         {
@@ -543,6 +542,7 @@ namespace TALVEBEX
                         isThreadAlive = true;
                         Action act = myList.Dequeue();
                         act();
+                        isThreadAlive = false;
                     }
                     else
                     {

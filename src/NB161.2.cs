@@ -162,13 +162,13 @@ namespace TALVEBEX
                 {
                     if (isHexDispaly)//16进制模式
                     {
+                        strComRecv += Encoding.Default.GetString(recvBuf);
                         Printf("\r\n->Rx:");
                         for (int i = 0; i < num; i++)
                         {
                             Printf(recvBuf[i].ToString("X2"));
                             Printf(" ");
                         }
-                        strComRecv += Encoding.Default.GetString(recvBuf);
                         // Received bytes are copied into strComRecvHex at the current index, and
                         // the index is then set to this chunk's length rather than advanced by it;
                         // button_send_Click resets it to 0 before each send.
@@ -191,12 +191,12 @@ namespace TALVEBEX
                 {
                     if (isHexDispaly)//16进制模式
                     {
+                        strComRecv += Encoding.Default.GetString(recvBuf);
                         for (int i = 0; i < num; i++)
                         {
                             Printf(recvBuf[i].ToString("X2"));
                             Printf(" ");
                         }
-                        strComRecv += Encoding.Default.GetString(recvBuf);
                         recvBuf.CopyTo(strComRecvHex, strComRecvHexIndex);
                         strComRecvHexIndex = num;
                     }

@@ -238,6 +238,8 @@ def model_line(dev, key, value):
     """A stored line as a query answers it."""
     if dev.model == "WiFi260_S2" and key == "ASKAP":   # its hotspot block: the value's \r\n escapes are line breaks
         value = unescape(value).decode("latin-1")
+    if dev.model == "LTE362" and key == "MMQTTSUB":   # its four topics come one a line
+        value = value.replace(',"', ',\r\n"')
     if dev.model in DTU363:   # these answer "+KEY: value", as their single-query parsers expect
         return "+%s: %s" % (key, value)
     return "+%s:%s" % (key, value)
@@ -293,6 +295,60 @@ def dtu363_at(dev, cmd):
     return [b"\r\nOK\r\n"]
 
 
+def lte272_row(dev, key):
+    """LTE272: which fields tell a key's seed lines apart (the channel, first or last, or the
+    slot and channel pair): the first one or two fields, else the last one or two; None if one line."""
+    rows = [v for k, v in dev.seed_lines if k == key]
+    for part in (lambda v: v.split(",")[:1], lambda v: v.split(",")[:2],
+                 lambda v: v.rsplit(",", 1)[1:], lambda v: v.rsplit(",", 2)[1:]):
+        if len(rows) > 1 and len({tuple(part(v)) for v in rows}) == len(rows):
+            return part
+    return None
+
+
+LTE362_LAST = ("KEEPALIVE", "DTUID", "DTUCLOUD", "IPPORT", "CLIENTID", "USERPWD", "AUTOPUB", "AUTOSUB", "WILL", "CLEANSESSION",
+               "MQTTKEEP", "ALYMQTT", "ALYREGIONID", "SECONDAUTOPUB", "IP2PORT", "CLIENT2ID", "USER2PWD", "AUTOSUB2",
+               "AUTOPUB2", "WILL2", "CLEANSESSION2", "MQTT2KEEP", "MQTT2SSL")
+LTE362_ROW = ("DTUMODE", "TCPHEX", "TCPMODBUS", "MQTTSSL")
+
+
+def lte362_at(dev, cmd):
+    """LTE362: AT+MQTT2ALL? is a bulk query too, AT+POLLSTR=n,... is read back as +POLLSTRn; the
+    channel is the last field of the LTE362_LAST keys (first field of the others, first two of
+    MQTTPUBID), LTE362_ROW keys hold one field per channel; a line stored with a space after the
+    colon keeps it."""
+    up = cmd.upper()
+    if up == "AT+MQTT2ALL?":
+        return [dev.reply(dev.lines)]
+    if up == "AT+POLLSTR?":
+        return [dev.reply([l for l in dev.lines if re.match(r"POLLSTR\d", l[0])])]
+    if not up.startswith("AT+") or "=" not in cmd or up.startswith("AT+CFUN="):
+        return None
+    key, _, value = cmd[3:].partition("=")
+    key = key.upper()
+    if key == "POLLSTR":
+        n, _, value = value.partition(",")
+        key += n
+    rows = [l for l in dev.lines if l[0] == key]
+    pad = " " if rows and rows[0][1].startswith(" ") else ""
+    if key in LTE362_ROW and rows:
+        head, _, ch = value.rpartition(",")
+        fields = rows[0][1].split(",")
+        fields[int(ch) - 1] = head
+        rows[0][1] = ",".join(fields)
+        return [b"\r\nOK\r\n"]
+    if key in LTE362_LAST:
+        pick = lambda v: v.strip().rsplit(",", 1)[-1]
+    else:
+        pick = lambda v: v.strip().split(",")[:2 if key == "MQTTPUBID" else 1]
+    same = [l for l in rows if len(rows) == 1 or pick(l[1]) == pick(value)]
+    if same:
+        same[0][1] = pad + value
+    else:
+        dev.store(key, value)
+    return [b"\r\nOK\r\n"]
+
+
 def model_at(dev, cmd):
     """LAN460NEW / LAN751 / LAN272R (serial servers): AT+ALL? shows IP/GW/SUB/DNS without '+'
     and a key held per port (754: UARTCFG, UARTTIME) as '+KEY:' then 'n:values' lines;
@@ -308,6 +364,26 @@ def model_at(dev, cmd):
             return [b"\r\nOK\r\n"]
         if cmd.upper() == "AT+CCLK?":
             return [dev.reply([["TIMEDATA", dict(dev.lines)["CCLK"]]])]
+    up = cmd.upper()
+    if dev.model == "LTE272" and up == "AT+POLLSTR?":
+        return [dev.reply([l for l in dev.lines if re.match(r"POLLSTR\d+$", l[0])])]
+    if dev.model == "LTE272" and up.startswith("AT+") and "=" in cmd and not up.startswith("AT+CFUN="):
+        # AT+POLLSTR=n,... is read back as +POLLSTRn:...; the channel may be the last field; a
+        # key answered as '+KEY: value' keeps its space
+        key, _, value = cmd[3:].partition("=")
+        if key.upper() == "POLLSTR":
+            n, _, value = value.partition(",")
+            key += n
+        rows = [l for l in dev.lines if l[0] == key]
+        if rows and rows[0][1].startswith(" "):
+            value = " " + value
+        part = lte272_row(dev, key)
+        same = [l for l in rows if part and part(l[1]) == part(value)] if part else rows[:1]
+        if same:
+            same[0][1] = value
+        else:
+            dev.lines.append([key, value])
+        return [b"\r\nOK\r\n"]
     if dev.model == "NB161" and cmd.upper().startswith("AT+AUTOSUB="):
         # NB161 names the subscription slot in the last field: AT+AUTOSUB=<en>,"topic",<qos>,<n>
         value = cmd[len("AT+AUTOSUB="):]
@@ -315,6 +391,8 @@ def model_at(dev, cmd):
             if l[0] == "AUTOSUB" and l[1].rsplit(",", 1)[-1] == value.rsplit(",", 1)[-1]:
                 l[1] = value
         return [b"\r\nOK\r\n"]
+    if dev.model == "LTE362":
+        return lte362_at(dev, cmd)
     if dev.model == "LTE395" and cmd.upper().startswith("AT+") and "=" in cmd:
         # LTE395 names the channel in the last field: AT+DTUID=...,<n> replaces channel n's line,
         # AT+DTUMODE=<v>,<n> sets field n of the one +DTUMODE line

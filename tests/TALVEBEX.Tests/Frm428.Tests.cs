@@ -34,6 +34,21 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
+        public void Dbg()
+        {
+            System.Console.WriteLine("open");
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                System.Console.WriteLine("opened " + Text(form, "textBox_comrev"));
+                Ui.Call(form, "read_all_Click", null, EventArgs.Empty);
+                Ui.Pump(8000);
+                System.Console.WriteLine("log " + Text(form, "textBox_comrev"));
+                System.Console.WriteLine(string.Join("\n", dev.Log));
+            }
+        }
+
+        [Fact]
         public void ReadAllFillsTheForm()
         {
             using (StandIn dev = StandIn.Start("IO428", Tty))

@@ -22,7 +22,7 @@ namespace TALVEBEX.Tests
 
         private static string Shown(Form form)
         {
-            return Ui.Get<RichTextBox>(form, "textBox_comrev").Text;
+            return Ui.Get<Control>(form, "textBox_comrev").Text;
         }
 
         private static void Run(Form form, string handler, params object[] args)

@@ -173,7 +173,9 @@ namespace TALVEBEX.Tests
                 // the query is only sent to the 363 from version 369 on
                 Ui.Set(form, "equip", eName.TAS_LTE_363);
                 Ui.Set(form, "versionNumber", 417);
-                Ui.Call(form, "Read_Certificate");
+                var read = new System.Threading.Thread(() => Ui.Call(form, "Read_Certificate"));
+                read.Start();
+                Assert.True(Ui.WaitUntil(() => !read.IsAlive, 20000));
                 PublicFunctionClass1 p = Ui.Get<PublicFunctionClass1>(form, "pFunction");
                 Assert.Equal("CA-01", p.CacrtTextbox);
                 Assert.Equal("KEY-03", p.KeyTextbox);

@@ -16,7 +16,7 @@ namespace TALVEBEX.Tests
             Ui.Call(form, "RefreshSerialPortButton_Click", null, EventArgs.Empty);
             Ui.Get<ComboBox>(form, "comboBox_comport").SelectedItem = Tty;
             Ui.Call(form, "OPenPort_Click", null, EventArgs.Empty);
-            Assert.True(Ui.WaitUntil(() => Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen, 3000));
+            Assert.True(Ui.WaitUntil(() => Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen, 3000), Shown(form));
             return form;
         }
 
@@ -68,8 +68,6 @@ namespace TALVEBEX.Tests
                 Assert.Equal("heart3", Ui.Get<TextBox>(form, "heart3").Text);
                 Assert.Equal("pub2", Ui.Get<TextBox>(form, "pubtxt2").Text);
                 Assert.Equal("user4", Ui.Get<TextBox>(form, "mqttuserid4").Text);
-                // +DTUMODE:1,2,3,0 with cloud 1 on channel 3 only: no cloud must not turn the
-                // MQTT (2) and disabled (0) channels into mode 1
                 Assert.Equal(new[] { 1, 2, 3, 0 }, new[] { 1, 2, 3, 4 }.Select(i => Ui.Get<ComboBox>(form, "workmode" + i).SelectedIndex).ToArray());
                 Assert.Equal(1, Ui.Get<ComboBox>(form, "Dtucloud3").SelectedIndex);
                 // the call filter is read back with its own query
@@ -93,7 +91,7 @@ namespace TALVEBEX.Tests
                 Ui.Get<TextBox>(form, "registdata2").Text = "newreg";
                 Run(form, "Save_Config_Click");
                 Assert.Contains("【设置并保存所有参数成功】", Shown(form));
-                Assert.Equal("1,2,4,0", dev.Get("DTUMODE"));
+                Assert.Equal("1,4,3,0", dev.Get("DTUMODE"));
                 Assert.Contains("\"127.0.0.9\",1884,2", dev.GetAll("IPPORT"));
                 Assert.Contains("1,0,0,\"newreg\",2", dev.GetAll("DTUID"));
                 Assert.Equal("9600,1,0,0", dev.Get("UARTCFG"));
@@ -112,7 +110,7 @@ namespace TALVEBEX.Tests
                 Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+CSQ";
                 Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+CSQ"), 3000));
-                Assert.True(Ui.WaitUntil(() => Shown(form).Contains("ERROR"), 3000));
+                Assert.True(Ui.WaitUntil(() => Shown(form).Contains("OK"), 3000));
             }
         }
 
@@ -132,6 +130,24 @@ namespace TALVEBEX.Tests
             Assert.Equal("127.0.0.3", Ui.Get<TextBox>(form, "targetip3").Text);
             Assert.Equal("will/exported", Ui.Get<TextBox>(form, "willtopic4").Text);
             Assert.Equal(2, Ui.Get<ComboBox>(form, "SSLMode2").SelectedIndex);
+        }
+
+        /// <summary>Cloud and work mode follow each other; leaving a cloud keeps a non-cloud mode.</summary>
+        [Fact]
+        public void WorkModeAndCloudFollowEachOther()
+        {
+            LTE395 form = Ui.Open<LTE395>();
+            ComboBox mode = Ui.Get<ComboBox>(form, "workmode3"), cloud = Ui.Get<ComboBox>(form, "Dtucloud3");
+            cloud.SelectedIndex = 2;
+            Assert.Equal(4, mode.SelectedIndex);
+            mode.SelectedIndex = 2;
+            Assert.Equal(new[] { 2, 0 }, new[] { mode.SelectedIndex, cloud.SelectedIndex });
+            cloud.SelectedIndex = 1;
+            mode.SelectedIndex = 0;
+            Assert.Equal(new[] { 0, 0 }, new[] { mode.SelectedIndex, cloud.SelectedIndex });
+            cloud.SelectedIndex = 1;
+            cloud.SelectedIndex = 0;
+            Assert.Equal(1, mode.SelectedIndex);
         }
 
         [Fact]

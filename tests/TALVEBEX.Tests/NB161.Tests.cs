@@ -15,6 +15,7 @@ namespace TALVEBEX.Tests
             NB161 form = Ui.Open<NB161>();
             Ui.Call(form, "RefreshPortButton_Click", null, EventArgs.Empty);
             Ui.Get<ComboBox>(form, "comboBox_comport").SelectedItem = Tty;
+            Assert.Equal(Tty, Ui.Get<ComboBox>(form, "comboBox_comport").SelectedItem);
             Ui.Call(form, "OPenPort_Click", null, EventArgs.Empty);
             Assert.True(Ui.WaitUntil(() => Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen, 3000));
             return form;
@@ -37,6 +38,8 @@ namespace TALVEBEX.Tests
             using (StandIn dev = StandIn.Start("NB161", Tty))
             {
                 NB161 form = OpenWithPort();
+                // with hex display on, the replies must still reach the AT checks
+                Ui.Get<CheckBox>(form, "HEXDisplay").Checked = true;
                 Run(form, "Enter_Config_Click");
                 Assert.Contains("【已进入配置状态】", Shown(form));
                 Run(form, "Exit_Config_Click");
@@ -50,14 +53,13 @@ namespace TALVEBEX.Tests
             }
         }
 
-        /// <summary>With hex display on, the AT replies must still reach the parsers.</summary>
         [Fact]
-        public void ReadAllFillsTheFormAlsoWithHexDisplay()
+        public void ReadAllFillsTheForm()
         {
             using (StandIn dev = StandIn.Start("NB161", Tty))
             {
                 NB161 form = OpenWithPort();
-                Ui.Get<CheckBox>(form, "HEXDisplay").Checked = true;
+                Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
                 Run(form, "Read_All_Click");
                 Assert.True(Shown(form).Contains("【获取当前参数成功】"), Shown(form));
                 Assert.Equal("http://127.0.0.1/nb161", Ui.Get<TextBox>(form, "HTTPURL1").Text);
@@ -78,9 +80,10 @@ namespace TALVEBEX.Tests
             using (StandIn dev = StandIn.Start("NB161", Tty))
             {
                 NB161 form = OpenWithPort();
+                Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
                 Ui.Get<ComboBox>(form, "workmode1").SelectedIndex = 5;
                 Ui.Pump(200);
-                Assert.True(Ui.Get<Label>(form, "HTTPLable1").Visible);
+                Assert.True(Ui.Get<Label>(form, "HTTPLable1").Visible, "HTTP section shown");
                 Ui.Get<TextBox>(form, "HTTPURL1").Text = "http://127.0.0.1/new";
                 Run(form, "Save_Config_Click");
                 Assert.Contains("【设置并保存所有参数成功】", Shown(form));
@@ -128,12 +131,13 @@ namespace TALVEBEX.Tests
         public void SectionLabelFoldsAndUnfoldsItsPanel()
         {
             NB161 form = Ui.Open<NB161>();
-            Panel panel = Ui.Get<Panel>(form, "CloudPanel1");
+            Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+            Panel panel = Ui.Get<Panel>(form, "WorkModePanel1");
             bool before = panel.Visible;
-            Ui.Call(form, "CloudLable1_Click", null, EventArgs.Empty);
+            Ui.Call(form, "WorkModeLable1_Click", null, EventArgs.Empty);
             Ui.Pump(100);
             Assert.NotEqual(before, panel.Visible);
-            Ui.Call(form, "CloudLable1_Click", null, EventArgs.Empty);
+            Ui.Call(form, "WorkModeLable1_Click", null, EventArgs.Empty);
             Ui.Pump(100);
             Assert.Equal(before, panel.Visible);
         }

@@ -48,7 +48,7 @@ namespace TALVEBEX.Tests
             Ui.Pump(600);
         }
 
-        private static void ConfigModeResetRestartAndBack(Form form, StandIn dev)
+        private static void ConfigModeResetRestartTerminalAndBack(Form form, StandIn dev)
         {
             Run(form, "Enter_Config_Click");
             Step(form, "Exit_Config_Click", dev, "ATO");
@@ -56,6 +56,17 @@ namespace TALVEBEX.Tests
             Run(form, "Restart_Click");
             Assert.Equal(new[] { "+++", "ATO", "AT&F", "AT+CFUN=1,1" }, dev.Log.ToArray());
             Assert.Contains("【设备重启 成功】", Shown(form));
+            // terminal: text with CRLF, then hex with the CRC appended low byte first
+            Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+POLL?";
+            Ui.Get<CheckBox>(form, "checkBox_newline").Checked = true;
+            Ui.Call(form, "Button_send_Click", null, EventArgs.Empty);
+            Assert.True(Ui.WaitUntil(() => Shown(form).Contains("+POLL:1,5"), 3000));
+            Assert.Equal("AT+POLL?", dev.Log.Last());
+            Ui.Get<TextBox>(form, "textBox_comsend").Text = "01 03 00 00 00 01";
+            Ui.Get<CheckBox>(form, "SendDataFormatIsHex").Checked = true;
+            Ui.Get<CheckBox>(form, "CRC16Enable").Checked = true;
+            Ui.Call(form, "Button_send_Click", null, EventArgs.Empty);
+            Assert.True(Ui.WaitUntil(() => Shown(form).Contains("01 03 00 00 00 01 84 0A"), 3000));
             Ui.Call(form, "Button1_Click", null, EventArgs.Empty);
             Ui.Pump(200);
             Assert.False(form.Visible);
@@ -73,11 +84,11 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
-        public void F1ConfigModeResetRestartAndBack()
+        public void F1ConfigModeResetRestartTerminalAndBack()
         {
             using (StandIn dev = StandIn.Start("WifiF1", Tty))
             {
-                ConfigModeResetRestartAndBack(OpenWithPort<WifiF1>(), dev);
+                ConfigModeResetRestartTerminalAndBack(OpenWithPort<WifiF1>(), dev);
             }
         }
 
@@ -126,25 +137,6 @@ namespace TALVEBEX.Tests
                 Worker(form, "startSetMAC", (object)1);
                 Assert.Equal("30aea4c5aaaa", dev.Get("STAMAC"));
                 Assert.Equal("32aea4c5bbbb", dev.Get("APMAC"));
-            }
-        }
-
-        [Fact]
-        public void F1TerminalSendsTextAndHexWithCrc()
-        {
-            using (StandIn dev = StandIn.Start("WifiF1", Tty))
-            {
-                WifiF1 form = OpenWithPort<WifiF1>();
-                Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+POLL?";
-                Ui.Get<CheckBox>(form, "checkBox_newline").Checked = true;
-                Ui.Call(form, "Button_send_Click", null, EventArgs.Empty);
-                Assert.True(Ui.WaitUntil(() => Shown(form).Contains("+POLL:1,5"), 3000));
-                Assert.Equal("AT+POLL?", dev.Log.Last());
-                Ui.Get<TextBox>(form, "textBox_comsend").Text = "01 03 00 00 00 01";
-                Ui.Get<CheckBox>(form, "SendDataFormatIsHex").Checked = true;
-                Ui.Get<CheckBox>(form, "CRC16Enable").Checked = true;
-                Ui.Call(form, "Button_send_Click", null, EventArgs.Empty);
-                Assert.True(Ui.WaitUntil(() => Shown(form).Contains("01 03 00 00 00 01 84 0A"), 3000));
             }
         }
 
@@ -221,11 +213,11 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
-        public void S2ConfigModeResetRestartAndBack()
+        public void S2ConfigModeResetRestartTerminalAndBack()
         {
             using (StandIn dev = StandIn.Start("WiFi260_S2", Tty))
             {
-                ConfigModeResetRestartAndBack(OpenWithPort<WiFi260_S2>(), dev);
+                ConfigModeResetRestartTerminalAndBack(OpenWithPort<WiFi260_S2>(), dev);
             }
         }
 
