@@ -4576,8 +4576,6 @@ namespace TALVEBEX
             this.comboBox_comdata.Items.AddRange(new object[] { "7", "8" });
             this.comboBox_combaud.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox_combaud.Items.AddRange(new object[] { "115200", "57600", "38400", "19200", "14400", "9600", "4800", "2400", "1200" });
-            this.comboBox_comport.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox_dev.DropDownStyle = ComboBoxStyle.DropDownList;
             this.rs485_parity.DropDownStyle = ComboBoxStyle.DropDownList;
             this.rs485_parity.Items.AddRange(new object[] { "None", "Odd", "Even" });
             this.rs485_data.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -27,8 +27,7 @@ namespace TALVEBEX
             try
             {
                 //如果搜索到的设备较多
-                IAsyncResult cookie = EuqipmentList.BeginInvoke(new SpecialDelegate(EquipmentListViewDisplayFunction));
-                EuqipmentList.EndInvoke(cookie);
+                EuqipmentList.Invoke(new SpecialDelegate(EquipmentListViewDisplayFunction));
             }
             catch (Exception ex)
             {

@@ -176,7 +176,10 @@ namespace TALVEBEX
 
         private void label6_Click(object sender, EventArgs e)
         {
-            
+            if (isThreadAlive)
+                return;
+            isThreadAlive = true;
+            new Thread(SetEquipmentMac).Start();
         }
 
     }

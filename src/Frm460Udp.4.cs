@@ -168,6 +168,7 @@ namespace TALVEBEX
             {
                 string str2;
                 int temp = -1;
+                strError = "";
 
                 // The device has to be in AT mode before any command below is sent. Returning here
                 // still runs the finally block, which reports the error recorded on the next
@@ -621,7 +622,7 @@ namespace TALVEBEX
 
                 if (versionNumber == 0x2f3) //对应的执行引脚复用
                 {
-                    str2 = "AT+PINMUX=" + GetComboBoxSelectedIndex(PinReuse);
+                    str2 = CommandstrHead + "AT+PINMUX=" + GetComboBoxSelectedIndex(PinReuse);
                     SendHandle(str2,true);
 
                     if (AtCmdIsOK("OK", 1500) == false)

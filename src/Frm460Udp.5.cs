@@ -200,7 +200,7 @@ namespace TALVEBEX
                 CommandstrHead = userEquipArry[Index].cmdStr;//保存命令头
                 EquipmentIndex = Index;
                 // A name containing "755" selects the taller panel layout and sets versionNumber.
-                // Other names keep whatever versionNumber was already set.
+                // Other names set it back to its initial value.
                 if (userEquipArry[Index].name.Contains("755"))
                 {
                     versionNumber = 755;
@@ -208,6 +208,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    versionNumber = 999;
                     panel8.Size = new Size(406, 52);//宽度406
                 }
                 try

@@ -252,7 +252,7 @@ namespace TALVEBEX
                         EuqipmentList.Items[num].SubItems[2].Text = m.Groups[1].Value.ToString() + m.Groups[2].Value.ToString() + m.Groups[3].Value.ToString() + m.Groups[4].Value.ToString() + m.Groups[5].Value.ToString() + m.Groups[6].Value.ToString();
                         r = new System.Text.RegularExpressions.Regex("\\+ENCRYPT:(\\d)");
                         m = r.Match(temp);
-                        if (m.Groups.Count == 2)
+                        if (m.Success)
                         {
                             // An ENCRYPT digit of 1 marks the device as needing a password and
                             // shows image 4. Any other digit shows image 1. picState keeps the

@@ -93,7 +93,7 @@ namespace TALVEBEX
                 this.SendHandle(CommandStr, true);
                 if (!AtCmdIsOK("OK", 2550))
                 {
-                    Printf("\r\n【重启 失败】\r\n");
+                    Printfstring += "\r\n【重启 失败】\r\n";
                     return;
                 }
                 //清空列表

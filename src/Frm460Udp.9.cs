@@ -1030,9 +1030,9 @@ namespace TALVEBEX
                         LoadPanelVisiable(panel12, true);
                     }
 
-                    // The cloud ID and password boxes can be edited only in modes 5 and 6. Every
-                    // other mode disables them.
-                    if(SelectIndex==5 || SelectIndex == 6)
+                    // The cloud ID and password boxes can be edited only in the cloud modes 6 and 7.
+                    // Every other mode disables them.
+                    if(SelectIndex==6 || SelectIndex == 7)
                     {
                         LoadTextBoxEnabled(DTUCloudID, true);
                         LoadTextBoxEnabled(DTUPassword, true);

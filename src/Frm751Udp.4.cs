@@ -210,7 +210,7 @@ namespace TALVEBEX
 
                 // The type is taken from the device name, and "755" is tested before "754". The
                 // layout change is posted with BeginInvoke, so this method can run off the UI
-                // thread. Names that match neither type leave deviceType as it was.
+                // thread. Names that match neither type set deviceType back to its initial value.
                 if (userEquipArry[index].name.Contains("755"))
                 {
                     deviceType = 755;
@@ -235,6 +235,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    deviceType = 0x3e7;
                     this.BeginInvoke((Action)(() => {
                         panel8.Size = new Size(406, 52);
                         panel21.Visible = false;
@@ -487,9 +488,9 @@ namespace TALVEBEX
                     LoadPanelVisiable(panel12, true);
                     LoadPanelVisiable(panelMqttParameter, false);
                 }
-                // The cloud ID and password are editable only in modes 5 and 6, but
+                // The cloud ID and password are editable only in the cloud modes 6 and 7, but
                 // ConvertControlToString sends them in every mode.
-                if (x == 5 || x == 6)
+                if (x == 6 || x == 7)
                 {
                     LoadTextBoxEnabled(DTUCloudID, true);
                     LoadTextBoxEnabled(DTUPassword, true);

@@ -456,7 +456,7 @@ namespace TALVEBEX
                         matchData = reg.Match(item);
                         // A missing ENCRYPT field is treated as "no password needed" with image 1;
                         // a value of 1 marks the device as secret and uses image 4.
-                        if (matchData.Groups.Count == 2)
+                        if (matchData.Success)
                         {
                             userEquipArry[i].isNeedSecret = (Convert.ToInt32(matchData.Groups[1].Value.ToString()) == 1) ? true : false;
                             EuqipmentList.Items[i].ImageIndex = (Convert.ToInt32(matchData.Groups[1].Value.ToString()) == 1) ? 4 : 1;        //显示设备图片

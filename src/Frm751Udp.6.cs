@@ -370,15 +370,13 @@ namespace TALVEBEX
         {
             try
             {
-                IAsyncResult ExitWork;
-                // EndInvoke blocks until the UI thread has finished toggling the list, so this
+                // Invoke blocks until the UI thread has finished toggling the list, so this
                 // handler returns only after the layout has changed.
-                ExitWork = EuqipmentList.BeginInvoke(
+                EuqipmentList.Invoke(
                    new SpecialDelegate(delegate ()
                    {
                        EquipmentListViewDisplayFunction();
                    }));
-                EuqipmentList.EndInvoke(ExitWork);
             }
             catch (Exception ex)
             {
@@ -838,7 +836,10 @@ namespace TALVEBEX
 
         private void label6_Click(object sender, EventArgs e)
         {
-
+            if (isThreadAlive)
+                return;
+            isThreadAlive = true;
+            new Thread(SetEquipmentMac).Start();
         }
     }
 }

@@ -75,7 +75,7 @@ namespace TALVEBEX
                 // answers only as it resets.
                 if (!AtCmdIsOK("OK", 2550))
                 {
-                    Printf("\r\n【重启 失败】\r\n");
+                    Data = Data + "\r\n【重启 失败】\r\n";
                     return;
                 }
                 // 成功执行完复位重启以后 需要自动清除一下部分参数

@@ -63,6 +63,7 @@ namespace TALVEBEX
             {
                 string atCmd;
                 int NetTypeIndex = -1;
+                strError = "";
                 // Every following command needs the device in configuration mode. If that fails,
                 // the method returns at once, and the finally block still reports the error and
                 // clears the flags.

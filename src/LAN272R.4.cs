@@ -17,11 +17,10 @@ namespace TALVEBEX
         {
             try
             {
-                // BeginInvoke queues ChooseProductFunction on the thread that owns OPenPort, and
-                // EndInvoke blocks until it has run, so the handler returns only after the port is
-                // closed and the form is hidden.
-                IAsyncResult bAsyncResult = OPenPort.BeginInvoke(new SpecialDelegate(ChooseProductFunction));
-                OPenPort.EndInvoke(bAsyncResult);
+                // Invoke runs ChooseProductFunction on the label's UI thread and returns after it, so
+                // the port is closed and the form hidden before the click handler returns (Mono's
+                // EndInvoke on the UI thread itself would wait for ever).
+                OPenPort.Invoke(new SpecialDelegate(ChooseProductFunction));
             }
             catch (Exception ex)
             {

@@ -15,11 +15,10 @@ namespace TALVEBEX
         {
             try
             {
-                // BeginInvoke queues ChooseProductFunction on the label's UI thread, and EndInvoke
-                // blocks until it finishes, so the port is closed and the form hidden before the
-                // click handler returns.
-                IAsyncResult ResultOPenPort = OPenPort.BeginInvoke(new SpecialDelegate(ChooseProductFunction));
-                OPenPort.EndInvoke(ResultOPenPort);
+                // Invoke runs ChooseProductFunction on the label's UI thread and returns after it, so
+                // the port is closed and the form hidden before the click handler returns (Mono's
+                // EndInvoke on the UI thread itself would wait for ever).
+                OPenPort.Invoke(new SpecialDelegate(ChooseProductFunction));
             }
             catch (Exception err)
             {

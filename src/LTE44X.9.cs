@@ -80,10 +80,9 @@ namespace TALVEBEX
         private void InputConditionSelectedItemChange(int WidgetIndex, int SelectedIndex)
         {
             //改变输入列表
-            IAsyncResult result = RemoteConditionInputArry[WidgetIndex].BeginInvoke(new DelegateIntInt(AsynchrousChangeRemoteConditionUnputLinkage), WidgetIndex, SelectedIndex);
-            // EndInvoke makes the caller wait until the UI thread has rebuilt the list. The code
-            // after this can then read the new selection.
-            RemoteConditionInputArry[WidgetIndex].EndInvoke(result);
+            // Invoke waits until the UI thread has rebuilt the list, so the code after this can
+            // read the new selection.
+            RemoteConditionInputArry[WidgetIndex].Invoke(new DelegateIntInt(AsynchrousChangeRemoteConditionUnputLinkage), WidgetIndex, SelectedIndex);
         }
 
         //1设置

@@ -647,8 +647,7 @@ namespace TALVEBEX
         {
             // Routes the refill through the form's message queue and waits for it to finish before
             // the handler returns.
-            IAsyncResult ar = BeginInvoke(new NormalFromClass.SpecialDelegate(Conditional_set1_input_change));
-            EndInvoke(ar);
+            Invoke(new NormalFromClass.SpecialDelegate(Conditional_set1_input_change));
 
         }
 
@@ -712,8 +711,7 @@ namespace TALVEBEX
         private void Conditional_set2_SelectionChanged(object sender, EventArgs e)
         {
             // Marshals the refill to the form and blocks until it has run.
-            IAsyncResult ar = BeginInvoke(new NormalFromClass.SpecialDelegate(Conditional_set2_input_change));
-            EndInvoke(ar);
+            Invoke(new NormalFromClass.SpecialDelegate(Conditional_set2_input_change));
 
         }
 
@@ -774,8 +772,7 @@ namespace TALVEBEX
         }
         private void Conditional_set3_SelectionChanged(object sender, EventArgs e)
         {
-            IAsyncResult ar = BeginInvoke(new NormalFromClass.SpecialDelegate(Conditional_set3_input_change));
-            EndInvoke(ar);
+            Invoke(new NormalFromClass.SpecialDelegate(Conditional_set3_input_change));
 
         }
 
@@ -835,8 +832,7 @@ namespace TALVEBEX
         }
         private void Conditional_set4_SelectionChanged(object sender, EventArgs e)
         {
-            IAsyncResult ar = BeginInvoke(new NormalFromClass.SpecialDelegate(Conditional_set4_input_change));
-            EndInvoke(ar);
+            Invoke(new NormalFromClass.SpecialDelegate(Conditional_set4_input_change));
 
         }
 
@@ -896,8 +892,7 @@ namespace TALVEBEX
         }
         private void Conditional_set5_SelectionChanged(object sender, EventArgs e)
         {
-            IAsyncResult ar = BeginInvoke(new NormalFromClass.SpecialDelegate(Conditional_set5_input_change));
-            EndInvoke(ar);
+            Invoke(new NormalFromClass.SpecialDelegate(Conditional_set5_input_change));
 
         }
 
@@ -957,8 +952,7 @@ namespace TALVEBEX
         }
         private void Conditional_set6_SelectionChanged(object sender, EventArgs e)
         {
-            IAsyncResult ar = BeginInvoke(new NormalFromClass.SpecialDelegate(Conditional_set6_input_change));
-            EndInvoke(ar);
+            Invoke(new NormalFromClass.SpecialDelegate(Conditional_set6_input_change));
 
         }
 
@@ -1018,8 +1012,7 @@ namespace TALVEBEX
         }
         private void Conditional_set7_SelectionChanged(object sender, EventArgs e)
         {
-            IAsyncResult ar = BeginInvoke(new NormalFromClass.SpecialDelegate(Conditional_set7_input_change));
-            EndInvoke(ar);
+            Invoke(new NormalFromClass.SpecialDelegate(Conditional_set7_input_change));
 
         }
 
@@ -1081,8 +1074,7 @@ namespace TALVEBEX
         }
         private void Conditional_set8_SelectionChanged(object sender, EventArgs e)
         {
-            IAsyncResult ar = BeginInvoke(new NormalFromClass.SpecialDelegate(Conditional_set8_input_change));
-            EndInvoke(ar);
+            Invoke(new NormalFromClass.SpecialDelegate(Conditional_set8_input_change));
 
         }
         /// <summary>

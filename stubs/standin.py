@@ -296,11 +296,11 @@ def dtu363_at(dev, cmd):
 
 
 def lte272_row(dev, key):
-    """LTE272: which fields tell a key's seed lines apart (the channel, first or last, or the
-    slot and channel pair): the first one or two fields, else the last one or two; None if one line."""
+    """LTE272: which fields tell a key's seed lines apart (the channel, last or first, or the
+    slot and channel pair): the last field, the first, the last two, the first two; None if one line."""
     rows = [v for k, v in dev.seed_lines if k == key]
-    for part in (lambda v: v.split(",")[:1], lambda v: v.split(",")[:2],
-                 lambda v: v.rsplit(",", 1)[1:], lambda v: v.rsplit(",", 2)[1:]):
+    for part in (lambda v: v.rsplit(",", 1)[1:], lambda v: v.split(",")[:1],
+                 lambda v: v.rsplit(",", 2)[1:], lambda v: v.split(",")[:2]):
         if len(rows) > 1 and len({tuple(part(v)) for v in rows}) == len(rows):
             return part
     return None

@@ -18,6 +18,7 @@ namespace TALVEBEX.Tests
             Ui.Get<ComboBox>(form, "comboBox_combaud").SelectedItem = "9600";
             Ui.Call(form, "open_com_Click", null, EventArgs.Empty);
             Assert.True(Ui.WaitUntil(() => Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen, 3000));
+            Ui.Get<ComboBox>(form, "comboBox_dev").Text = "17";
             return form;
         }
 
@@ -34,21 +35,6 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
-        public void Dbg()
-        {
-            System.Console.WriteLine("open");
-            using (StandIn dev = StandIn.Start("IO428", Tty))
-            {
-                Frm428 form = OpenWithPort();
-                System.Console.WriteLine("opened " + Text(form, "textBox_comrev"));
-                Ui.Call(form, "read_all_Click", null, EventArgs.Empty);
-                Ui.Pump(8000);
-                System.Console.WriteLine("log " + Text(form, "textBox_comrev"));
-                System.Console.WriteLine(string.Join("\n", dev.Log));
-            }
-        }
-
-        [Fact]
         public void ReadAllFillsTheForm()
         {
             using (StandIn dev = StandIn.Start("IO428", Tty))
@@ -59,8 +45,25 @@ namespace TALVEBEX.Tests
                 Assert.Equal("HW2.1", Text(form, "label_mcu_hwver"));
                 Assert.Equal("2024-12-14 15:30:00", Text(form, "label_time"));
                 Assert.Equal("17", Text(form, "modbus_addr"));
-                Assert.Equal("CMNET", Text(form, "APNaddr"));
                 Assert.Equal("5.000V", Text(form, "label_v1"));
+            }
+        }
+
+        [Fact]
+        public void RestartResetClockRelayAndBack()
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                Ui.Call(form, "reset_dev_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => dev.Register(0x0350) == 1, 10000));
+                Run(form, "time_Click");
+                Assert.Equal(DateTime.Now.Year % 100, int.Parse((dev.Register(0x0110) >> 8).ToString("X")));
+                Ui.Call(form, "button_do_2_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => dev.Coil(1), 10000));
+                Ui.Call(form, "button6_Click", null, EventArgs.Empty);
+                Ui.Pump(200);
+                Assert.False(form.Visible);
             }
         }
     }

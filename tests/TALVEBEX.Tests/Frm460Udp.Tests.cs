@@ -56,5 +56,90 @@ namespace TALVEBEX.Tests
                 Assert.Equal("web123", Ui.Get<TextBox>(form, "TxtWebSercret").Text);
             }
         }
+
+        [Fact]
+        public void SearchEnterAndReadAll751()
+        {
+            using (StandIn dev = StandIn.Start("UDP751", null, Address))
+            {
+                Form form = OpenAndFind("Frm751Udp");
+                Assert.Equal("AABBCCDDEE75", Ui.Get<ListView>(form, "EuqipmentList").Items[0].SubItems[2].Text);
+                Enter(form);
+                Run(form, "ReadAllInformation_Click");
+                Assert.Contains("AT+CGMR?", dev.Log);
+                Assert.Equal("192.168.0.7", Ui.Get<TextBox>(form, "textBox_local_IP").Text);
+                Assert.Equal("mqttuser", Ui.Get<TextBox>(form, "mqttuserid").Text);
+                Assert.Equal("38400", Ui.Get<ComboBox>(form, "comboBox_baud3").Text);
+            }
+        }
+
+        /// <summary>A write right after a factory reset must still report success (the reset's text is not an error).</summary>
+        [Theory]
+        [InlineData("Frm460Udp", "UDP460", "pictureBox56_Click", "SetInformation_Click")]
+        [InlineData("Frm751Udp", "UDP751", "pictureBox56_Click", "SetInformation_Click")]
+        public void FactoryResetThenWriteAll(string name, string model, string reset, string write)
+        {
+            using (StandIn dev = StandIn.Start(model, null, Address))
+            {
+                Form form = OpenAndFind(name);
+                Enter(form);
+                Run(form, "ReadAllInformation_Click");
+                Run(form, reset);
+                Assert.Contains("AT&F", dev.Log);
+                Ui.Get<TextBox>(form, "textBox_Sever_ip").Text = "10.9.9.9";
+                Run(form, write);
+                Assert.Contains("设置参数成功", Ui.Get<Label>(form, "Log2").Text);
+                Assert.Contains("10.9.9.9", dev.Get("TCPCFG"));
+                Assert.Contains("AT&W", dev.Log);
+                Assert.Contains("AT+CFUN=1,1", dev.Log);
+            }
+        }
+
+        [Fact]
+        public void MacsAccessControlExportImportLogAndBack460()
+        {
+            using (StandIn dev = StandIn.Start("UDP460", null, Address))
+            {
+                Form form = OpenAndFind("Frm460Udp");
+                Enter(form);
+                Run(form, "ReadAllInformation_Click");
+                // cloud ID and password are editable in the cloud modes (6 DTU cloud, 7 IoT cloud) only
+                ComboBox netType = Ui.Get<ComboBox>(form, "comboBox_NetType");
+                netType.SelectedIndex = 7;
+                Ui.Pump(100);
+                Assert.True(Ui.Get<TextBox>(form, "DTUCloudID").Enabled);
+                netType.SelectedIndex = 5;
+                Ui.Pump(100);
+                Assert.False(Ui.Get<TextBox>(form, "DTUCloudID").Enabled);
+                netType.SelectedIndex = 1;
+                Ui.Get<TextBox>(form, "macMulCast").Text = "01-00-5E-00-00-02";
+                Run(form, "label56_Click_1");
+                Assert.Equal("01-00-5E-00-00-02", dev.Get("MULMAC"));
+                Ui.Get<TextBox>(form, "textBox_MAC").Text = "AA-BB-CC-DD-EE-FF";
+                Run(form, "label6_Click");
+                Assert.Contains("AT+MACADDR=AA-BB-CC-DD-EE-FF", dev.Log);
+                Assert.Contains("设备MAC设置 成功", Ui.Get<Label>(form, "Log2").Text);
+                Ui.Call(form, "SearchEquipment_button_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => Ui.Get<ListView>(form, "EuqipmentList").Items.Count == 1 && !Ui.Get<bool>(form, "isThreadAlive"), 15000));
+                Enter(form);
+                Ui.Get<ComboBox>(form, "CboEncrypt").SelectedIndex = 1;
+                Ui.Get<TextBox>(form, "TxtWebAccount").Text = "admin2";
+                Ui.Get<TextBox>(form, "TxtWebSercret").Text = "pw2";
+                Run(form, "BtnSetSecret");
+                Assert.Equal("1", dev.Get("ENCRYPTION"));
+                Assert.Equal("\"admin2\",\"pw2\"", dev.Get("WEBLOGIN"));
+                string text = (string)Ui.Call(form, "ConvertControlToString");
+                Ui.Get<TextBox>(form, "textBox_Sever_ip").Text = "x";
+                Ui.Call(form, "ConvertStringToControl", text);
+                Ui.Pump(200);
+                Assert.Equal("10.1.2.3", Ui.Get<TextBox>(form, "textBox_Sever_ip").Text);
+                Ui.Call(form, "Button8_Click", null, EventArgs.Empty);
+                Ui.Pump(100);
+                Assert.Equal("", Shown(form));
+                Ui.Call(form, "pictureBox64_Click", null, EventArgs.Empty);
+                Ui.Pump(200);
+                Assert.False(form.Visible);
+            }
+        }
     }
 }

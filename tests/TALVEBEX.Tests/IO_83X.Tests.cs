@@ -46,8 +46,74 @@ namespace TALVEBEX.Tests
             {
                 IO_83X form = OpenWithPort();
                 Run(form, "Read_All_Click");
-                Console.WriteLine(Shown(form).Substring(Math.Max(0, Shown(form).Length - 1500)));
                 Assert.Contains("获取当前参数成功", Shown(form));
+                Assert.DoesNotContain("Exception", Shown(form));
+                Assert.Equal("DEV-IO_83X", Field(form, "pUControl", "DeviceID").Text);
+                Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
+                Assert.Equal("8001", Field(form, "chanControl", "targetport1").Text);
+                // MQTT and HTTP lines of the same answer are parsed too
+                Assert.Equal("client1", Field(form, "chanControl", "ClientID1").Text);
+                Assert.Equal("http://127.0.0.1/dtu1", Field(form, "chanControl", "HTTPURL1").Text);
+                Ui.Call(form, "labeldatapoint_Click", null, EventArgs.Empty);
+                Assert.Equal("Key1", Field(form, "dataPoint1", "TxtKeyStr").Text);
+                Assert.Equal("201", Field(form, "dataPoint1", "TxtRAddr").Text);
+                Ui.Call(form, "Ex_2_Click", null, EventArgs.Empty);
+                Assert.Equal("17", Field(form, "ModbusControl", "slaveAddr").Text);
+                Assert.Equal("90", Field(form, "ModbusControl", "high").Text);
+            }
+        }
+
+        [Fact]
+        public void WritesThePublicAndModbusPagesAndKeepsThemInSettings()
+        {
+            using (StandIn dev = StandIn.Start("IO_83X", Tty))
+            {
+                IO_83X form = OpenWithPort();
+                Run(form, "Read_All_Click");
+                Field(form, "pUControl", "DeviceID").Text = "DEV-NEW";
+                Run(form, "Save_Config_Click");
+                Assert.Equal("\"DEV-NEW\"", dev.Get("DEVICEID"));
+                Assert.Equal("AT&W", dev.Log.Last());
+                Assert.Equal("DEV-NEW", TALVEBEX.Properties.Settings.Default.PublicSaveParm_83X.DeviceID);
+                Ui.Call(form, "Ex_2_Click", null, EventArgs.Empty);
+                Field(form, "ModbusControl", "slaveAddr").Text = "5";
+                Field(form, "ModbusControl", "low").Text = "20";
+                Run(form, "Save_Config_Click");
+                Assert.Equal("5", dev.Get("SLAVEID"));
+                Assert.Equal("1,20,90", dev.Get("THRESHOLD"));
+                Assert.Equal("AT&W", dev.Log.Last());
+            }
+        }
+
+        [Fact]
+        public void ConfigModeRestartResetLogQueriesTerminalAndBack()
+        {
+            using (StandIn dev = StandIn.Start("IO_83X", Tty))
+            {
+                IO_83X form = OpenWithPort();
+                Run(form, "Enter_Config_Click");
+                Run(form, "Exit_Config_Click");
+                Run(form, "Reset_Fac_Click");
+                Run(form, "Restart_Click");
+                Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+CFUN=1,1"), 5000));
+                Run(form, "button3_Click");
+                Assert.True(Ui.WaitUntil(() => Shown(form).Contains("link 1 up"), 5000));
+                Assert.Equal(new[] { "+++", "ATO", "AT&F", "AT+CFUN=1,1", "+++", "AT+SYSTEMLOG?" }, dev.Log.ToArray());
+                string[] fields = { "Version", "DeviceID", "TxtIMEI", "TxtICCID", "TxtIMSI", "TxtCSQ" };
+                string[] values = { "IO-83X_C1L1_4.4.2_D", "DEV-IO_83X", "861234567890123", "89860012345678901234", "460001234567890", "23" };
+                for (int i = 0; i < fields.Length; i++)
+                {
+                    Field(form, "pUControl", fields[i]).Parent.Controls.OfType<Button>().Single().PerformClick();
+                    int k = i;
+                    Assert.True(Ui.WaitUntil(() => Field(form, "pUControl", fields[k]).Text == values[k], 8000), fields[i]);
+                }
+                Ui.Get<CheckBox>(form, "checkBox_newline").Checked = true;
+                Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+CSQ?";
+                Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => Shown(form).Contains("+CSQ: 23,99"), 3000));
+                Ui.Call(form, "button1_Click", null, EventArgs.Empty);
+                Ui.Pump(300);
+                Assert.False(form.Visible);
             }
         }
     }

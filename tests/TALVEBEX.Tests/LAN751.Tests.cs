@@ -159,8 +159,21 @@ namespace TALVEBEX.Tests
         public void BackReturnsToTheLauncher()
         {
             T form = Ui.Open<T>();
+            // LAN460NEW shows a launcher of its own as a dialog: a timer checks and closes it.
+            bool back = false;
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                back = !form.Visible && Application.OpenForms.OfType<InitForm>().Any(f => f.Visible);
+                if (back)
+                {
+                    timer.Stop();
+                    Application.OpenForms.OfType<InitForm>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                }
+            };
+            timer.Start();
             Ui.Call(form, "chooseProduct_Click", null, EventArgs.Empty);
-            Assert.True(Ui.WaitUntil(() => !form.Visible && Application.OpenForms.OfType<InitForm>().Any(f => f.Visible)));
+            Assert.True(Ui.WaitUntil(() => back));
         }
     }
 

@@ -29,8 +29,14 @@ namespace TALVEBEX.Tests
         {
             Ui.Call(form, handler, null, EventArgs.Empty);
             Ui.Pump(100);
-            Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive") && (done == null || Shown(form).Contains(done)), 60000), handler);
+            Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive") && (done == null || Shown(form).Contains(done)), 60000), handler + ": " + Tail(form));
             Ui.Pump(300);
+        }
+
+        private static string Tail(Form form)
+        {
+            string text = Shown(form);
+            return text.Substring(Math.Max(0, text.Length - 600));
         }
 
         private static T Get<T>(Form form, string name) where T : Control
@@ -95,10 +101,11 @@ namespace TALVEBEX.Tests
                 Assert.Equal("AT&W", dev.Log.Last());
                 Assert.True(Ui.WaitUntil(() => TALVEBEX.Properties.Settings.Default.targetipMode1 == "127.0.0.7", 2000));
 
+                Ui.Call(form, "ClearReceiveTextBoxButton_Click", null, EventArgs.Empty);
                 Get<TabControl>(form, "TableControl").SelectedIndex = 0;
                 Get<TextBox>(form, "DeviceID").Text = "NEWID";
                 Get<ComboBox>(form, "SerialPort2Parity").SelectedIndex = 1;
-                Run(form, "Save_Config_Click", "保存参数 成功\r\n保存参数 成功");
+                Run(form, "Save_Config_Click", "保存参数 成功");
                 Assert.Equal(" \"NEWID\"", dev.Get("DEVICEID"));
                 Assert.Equal("9600,1,0,0", dev.Get("UARTCFG"));
                 Assert.EndsWith(",1", dev.Get("UART2CFG"));
@@ -115,8 +122,11 @@ namespace TALVEBEX.Tests
                 Get<TabControl>(form, "TableControl").SelectedIndex = 5;
                 Run(form, "pictureBox2_Click");
                 UserControl1_362 row3 = Ui.Get<UserControl1_362>(form, "userControl13");
+                string before = row3.KeyStr + "|" + Ui.Get<Label>(form, "label248").Text + "|" + Ui.Get<UserControl1_362>(form, "userControl11").IsHandleCreated;
+                Ui.Pump(3000);
+                Assert.True(false, before + "|" + row3.KeyStr + Tail(form));
                 Assert.True(row3.Visible);
-                Assert.Equal("key3", row3.KeyStr);
+                Assert.True(row3.KeyStr == "key3", Tail(form) + row3.TitleText + "/" + Ui.Get<int>(form, "JsonPanelState") + "/" + row3.KeyStr + "/" + Ui.Get<UserControl1_362>(form, "userControl12").KeyStr + "/" + Ui.Get<NormalFromClass.MyJsonStructClass>(form, "myJsonStruct").jsonStruct[0].UserControlData[2].keyStr);
                 row3.TitleChecked = true;
                 row3.KeyStr = "temp";
                 row3.FunctionNumber = 3;

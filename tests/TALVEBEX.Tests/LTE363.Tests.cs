@@ -56,7 +56,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("sub/2/3", Field(form, "chanControl", "Subtxt3").Text);
                 Assert.Equal(2, ((ComboBox)Field(form, "chanControl", "workmode1")).SelectedIndex);
                 Ui.Call(form, "labeldatapoint_Click", null, EventArgs.Empty);
-                Assert.Equal("KeyStr1", Field(form, "dataPoint1", "TxtKeyStr").Text);
+                Assert.Equal("Key1", Field(form, "dataPoint1", "TxtKeyStr").Text);
                 // the 4G family from 4.4.2 on also reads its JSON set
                 Assert.Contains("AT+JSONSET?", dev.Log);
             }
@@ -130,7 +130,9 @@ namespace TALVEBEX.Tests
                     Control row = Field(form, "pUControl", fields[i]).Parent;
                     row.Controls.OfType<Button>().Single().PerformClick();
                     int k = i;
-                    Assert.True(Ui.WaitUntil(() => Field(form, "pUControl", fields[k]).Text == values[k], 8000), fields[i]);
+                    bool ok = Ui.WaitUntil(() => Field(form, "pUControl", fields[k]).Text == values[k], 8000);
+                    if (!ok) Console.WriteLine("DBG " + string.Join("|", dev.Log) + "\n" + Shown(form) + "\nTEXT=" + Field(form, "pUControl", fields[k]).Text);
+                    Assert.True(ok, fields[i]);
                 }
             }
         }

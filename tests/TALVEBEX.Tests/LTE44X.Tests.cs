@@ -12,12 +12,15 @@ namespace TALVEBEX.Tests
 
         private static LTE44X OpenWithPort()
         {
+            Console.WriteLine("open");
             LTE44X form = Ui.Open<LTE44X>();
+            Console.WriteLine("opened");
             Ui.Call(form, "Button20_Click", null, EventArgs.Empty);
             Ui.Get<ComboBox>(form, "comboBox_comport").SelectedItem = Tty;
             Ui.Get<ComboBox>(form, "comboBox_combaud").SelectedItem = "9600";
             Ui.Call(form, "open_com_Click", null, EventArgs.Empty);
             Assert.True(Ui.WaitUntil(() => Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen, 3000));
+            Console.WriteLine("port open");
             return form;
         }
 
@@ -36,7 +39,7 @@ namespace TALVEBEX.Tests
                 LTE44X form = OpenWithPort();
                 Ui.Call(form, "read_all_Click", null, EventArgs.Empty);
                 Idle(form, 90000);
-                Console.WriteLine(Ui.Get<TextBox>(form, "textBox_comrev").Text.Length);
+                Console.WriteLine(Ui.Get<TextBox>(form, "textBox_comrev").Text);
                 Assert.Equal("CMNET", Ui.Get<TextBox>(form, "dtu_apn_name").Text.TrimEnd('\0'));
             }
         }
