@@ -412,8 +412,8 @@ namespace TALVEBEX
         }
 
         /// <summary>
-        /// Runs the list rebuild through the control's BeginInvoke and waits on EndInvoke, so the
-        /// caller does not continue until the lists are rebuilt.
+        /// Runs the list rebuild through the control's Invoke, so the caller does not continue
+        /// until the lists are rebuilt.
         /// </summary>
         private void InputConditionSelectedItemChange(int WidgetIndex, int SelectedIndex)//输出条件选中下拉框的下标发生变化
         {

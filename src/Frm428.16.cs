@@ -1000,7 +1000,7 @@ namespace TALVEBEX
                             }
                         }
                     }
-
+                    isThreadAlive = false;
 
                 }));
                 // Start returns at once, so the catch below only sees exceptions thrown while the
@@ -1012,17 +1012,8 @@ namespace TALVEBEX
                 catch (Exception ee)
                 {
                     Printf("\r\n 运行日志 异常" + ee.Message.ToString());
-
+                    isThreadAlive = false;
                 }
-  
-            finally
-            {
-                // This finally runs as soon as Start returns, not when the thread body ends.
-                isThreadAlive = false;
-
-             
-
-            }
 
 
 

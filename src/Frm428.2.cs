@@ -210,7 +210,7 @@ namespace TALVEBEX
             // The worker thread is created and started in the constructor, before Form1_Load runs,
             // so its handler may run before the condition and report arrays assigned in Form1_Load
             // exist.
-            relayThread = new Thread(MyListHandle);
+            relayThread = new Thread(MyListHandle) { IsBackground = true };
             relayThread.Start();
 
             timestampStr = new System.Windows.Forms.TextBox[]{

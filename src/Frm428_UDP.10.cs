@@ -1122,10 +1122,6 @@ namespace TALVEBEX
 
                 isThreadAlive = false;
             }
-            finally
-            {
-                isThreadAlive = false;
-            }
         }
     }
 }

@@ -627,11 +627,7 @@ namespace TALVEBEX
             }
             catch (Exception exception)
             {
-                // After a start failure, the serial port is reopened if it is closed, so the next
-                // attempt can use it.
                 Printf(exception.Message.ToString());
-                if (serialPort1.IsOpen == false)
-                    serialPort1.Open();
                 isThreadAlive = false;
             }
         }

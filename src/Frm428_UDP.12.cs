@@ -286,14 +286,13 @@ namespace TALVEBEX
             {
                 try
                 {
-                    // The flag is set before the dequeue and the call. The action itself clears
-                    // it, normally in its finally block. That gap is what keeps two device
-                    // exchanges from overlapping.
+                    // The flag is set before the dequeue and cleared once the action returns, so
+                    // two device exchanges never overlap.
                     if (isThreadAlive == false && myList.Count > 0)
                     {
                         isThreadAlive = true;
                         Action fun = myList.Dequeue();
-                        fun();
+                        try { fun(); } finally { isThreadAlive = false; }
                     }
                     else
                         Thread.Sleep(100);
@@ -416,14 +415,13 @@ namespace TALVEBEX
             this.comboBox_Conditional_1_input.SelectedIndex = 0;
         }
         /// <summary>
-        /// The refill is posted through the form's message queue, and EndInvoke waits for it. When
-        /// the handler returns, both lists already match the new type.
+        /// The refill runs on the form's thread through Invoke. When the handler returns, both
+        /// lists already match the new type.
         /// </summary>
         private void Conditional_set1_SelectionChanged(object sender, EventArgs e)
         {
 
-            IAsyncResult ar = this.BeginInvoke(new SpecialDelegate(Conditional_set1_input_change));
-            this.EndInvoke(ar);
+            this.Invoke(new SpecialDelegate(Conditional_set1_input_change));
 
         }
         /// <summary>
@@ -489,8 +487,7 @@ namespace TALVEBEX
         private void Conditional_set2_SelectionChanged(object sender, EventArgs e)
         {
 
-            IAsyncResult ar = this.BeginInvoke(new SpecialDelegate(Conditional_set2_input_change));
-            this.EndInvoke(ar);
+            this.Invoke(new SpecialDelegate(Conditional_set2_input_change));
 
         }
         /// <summary>
@@ -556,8 +553,7 @@ namespace TALVEBEX
         private void Conditional_set3_SelectionChanged(object sender, EventArgs e)
         {
 
-            IAsyncResult ar = this.BeginInvoke(new SpecialDelegate(Conditional_set3_input_change));
-            this.EndInvoke(ar);
+            this.Invoke(new SpecialDelegate(Conditional_set3_input_change));
 
         }
         /// <summary>
@@ -623,8 +619,7 @@ namespace TALVEBEX
         private void Conditional_set4_SelectionChanged(object sender, EventArgs e)
         {
 
-            IAsyncResult ar = this.BeginInvoke(new SpecialDelegate(Conditional_set4_input_change));
-            this.EndInvoke(ar);
+            this.Invoke(new SpecialDelegate(Conditional_set4_input_change));
 
         }
         /// <summary>
@@ -690,8 +685,7 @@ namespace TALVEBEX
         private void Conditional_set5_SelectionChanged(object sender, EventArgs e)
         {
 
-            IAsyncResult ar = this.BeginInvoke(new SpecialDelegate(Conditional_set5_input_change));
-            this.EndInvoke(ar);
+            this.Invoke(new SpecialDelegate(Conditional_set5_input_change));
 
         }
         /// <summary>
@@ -757,8 +751,7 @@ namespace TALVEBEX
         private void Conditional_set6_SelectionChanged(object sender, EventArgs e)
         {
 
-            IAsyncResult ar = this.BeginInvoke(new SpecialDelegate(Conditional_set6_input_change));
-            this.EndInvoke(ar);
+            this.Invoke(new SpecialDelegate(Conditional_set6_input_change));
 
         }
        

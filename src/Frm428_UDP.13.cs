@@ -163,10 +163,9 @@ namespace TALVEBEX
         //条件控制选择框7索引改变时
         private void Conditional_set7_SelectionChanged(object sender, EventArgs e)
         {
-            // The update is posted to the form's thread with BeginInvoke. EndInvoke then blocks
-            // until it has run, so the handler returns only after both lists are rebuilt.
-            IAsyncResult ir = this.BeginInvoke(new SpecialDelegate(Conditional_set7_input_change));
-            this.EndInvoke(ir);
+            // The update runs on the form's thread through Invoke, so the handler returns only
+            // after both lists are rebuilt.
+            this.Invoke(new SpecialDelegate(Conditional_set7_input_change));
         }
 
         //条件控制选择框1-8索引改变时
@@ -315,10 +314,9 @@ namespace TALVEBEX
         //条件控制选择框8索引改变时
         private void Conditional_set8_SelectionChanged(object sender, EventArgs e)
         {
-            // EndInvoke waits for the posted rebuild, so the handler does not return before the
-            // combos are updated.
-            IAsyncResult ir = this.BeginInvoke(new SpecialDelegate(Conditional_set8_input_change));
-            this.EndInvoke(ir);
+            // Invoke waits for the rebuild, so the handler does not return before the combos are
+            // updated.
+            this.Invoke(new SpecialDelegate(Conditional_set8_input_change));
         }
         #endregion
         #region /* 发送数据事件 */
@@ -889,10 +887,9 @@ namespace TALVEBEX
         /// <param name="SelectedIndex">控件选择的下标</param>
         private void InputConditionSelectedItemChange(int WidgetIndex, int SelectedIndex)
         {
-            // The rebuild is marshalled through the input combo of the row. EndInvoke blocks until
-            // it has finished.
-            IAsyncResult ir = this.RemoteConditionInputArry[WidgetIndex].BeginInvoke(new DelegateIntInt(this.AsynchrousChangeRemoteConditionUnputLinkage), new object[] { WidgetIndex, SelectedIndex });
-            this.RemoteConditionInputArry[WidgetIndex].EndInvoke(ir);
+            // The rebuild is marshalled through the input combo of the row and has finished when
+            // Invoke returns.
+            this.RemoteConditionInputArry[WidgetIndex].Invoke(new DelegateIntInt(this.AsynchrousChangeRemoteConditionUnputLinkage), new object[] { WidgetIndex, SelectedIndex });
         }
         #endregion
         #region  /* 【点击 远程控制条件设置发送信息】 */

@@ -362,10 +362,6 @@ namespace TALVEBEX
             {
                 Printf("\r\n搜索设备 异常");
             }
-            finally
-            {
-                isThreadAlive = false;
-            }
         }
 
         /// <summary>

@@ -507,7 +507,7 @@ namespace TALVEBEX
                     Printf("<-Tx:" + data + "\r\n");
                     byte[] bytes = Encoding.UTF8.GetBytes(data);
                     socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                    socket.SendTo(bytes, bytes.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8084));
+                    socket.SendTo(bytes, bytes.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), 8084));
                     // Resetting the index makes the next WatiOKReturn scan start from zero, so an
                     // "OK" from an earlier command is not read as the reply to this one. The old
                     // bytes stay in udpRecvBuf until they are overwritten.

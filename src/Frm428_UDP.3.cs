@@ -35,14 +35,12 @@ namespace TALVEBEX
                     //用来设置发送数据模式:0x01广播模式 
                     socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                     //发送到广播地址 255.255.255.255
-                    socket.SendTo(buff, buff.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8084));
-
-                    // The receive index and buffer are reset after every send, so any bytes from
-                    // an earlier exchange are discarded and the next reply is parsed from offset 0
-                    // of a zeroed buffer; moving this reset before SendTo would race a reply
-                    // arriving between the reset and the send.
+                    // The receive index and buffer are reset before every send, so any bytes from
+                    // an earlier exchange are discarded and a fast reply is parsed from offset 0.
                     udpRecvIndex = 0;//必须喔
                     Array.Clear(udpRecvBuf, 0, udpRecvBuf.Length);//必须喔
+                    socket.SendTo(buff, buff.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), 8084));
+
 
 
                 }

@@ -248,9 +248,9 @@ namespace TALVEBEX
         {
             try
             {
-                // The device id is read as hex here, so "11" becomes 0x11 (17). Any parse failure
-                // falls back to 0x11.
-                modbusid = int.Parse(comboBox_dev.Text, System.Globalization.NumberStyles.AllowHexSpecifier);
+                // The device id is decimal, as GetIntoAtMode and the other handlers write it. Any
+                // parse failure falls back to 0x11.
+                modbusid = int.Parse(comboBox_dev.Text);
             }
             catch
             {
@@ -602,7 +602,7 @@ namespace TALVEBEX
             byte[] arr = ModBusSend.SendTrainCyclostyle(dev_addr, mydata, addr, con, stat);//con为mydata的长度
             UdpSendFunction(arr);
             // Saving waits 2000 ms longer than a normal write before the reply is checked.
-            WaitRespondData(dev_addr, 6, 2000 + WatiTime);
+            WaitRespondData(dev_addr, stat, 2000 + WatiTime);
             if (udpRecvIndex != 8)
             {
                 return false;

@@ -113,7 +113,7 @@ namespace TALVEBEX
 
             // The queue worker starts in the constructor, before Form1_Load has made the socket,
             // so queued work that sends can fail until loading ends.
-            relayThread = new Thread(MyListHandle);
+            relayThread = new Thread(MyListHandle) { IsBackground = true };
             relayThread.Start();
 
             cEquipList.Printf428 += Printf;
@@ -257,6 +257,9 @@ namespace TALVEBEX
                 // nothing.
                 if (Data.Length > 0)
                 {
+                    // Resetting the receive index before the send discards whatever was received
+                    // earlier, so a following WaitStr only sees replies to this send.
+                    udpRecvIndex = 0;
                     if (isEncrypt)
                     {
                         byte[] sendBuf = System.Text.Encoding.UTF8.GetBytes(Data);
@@ -269,17 +272,14 @@ namespace TALVEBEX
                         // Commands are always broadcast to port 8083 rather than sent to one
                         // device address; the MAC prefix in the payload selects which device acts
                         // on it.
-                        socket.SendTo(sendBufFull, sendBufFull.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8083));
+                        socket.SendTo(sendBufFull, sendBufFull.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), 8083));
                     }
                     else
                     {
                         byte[] sendBuf = System.Text.Encoding.UTF8.GetBytes(Data);
                         socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                        socket.SendTo(sendBuf, sendBuf.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8083));
+                        socket.SendTo(sendBuf, sendBuf.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), 8083));
                     }
-                    // Resetting the receive index here discards whatever was received before this
-                    // send, so a following WaitStr only sees replies that arrive after it.
-                    udpRecvIndex = 0;
                     Printf(Data);
                 }
             }
@@ -364,7 +364,7 @@ namespace TALVEBEX
             // Bind throws if another program already holds port 8083; nothing here catches it, so
             // loading stops at this point.
             socket.Bind(endPoint);//绑定IP和端口
-            thdUdpListen = new Thread(UdpListen);
+            thdUdpListen = new Thread(UdpListen) { IsBackground = true };
             // The listener runs at the highest priority so replies are copied into the buffer
             // while WaitStr is polling it.
             thdUdpListen.Priority = ThreadPriority.Highest;

@@ -10,7 +10,6 @@ namespace TALVEBEX
     public delegate bool Frm428ModBusWriteHandle(int addr, byte[] mydata, byte stat, int con);
     public delegate bool Frm428ModBusReadHandle(int readlen, int addr, ref byte[] mydata, byte stat = 0x03);
     public delegate bool Frm428BoolHandle();
-    public delegate void Frm428VoidHandle();
 
     /// <summary>
     /// Page forms of IO-428 (Frm428 / Frm428_UDP) embedded in panelMain; they talk to the device
@@ -24,7 +23,7 @@ namespace TALVEBEX
         public event Frm428BoolHandle Frm428NotOpenPort;
         public event Frm428ModBusReadHandle Frm428readModBusAddress;
         public event Frm428BoolHandle Frm428GetIntoAtMode;
-        public event Frm428VoidHandle Frm428ATO;
+        public event Frm428BoolHandle Frm428ATO;
 
         protected DataGridView grid = new DataGridView();
         protected Button btnRead = new Button();

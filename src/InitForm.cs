@@ -16,7 +16,7 @@ namespace TALVEBEX
         /// <summary>The device forms of the program, in the order the launcher lists them.</summary>
         public static readonly string[] FormNames =
         {
-            "Frm428", "Frm428_UDP", "Frm460Udp", "Frm751Udp", "Frm894D", "Frm894D_S2", "Frm894D_S3",
+            "Frm428", "Frm428_UDP", "Frm460Udp", "Frm751Udp", "_894D.Frm894D", "_894D.Frm894D_S2", "_894D.Frm894D_S3",
             "IO_83X", "LAN272R", "LAN460NEW", "LAN472Form", "LAN751", "LTE272", "LTE362", "LTE363",
             "LTE395", "LTE431", "LTE44X", "LTE892F", "NB161", "WIFI260_S2.WiFi260_S2", "WifiF1",
         };

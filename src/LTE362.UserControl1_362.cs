@@ -50,6 +50,9 @@ namespace TALVEBEX
             AddRow("延时(ms)", delayTimeBox);
             AddRow("自定义值", custoumValueBox);
             Size = new Size(347, RowHeight);
+            // The rows start hidden and are first shown from a worker thread (ShiftFunction); the
+            // window is made here, on the form's thread, so that BeginInvoke on a row reaches it.
+            CreateHandle();
         }
 
         private void AddRow(string text, Control box, params string[] items)

@@ -105,7 +105,7 @@ namespace TALVEBEX
                 }
             }
             editor.Name = name;
-            Label label = Member("label_" + name) as Label ?? new Label();
+            Label label = new Label();
             label.Text = text;
             label.AutoSize = false;
             label.Size = new Size(150, RowHeight - 4);

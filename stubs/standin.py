@@ -247,6 +247,8 @@ def model_line(dev, key, value):
 
 def model_udp_payload(dev, data):
     """UDP datagram without its '+MAC:<12 hex>' header -> what is answered as on serial."""
+    if dev.model == "IO428_UDP" and re.match(rb"[0-9A-Fa-f]{2}", data):   # the header ends with the slave address, 2 hex
+        return data[2:]
     return data
 
 
@@ -350,8 +352,9 @@ def lte362_at(dev, cmd):
 
 
 def model_at(dev, cmd):
-    """LAN460NEW / LAN751 / LAN272R (serial servers): AT+ALL? shows IP/GW/SUB/DNS without '+'
-    and a key held per port (754: UARTCFG, UARTTIME) as '+KEY:' then 'n:values' lines;
+    """LAN460NEW / LAN751 / LAN272R (serial servers, also a seed named MODEL_variant): AT+ALL?
+    shows IP/GW/SUB/DNS without '+' and a key held per port (754: UARTCFG, UARTTIME) as
+    '+KEY:' then 'n:values' lines;
     AT+IPCONFIG= and AT+POLLSTR=n, are read back as +STATIC/DHCP..DNS and +POLLSTRn.
     None: the common handling."""
     if dev.model == "RELAY4":
@@ -409,7 +412,7 @@ def model_at(dev, cmd):
                 return [b"\r\nOK\r\n"]
     if dev.model in DTU363 and cmd.upper().startswith("AT+") and "=" in cmd:
         return dtu363_at(dev, cmd)
-    if dev.model not in LAN_AT:
+    if dev.model.split("_")[0] not in LAN_AT:
         return None
     up = cmd.upper()
     if up == "AT+ALL?":

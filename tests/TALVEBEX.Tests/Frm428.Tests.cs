@@ -29,13 +29,14 @@ namespace TALVEBEX.Tests
 
         private static void Run(Form form, string handler, int timeoutMs = 60000)
         {
+            Assert.True(Ui.WaitUntil(() => !Frm428.isThreadAlive, timeoutMs));
             Ui.Call(form, handler, null, EventArgs.Empty);
             Ui.Pump(100);
             Assert.True(Ui.WaitUntil(() => !Frm428.isThreadAlive, timeoutMs), handler);
         }
 
         [Fact]
-        public void ReadAllFillsTheForm()
+        public void ReadAllThenWriteMcuPageAndSave()
         {
             using (StandIn dev = StandIn.Start("IO428", Tty))
             {
@@ -46,11 +47,15 @@ namespace TALVEBEX.Tests
                 Assert.Equal("2024-12-14 15:30:00", Text(form, "label_time"));
                 Assert.Equal("17", Text(form, "modbus_addr"));
                 Assert.Equal("5.000V", Text(form, "label_v1"));
+                Ui.Get<ComboBox>(form, "rs485_baud").SelectedIndex = 9;
+                Run(form, "button3_Click_2");
+                Assert.Equal(0x01C2, dev.Register(0x0300));
+                Assert.Equal(1, dev.Register(0x5200));
             }
         }
 
         [Fact]
-        public void RestartResetClockRelayAndBack()
+        public void RestartClockRelayRawSendRunLogAndBack()
         {
             using (StandIn dev = StandIn.Start("IO428", Tty))
             {
@@ -61,9 +66,45 @@ namespace TALVEBEX.Tests
                 Assert.Equal(DateTime.Now.Year % 100, int.Parse((dev.Register(0x0110) >> 8).ToString("X")));
                 Ui.Call(form, "button_do_2_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => dev.Coil(1), 10000));
+                Ui.Get<TextBox>(form, "com_send").Text = "11 06 03 50 00 02";
+                Ui.Call(form, "send_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => dev.Register(0x0350) == 2, 5000));
+                Run(form, "button7_Click");
+                Assert.Equal("指令重启", Ui.Get<TextBox[]>(form, "reasonStr")[1].Text);
                 Ui.Call(form, "button6_Click", null, EventArgs.Empty);
                 Ui.Pump(200);
                 Assert.False(form.Visible);
+            }
+        }
+    
+
+        [Fact]
+        public void SwitchesPagesAndSavesAndRestoresValuesInSettings()
+        {
+            Frm428 form = Ui.Open<Frm428>();
+            Ui.Get<ComboBox>(form, "ChosePanle").SelectedIndex = 10;
+            Assert.True(Ui.WaitUntil(() => Ui.Get<Panel>(form, "LogPanel").Visible && !Ui.Get<Panel>(form, "IOPanel").Visible, 3000));
+            Ui.Get<TextBox>(form, "HttpURL").Text = "http://127.0.0.1/io428";
+            Run(form, "SaveAllParmeter_Click");
+            Assert.Equal("http://127.0.0.1/io428", Properties.Settings.Default.HttpURL_443_Save);
+            Ui.Get<TextBox>(form, "HttpURL").Text = "";
+            Ui.Call(form, "parameterLoad");
+            Assert.Equal("http://127.0.0.1/io428", Text(form, "HttpURL"));
+        }
+
+        /// <summary>Mended slips: a heartbeat of 256 bytes and the save going to the device in use.</summary>
+        [Fact]
+        public void HeartbeatLengthAndSaveGoToTheDeviceInUse()
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                Ui.Set(form, "dev_addr", 17);
+                Assert.True((bool)Ui.Call(form, "writerModBusAddress", 0x1501, new byte[] { 1, 0 }, (byte)0x10, 1));
+                Assert.True((bool)Ui.Call(form, "Get_HeartData_Length"));
+                Assert.Equal(256, Ui.Get<int>(form, "HeartDataLen"));
+                Assert.True((bool)Ui.Call(form, "saveModBusAddress", 0x5200, new byte[] { 0, 1 }, (byte)0x10, 1));
+                Assert.Equal(1, dev.Register(0x5200));
             }
         }
     }

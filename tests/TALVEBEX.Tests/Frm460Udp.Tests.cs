@@ -16,6 +16,11 @@ namespace TALVEBEX.Tests
             Properties.Settings.Default.DeviceBroadcastAddress = Address;
             Form form = Ui.Open<Form>(name);
             ListView list = Ui.Get<ListView>(form, "EuqipmentList");
+            // the tick counter is static: only the first form of a run searches by itself
+            Assert.True(Ui.WaitUntil(() => Ui.Get<int>(form, "TimeOutTriggerCounter_ForFirstInintWinForm") >= 2, 5000));
+            Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive"), 15000));
+            if (list.Items.Count != 1)
+                Ui.Call(form, "SearchEquipment_button_Click", null, EventArgs.Empty);
             Assert.True(Ui.WaitUntil(() => list.Items.Count == 1 && !Ui.Get<bool>(form, "isThreadAlive"), 15000));
             return form;
         }
@@ -39,6 +44,14 @@ namespace TALVEBEX.Tests
             Assert.Contains("进入配置状态 成功", Shown(form));
         }
 
+        /// <summary>Back to the launcher; the form's listener ends on the answer to its "over", and its port is freed for the next test.</summary>
+        private static void Back(Form form)
+        {
+            Ui.Call(form, "pictureBox64_Click", null, EventArgs.Empty);
+            Assert.True(Ui.WaitUntil(() => !form.Visible && !Ui.Get<System.Threading.Thread>(form, "th").IsAlive, 5000));
+            Ui.Get<System.Net.Sockets.Socket>(form, "socket").Close();
+        }
+
         [Fact]
         public void SearchEnterAndReadAll460()
         {
@@ -54,6 +67,9 @@ namespace TALVEBEX.Tests
                 Assert.Equal("192.168.0.7", Ui.Get<TextBox>(form, "textBox_local_IP").Text);
                 Assert.Equal("10.1.2.3", Ui.Get<TextBox>(form, "textBox_Sever_ip").Text);
                 Assert.Equal("web123", Ui.Get<TextBox>(form, "TxtWebSercret").Text);
+                Ui.Call(form, "Button9_Click_1", null, EventArgs.Empty);
+                Ui.Pump(200);
+                Back(form);
             }
         }
 
@@ -70,6 +86,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("192.168.0.7", Ui.Get<TextBox>(form, "textBox_local_IP").Text);
                 Assert.Equal("mqttuser", Ui.Get<TextBox>(form, "mqttuserid").Text);
                 Assert.Equal("38400", Ui.Get<ComboBox>(form, "comboBox_baud3").Text);
+                Back(form);
             }
         }
 
@@ -92,6 +109,7 @@ namespace TALVEBEX.Tests
                 Assert.Contains("10.9.9.9", dev.Get("TCPCFG"));
                 Assert.Contains("AT&W", dev.Log);
                 Assert.Contains("AT+CFUN=1,1", dev.Log);
+                Back(form);
             }
         }
 
@@ -136,9 +154,7 @@ namespace TALVEBEX.Tests
                 Ui.Call(form, "Button8_Click", null, EventArgs.Empty);
                 Ui.Pump(100);
                 Assert.Equal("", Shown(form));
-                Ui.Call(form, "pictureBox64_Click", null, EventArgs.Empty);
-                Ui.Pump(200);
-                Assert.False(form.Visible);
+                Back(form);
             }
         }
     }

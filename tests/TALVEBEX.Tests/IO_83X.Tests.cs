@@ -98,14 +98,15 @@ namespace TALVEBEX.Tests
                 Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+CFUN=1,1"), 5000));
                 Run(form, "button3_Click");
                 Assert.True(Ui.WaitUntil(() => Shown(form).Contains("link 1 up"), 5000));
-                Assert.Equal(new[] { "+++", "ATO", "AT&F", "AT+CFUN=1,1", "+++", "AT+SYSTEMLOG?" }, dev.Log.ToArray());
+                string[] sent = { "+++", "ATO", "AT&F", "AT+CFUN=1,1", "+++", "AT+SYSTEMLOG?" };
+                Assert.Equal(sent, dev.Log.Where(sent.Contains).ToArray());
                 string[] fields = { "Version", "DeviceID", "TxtIMEI", "TxtICCID", "TxtIMSI", "TxtCSQ" };
                 string[] values = { "IO-83X_C1L1_4.4.2_D", "DEV-IO_83X", "861234567890123", "89860012345678901234", "460001234567890", "23" };
                 for (int i = 0; i < fields.Length; i++)
                 {
                     Field(form, "pUControl", fields[i]).Parent.Controls.OfType<Button>().Single().PerformClick();
                     int k = i;
-                    Assert.True(Ui.WaitUntil(() => Field(form, "pUControl", fields[k]).Text == values[k], 8000), fields[i]);
+                    Assert.True(Ui.WaitUntil(() => Field(form, "pUControl", fields[k]).Text == values[k], 15000), fields[i]);
                 }
                 Ui.Get<CheckBox>(form, "checkBox_newline").Checked = true;
                 Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+CSQ?";

@@ -16,6 +16,10 @@ namespace TALVEBEX.Tests
             T form = Ui.Open<T>();
             Ui.Call(form, "RefreshPortButton_Click", null, EventArgs.Empty);
             Ui.Get<ComboBox>(form, "comboBox_comport").SelectedItem = Tty;
+            Ui.Get<ComboBox>(form, "comboBox_combaud").SelectedItem = "115200";
+            Ui.Get<ComboBox>(form, "comboBox_comdata").SelectedItem = "8";
+            Ui.Get<ComboBox>(form, "comboBox_comparity").SelectedIndex = 0;
+            Ui.Get<ComboBox>(form, "comboBox_comstop").SelectedIndex = 0;
             Ui.Call(form, "OPenPort_Click", null, EventArgs.Empty);
             Assert.True(Ui.WaitUntil(() => Ui.Get<bool>(form, "isSerialPortOpen")));
             return form;
@@ -249,6 +253,32 @@ namespace TALVEBEX.Tests
                 Run(form, "buttonMac_Click");
                 Assert.Equal("9C-A5-25-00-72-22", dev.Get("MACADDR"));
             }
+        }
+
+        [Fact]
+        public void ReadsThreePortsOnThe754()
+        {
+            using (var dev = StandIn.Start("LAN272R_754", Tty))
+            {
+                LAN272R form = ReadAll(dev);
+                Assert.Equal("9600", Text(form, "baudRate2"));
+                Assert.Equal("38400", Text(form, "baudRate3"));
+                Assert.Equal("115200", Text(form, "baudRate"));
+            }
+        }
+
+        [Fact]
+        public void ExportThenImportRestoresTheWifiNetwork()
+        {
+            LAN272R form = Ui.Open<LAN272R>();
+            SetText(form, "LocalIp", "192.168.4.2");
+            SetText(form, "comboBox15", "192.168.4.1");
+            string text = (string)Ui.Call(form, "ConvertControlToString");
+            SetText(form, "LocalIp", "");
+            SetText(form, "comboBox15", "");
+            Ui.Call(form, "ConvertStringToControl", text);
+            Assert.True(Ui.WaitUntil(() => Text(form, "LocalIp") == "192.168.4.2"));
+            Assert.Equal("192.168.4.1", Text(form, "comboBox15"));
         }
 
         [Fact]

@@ -50,11 +50,17 @@ namespace TALVEBEX.Tests
             using (StandIn dev = StandIn.Start("LTE362", Tty))
             {
                 LTE362 form = OpenWithPort();
+                Ui.Call(form, "Button_comselect_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => Get<Panel>(form, "panel_comport").Visible, 2000));
+                Ui.Call(form, "Button_comselect_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => !Get<Panel>(form, "panel_comport").Visible, 2000));
                 Run(form, "Enter_Config_Click", "已经进入AT模式");
                 Run(form, "Exit_Config_Click", "退出配置状态 成功");
                 Run(form, "Reset_Fac_Click", "恢复出厂设置 成功");
                 Run(form, "Restart_Click", "设备重启 成功");
                 Assert.Equal(new[] { "+++", "ATO", "AT&F", "AT+CFUN=1,1" }, dev.Log.ToArray());
+                Ui.Call(form, "OPenPort_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => !Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen, 3000));
                 Ui.Call(form, "Button1_Click", null, EventArgs.Empty);
                 Ui.Pump(300);
                 Assert.False(form.Visible);
@@ -86,20 +92,21 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
-        public void WriteChannelOneAndBasicPageThenSave()
+        public void WriteChannelTwoAndBasicPageThenSave()
         {
             using (StandIn dev = StandIn.Start("LTE362", Tty))
             {
                 LTE362 form = OpenWithPort();
                 Run(form, "Read_All_Click", "获取当前参数成功");
-                Get<TabControl>(form, "TableControl").SelectedIndex = 1;
-                Get<TextBox>(form, "targetip1").Text = "127.0.0.7";
-                Get<TextBox>(form, "heart1").Text = "beat";
+                Get<TabControl>(form, "TableControl").SelectedIndex = 2;
+                Get<TextBox>(form, "MqttIP2").Text = "127.0.0.7";
+                Get<TextBox>(form, "pubtxt2").Text = "pub/new";
                 Run(form, "Save_Config_Click", "保存参数 成功");
-                Assert.Contains("1,\"TCP\",\"127.0.0.7\",6001", dev.GetAll("DSCADDR"));
-                Assert.Contains("60,0,\"beat\",1", dev.GetAll("KEEPALIVE"));
+                Assert.Contains("\"127.0.0.7\",1884,2", dev.GetAll("IPPORT"));
+                Assert.Contains("1,\"pub/new\",0,0,2", dev.GetAll("AUTOPUB"));
+                Assert.Equal("1,2,5,0", dev.Get("DTUMODE"));
                 Assert.Equal("AT&W", dev.Log.Last());
-                Assert.True(Ui.WaitUntil(() => TALVEBEX.Properties.Settings.Default.targetipMode1 == "127.0.0.7", 2000));
+                Assert.True(Ui.WaitUntil(() => TALVEBEX.Properties.Settings.Default.MqttIPMode2 == "127.0.0.7", 2000));
 
                 Ui.Call(form, "ClearReceiveTextBoxButton_Click", null, EventArgs.Empty);
                 Get<TabControl>(form, "TableControl").SelectedIndex = 0;
@@ -122,11 +129,8 @@ namespace TALVEBEX.Tests
                 Get<TabControl>(form, "TableControl").SelectedIndex = 5;
                 Run(form, "pictureBox2_Click");
                 UserControl1_362 row3 = Ui.Get<UserControl1_362>(form, "userControl13");
-                string before = row3.KeyStr + "|" + Ui.Get<Label>(form, "label248").Text + "|" + Ui.Get<UserControl1_362>(form, "userControl11").IsHandleCreated;
-                Ui.Pump(3000);
-                Assert.True(false, before + "|" + row3.KeyStr + Tail(form));
                 Assert.True(row3.Visible);
-                Assert.True(row3.KeyStr == "key3", Tail(form) + row3.TitleText + "/" + Ui.Get<int>(form, "JsonPanelState") + "/" + row3.KeyStr + "/" + Ui.Get<UserControl1_362>(form, "userControl12").KeyStr + "/" + Ui.Get<NormalFromClass.MyJsonStructClass>(form, "myJsonStruct").jsonStruct[0].UserControlData[2].keyStr);
+                Assert.Equal("key3", row3.KeyStr);
                 row3.TitleChecked = true;
                 row3.KeyStr = "temp";
                 row3.FunctionNumber = 3;

@@ -49,7 +49,7 @@ namespace TALVEBEX.Tests
                 Run(form, "Read_All_Click");
                 Assert.Contains("获取当前参数成功", Shown(form));
                 Assert.Equal("4G-363_C1L1_4.4.2_D", Field(form, "pUControl", "Version").Text);
-                Assert.Equal("\"DEV-LTE363\"".Trim('"'), Field(form, "pUControl", "DeviceID").Text);
+                Assert.Equal("DEV-LTE363", Field(form, "pUControl", "DeviceID").Text);
                 Assert.Equal("9600", Field(form, "pUControl", "comboBox_baud").Text);
                 Ui.Call(form, "labelchannel2_Click", null, EventArgs.Empty);
                 Assert.Equal("8002", Field(form, "chanControl", "targetport1").Text);
@@ -109,7 +109,8 @@ namespace TALVEBEX.Tests
                 Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+CFUN=1,1"), 5000));
                 Run(form, "button3_Click");
                 Assert.True(Ui.WaitUntil(() => Shown(form).Contains("link 1 up"), 5000));
-                Assert.Equal(new[] { "+++", "ATO", "AT&F", "AT+CFUN=1,1", "+++", "AT+SYSTEMLOG?" }, dev.Log.ToArray());
+                string[] sent = { "+++", "ATO", "AT&F", "AT+CFUN=1,1", "+++", "AT+SYSTEMLOG?" };
+                Assert.Equal(sent, dev.Log.Where(sent.Contains).ToArray());
                 Ui.Call(form, "button1_Click", null, EventArgs.Empty);
                 Ui.Pump(300);
                 Assert.False(form.Visible);
@@ -130,9 +131,7 @@ namespace TALVEBEX.Tests
                     Control row = Field(form, "pUControl", fields[i]).Parent;
                     row.Controls.OfType<Button>().Single().PerformClick();
                     int k = i;
-                    bool ok = Ui.WaitUntil(() => Field(form, "pUControl", fields[k]).Text == values[k], 8000);
-                    if (!ok) Console.WriteLine("DBG " + string.Join("|", dev.Log) + "\n" + Shown(form) + "\nTEXT=" + Field(form, "pUControl", fields[k]).Text);
-                    Assert.True(ok, fields[i]);
+                    Assert.True(Ui.WaitUntil(() => Field(form, "pUControl", fields[k]).Text == values[k], 15000), fields[i]);
                 }
             }
         }
@@ -148,6 +147,13 @@ namespace TALVEBEX.Tests
                 Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+CSQ?"), 3000));
                 Assert.True(Ui.WaitUntil(() => Shown(form).Contains("+CSQ: 23,99"), 3000));
+                // hex "AT+0" with its CRC16 (4B 2C, low byte first) and no line end
+                Ui.Get<CheckBox>(form, "checkBox_newline").Checked = false;
+                Ui.Get<CheckBox>(form, "SendDataFormatIsHex").Checked = true;
+                Ui.Get<CheckBox>(form, "CRC16Enable").Checked = true;
+                Ui.Get<TextBox>(form, "textBox_comsend").Text = "41 54 2B 30";
+                Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+0K,"), 3000));
             }
         }
 

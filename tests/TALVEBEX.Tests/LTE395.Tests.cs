@@ -47,6 +47,8 @@ namespace TALVEBEX.Tests
                 Run(form, "Restart_Click");
                 Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+CFUN=1,1"), 3000));
                 Assert.Equal(new[] { "+++", "ATO", "AT&F", "AT+CFUN=1,1" }, dev.Log.ToArray());
+                Ui.Call(form, "OPenPort_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => !Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen, 3000));
                 Ui.Call(form, "ChooseProduct_Click", null, EventArgs.Empty);
                 Ui.Pump(200);
                 Assert.False(form.Visible);

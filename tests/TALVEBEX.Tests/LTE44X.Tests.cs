@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -12,35 +13,205 @@ namespace TALVEBEX.Tests
 
         private static LTE44X OpenWithPort()
         {
-            Console.WriteLine("open");
             LTE44X form = Ui.Open<LTE44X>();
-            Console.WriteLine("opened");
             Ui.Call(form, "Button20_Click", null, EventArgs.Empty);
             Ui.Get<ComboBox>(form, "comboBox_comport").SelectedItem = Tty;
             Ui.Get<ComboBox>(form, "comboBox_combaud").SelectedItem = "9600";
             Ui.Call(form, "open_com_Click", null, EventArgs.Empty);
             Assert.True(Ui.WaitUntil(() => Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen, 3000));
-            Console.WriteLine("port open");
             return form;
         }
 
-        private static void Idle(Form form, int timeoutMs = 30000)
+        /// <summary>Clicks a handler, then waits until the worker thread and the job queue are idle.</summary>
+        private static void Run(Form form, string handler, int timeoutMs = 60000)
         {
-            Ui.Pump(200);
-            Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive") && Ui.Get<System.Collections.Generic.Queue<Action>>(form, "myList").Count == 0, timeoutMs));
-            Ui.Pump(200);
+            Ui.Call(form, handler, null, EventArgs.Empty);
+            Ui.Pump(300);
+            Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive") && Ui.Get<Queue<Action>>(form, "myList").Count == 0
+                && !Ui.Get<System.Threading.Thread>(form, "MainThread").IsAlive, timeoutMs), handler);
+            Ui.Pump(300);
+        }
+
+        private static string Text(Form form, string box)
+        {
+            return Ui.Get<Control>(form, box).Text.TrimEnd('\0');
         }
 
         [Fact]
-        public void ReadAllFillsTheForm()
+        public void ReadAllAndTheGroupReadsFillTheForm()
         {
             using (StandIn dev = StandIn.Start("LTE44X", Tty))
             {
                 LTE44X form = OpenWithPort();
-                Ui.Call(form, "read_all_Click", null, EventArgs.Empty);
-                Idle(form, 90000);
-                Console.WriteLine(Ui.Get<TextBox>(form, "textBox_comrev").Text);
-                Assert.Equal("CMNET", Ui.Get<TextBox>(form, "dtu_apn_name").Text.TrimEnd('\0'));
+                Run(form, "read_all_Click", 90000);
+                Assert.Equal("V3.1.10", Text(form, "MicoComplation"));
+                Assert.Equal(3110, Ui.Get<int>(form, "versionN"));
+                Assert.Equal("MCU软件版本: V3.1.10", Text(form, "label_mcu_softver"));
+                Assert.Equal("2024-12-14 15:30:00", Text(form, "label_time"));
+                Assert.Equal("861234567890123", Text(form, "IMEI"));
+                Assert.Equal("ABCD", Text(form, "dtu_reg"));
+                Assert.Equal(5, Ui.Get<ComboBox>(form, "rs485_baud").SelectedIndex);
+                Run(form, "ReadAPN_Click");
+                Assert.Equal("CMNET", Text(form, "dtu_apn_name"));
+                Assert.Equal("user", Text(form, "dtu_apn_user"));
+                Run(form, "BtnReadHttpParm_Click");
+                Assert.Equal("http://127.0.0.1/up", Text(form, "TxtHttpUrl"));
+                Assert.Equal(1, Ui.Get<ComboBox>(form, "CboHttpMode").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void GroupWritesEndWithTheApplyCommand()
+        {
+            using (StandIn dev = StandIn.Start("LTE44X", Tty))
+            {
+                LTE44X form = OpenWithPort();
+                Ui.Get<TextBox>(form, "dtu_apn_name").Text = "APN44";
+                Ui.Get<TextBox>(form, "dtu_apn_user").Text = "u2";
+                Run(form, "button4_Click_1");
+                Assert.Equal(0x4150, dev.Register(0x1000));
+                Assert.Equal(0x7532, dev.Register(0x1040));
+                Assert.Equal(1, dev.Register(0x5260));
+                Ui.Get<ComboBox>(form, "CboHttpEn").SelectedIndex = 1;
+                Ui.Get<ComboBox>(form, "CboHttpMode").SelectedIndex = 0;
+                Ui.Get<TextBox>(form, "TxtHttpUrl").Text = "http://h/x";
+                Run(form, "button12_Click_1");
+                Assert.Equal(5, dev.Register(0x1190));
+                Assert.Equal(0x6874, dev.Register(0x2810));
+                Ui.Get<TextBox>(form, "textBox63").Text = "9";
+                Ui.Get<TextBox>(form, "textBox62").Text = "0A0B";
+                Run(form, "label180_Click");
+                Assert.Equal(9, dev.Register(12544));
+                Assert.Equal(0x3041, dev.Register(12560));
+                Run(form, "BtnReadPollAll_Click_1");
+                Assert.Equal("0A0B", Text(form, "textBox62"));
+            }
+        }
+
+        [Fact]
+        public void RelayClockLogResetAndRestart()
+        {
+            using (StandIn dev = StandIn.Start("LTE44X", Tty))
+            {
+                LTE44X form = OpenWithPort();
+                Run(form, "button_do_1_Click");
+                Run(form, "button_do_1_Click");
+                Run(form, "button_do_2_Click");
+                Assert.False(dev.Coil(0));
+                Assert.True(dev.Coil(1));
+                Assert.Equal(new[] { 0, 1, 1, 0 }, Ui.Get<int[]>(form, "do_status").Take(4).ToArray());
+                Run(form, "BtnReadTime_Click");
+                Assert.Equal("2024-12-14 15:30:00", Text(form, "label_time"));
+                Run(form, "BtnCheckTime_Click");
+                Assert.Equal(Convert.ToInt32((DateTime.Now.Year - 2000).ToString(), 16), dev.Register(0x0110) >> 8);
+                Run(form, "button14_Click_1");
+                Assert.Equal("指令重启", Text(form, "reason99"));
+                Assert.True(Ui.Get<Panel>(form, "LogPanel1").Visible);
+                Run(form, "reset_dev_Click");
+                Assert.Equal(1, dev.Register(0x0350));
+                Ui.Call(form, "reset_fac_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => dev.Register(0x0350) == 2 && Text(form, "textBox_comrev").Contains("恢复成功"), 15000));
+            }
+        }
+
+        [Fact]
+        public void LiveMonitorWithUnitTogglesPanelsAndBack()
+        {
+            using (StandIn dev = StandIn.Start("LTE44X", Tty))
+            {
+                LTE44X form = OpenWithPort();
+                Ui.Call(form, "BtnCurrentChange_Click", null, EventArgs.Empty);
+                Ui.Call(form, "BtnStartRefresh_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => Text(form, "label_v1") == "5.000" && Text(form, "label_temp1") == "25.0" && Text(form, "label_current1") == "12000", 10000));
+                Ui.Call(form, "BtnStartRefresh_Click", null, EventArgs.Empty);
+                Ui.Get<ComboBox>(form, "CboChoosePnl").SelectedIndex = 5;
+                Ui.Get<ComboBox>(form, "CboDtuWorkMode").SelectedIndex = 5;
+                Assert.True(Ui.Get<Panel>(form, "PnlHttp").Visible);
+                Assert.False(Ui.Get<Panel>(form, "PnlMqtt").Visible);
+                Assert.False(Ui.Get<Panel>(form, "Pnlbasic").Visible);
+                Ui.Get<ComboBox>(form, "CboChoosePnl").SelectedIndex = 0;
+                Assert.True(Ui.Get<Panel>(form, "Pnlbasic").Visible);
+                Assert.False(Ui.Get<Panel>(form, "PnlHttp").Visible);
+                Ui.Call(form, "button93_Click", null, EventArgs.Empty);
+                Ui.Pump(300);
+                Assert.False(form.Visible);
+            }
+        }
+
+        /// <summary>Slips the jobs rest on: the version read sends no apply command; a queued
+        /// WiFi MAC read does not stall the queue; the keep-alive reads keep the busy flag.</summary>
+        [Fact]
+        public void VersionReadWritesNothingAndQueuedReadsReleaseTheQueue()
+        {
+            using (StandIn dev = StandIn.Start("LTE44X", Tty))
+            {
+                LTE44X form = OpenWithPort();
+                Run(form, "BtnReadVerison_Click");
+                Assert.Equal("MCU硬件版本: HW1.2", Text(form, "label_mcu_hwver"));
+                Assert.DoesNotContain(dev.Log, l => l.StartsWith("11 06 52 60"));
+                Run(form, "button98_Click");
+                Assert.Equal("00:1A:2B:3C:4D:5E", Text(form, "textBox4"));
+                Run(form, "button_do_3_Click");
+                Assert.Contains(dev.Log, l => l.StartsWith("11 05 00 02"));
+                bool busy = false;
+                Ui.Call(form, "Button24_Click_1", null, EventArgs.Empty);
+                Ui.WaitUntil(() => { busy |= Ui.Get<System.Threading.Thread>(form, "MainThread").IsAlive && !Ui.Get<bool>(form, "isThreadAlive"); return !Ui.Get<System.Threading.Thread>(form, "MainThread").IsAlive; }, 30000);
+                Assert.False(busy);
+                Assert.Equal("30", Text(form, "ReceiveOutTimes"));
+            }
+        }
+    }
+    /// <summary>LTE431 (analog-input RTU, AT + Modbus 04/0x10) against the stand-in on the same link.</summary>
+    public class LTE431Tests
+    {
+        private const string Tty = "/dev/ttyUSB18";
+
+        private static LTE431 OpenWithPort()
+        {
+            LTE431 form = Ui.Open<LTE431>();
+            Ui.Call(form, "Button1_Click", null, EventArgs.Empty);
+            Ui.Get<ComboBox>(form, "comboBox_comport").SelectedItem = Tty;
+            Ui.Get<ComboBox>(form, "comboBox_combaud").SelectedItem = "9600";
+            Ui.Get<TextBox>(form, "Address").Text = "1";
+            Ui.Call(form, "Address_Change", null, EventArgs.Empty);
+            Ui.Call(form, "OPenPort_Click", null, EventArgs.Empty);
+            Assert.True(Ui.WaitUntil(() => Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen, 3000));
+            return form;
+        }
+
+        /// <summary>Closes the result message boxes the form shows (they would block the test).</summary>
+        private static Timer BoxCloser(System.Collections.Generic.List<string> shown)
+        {
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    shown.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text);
+                    f.Close();
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void ReadAllVersionResetRestart()
+        {
+            using (StandIn dev = StandIn.Start("LTE431", Tty))
+            {
+                var shown = new System.Collections.Generic.List<string>();
+                using (Timer closer = BoxCloser(shown))
+                {
+                    LTE431 form = OpenWithPort();
+                    Ui.Call(form, "Read_All_Click", null, EventArgs.Empty);
+                    Ui.Pump(300);
+                    Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive"), 30000));
+                    Ui.Pump(1000);
+                    Console.WriteLine(string.Join("|", shown));
+                    Console.WriteLine(Ui.Get<Control>(form, "textBox_comrev").Text);
+                    Assert.Contains("RTU_431", Ui.Get<Control>(form, "SoftVersion").Text);
+                }
             }
         }
     }
