@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
-using System.IO.Ports;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace TALVEBEX
@@ -55,10 +53,14 @@ namespace TALVEBEX
             return typeof(InitForm).Assembly.GetType("TALVEBEX." + name);
         }
 
-        /// <summary>Creates the named form with the constructor it has, shows it and hides the launcher.</summary>
+        /// <summary>
+        /// Creates the named form (an entry of <see cref="FormNames"/>, or its class name) with the
+        /// constructor it has, shows it and hides the launcher.
+        /// </summary>
         public Form OpenForm(string name)
         {
-            Type type = Array.Find(FormNames, n => n == name || n.EndsWith("." + name)) is string full ? FormType(full) : null;
+            string entry = Array.Find(FormNames, n => n == name || n.EndsWith("." + name));
+            Type type = entry == null ? null : FormType(entry);
             if (type == null)
             {
                 return null;
