@@ -724,13 +724,8 @@ namespace TALVEBEX
                         strError += "\r\n【获取 通道使能 错误】\r\n";
                         return;
                     }
-                    if (!Get_PassagewayRange())
-                    {
-                        strError += "\r\n【获取 通道量程 错误】\r\n";
-                        return;
-                    }
-                    // Get_version parses the model and rebuilds the range combos. That resets
-                    // every Range selection to 0, overwriting what Get_PassagewayRange just read.
+                    // Get_version parses the model and rebuilds the range combos (every Range
+                    // selection back to 0), so the ranges are read after it.
                     if (!Get_version())
                     {
                         strError += "\r\n【获取 软件版本 错误】\r\n";
@@ -741,6 +736,11 @@ namespace TALVEBEX
                     if (!Get_Version(true))
                     {
                         strError += "\r\n【获取 软件版本 错误】\r\n";
+                        return;
+                    }
+                    if (!Get_PassagewayRange())
+                    {
+                        strError += "\r\n【获取 通道量程 错误】\r\n";
                         return;
                     }
                     if (GetComboBoxSelectedIndex(DataFormat) == 2)

@@ -214,7 +214,7 @@ class Device:
             for i in range(count):
                 self.written[(slave, "reg", addr + i)] = frame[7 + 2 * i] << 8 | frame[8 + 2 * i]
             body = frame[:6]
-        return None if slave == 0 else with_crc(body)
+        return None if slave == 0 and self.model not in ANSWER_0 else with_crc(body)
 
     # ---- state for tests -----------------------------------------------------------------
     def save(self):
@@ -234,6 +234,9 @@ class Device:
 
 
 # ---- per-model code: add a branch here only when a seed file cannot say it --------------
+ANSWER_0 = ("LTE431",)   # answer Modbus address 0 as their own (the program talks to them there)
+
+
 def model_line(dev, key, value):
     """A stored line as a query answers it."""
     if dev.model == "WiFi260_S2" and key == "ASKAP":   # its hotspot block: the value's \r\n escapes are line breaks

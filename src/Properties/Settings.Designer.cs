@@ -1405,7 +1405,7 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public string AddressMode {
             get {
                 return ((string)(this["AddressMode"]));
@@ -3013,7 +3013,7 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public string EquipAddressMode {
             get {
                 return ((string)(this["EquipAddressMode"]));
@@ -5341,7 +5341,7 @@ namespace TALVEBEX.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1000")]
         public string RefreshTimeMode {
             get {
                 return ((string)(this["RefreshTimeMode"]));
