@@ -12,10 +12,11 @@ passed=0; failed=0
 for class in $classes; do
   results="stubs/build/$class.xml"; log="stubs/build/$class.txt"
   rm -f "$results"
+  settings=$(mktemp -d)   # each class starts from the settings' defaults
   # The forms a test opened stay open (closing one ends the process), so each class gets a fresh
   # process, and its worker threads can keep Mono alive after the last test: once the runner has
   # printed its summary, the process group is stopped.
-  setsid xvfb-run -a env LD_PRELOAD="$PWD/stubs/build/libptyioctl.so" MONO_IOMAP=all \
+  setsid xvfb-run -a env LD_PRELOAD="$PWD/stubs/build/libptyioctl.so" MONO_IOMAP=all XDG_DATA_HOME="$settings" \
     mono "$runner" tests/TALVEBEX.Tests/bin/Debug/net48/TALVEBEX.Tests.dll -noappdomain -maxthreads 1 \
     -class "TALVEBEX.Tests.$class" -verbose -xml "$results" > "$log" 2>&1 &
   run=$!
@@ -30,6 +31,7 @@ for class in $classes; do
   sleep 1
   kill -- -"$run" 2>/dev/null || true
   wait "$run" 2>/dev/null || true
+  rm -rf "$settings"
   grep -E '\[FAIL\]|^ {6}|Total:' "$log" || true
   p=$(grep -o ' passed="[0-9]*"' "$results" 2>/dev/null | head -n 1 | tr -dc 0-9)
   f=$(grep -o ' failed="[0-9]*"' "$results" 2>/dev/null | head -n 1 | tr -dc 0-9)
