@@ -7,10 +7,19 @@ mkdir -p stubs/build
 gcc -shared -fPIC -o stubs/build/libptyioctl.so stubs/ptyioctl.c -ldl
 dotnet build tests/TALVEBEX.Tests/TALVEBEX.Tests.csproj -v q -nologo
 runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -name xunit.console.exe -path '*net472*' | head -n 1)"
-classes=$(grep -ho '^ *public class [A-Za-z0-9_]*' tests/TALVEBEX.Tests/*.cs | awk '{print $3}')
+# LTE44X keeps its receive buffers in statics that every instance shares, and a form a test left
+# open keeps polling them: its tests run one per process.
+units=""
+for class in $(grep -ho '^ *public class [A-Za-z0-9_]*' tests/TALVEBEX.Tests/*.cs | awk '{print $3}'); do
+  if [ "$class" = LTE44XTests ]; then
+    units="$units $(grep -A1 '\[Fact\]' tests/TALVEBEX.Tests/LTE44X.Tests.cs | grep -o 'public void [A-Za-z0-9_]*' | awk -v c="$class" '{print "-method:TALVEBEX.Tests." c "." $3}')"
+  else
+    units="$units -class:TALVEBEX.Tests.$class"
+  fi
+done
 passed=0; failed=0
-for class in $classes; do
-  results="stubs/build/$class.xml"; log="stubs/build/$class.txt"
+for unit in $units; do
+  class=${unit#*:}; results="stubs/build/$class.xml"; log="stubs/build/$class.txt"
   rm -f "$results"
   settings=$(mktemp -d)   # each class starts from the settings' defaults
   # The forms a test opened stay open (closing one ends the process), so each class gets a fresh
@@ -18,7 +27,7 @@ for class in $classes; do
   # printed its summary, the process group is stopped.
   setsid xvfb-run -a env LD_PRELOAD="$PWD/stubs/build/libptyioctl.so" MONO_IOMAP=all XDG_DATA_HOME="$settings" \
     mono "$runner" tests/TALVEBEX.Tests/bin/Debug/net48/TALVEBEX.Tests.dll -noappdomain -maxthreads 1 \
-    -class "TALVEBEX.Tests.$class" -verbose -xml "$results" > "$log" 2>&1 &
+    "${unit%%:*}" "$class" -verbose -xml "$results" > "$log" 2>&1 &
   run=$!
   for _ in $(seq 900); do
     if grep -q "TEST EXECUTION SUMMARY" "$log" || ! kill -0 "$run" 2>/dev/null; then break; fi
