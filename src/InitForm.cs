@@ -17,6 +17,7 @@ namespace TALVEBEX
             "Frm428", "Frm428_UDP", "Frm460Udp", "Frm751Udp", "_894D.Frm894D", "_894D.Frm894D_S2", "_894D.Frm894D_S3",
             "IO_83X", "LAN272R", "LAN460NEW", "LAN472Form", "LAN751", "LTE272", "LTE362", "LTE363",
             "LTE395", "LTE431", "LTE44X", "LTE892F", "NB161", "WIFI260_S2.WiFi260_S2", "WifiF1",
+            "_894D.Frm894D 892CE", "_894D.Frm894D_S2 892CE", "_894D.Frm894D_S3 892CE",
         };
 
         private readonly FlowLayoutPanel list = new FlowLayoutPanel();
@@ -39,18 +40,18 @@ namespace TALVEBEX
                     continue;
                 }
                 Button entry = new Button();
-                entry.Name = type.Name;
-                entry.Text = type.Name;
+                entry.Name = name.Substring(name.LastIndexOf('.') + 1);
+                entry.Text = entry.Name;
                 entry.Size = new Size(150, 40);
-                entry.Click += (sender, e) => OpenForm(type.Name);
+                entry.Click += (sender, e) => OpenForm(entry.Name);
                 list.Controls.Add(entry);
             }
         }
 
-        /// <summary>The type of a device form in the build, or null.</summary>
+        /// <summary>The type of a device form in the build (an entry of <see cref="FormNames"/>), or null.</summary>
         public static Type FormType(string name)
         {
-            return typeof(InitForm).Assembly.GetType("TALVEBEX." + name);
+            return typeof(InitForm).Assembly.GetType("TALVEBEX." + name.Split(' ')[0]);
         }
 
         /// <summary>
@@ -65,10 +66,10 @@ namespace TALVEBEX
             {
                 return null;
             }
-            // The 894D forms take the product number: 1 is the 894D layout.
+            // The 894D forms take the product number: 1 is the 894D layout, any other (0) the 892CE layout.
             Form form = type.GetConstructor(Type.EmptyTypes) != null
                 ? (Form)Activator.CreateInstance(type)
-                : (Form)Activator.CreateInstance(type, 1);
+                : (Form)Activator.CreateInstance(type, entry.EndsWith(" 892CE") ? 0 : 1);
             EventInfo closeFrom = type.GetEvent("CloseFrom");
             if (closeFrom != null)
             {

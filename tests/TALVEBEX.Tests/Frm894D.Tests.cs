@@ -141,6 +141,31 @@ namespace TALVEBEX.Tests
             }
         }
 
+        [Theory]
+        [InlineData("Frm894D 892CE", "894D")]
+        [InlineData("Frm894D_S2 892CE", "894D_S2")]
+        [InlineData("Frm894D_S3 892CE", "894D_S3")]
+        public void The892CELayoutSwitchesReadsAndWritesItsPages(string name, string model)
+        {
+            using (StandIn dev = StandIn.Start(model, Tty))
+            {
+                Form form = OpenWithPort(name);
+                Assert.StartsWith("LTE-892C_S", form.Text);
+                Run(form, "Read_All_Click");
+                Ui.Call(form, "BtnNet_Click", null, EventArgs.Empty);
+                Ui.Call(form, "BtnSub2_Click", null, EventArgs.Empty);
+                Ui.Pump(300);
+                Assert.True(Ui.Get<Control>(form, "UC894DChannel").Visible);
+                Assert.Equal("mqtt2.local", Field(form, "UC894DChannel", "TxtMqttIp").Text);
+                Field(form, "UC894DChannel", "TxtMqttHeart").Text = "77";
+                Run(form, "Save_Config_Click");
+                Assert.Contains("AT+MQTTKEEP=77,2", dev.Log);
+                Ui.Call(form, "button1_Click", null, EventArgs.Empty);
+                Ui.Pump(200);
+                Assert.False(form.Visible);
+            }
+        }
+
         /// <summary>Export writes what import reads back (the file dialogs around them are left out).</summary>
         [Theory]
         [InlineData("Frm894D", "894D")]

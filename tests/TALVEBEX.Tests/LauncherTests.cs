@@ -23,6 +23,16 @@ namespace TALVEBEX.Tests
                 Assert.True(launcher.Current.Visible);
                 Assert.False(launcher.Visible);
             }
+            Assert.Equal(3, entries.Count(b => b.Text.EndsWith(" 892CE")));
+            // the 892CE entries open the 894D forms in their other layout
+            foreach (Button entry in entries.Where(b => b.Text.EndsWith(" 892CE")))
+            {
+                launcher.Show();
+                entry.PerformClick();
+                Ui.Pump(300);
+                Assert.StartsWith("LTE-892C_S", launcher.Current.Text);
+                Assert.True(Ui.Get<Label>(launcher.Current, "BtnNet").Visible);
+            }
         }
     }
 }
