@@ -132,6 +132,17 @@ namespace TALVEBEX.Tests
             Assert.Equal("30", back.TxtPollTime);
             Assert.True(back.ChkPollStrEn[2]);
             Assert.Equal("010300000001", back.TextPollStr[2]);
+
+            Ui.Get<ComboBox>(panel, "CboPollMode").SelectedIndex = 2;
+            UserDataPoint point3 = Ui.Get<UserDataPoint>(panel, "userDataPoint3");
+            Assert.True(point3.Visible && point3.Height > 300);
+            Ui.Get<TextBox>(panel, "TxtMqttIp").Text = "10.9.9.9";
+            point3.Controls.Find("TxtKeyStr", true)[0].Text = "temp";
+            ((ComboBox)point3.Controls.Find("CboDFormat", true)[0]).SelectedIndex = 3;
+            Assert.Equal("10.9.9.9", Ui.Get<TextBox>(panel, "TxtTargetIp").Text);
+            DataPointClass point = panel.GetControl().userDataPoint[2];
+            Assert.Equal("temp", point.TxtKeyStr);
+            Assert.Equal(3, point.CboDFormat);
             host.Dispose();
         }
 
