@@ -759,8 +759,8 @@ namespace TALVEBEX
                         LoadTextBoxText(this.textBox3, m.Groups[4].Value.ToString());
                     }
 
-                    // The first digit goes to a text box, not a combo box.
-                    r = new Regex(@"\+MGKEEPALIVE:(\d),(\d),\""([^\""]*)\""\r");
+                    // The period goes to a text box, not a combo box.
+                    r = new Regex(@"\+MGKEEPALIVE:(\d+),(\d),\""([^\""]*)\""\r");
                     m = r.Match(strComRecv);
                     if (m.Groups.Count == 4)  
                     {
@@ -858,7 +858,7 @@ namespace TALVEBEX
                         LoadTextBoxText(this.textBox9, m.Groups[4].Value.ToString());
                     }
 
-                    r = new Regex(@"\+MWKEEPALIVE:(\d),(\d),\""([^\""]*)\"",(.*)");
+                    r = new Regex(@"\+MWKEEPALIVE:(\d),(\d),\""([^\""]*)\"",(.*)\r");
                     m = r.Match(strComRecv);
                     if (m.Groups.Count == 5)
                     {

@@ -105,14 +105,11 @@ namespace TALVEBEX
                 else
                     printStr += "\r\n 设备本地网络参数读取失败";
 
-                // "[^\r\n]*" is greedy and takes the rest of the line, so groups 2 to 4 match
-                // empty and rClientTargetIp ends up as the whole host text followed by "...". This
-                // keeps domain names readable, but the "..." suffix comes back with them.
-                regex = new Regex("客户端参数=([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5}))");
+                // The first three target groups stop at a dot, so each holds one part of the address.
+                regex = new Regex("客户端参数=([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5}))");
                 match = regex.Match(oriStr);
                 if (match.Success)
                 {
-                    // With the greedy first group, "example.com" is stored as "example.com...".
                     pFunction.rClientTargetIp = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
                     pFunction.rClientAnalyseIp = match.Groups[5].Value + "." + match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value;
                     pFunction.rClientPort = match.Groups[9].Value;
@@ -133,9 +130,8 @@ namespace TALVEBEX
                     printStr += "\r\n 服务器参数读取失败";
 
                 // This has the same layout as the client section, done twice: target, analysed IP,
-                // "remote,local" ports, then the same again for the second server. The same greedy
-                // "[^\r\n]*" applies to the first target, so a trailing "..." is added to it.
-                regex = new Regex("双服务器参数=([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*)");
+                // "remote,local" ports, then the same again for the second server.
+                regex = new Regex("双服务器参数=([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*)");
                 match = regex.Match(oriStr);
                 if (match.Success)
                 {
@@ -168,11 +164,11 @@ namespace TALVEBEX
                     printStr += "\r\n 云参数读取失败";
 
                 // This is a five-line block. The ports come first, then the broker address, whose
-                // first group is greedy and so gets a "..." suffix when stored, then the numeric
+                // parts are split at the dots as the client target's are, then the numeric
                 // analysed IP, then four comma-separated credential and topic fields, then the
                 // publish topic, two one-digit flags and the heartbeat. The comma-separated text
                 // fields cannot hold commas without shifting values between fields.
-                regex = new Regex("MQTT参数=(\\d*),(\\d*)\\r\\n([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n([^\\r\\n]*),([^\\r\\n]*),([^\\r\\n]*),([^\\r\\n]*)\\r\\n([^\\r\\n]*),(\\d),(\\d),(\\d*)");
+                regex = new Regex("MQTT参数=(\\d*),(\\d*)\\r\\n([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n([^\\r\\n]*),([^\\r\\n]*),([^\\r\\n]*),([^\\r\\n]*)\\r\\n([^\\r\\n]*),(\\d),(\\d),(\\d*)");
                 match = regex.Match(oriStr);
                 if (match.Success)
                 {
@@ -311,13 +307,13 @@ namespace TALVEBEX
 
                 // The address groups are greedy "[^\r\n]*", but here the fields that follow are on
                 // the same line. Backtracking therefore stops them at the last ",d,d*,d*,d*" tail,
-                // and MLADDR keeps the full address text plus "...".
+                // and group 2 holds the whole address, which MLADDR takes as it is.
                 regex = new Regex("Lora网络参数=(\\d),([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*),(\\d),(\\d*),(\\d*),(\\d*)");
                 match = regex.Match(oriStr);
                 if (match.Success)
                 {
                     pFunction.LoraMode = Convert.ToInt32(match.Groups[1].Value);
-                    pFunction.MLADDR = match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value;
+                    pFunction.MLADDR = match.Groups[2].Value;
                     pFunction.ConveyingSpeed = Convert.ToInt32(match.Groups[6].Value);
 
                     pFunction.RadiatePower = match.Groups[7].Value;
@@ -342,7 +338,7 @@ namespace TALVEBEX
                 else
                     printStr += "\r\n 4G/Wifi基本参数读取失败";
 
-                regex = new Regex("4G/Wifi网络参数=(\\d),(\\d),([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*),([^\\r\\n]*)");
+                regex = new Regex("4G/Wifi网络参数=(\\d),(\\d),([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n]*),([^\\r\\n]*)");
                 match = regex.Match(oriStr);
                 if (match.Success)
                 {
@@ -403,9 +399,9 @@ namespace TALVEBEX
                 else
                     printStr += "\r\n 本地网络参数读取失败";
 
-                // The numeric part of the first line is greedy. The address line gets a "..."
-                // suffix when stored, and the third line is taken whole as textBox5.
-                regex = new Regex("4G/Wifi网络参数2=(\\d),(\\d*)\\r\\n([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\r\\n([^\\r\\n]*)");
+                // The numeric part of the first line is greedy. The address line is split at its
+                // dots, and the third line is taken whole as textBox5.
+                regex = new Regex("4G/Wifi网络参数2=(\\d),(\\d*)\\r\\n([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n]*)\\r\\n([^\\r\\n]*)");
                 match = regex.Match(oriStr);
                 if (match.Success)
                 {

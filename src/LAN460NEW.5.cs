@@ -265,7 +265,7 @@ namespace TALVEBEX
                 // Group numbering counts the nested MAC groups: 11 is the whole MAC, 12 to 14 are
                 // its parts, and relinkTime is group 15. Adding or removing a group before the MAC
                 // shifts every number after it.
-                regex = new Regex(@"客户端参数=([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5})),(\d*)");
+                regex = new Regex(@"客户端参数=([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5})),(\d*)");
                 match = regex.Match(Str1);
                 if (match.Success)
                 {
@@ -345,7 +345,7 @@ namespace TALVEBEX
                 // After the two address lines, the third line holds remote port, local port, path,
                 // three single-digit options and the header. The header group takes the rest of
                 // that line.
-                regex = new Regex(@"HTTP参数=([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),([^\r\n]*),(\d),(\d),(\d),([^\r\n]*)");
+                regex = new Regex(@"HTTP参数=([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),([^\r\n]*),(\d),(\d),(\d),([^\r\n]*)");
                 match = regex.Match(Str1);
                 if (match.Success)
                 {

@@ -127,7 +127,7 @@ namespace TALVEBEX
                     notification += "\r\n 设备本地网络参数读取失败";
                 }
 
-                regex = new Regex(@"客户端参数=([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5}))");
+                regex = new Regex(@"客户端参数=([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5}))");
                 pData = regex.Match(temp);
                 if (pData.Success)
                 {
@@ -155,9 +155,8 @@ namespace TALVEBEX
                 }
 
                 // Same layout as the client section, twice over: target line, resolved address
-                // line, then "remote,local" ports, for the first and then the second server. Both
-                // target lines pick up three trailing dots in the same way as the client target.
-                regex = new Regex(@"双服务器参数=([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)");
+                // line, then "remote,local" ports, for the first and then the second server.
+                regex = new Regex(@"双服务器参数=([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)");
                 pData = regex.Match(temp);
                 if (pData.Success)
                 {
@@ -193,7 +192,7 @@ namespace TALVEBEX
                 // ID,subscribe topic", then "publish topic,flag,flag,heartbeat". A comma inside
                 // any of the free-text fields moves the split, because each [^\r\n]* group also
                 // matches commas.
-                regex = new Regex(@"MQTT参数=(\d*),(\d*)\r\n([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)\r\n([^\r\n]*),(\d),(\d),(\d*)");
+                regex = new Regex(@"MQTT参数=(\d*),(\d*)\r\n([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)\r\n([^\r\n]*),(\d),(\d),(\d*)");
                 pData = regex.Match(temp);
                 if (pData.Success)
                 {

@@ -140,9 +140,11 @@ namespace TALVEBEX.Tests
                 string text = (string)Ui.Call(form, "ConvertControlToString");
                 SetText(form, "lIp", "1.1.1.1");
                 SetText(form, "str1", "");
+                SetText(form, "rClientTargetIp", "");
                 Ui.Call(form, "ConvertStringToControl", text);
                 Assert.True(Ui.WaitUntil(() => Text(form, "lIp") == "192.168.0.7"));
                 Assert.Equal("010300000001", Text(form, "str1"));
+                Assert.Equal("10.1.2.3", Text(form, "rClientTargetIp"));
             }
         }
 
@@ -240,6 +242,7 @@ namespace TALVEBEX.Tests
                 Run(form, "setParamterButton_Click");
                 Assert.Equal("4321", dev.Get("MLADDR"));
                 Assert.Equal("\"TCP\",\"10.9.8.6\",7000", dev.Get("DSCADDR"));
+                Assert.Equal("60,1,\"HB4G\"", dev.Get("MGKEEPALIVE"));
             }
         }
 
@@ -268,17 +271,35 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
+        public void ReadsAndWritesTheWifiBlock()
+        {
+            using (var dev = StandIn.Start("LAN272R_WIFI", Tty))
+            {
+                LAN272R form = ReadAll(dev);
+                Assert.Equal("30", Text(form, "textBox10"));
+                Run(form, "setParamterButton_Click");
+                Assert.Equal("1,0,\"HBWF\",30", dev.Get("MWKEEPALIVE"));
+            }
+        }
+
+        [Fact]
         public void ExportThenImportRestoresTheWifiNetwork()
         {
             LAN272R form = Ui.Open<LAN272R>();
             SetText(form, "LocalIp", "192.168.4.2");
             SetText(form, "comboBox15", "192.168.4.1");
+            SetText(form, "MLADDR", "1234");
+            SetText(form, "textBox6", "10.9.8.5");
             string text = (string)Ui.Call(form, "ConvertControlToString");
             SetText(form, "LocalIp", "");
             SetText(form, "comboBox15", "");
+            SetText(form, "MLADDR", "");
+            SetText(form, "textBox6", "");
             Ui.Call(form, "ConvertStringToControl", text);
             Assert.True(Ui.WaitUntil(() => Text(form, "LocalIp") == "192.168.4.2"));
             Assert.Equal("192.168.4.1", Text(form, "comboBox15"));
+            Assert.Equal("1234", Text(form, "MLADDR"));
+            Assert.Equal("10.9.8.5", Text(form, "textBox6"));
         }
 
         [Fact]
