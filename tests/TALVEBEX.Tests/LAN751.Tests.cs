@@ -290,6 +290,9 @@ namespace TALVEBEX.Tests
             SetText(form, "comboBox15", "192.168.4.1");
             SetText(form, "MLADDR", "1234");
             SetText(form, "textBox6", "10.9.8.5");
+            // Sections with an unselected box (-1) are not imported: select them.
+            foreach (string box in new[] { "LoraMode", "ConveyingSpeed", "comboBox17" })
+                Ui.Get<ComboBox>(form, box).SelectedIndex = 0;
             string text = (string)Ui.Call(form, "ConvertControlToString");
             SetText(form, "LocalIp", "");
             SetText(form, "comboBox15", "");
