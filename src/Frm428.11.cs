@@ -17,8 +17,8 @@ namespace TALVEBEX
         #region 消息队列扫描
         /// <summary>
         /// Single consumer loop for the command queue. A queued action is started only while
-        /// isThreadAlive is false, so at most one device command runs at a time. The started action
-        /// (or code it calls) must clear the flag again, or the queue never advances. The loop
+        /// isThreadAlive is false, so at most one device command runs at a time. The flag is
+        /// cleared again when the action returns, so the queue advances. The loop
         /// never exits, so it must run on its own background thread and not on the UI thread.
         /// </summary>
         private void MyListHandle()
@@ -38,7 +38,7 @@ namespace TALVEBEX
                         // The action runs on this worker thread, not on the UI thread. Anything it
                         // does to controls has to be marshalled, as the GetTextBoxTextLen and
                         // LoadTextBoxText helpers are used for here.
-                        handle();
+                        try { handle(); } finally { isThreadAlive = false; }
                     }
                     else
                     {

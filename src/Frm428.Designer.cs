@@ -1411,7 +1411,7 @@ namespace TALVEBEX
             this.FAE.Text = "FAE";
             this.Controls.Add(this.FAE);
             this.search.SetBounds(949, 5, 110, 24);
-            this.search.Text = "search";
+            this.search.Text = "搜索";
             this.Controls.Add(this.search);
             this.label36.SetBounds(5, 5, 140, 24);
             this.label36.Text = "label36";
@@ -4649,7 +4649,7 @@ namespace TALVEBEX
             this.MQTTEnable.DropDownStyle = ComboBoxStyle.DropDownList;
             this.MQTTEnable.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
             this.ChosePanle.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.ChosePanle.Items.AddRange(new object[] { "模块IO", "模块AO", "通信设置", "通信模式", "条件控制", "远程条件控制", "主动上报", "轮询", "模拟量采样", "定时", "日志" });
+            this.ChosePanle.Items.AddRange(new object[] { "模块IO", "模块AO", "通信设置", "通信模式", "模拟量采样", "条件控制", "远程条件控制", "主动上报", "轮询", "定时", "日志" });
             this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox1.Items.AddRange(new object[] { "关闭自定义轮询", "开启自定义轮询" });
             this.comboBox2.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -37,6 +37,7 @@ namespace TALVEBEX
             if (!GetIntoAtMode())
             {
                 Printf("\r\n 进入配置状态失败");
+                isThreadAlive = false;
                 return;
             }
             // Each read below only logs its failure and moves on, so one failed item never stops

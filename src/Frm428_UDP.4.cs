@@ -74,7 +74,7 @@ namespace TALVEBEX
             {
 
                 // A do-while always checks the buffer at least once, even when msTime is zero or
-                // negative.
+                // negative, and once more after the last wait.
                 do
                 {
                     if ((udpRecvBuf[0] == headAddress) && (udpRecvBuf[1] == stat))
@@ -86,7 +86,7 @@ namespace TALVEBEX
                     thdUdpListen.Join(500);
                     msTime -= 500;
                 } while (msTime > 0);
-                return false;
+                return (udpRecvBuf[0] == headAddress) && (udpRecvBuf[1] == stat);
             }
             catch (Exception error)
             {

@@ -424,7 +424,7 @@ namespace TALVEBEX
                     bytedata[i] = System.Convert.ToByte(charData[i]);
                 }
 
-                byte[] sendcommandbuf = CommandArrangeFunction(dev_addr, datalen, (int)SubContrlFrame.Eum3Byte.USERLABLE, bytedata, (int)SubContrlFrame.FRAME_Byte.Byte16);
+                byte[] sendcommandbuf = CommandArrangeFunction(dev_addr, datalen, (int)SubContrlFrame.Eum3Byte.USERLABLE, bytedata, (int)SubContrlFrame.FRAME_Byte.Byte8);
 
                 UdpSendFunction(sendcommandbuf);
 

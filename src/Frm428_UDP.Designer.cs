@@ -5963,7 +5963,7 @@ namespace TALVEBEX
             this.rs485_stop.DropDownStyle = ComboBoxStyle.DropDownList;
             this.rs485_stop.Items.AddRange(new object[] { "1", "2" });
             this.rs485_baud.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.rs485_baud.Items.AddRange(new object[] { "1200", "2400", "4800", "9600", "14400", "19200", "38400", "56000", "57600", "115200", "230400" });
+            this.rs485_baud.Items.AddRange(new object[] { "1200", "2400", "4800", "9600", "14400", "19200", "28800", "56000", "57600", "115200", "230400" });
             this.comboBox_Conditional_1_input.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox_Conditional_1_input.Items.AddRange(new object[] { "电流-1", "电流-2", "电流-3", "电流-4", "电流-5", "电流-6", "电流-7", "电流-8" });
             this.comboBox_Conditional_1_output.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -6029,7 +6029,7 @@ namespace TALVEBEX
             this.MQTTEnable.DropDownStyle = ComboBoxStyle.DropDownList;
             this.MQTTEnable.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
             this.ChosePanle.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.ChosePanle.Items.AddRange(new object[] { "模块IO", "模块AO", "通信设置", "通信模式", "条件控制", "远程条件控制", "主动上报", "轮询", "模拟量采样", "定时", "日志" });
+            this.ChosePanle.Items.AddRange(new object[] { "模块IO", "模块AO", "通信设置", "通信模式", "模拟量采样", "条件控制", "远程条件控制", "主动上报", "轮询", "定时", "日志" });
             this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox1.Items.AddRange(new object[] { "关闭自定义轮询", "开启自定义轮询" });
             this.comboBox2.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -149,8 +149,8 @@ namespace TALVEBEX
             try
             {
                 string sentbuffer = GetMacHeadStr();// 获取Mac地址
-                // "+MAC:" on its own means the chosen device had an empty MAC and an empty slave
-                // address.
+                // "+MAC:" on its own means no device (no MAC) is chosen: GetMacHeadStr adds no
+                // slave address then.
                 if (sentbuffer.Length == 0 || sentbuffer == "+MAC:")
                 {
                     Printf("\r\n未获取到设备MAC，请选择设备");
@@ -201,8 +201,9 @@ namespace TALVEBEX
             {
                 versionNum = 0;
             }
-            // The slave address is padded to two characters, so "5" gives "+MAC:" + MAC + "05".
-            string snetData = "+MAC:" + equipTemp.eMac + equipTemp.eSlaveAddr.PadLeft(2, '0');
+            // The slave address is padded to two characters, so "5" gives "+MAC:" + MAC + "05";
+            // with no device chosen (no MAC) the header is "+MAC:" alone.
+            string snetData = "+MAC:" + equipTemp.eMac + (equipTemp.eMac == "" ? "" : equipTemp.eSlaveAddr.PadLeft(2, '0'));
             return snetData;
         }
         #region 下发指令 
