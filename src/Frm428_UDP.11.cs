@@ -711,7 +711,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;//线程开始执行
-                MainThread = new Thread(new ThreadStart(ReadCloudParmeter));
+                MainThread = new Thread(() => { ReadCloudParmeter(); isThreadAlive = false; });
                 MainThread.Start(); //线程开始执行
 
             }
@@ -923,7 +923,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;//线程开始执行
-                MainThread = new Thread(new ThreadStart(ReadKeepTCPParmeter));
+                MainThread = new Thread(() => { ReadKeepTCPParmeter(); isThreadAlive = false; });
                 MainThread.Start(); //线程开始执行
 
             }

@@ -918,7 +918,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(SetGPSReportEnableFunction);
+                MainThread = new Thread(() => { SetGPSReportEnableFunction(); isThreadAlive = false; });
                 MainThread.Start();
 
             }
@@ -942,7 +942,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(SetTCPModbusFunction);
+                MainThread = new Thread(() => { SetTCPModbusFunction(); isThreadAlive = false; });
                 MainThread.Start();
 
             }

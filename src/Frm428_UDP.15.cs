@@ -705,7 +705,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;
-                MainThread = new Thread(new ThreadStart(SetRelinkTime));
+                MainThread = new Thread(() => { SetRelinkTime(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -730,7 +730,7 @@ namespace TALVEBEX
                     return;
                         }
                 isThreadAlive = true;
-                MainThread = new Thread(new ThreadStart(SetRelinkOutTime));
+                MainThread = new Thread(() => { SetRelinkOutTime(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -753,7 +753,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;
-                MainThread = new Thread(new ThreadStart(SetReceiveOutTimeFunction));
+                MainThread = new Thread(() => { SetReceiveOutTimeFunction(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -775,7 +775,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;
-                MainThread = new Thread(new ThreadStart(rtu_reg_mode_set));
+                MainThread = new Thread(() => { rtu_reg_mode_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -871,7 +871,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;
-                MainThread = new Thread(new ThreadStart(rtu_dtu_HeartTime_set));
+                MainThread = new Thread(() => { rtu_dtu_HeartTime_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -1121,7 +1121,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;
-                MainThread = new Thread(new ThreadStart(rtu_MqttAddress_set));
+                MainThread = new Thread(() => { rtu_MqttAddress_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -1146,7 +1146,7 @@ namespace TALVEBEX
                 return;
                     }
             isThreadAlive = true;
-            MainThread = new Thread(new ThreadStart(rtu_MQTTPort_set));
+            MainThread = new Thread(() => { rtu_MQTTPort_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1160,7 +1160,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(new ThreadStart(rtu_MQTTID_set));
+            MainThread = new Thread(() => { rtu_MQTTID_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1174,7 +1174,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(new ThreadStart(rtu_MQTTPassword_set));
+            MainThread = new Thread(() => { rtu_MQTTPassword_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1188,7 +1188,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(new ThreadStart(rtu_ClientID_set));
+            MainThread = new Thread(() => { rtu_ClientID_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1202,7 +1202,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(new ThreadStart(rtu_Subscribe_set));
+            MainThread = new Thread(() => { rtu_Subscribe_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1216,7 +1216,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(new ThreadStart(rtu_Push_set));
+            MainThread = new Thread(() => { rtu_Push_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion

@@ -17,15 +17,15 @@ namespace TALVEBEX
         /// <summary>
         /// Buttons in this group run their setter on a new MainThread. isThreadAlive is set before
         /// the thread starts, so a second click while a command is still running returns without
-        /// sending anything. The worker has to clear the flag, as AskWifiModeMacAddress does, or
-        /// every later guarded click is ignored.
+        /// sending anything. The thread clears the flag when the setter returns, so later guarded
+        /// clicks run.
         /// </summary>
         private void Button52_Click(object sender, EventArgs e)
         {
             if (isThreadAlive == true)
                 return;
             isThreadAlive = true;
-            MainThread = new Thread(rtu_MQTTEnable_set);
+            MainThread = new Thread(() => { rtu_MQTTEnable_set(); isThreadAlive = false; });
             MainThread.Start();
         }
 
@@ -34,7 +34,7 @@ namespace TALVEBEX
             if (isThreadAlive == true)
                 return;
             isThreadAlive = true;
-            MainThread = new Thread(SetSSLEMode);
+            MainThread = new Thread(() => { SetSSLEMode(); isThreadAlive = false; });
             MainThread.Start();
         }
 
@@ -43,7 +43,7 @@ namespace TALVEBEX
             if (isThreadAlive == true)
                 return;
             isThreadAlive = true;
-            MainThread = new Thread(rtu_dtu_tcpOrudp_set);
+            MainThread = new Thread(() => { rtu_dtu_tcpOrudp_set(); isThreadAlive = false; });
             MainThread.Start();
         }
 
@@ -53,7 +53,7 @@ namespace TALVEBEX
             if (isThreadAlive == true)
                 return;
             isThreadAlive = true;
-            MainThread = new Thread(rtu_dtu_ip_set);
+            MainThread = new Thread(() => { rtu_dtu_ip_set(); isThreadAlive = false; });
             MainThread.Start();
         }
 
@@ -62,7 +62,7 @@ namespace TALVEBEX
             if (isThreadAlive == true)
                 return;
             isThreadAlive = true;
-            MainThread = new Thread(rtu_dtu_port_set);
+            MainThread = new Thread(() => { rtu_dtu_port_set(); isThreadAlive = false; });
             MainThread.Start();
         }
 
@@ -78,7 +78,7 @@ namespace TALVEBEX
                     return;
 
                 isThreadAlive = true;
-                MainThread = new Thread(rtu_cloudmode_set);
+                MainThread = new Thread(() => { rtu_cloudmode_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception err)
@@ -95,7 +95,7 @@ namespace TALVEBEX
                 if (isThreadAlive == true)
                     return;
                 isThreadAlive = true;
-                MainThread = new Thread(rtu_cloudid_set);
+                MainThread = new Thread(() => { rtu_cloudid_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception err)
@@ -113,7 +113,7 @@ namespace TALVEBEX
                 if (isThreadAlive == true)
                     return;
                 isThreadAlive = true;
-                MainThread = new Thread(rtu_cloudpwd_set);
+                MainThread = new Thread(() => { rtu_cloudpwd_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception err)
@@ -134,7 +134,7 @@ namespace TALVEBEX
                     return;
                 UserLableTextString = UserLableText.Text;
                 isThreadAlive = true;
-                MainThread = new Thread(SetEquipmentLableFunction);
+                MainThread = new Thread(() => { SetEquipmentLableFunction(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception err)

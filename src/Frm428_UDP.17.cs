@@ -147,8 +147,8 @@ namespace TALVEBEX
 
         /// <summary>
         /// Each button below uses the same guard. isThreadAlive is a static flag that lets only one
-        /// device exchange run at a time, across all instances of this form. The worker is what
-        /// clears the flag, not the click handler.
+        /// device exchange run at a time, across all instances of this form. The worker thread
+        /// clears the flag when the setter returns, not the click handler.
         /// </summary>
         private void button41_Click(object sender, EventArgs e)
         {
@@ -159,7 +159,7 @@ namespace TALVEBEX
             else
             {
                 isThreadAlive = true;
-                MainThread = new Thread(rtu_dtu_ip_set2);
+                MainThread = new Thread(() => { rtu_dtu_ip_set2(); isThreadAlive = false; });
                 MainThread.Start();
             }
         }
@@ -173,7 +173,7 @@ namespace TALVEBEX
             else
             {
                 isThreadAlive = true;
-                MainThread = new Thread(rtu_dtu_port_set2);
+                MainThread = new Thread(() => { rtu_dtu_port_set2(); isThreadAlive = false; });
                 MainThread.Start();
             }
         }
@@ -220,7 +220,7 @@ namespace TALVEBEX
             else
             {
                 isThreadAlive = true;
-                MainThread = new Thread(SetRestartRegularly);
+                MainThread = new Thread(() => { SetRestartRegularly(); isThreadAlive = false; });
                 MainThread.Start();
             }
         }
@@ -293,7 +293,7 @@ namespace TALVEBEX
             else
             {
                 isThreadAlive = true;
-                MainThread = new Thread(rtu_dtu_ip2_en);
+                MainThread = new Thread(() => { rtu_dtu_ip2_en(); isThreadAlive = false; });
                 MainThread.Start();
             }
         }
@@ -312,7 +312,7 @@ namespace TALVEBEX
             else
             {
                 isThreadAlive = true;
-                MainThread = new Thread(rtu_dtu_localport_set);
+                MainThread = new Thread(() => { rtu_dtu_localport_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
         }
@@ -353,7 +353,7 @@ namespace TALVEBEX
             else
             {
                 isThreadAlive = true;
-                MainThread = new Thread(rtu_dtu_loaclport_set2);
+                MainThread = new Thread(() => { rtu_dtu_loaclport_set2(); isThreadAlive = false; });
                 MainThread.Start();
             }
 
@@ -401,7 +401,7 @@ namespace TALVEBEX
                 else
                 {
                     isThreadAlive = true;
-                    MainThread = new Thread(SetLTEsetPlatformFunction);
+                    MainThread = new Thread(() => { SetLTEsetPlatformFunction(); isThreadAlive = false; });
                     MainThread.Start();
                 }
             }
@@ -846,7 +846,7 @@ namespace TALVEBEX
                 else
                 {
                     isThreadAlive = true;
-                    MainThread = new Thread(SetUpdatePlatformFunction);
+                    MainThread = new Thread(() => { SetUpdatePlatformFunction(); isThreadAlive = false; });
                     MainThread.Start();
                 }
             }

@@ -82,14 +82,62 @@ namespace TALVEBEX.Tests
         public void SwitchesPagesAndSavesAndRestoresValuesInSettings()
         {
             Frm428 form = Ui.Open<Frm428>();
-            Ui.Get<ComboBox>(form, "ChosePanle").SelectedIndex = 10;
-            Assert.True(Ui.WaitUntil(() => Ui.Get<Panel>(form, "LogPanel").Visible && !Ui.Get<Panel>(form, "IOPanel").Visible, 3000));
+            // each page menu item opens the page its case names
+            string[][] pages = {
+                new[] { "模块IO", "IOPanel" }, new[] { "模块AO", "frm_AO" }, new[] { "通信设置", "flowLayoutPanel2" },
+                new[] { "通信模式", "CommunicationMode" }, new[] { "模拟量采样", "frm_750" }, new[] { "条件控制", "CorrespondPanle" },
+                new[] { "远程条件控制", "CorrespondPanle2" }, new[] { "主动上报", "ReportPanel" }, new[] { "轮询", "PollPanel" },
+                new[] { "定时", "frm_Timer" }, new[] { "日志", "LogPanel" } };
+            ComboBox menu = Ui.Get<ComboBox>(form, "ChosePanle");
+            Assert.Equal(pages.Length, menu.Items.Count);
+            foreach (string[] page in pages)
+            {
+                menu.SelectedItem = page[0];
+                Assert.True(Ui.WaitUntil(() => Ui.Get<Control>(form, page[1]).Visible, 3000), page[0]);
+            }
+            Assert.False(Ui.Get<Panel>(form, "IOPanel").Visible);
             Ui.Get<TextBox>(form, "HttpURL").Text = "http://127.0.0.1/io428";
             Run(form, "SaveAllParmeter_Click");
             Assert.Equal("http://127.0.0.1/io428", Properties.Settings.Default.HttpURL_443_Save);
             Ui.Get<TextBox>(form, "HttpURL").Text = "";
             Ui.Call(form, "parameterLoad");
             Assert.Equal("http://127.0.0.1/io428", Text(form, "HttpURL"));
+        }
+
+        /// <summary>"Set RS485 only" sends each rate item as shown and leaves the form free for the next job.</summary>
+        [Fact]
+        public void Rs485OnlySendsEachRateAndEnds()
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                ComboBox baud = Ui.Get<ComboBox>(form, "rs485_baud");
+                for (int i = 0; i < baud.Items.Count; i++)
+                {
+                    int rate = int.Parse((string)baud.Items[i]);
+                    baud.SelectedIndex = i;
+                    Run(form, "Button66_Click");
+                    Assert.True(Ui.WaitUntil(() => (dev.Register(0x0300) << 8 | dev.Register(0x0301) >> 8) == rate, 5000), rate.ToString());
+                }
+                Ui.Get<Control>(form, "rs485_mode").Text = "2";
+                Run(form, "Button67_Click");
+                Assert.True(Ui.WaitUntil(() => dev.Register(0x0310) == 2, 5000));
+            }
+        }
+
+        /// <summary>The first click on search starts it (the device turns up), the second stops it.</summary>
+        [Fact]
+        public void SearchStartsOnTheFirstClickAndStopsOnTheSecond()
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                Ui.Call(form, "search_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => Ui.Get<ComboBox>(form, "comboBox_dev").Items.Count > 0, 10000));
+                Assert.Equal("停止", Text(form, "search"));
+                Ui.Call(form, "search_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => !Frm428.isThreadAlive && Text(form, "search") == "搜索", 5000));
+            }
         }
 
         /// <summary>Mended slips: a heartbeat of 256 bytes and the save going to the device in use.</summary>

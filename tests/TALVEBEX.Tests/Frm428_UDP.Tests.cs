@@ -14,22 +14,36 @@ namespace TALVEBEX.Tests
 
         private static void Run(Form form, string handler, int timeoutMs = 60000)
         {
+            Assert.True(Ui.WaitUntil(() => !Frm428_UDP.isThreadAlive, timeoutMs));
             Ui.Call(form, handler, null, EventArgs.Empty);
             Ui.Pump(100);
             Assert.True(Ui.WaitUntil(() => !Frm428_UDP.isThreadAlive, timeoutMs), handler);
         }
 
+        private static StandIn Device()
+        {
+            Properties.Settings.Default.DeviceBroadcastAddress = "127.0.0.2";
+            return StandIn.Start("IO428_UDP", null, "127.0.0.2");
+        }
+
+        private static void SearchAndPick(Frm428_UDP form)
+        {
+            Run(form, "button6_Click");
+            EquipListControl_428 list = Ui.Get<EquipListControl_428>(form, "cEquipList");
+            list.Pick(0);
+            Assert.Equal("001A2B3C4D5E", list.GetPresentEquip().eMac);
+        }
+
         [Fact]
         public void SearchPickAndReadAll()
         {
-            Properties.Settings.Default.DeviceBroadcastAddress = "127.0.0.2";
-            using (StandIn dev = StandIn.Start("IO428_UDP", null, "127.0.0.2"))
+            using (StandIn dev = Device())
             {
                 Frm428_UDP form = Ui.Open<Frm428_UDP>();
-                Run(form, "button6_Click");
-                EquipListControl_428 list = Ui.Get<EquipListControl_428>(form, "cEquipList");
-                list.Pick(0);
-                Assert.Equal("001A2B3C4D5E", list.GetPresentEquip().eMac);
+                // read all with no device picked: the form says so and stays free for the search
+                Run(form, "read_all_Click");
+                Assert.Contains("未获取到设备MAC，请选择设备", Text(form, "textBox_comrev"));
+                SearchAndPick(form);
                 Run(form, "read_all_Click");
                 Assert.Equal("V1.0.8", Text(form, "label_mcu_softver"));
                 Assert.Equal("2024-12-14 15:30:00", Text(form, "label_time"));
@@ -39,6 +53,91 @@ namespace TALVEBEX.Tests
                 Ui.Call(form, "button7_Click", null, EventArgs.Empty);
                 Ui.Pump(200);
                 Assert.False(form.Visible);
+            }
+        }
+
+        /// <summary>Single-field writes each end, store their value and report no failure; the cloud and keep-alive reads end and show it.</summary>
+        [Fact]
+        public void SingleFieldJobsEndStoreAndReadBack()
+        {
+            using (StandIn dev = Device())
+            {
+                Frm428_UDP form = Ui.Open<Frm428_UDP>();
+                SearchAndPick(form);
+                string[][] fields = {
+                    new[] { "dtu_ip", "10.0.0.9" }, new[] { "dtu_port", "5020" }, new[] { "CloudID", "id7" }, new[] { "CloudPassword", "pw8" },
+                    new[] { "MqttAddress", "mq.local" }, new[] { "MQTTPort", "1883" }, new[] { "RelinkTime", "33" }, new[] { "RelinkOutTime", "44" },
+                    new[] { "UserLableText", "LBL42" } };
+                foreach (string[] f in fields) Ui.Get<Control>(form, f[0]).Text = f[1];
+                Ui.Get<ComboBox>(form, "comboBox_cloud").SelectedIndex = 2;
+                Ui.Get<ComboBox>(form, "MQTTEnable").SelectedIndex = 1;
+                Ui.Get<ComboBox>(form, "comboBox39").SelectedIndex = 1;
+                object[][] jobs = {
+                    new object[] { "Button58_Click", 0x1100, 0x3130 }, new object[] { "Button57_Click", 0x1180, 5020 },
+                    new object[] { "Button63_Click", 0x1600, 2 }, new object[] { "Button62_Click", 0x1620, 0x6964 },
+                    new object[] { "Button61_Click", 0x1660, 0x7077 }, new object[] { "Button52_Click", 0x2490, 1 },
+                    new object[] { "Button46_Click", 0x2400, 0x6D71 }, new object[] { "Button45_Click", 0x2480, 1883 },
+                    new object[] { "Button37_Click", 0x1700, 33 }, new object[] { "Button39_Click", 0x1710, 44 },
+                    new object[] { "Button30_Click", 0x21A0, 1 }, new object[] { "SetEquipmentLable_Click", 0x8000, 0x4C42 } };
+                foreach (object[] job in jobs)
+                {
+                    Run(form, (string)job[0], 5000);
+                    Assert.Equal((int)job[2], dev.Register((int)job[1]));
+                }
+                Assert.Equal(0x3200, dev.Register(0x8002));
+                string log = Text(form, "textBox_comrev");
+                Assert.DoesNotContain("失败", log);
+                Assert.DoesNotContain("错误", log);
+                foreach (string f in new[] { "CloudID", "CloudPassword", "RelinkTime", "RelinkOutTime" }) Ui.Get<Control>(form, f).Text = "";
+                Ui.Get<ComboBox>(form, "comboBox_cloud").SelectedIndex = 0;
+                Run(form, "Button64_Click", 10000);
+                Run(form, "Button24_Click_1", 10000);
+                Assert.Equal(2, Ui.Get<ComboBox>(form, "comboBox_cloud").SelectedIndex);
+                Assert.Equal("id7", Text(form, "CloudID"));
+                Assert.Equal("pw8", Text(form, "CloudPassword"));
+                Assert.Equal("33", Text(form, "RelinkTime"));
+                Assert.Equal("44", Text(form, "RelinkOutTime"));
+            }
+        }
+
+        /// <summary>Each RS485 rate item is the rate sent and the rate read back.</summary>
+        [Fact]
+        public void Rs485RateItemsAreTheRatesSentAndReadBack()
+        {
+            using (StandIn dev = Device())
+            {
+                Frm428_UDP form = Ui.Open<Frm428_UDP>();
+                SearchAndPick(form);
+                ComboBox baud = Ui.Get<ComboBox>(form, "rs485_baud");
+                for (int i = 0; i < baud.Items.Count; i++)
+                {
+                    int rate = int.Parse((string)baud.Items[i]);
+                    baud.SelectedIndex = i;
+                    Run(form, "Button66_Click");
+                    Assert.True(Ui.WaitUntil(() => (dev.Register(0x0300) << 8 | dev.Register(0x0301) >> 8) == rate, 5000), rate.ToString());
+                    baud.SelectedIndex = (i + 1) % baud.Items.Count;
+                    Run(form, "Button65_Click", 20000);
+                    Assert.Equal(i, baud.SelectedIndex);
+                }
+            }
+        }
+
+        /// <summary>Each page menu item opens the page its case names.</summary>
+        [Fact]
+        public void PageMenuItemsOpenTheirPages()
+        {
+            Frm428_UDP form = Ui.Open<Frm428_UDP>();
+            string[][] pages = {
+                new[] { "模块IO", "IOPanel" }, new[] { "模块AO", "frm_AO_udp" }, new[] { "通信设置", "flowLayoutPanel2" },
+                new[] { "通信模式", "CommunicationMode" }, new[] { "模拟量采样", "frm_750_udp" }, new[] { "条件控制", "CorrespondPanle" },
+                new[] { "远程条件控制", "CorrespondPanle2" }, new[] { "主动上报", "ReportPanel" }, new[] { "轮询", "PollPanel" },
+                new[] { "定时", "frm_Timer_udp" }, new[] { "日志", "LogPanel" } };
+            ComboBox menu = Ui.Get<ComboBox>(form, "ChosePanle");
+            Assert.Equal(pages.Length, menu.Items.Count);
+            foreach (string[] page in pages)
+            {
+                menu.SelectedItem = page[0];
+                Assert.True(Ui.WaitUntil(() => Ui.Get<Control>(form, page[1]).Visible, 3000), page[0]);
             }
         }
     }
