@@ -37,6 +37,7 @@ namespace TALVEBEX
             if (!GetIntoAtMode())
             {
                 Printf("\r\n 进入配置状态失败");
+                isThreadAlive = false;
                 return;
             }
             // Each read below only logs its failure and moves on, so one failed item never stops
@@ -710,7 +711,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;//线程开始执行
-                MainThread = new Thread(new ThreadStart(ReadCloudParmeter));
+                MainThread = new Thread(() => { ReadCloudParmeter(); isThreadAlive = false; });
                 MainThread.Start(); //线程开始执行
 
             }
@@ -922,7 +923,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;//线程开始执行
-                MainThread = new Thread(new ThreadStart(ReadKeepTCPParmeter));
+                MainThread = new Thread(() => { ReadKeepTCPParmeter(); isThreadAlive = false; });
                 MainThread.Start(); //线程开始执行
 
             }
