@@ -112,10 +112,16 @@ class Device:
     # ---- AT -----------------------------------------------------------------------------
     def special(self, cmd):
         up = cmd.upper()
+        stored = dict(self.lines)
         for pattern, parts in self.specials:
             if up == pattern or (pattern.endswith("*") and up.startswith(pattern[:-1])):
-                return parts
+                return [re.sub(rb"\{(\w+)\}", lambda m: stored.get(m.group(1).decode(), m.group(0).decode()).encode("latin-1"), p) for p in parts]
         return None
+
+    def device_mac(self):
+        """The MAC a datagram must name: the stored MACADDR (AT+MACADDR= sets it), else the seed's !mac."""
+        rows = [v for k, v in self.lines if k.upper() == "MACADDR"]
+        return re.sub("[^0-9A-F]", "", rows[0].upper()) if rows else self.mac
 
     def at(self, cmd):
         """One command (without CRLF) -> list of reply parts (bytes)."""
@@ -150,6 +156,7 @@ class Device:
 
     def store(self, key, value):
         rows = [l for l in self.lines if l[0].upper() == key.upper()]
+        value = pad(rows, value)
         if key in self.channel_keys or key.upper() in (k.upper() for k in self.channel_keys):
             channel = value.split(",")[0]
             same = [l for l in rows if l[1].split(",")[0] == channel]
@@ -237,6 +244,19 @@ class Device:
 ANSWER_0 = ("LTE431",)   # answer Modbus address 0 as their own (the program talks to them there)
 
 
+def pad(rows, value):
+    """A value stored with a space after the colon ('+KEY: value') keeps that space when it changes."""
+    return " " + value if rows and rows[0][1].startswith(" ") and not value.startswith(" ") else value
+
+
+def set_field(row, value):
+    """A line holding one field per channel: AT+KEY=<v>,<n> sets field n."""
+    head, _, ch = value.rpartition(",")
+    fields = row[1].split(",")
+    fields[int(ch) - 1] = head
+    row[1] = ",".join(fields)
+
+
 def model_line(dev, key, value):
     """A stored line as a query answers it."""
     if dev.model == "WiFi260_S2" and key == "ASKAP":   # its hotspot block: the value's \r\n escapes are line breaks
@@ -253,6 +273,11 @@ def model_udp_payload(dev, data):
     if dev.model == "IO428_UDP" and re.match(rb"[0-9A-Fa-f]{2}", data):   # the header ends with the slave address, 2 hex
         return data[2:]
     return data
+
+
+SLOT_LAST = {"NB161": "AUTOSUB", "WiFi260_S2": "MQTTSUB", "WifiF1": "MQTTSUB"}   # keys naming their slot last
+WIFI = ("WifiF1", "WiFi260_S2")
+DOMAIN_IP = "127.0.0.1"   # where a domain target resolves: this machine (nothing is looked up)
 
 
 LAN_AT = ("LAN460NEW", "LAN751", "LAN272R", "UDP460", "UDP751")
@@ -300,6 +325,9 @@ def dtu363_at(dev, cmd):
     return [b"\r\nOK\r\n"]
 
 
+LTE272_ROW = ("DTUMODE", "TCPMODBUS", "MQTTSSL", "WEBSOCKET")
+
+
 def lte272_row(dev, key):
     """LTE272: which fields tell a key's seed lines apart (the channel, last or first, or the
     slot and channel pair): the last field, the first, the last two, the first two; None if one line."""
@@ -335,12 +363,8 @@ def lte362_at(dev, cmd):
         n, _, value = value.partition(",")
         key += n
     rows = [l for l in dev.lines if l[0] == key]
-    pad = " " if rows and rows[0][1].startswith(" ") else ""
     if key in LTE362_ROW and rows:
-        head, _, ch = value.rpartition(",")
-        fields = rows[0][1].split(",")
-        fields[int(ch) - 1] = head
-        rows[0][1] = ",".join(fields)
+        set_field(rows[0], value)
         return [b"\r\nOK\r\n"]
     if key in LTE362_LAST:
         pick = lambda v: v.strip().rsplit(",", 1)[-1]
@@ -348,7 +372,7 @@ def lte362_at(dev, cmd):
         pick = lambda v: v.strip().split(",")[:2 if key == "MQTTPUBID" else 1]
     same = [l for l in rows if len(rows) == 1 or pick(l[1]) == pick(value)]
     if same:
-        same[0][1] = pad + value
+        same[0][1] = pad(rows, value)
     else:
         dev.store(key, value)
     return [b"\r\nOK\r\n"]
@@ -375,14 +399,16 @@ def model_at(dev, cmd):
         return [dev.reply([l for l in dev.lines if re.match(r"POLLSTR\d+$", l[0])])]
     if dev.model == "LTE272" and up.startswith("AT+") and "=" in cmd and not up.startswith("AT+CFUN="):
         # AT+POLLSTR=n,... is read back as +POLLSTRn:...; the channel may be the last field; a
-        # key answered as '+KEY: value' keeps its space
+        # key answered as '+KEY: value' keeps its space; AT+DTUMODE=<v>,<n> (LTE272_ROW) sets field n
         key, _, value = cmd[3:].partition("=")
         if key.upper() == "POLLSTR":
             n, _, value = value.partition(",")
             key += n
         rows = [l for l in dev.lines if l[0] == key]
-        if rows and rows[0][1].startswith(" "):
-            value = " " + value
+        if key.upper() in LTE272_ROW and rows:
+            set_field(rows[0], value)
+            return [b"\r\nOK\r\n"]
+        value = pad(rows, value)
         part = lte272_row(dev, key)
         same = [l for l in rows if part and part(l[1]) == part(value)] if part else rows[:1]
         if same:
@@ -390,28 +416,35 @@ def model_at(dev, cmd):
         else:
             dev.lines.append([key, value])
         return [b"\r\nOK\r\n"]
-    if dev.model == "NB161" and cmd.upper().startswith("AT+AUTOSUB="):
-        # NB161 names the subscription slot in the last field: AT+AUTOSUB=<en>,"topic",<qos>,<n>
-        value = cmd[len("AT+AUTOSUB="):]
+    key, _, value = cmd[3:].partition("=")
+    if up.startswith("AT+%s=" % SLOT_LAST.get(dev.model, "-")):
+        # the subscription slot is the last field: AT+AUTOSUB=<en>,"topic",<qos>,<n> (NB161), AT+MQTTSUB= (WiFi)
         for l in dev.lines:
-            if l[0] == "AUTOSUB" and l[1].rsplit(",", 1)[-1] == value.rsplit(",", 1)[-1]:
+            if l[0] == key.upper() and l[1].rsplit(",", 1)[-1] == value.rsplit(",", 1)[-1]:
                 l[1] = value
+        return [b"\r\nOK\r\n"]
+    if dev.model in WIFI and re.fullmatch(r"AT\+\w*TCPCFG=([^,]*,){3}\".*\"", up):
+        # a quoted target is a domain: answered as <ports>,<mode>,<its address>,"<domain>"
+        head, _, domain = value.rpartition(",")
+        dev.store(key, "%s,%s,%s" % (head, DOMAIN_IP, domain))
+        return [b"\r\nOK\r\n"]
+    if dev.model == "WifiF1" and up.startswith(("AT+HTTPURL=", "AT+HTTPHEAD=")):
+        # the set carries the text only; the line keeps its number: +HTTPURL:<n>,<url>
+        row = [l for l in dev.lines if l[0] == key.upper()][0]
+        row[1] = row[1].split(",", 1)[0] + "," + value
         return [b"\r\nOK\r\n"]
     if dev.model == "LTE362":
         return lte362_at(dev, cmd)
     if dev.model == "LTE395" and cmd.upper().startswith("AT+") and "=" in cmd:
         # LTE395 names the channel in the last field: AT+DTUID=...,<n> replaces channel n's line,
         # AT+DTUMODE=<v>,<n> sets field n of the one +DTUMODE line
-        key, _, value = cmd[3:].partition("=")
-        key, (head, _, ch) = key.upper(), value.rpartition(",")
+        key, ch = key.upper(), value.rpartition(",")[2]
         for l in dev.lines:
             if key in LTE395_LAST and l[0] == key and l[1].rsplit(",", 1)[-1] == ch:
                 l[1] = value
                 return [b"\r\nOK\r\n"]
             if key in LTE395_ROW and l[0] == key:
-                fields = l[1].split(",")
-                fields[int(ch) - 1] = head
-                l[1] = ",".join(fields)
+                set_field(l, value)
                 return [b"\r\nOK\r\n"]
     if dev.model in DTU363 and cmd.upper().startswith("AT+") and "=" in cmd:
         return dtu363_at(dev, cmd)
@@ -526,7 +559,7 @@ class Udp:
         header = b""
         if data.upper().startswith(b"+MAC:") and len(data) >= 17:
             header, data = data[:17], data[17:]
-            if dev.mac and header[5:].decode("latin-1").upper() != dev.mac:
+            if dev.mac and header[5:].decode("latin-1").upper() != dev.device_mac():
                 dev.log.append("(other MAC) " + header.decode("latin-1"))
                 dev.save()
                 return

@@ -133,12 +133,13 @@ namespace TALVEBEX.Tests
                 Ui.Get<TextBox>(form, "macMulCast").Text = "01-00-5E-00-00-02";
                 Run(form, "label56_Click_1");
                 Assert.Equal("01-00-5E-00-00-02", dev.Get("MULMAC"));
-                Ui.Get<TextBox>(form, "textBox_MAC").Text = "AA-BB-CC-DD-EE-FF";
+                Ui.Get<TextBox>(form, "textBox_MAC").Text = "02-11-22-33-44-55";
                 Run(form, "label6_Click");
-                Assert.Contains("AT+MACADDR=AA-BB-CC-DD-EE-FF", dev.Log);
+                Assert.Contains("AT+MACADDR=02-11-22-33-44-55", dev.Log);
                 Assert.Contains("设备MAC设置 成功", Ui.Get<Label>(form, "Log2").Text);
                 Ui.Call(form, "SearchEquipment_button_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => Ui.Get<ListView>(form, "EuqipmentList").Items.Count == 1 && !Ui.Get<bool>(form, "isThreadAlive"), 15000));
+                Assert.Equal("021122334455", Ui.Get<ListView>(form, "EuqipmentList").Items[0].SubItems[2].Text);
                 Enter(form);
                 Ui.Get<ComboBox>(form, "CboEncrypt").SelectedIndex = 1;
                 Ui.Get<TextBox>(form, "TxtWebAccount").Text = "admin2";

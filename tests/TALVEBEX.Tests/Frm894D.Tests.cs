@@ -107,7 +107,9 @@ namespace TALVEBEX.Tests
                 Run(form, "Read_All_Click");
                 Field(form, "UC894DBasic", "TxtDeviceId").Text = "NEW-ID";
                 Run(form, "Save_Config_Click");
-                Assert.Equal("\"NEW-ID\"", dev.Get("DEVICEID"));
+                Field(form, "UC894DBasic", "TxtDeviceId").Text = "";
+                Ui.Get<Control>(form, "UC894DBasic").Controls.Find("BtnDeviceId", true).OfType<Button>().Single().PerformClick();
+                Assert.True(Ui.WaitUntil(() => Field(form, "UC894DBasic", "TxtDeviceId").Text == "NEW-ID", 8000));
                 Assert.Contains("AT&W", dev.Log);
                 // channel 2 in MQTT mode sends its own MQTT heartbeat
                 Page(form, 2);

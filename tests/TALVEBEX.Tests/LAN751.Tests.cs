@@ -78,6 +78,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("9C-A5-25-00-75-10", Text(form, "mac"));
                 Assert.Equal("01-00-5E-00-00-01", Text(form, "macMulCast"));
                 Assert.Equal("115200", Text(form, "baudRate"));
+                Assert.Equal("8", Text(form, "dataLen"));
                 Assert.Equal("010300000001", Text(form, "str1"));
                 Assert.Equal("cloud1", Text(form, "cloudId"));
                 Assert.Equal("10.1.2.3", Text(form, "rClientTargetIp"));
@@ -191,6 +192,17 @@ namespace TALVEBEX.Tests
             using (var dev = StandIn.Start(Model, Tty))
             {
                 Assert.Equal(1, Ui.Get<ComboBox>(ReadAll(dev), "PinReuse").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void RestartIsReportedWhenTheDeviceReboots()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN460NEW form = Connect(dev);
+                Run(form, "Restart_Click");
+                Assert.Contains("设备重启 成功", Text(form, "textBox_comrev"));
             }
         }
     }

@@ -75,6 +75,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("\"127.0.0.9\",1883,1", dev.GetAll("IPPORT")[0]);
                 Assert.Equal("\"first\",1", dev.GetAll("CLIENTID")[0]);
                 Assert.Equal("\"client272\",2", dev.GetAll("CLIENTID")[1]);
+                Assert.Equal("2,0,0,0", dev.Get("DTUMODE"));
                 Assert.Equal("AT&W", dev.Log.Last());
             }
         }
