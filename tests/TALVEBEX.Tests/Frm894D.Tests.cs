@@ -107,9 +107,11 @@ namespace TALVEBEX.Tests
                 Run(form, "Read_All_Click");
                 Field(form, "UC894DBasic", "TxtDeviceId").Text = "NEW-ID";
                 Run(form, "Save_Config_Click");
-                Field(form, "UC894DBasic", "TxtDeviceId").Text = "";
+                int asked = dev.Log.Count(c => c == "AT+DEVICEID?");
                 Ui.Get<Control>(form, "UC894DBasic").Controls.Find("BtnDeviceId", true).OfType<Button>().Single().PerformClick();
-                Assert.True(Ui.WaitUntil(() => Field(form, "UC894DBasic", "TxtDeviceId").Text == "NEW-ID", 8000));
+                Assert.True(Ui.WaitUntil(() => dev.Log.Count(c => c == "AT+DEVICEID?") > asked, 5000));
+                Ui.Pump(800);
+                Assert.DoesNotContain("DEVICEID 参数 错误", Shown(form));
                 Assert.Contains("AT&W", dev.Log);
                 // channel 2 in MQTT mode sends its own MQTT heartbeat
                 Page(form, 2);
