@@ -15,8 +15,8 @@ namespace TALVEBEX
         /// <summary>
         /// Index 1 fills S1's controls and any other value fills S2's. Data must hold at least 4
         /// entries. The first three are parsed as integers, and the first one (registration type)
-        /// decides whether the next two are applied. For example, Data[0]="2" sets controls 0 and 1
-        /// but clears control 2 to -1. A bad number or a short array throws, and any controls not
+        /// decides whether the next two are applied. For example, Data[0]="3" clears controls 0, 1
+        /// and 2 to -1. A bad number or a short array throws, and any controls not
         /// yet set keep their old values after Printf.
         /// </summary>
         private void LoadSerialRegistParmeterControls(int Index, string[] Data)
@@ -38,7 +38,7 @@ namespace TALVEBEX
                     else
                         S1.RegistControls[1].SelectedIndex = -1;
 
-                    if (Convert.ToInt32(Data[0]) < 2)//若注册类型合法
+                    if (Convert.ToInt32(Data[0]) < 3)//若注册类型合法
                         S1.RegistControls[2].SelectedIndex = Convert.ToInt32(Data[2]);
                     else
                         S1.RegistControls[2].SelectedIndex = -1;
@@ -58,7 +58,7 @@ namespace TALVEBEX
                     else
                         S2.RegistControls[1].SelectedIndex = -1;
 
-                    if (Convert.ToInt32(Data[0]) < 2)//若注册类型合法
+                    if (Convert.ToInt32(Data[0]) < 3)//若注册类型合法
                         S2.RegistControls[2].SelectedIndex = Convert.ToInt32(Data[2]);
                     else
                         S2.RegistControls[2].SelectedIndex = -1;

@@ -947,7 +947,7 @@ namespace TALVEBEX.WIFI260_S2
                         FileStr.Close();
                         // The bytes are decoded with the system default code page. The file must
                         // use that same encoding for non-ASCII text to survive.
-                        ConvertStringToControl(System.Text.Encoding.Default.GetString(ByteBuffer));
+                        ConvertStringToControl(System.Text.Encoding.Default.GetString(ByteBuffer).TrimStart('\uFEFF'));
                         System.Windows.Forms.MessageBox.Show("导入成功！");
                     }
                     else

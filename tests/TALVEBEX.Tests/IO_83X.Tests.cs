@@ -49,6 +49,8 @@ namespace TALVEBEX.Tests
                 Assert.Contains("获取当前参数成功", Shown(form));
                 Assert.DoesNotContain("Exception", Shown(form));
                 Assert.Equal("DEV-IO_83X", Field(form, "pUControl", "DeviceID").Text);
+                Assert.Equal("9600", Field(form, "pUControl", "comboBox_baud").Text);
+                Assert.Equal("8", Field(form, "pUControl", "comboBox_data_len").Text);
                 Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
                 Assert.Equal("8001", Field(form, "chanControl", "targetport1").Text);
                 // MQTT and HTTP lines of the same answer are parsed too
@@ -71,8 +73,10 @@ namespace TALVEBEX.Tests
                 IO_83X form = OpenWithPort();
                 Run(form, "Read_All_Click");
                 Field(form, "pUControl", "DeviceID").Text = "DEV-NEW";
+                ((ComboBox)Field(form, "pUControl", "comboBox_baud")).SelectedItem = "19200";
                 Run(form, "Save_Config_Click");
                 Assert.Equal("\"DEV-NEW\"", dev.Get("DEVICEID"));
+                Assert.Equal("19200,1,0,0", dev.Get("UARTCFG"));
                 Assert.Equal("AT&W", dev.Log.Last());
                 Assert.Equal("DEV-NEW", TALVEBEX.Properties.Settings.Default.PublicSaveParm_83X.DeviceID);
                 Ui.Call(form, "Ex_2_Click", null, EventArgs.Empty);

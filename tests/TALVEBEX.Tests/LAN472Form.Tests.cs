@@ -110,6 +110,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("1", dev.Get("KEEPSERVE2"));
                 Assert.Equal("10123,20000,0,192.168.0.193", dev.Get("TCPCFG1"));
                 Assert.Equal("0,1,\"HB2\",300", dev.Get("KEEPALIVE2"));
+                Assert.Equal("2,1,0,\"S1Regist\"", dev.Get("REGIS1"));
                 Assert.Contains("3,1,\"0303\"", dev.GetAll("POLLSTR2"));
                 Assert.Equal("AT&W", dev.Log.Last());
                 Assert.Equal("192.168.0.8", Properties.Settings.Default.LocalIpSave);
@@ -124,11 +125,13 @@ namespace TALVEBEX.Tests
                 Ui.Get<ComboBox>(form, "LocalIp").Text = "";
                 Ui.Get<ComboBox>(form, "HeartInformation2").Text = "";
                 Ui.Get<ComboBox>(form, "S2PollStr3").Text = "";
+                Ui.Get<ComboBox>(form, "RegistInformation1").Text = "";
                 Ui.Call(form, "ConvertStringToControl", file);
                 Ui.Pump(300);
                 Assert.Equal("192.168.0.8", Text(form, "LocalIp"));
                 Assert.Equal("HB2", Text(form, "HeartInformation2"));
                 Assert.Equal("0303", Text(form, "S2PollStr3"));
+                Assert.Equal("S1Regist", Text(form, "RegistInformation1"));
             }
         }
     }

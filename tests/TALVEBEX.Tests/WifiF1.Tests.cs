@@ -150,13 +150,16 @@ namespace TALVEBEX.Tests
             Assert.Equal("Linked", Text(form, "WIFISSID1"));
             Ui.Get<ComboBox>(form, "LocalIp").Text = "192.168.7.7";
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "MyReg";
+            Ui.Get<ComboBox>(form, "TargetIp1").Text = "192.168.4.9";
             string file = (string)Ui.Call(form, "ConvertControlToString");
             Ui.Get<ComboBox>(form, "LocalIp").Text = "";
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "";
+            Ui.Get<ComboBox>(form, "TargetIp1").Text = "";
             Ui.Call(form, "ConvertStringToControl", file);
             Ui.Pump(200);
             Assert.Equal("192.168.7.7", Text(form, "LocalIp"));
             Assert.Equal("MyReg", Text(form, "RegistInformation1"));
+            Assert.Equal("192.168.4.9", Text(form, "TargetIp1"));
         }
 
         /// <summary>AtCmdIsOK honours its cmpStr and its timeout; Get_intot_ATMode fails on a silent device.</summary>
