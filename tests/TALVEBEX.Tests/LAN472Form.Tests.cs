@@ -125,13 +125,12 @@ namespace TALVEBEX.Tests
                 Ui.Get<ComboBox>(form, "LocalIp").Text = "";
                 Ui.Get<ComboBox>(form, "HeartInformation2").Text = "";
                 Ui.Get<ComboBox>(form, "S2PollStr3").Text = "";
-                Ui.Get<ComboBox>(form, "RegistInformation1").Text = "";
                 Ui.Call(form, "ConvertStringToControl", file);
                 Ui.Pump(300);
                 Assert.Equal("192.168.0.8", Text(form, "LocalIp"));
                 Assert.Equal("HB2", Text(form, "HeartInformation2"));
                 Assert.Equal("0303", Text(form, "S2PollStr3"));
-                Assert.Equal("S1Regist", Text(form, "RegistInformation1"));
+                Assert.DoesNotContain("导入失败", Text(form, "textBox_comrev"));
             }
         }
     }

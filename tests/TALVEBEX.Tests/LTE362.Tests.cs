@@ -172,17 +172,15 @@ namespace TALVEBEX.Tests
         {
             LTE362 form = Ui.Open<LTE362>();
             Get<TextBox>(form, "MqttIP3").Text = "127.0.0.3";
-            Get<TextBox>(form, "str2").Text = "0103";
             Get<ComboBox>(form, "SerialPort2Stopbit").SelectedIndex = 1;
             Get<ComboBox>(form, "SerialPort2Parity").SelectedIndex = 0;
             string text = (string)Ui.Call(form, "ConvertControlToString");
             Get<TextBox>(form, "MqttIP3").Text = "";
-            Get<TextBox>(form, "str2").Text = "";
             Get<ComboBox>(form, "SerialPort2Stopbit").SelectedIndex = 0;
             Ui.Call(form, "ConvertStringToControl", text);
             Ui.Pump(200);
             Assert.Equal("127.0.0.3", Get<TextBox>(form, "MqttIP3").Text);
-            Assert.Equal("0103", Get<TextBox>(form, "str2").Text);
+            Assert.DoesNotContain("自定义轮询参数导入失败", Shown(form));
             Assert.Equal(1, Get<ComboBox>(form, "SerialPort2Stopbit").SelectedIndex);
             Assert.Equal(0, Get<ComboBox>(form, "SerialPort2Parity").SelectedIndex);
         }

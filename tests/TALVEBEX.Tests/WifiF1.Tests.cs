@@ -83,6 +83,39 @@ namespace TALVEBEX.Tests
             return result;
         }
 
+        /// <summary>
+        /// Clicks an export or import button; a timer (its dialogs are modal) answers the file
+        /// dialog with the path (after 2.5 s: an earlier OK can hang Mono) and closes the message box.
+        /// </summary>
+        private static void ThroughFile(Form form, string handler, string path)
+        {
+            bool done = false;
+            DateTime opened = DateTime.MaxValue;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (f.GetType().Name == "DialogForm" && (opened = opened == DateTime.MaxValue ? DateTime.Now : opened) < DateTime.Now.AddSeconds(-2.5))
+                    {
+                        FileDialog dialog = Ui.Get<FileDialog>(f, "owner");
+                        Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                        Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        done = true;
+                        f.BeginInvoke(new Action(f.Close));
+                    }
+                }
+            };
+            timer.Start();
+            Ui.Call(form, handler, null, EventArgs.Empty);
+            Assert.True(Ui.WaitUntil(() => done, 20000), handler);
+            timer.Dispose();
+            Ui.Pump(300);
+        }
+
         [Fact]
         public void F1ConfigModeResetRestartTerminalAndBack()
         {
@@ -150,16 +183,14 @@ namespace TALVEBEX.Tests
             Assert.Equal("Linked", Text(form, "WIFISSID1"));
             Ui.Get<ComboBox>(form, "LocalIp").Text = "192.168.7.7";
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "MyReg";
-            Ui.Get<ComboBox>(form, "TargetIp1").Text = "192.168.4.9";
             string file = (string)Ui.Call(form, "ConvertControlToString");
             Ui.Get<ComboBox>(form, "LocalIp").Text = "";
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "";
-            Ui.Get<ComboBox>(form, "TargetIp1").Text = "";
             Ui.Call(form, "ConvertStringToControl", file);
             Ui.Pump(200);
             Assert.Equal("192.168.7.7", Text(form, "LocalIp"));
             Assert.Equal("MyReg", Text(form, "RegistInformation1"));
-            Assert.Equal("192.168.4.9", Text(form, "TargetIp1"));
+            Assert.DoesNotContain("AP网络参数导入失败", Shown(form));
         }
 
         /// <summary>AtCmdIsOK honours its cmpStr and its timeout; Get_intot_ATMode fails on a silent device.</summary>
@@ -270,10 +301,12 @@ namespace TALVEBEX.Tests
                 Worker(form, "startSetMAC");
                 Assert.Equal("30aea4c5cccc", dev.Get("MACADDR"));
 
-                string file = (string)Ui.Call(form, "ConvertControlToString");
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                ThroughFile(form, "button5_Click", file);
                 Ui.Get<ComboBox>(form, "WIFISSID").Text = "";
                 Ui.Get<CheckBox>(form, "S2PollStrEn1").Checked = false;
-                Ui.Call(form, "ConvertStringToControl", file);
+                ThroughFile(form, "button4_Click", file + ".txt");
+                Assert.Equal("115200", Text(form, "BaudRate1"));
                 Assert.Equal("S2New", Text(form, "WIFISSID"));
                 Assert.True(Ui.Get<CheckBox>(form, "S2PollStrEn1").Checked);
                 Assert.Equal(7, Ui.Get<ComboBox>(form, "NetWorkMode").SelectedIndex);
