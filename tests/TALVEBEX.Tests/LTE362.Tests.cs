@@ -180,6 +180,7 @@ namespace TALVEBEX.Tests
             Ui.Call(form, "ConvertStringToControl", text);
             Ui.Pump(200);
             Assert.Equal("127.0.0.3", Get<TextBox>(form, "MqttIP3").Text);
+            Assert.DoesNotContain("自定义轮询参数导入失败", Shown(form));
             Assert.Equal(1, Get<ComboBox>(form, "SerialPort2Stopbit").SelectedIndex);
             Assert.Equal(0, Get<ComboBox>(form, "SerialPort2Parity").SelectedIndex);
         }
