@@ -2516,18 +2516,13 @@ namespace TALVEBEX
             return false;
         }
         /// <summary>
-        /// Despite the name, this keeps only the latest sample. data and timedata are cleared every
-        /// call, so each series is rebound to a single point, and exports and tooltips see one row.
+        /// Adds the latest sample to data and timedata and rebinds each series to the whole
+        /// history, which exports and tooltips read; clearing the history (button4) empties it.
         /// </summary>
         private void RefreshChart()
         {
             try
             {
-                for (int i = 0; i < 8; i++)
-                {
-                    data[i].Clear();
-                }
-                timedata.Clear();
                 currentTime = DateTime.Now;
 
                 // Places the point one second ahead. At second 59 the code adds a minute and

@@ -132,7 +132,7 @@ namespace TALVEBEX
                     // Register values are big-endian 16-bit. For example, 0x01 0x2C gives 1*256 +
                     // 44 = 300.
                     int time = (response[3] * 256) + response[4];
-                    this.ReportTimetextBox.Text = Convert.ToString(time);
+                    this.LoadTextBoxText(ReportTimetextBox, Convert.ToString(time));
                     return true;
                 }
                 return false;
@@ -155,14 +155,13 @@ namespace TALVEBEX
                 {
                     int type = (response[3] * 256) + response[4];
                     // The raw value is used directly as the combo index. A value beyond the item
-                    // count throws, which is caught and logged, and then the previous selection
-                    // stays.
-                    this.comboBox56.SelectedIndex = type;
+                    // count is refused on the UI thread, and then the previous selection stays.
+                    this.LoadComboBoxSelectedIndex(comboBox56, type);
                     return true;
                 }
                 // On a timeout the selection is cleared so no stale type is shown. On an exception
                 // it is not cleared.
-                this.comboBox56.SelectedIndex = -1;
+                this.LoadComboBoxSelectedIndex(comboBox56, -1);
                 return false;
             }
             catch (System.Exception Err_Mess)
@@ -191,7 +190,7 @@ namespace TALVEBEX
                         UserLableTextString += Convert.ToChar(response[3 + i]).ToString();
                     }
                     // UserLableTextString is stored as a field as well as being shown in the box.
-                    this.UserLableText.Text = UserLableTextString;
+                    this.LoadTextBoxText(UserLableText, UserLableTextString);
                     return true;
                 }
                 return false;
@@ -217,35 +216,35 @@ namespace TALVEBEX
                     // pair, including 0x00 0x00, selects index 1.
                     if (response[3] == 255 && response[4] == 255)
                     {
-                        comboBox7.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox7, 0);
                     }
                     else
                     {
-                        comboBox7.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox7, 1);
                     }
                     if (response[5] == 255 && response[6] == 255)
                     {
-                        comboBox16.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox16, 0);
                     }
                     else
                     {
-                        comboBox16.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox16, 1);
                     }
                     if (response[7] == 255 && response[8] == 255)
                     {
-                        comboBox32.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox32, 0);
                     }
                     else
                     {
-                        comboBox32.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox32, 1);
                     }
                     if (response[9] == 255 && response[10] == 255)
                     {
-                        comboBox34.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox34, 0);
                     }
                     else
                     {
-                        comboBox34.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox34, 1);
                     }
                     return true;
                 }
@@ -269,35 +268,35 @@ namespace TALVEBEX
                 {
                     if (response[3] == 255 && response[4] == 255)
                     {
-                        comboBox8.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox8, 0);
                     }
                     else
                     {
-                        comboBox8.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox8, 1);
                     }
                     if (response[5] == 255 && response[6] == 255)
                     {
-                        comboBox25.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox25, 0);
                     }
                     else
                     {
-                        comboBox25.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox25, 1);
                     }
                     if (response[7] == 255 && response[8] == 255)
                     {
-                        comboBox33.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox33, 0);
                     }
                     else
                     {
-                        comboBox33.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox33, 1);
                     }
                     if (response[9] == 255 && response[10] == 255)
                     {
-                        comboBox35.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox35, 0);
                     }
                     else
                     {
-                        comboBox35.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox35, 1);
                     }
                     return true;
                 }
@@ -322,11 +321,11 @@ namespace TALVEBEX
                 {
                     if (response[3] == 255 && response[4] == 255)
                     {
-                        comboBox36.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox36, 0);
                     }
                     else
                     {
-                        comboBox36.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox36, 1);
                     }
                     return true;
                 }
@@ -349,7 +348,7 @@ namespace TALVEBEX
                 {
                     // Byte 3 of the mode register is not used. The mode index comes from the low
                     // byte alone.
-                    this.comboBox12.SelectedIndex = (int)response[4];
+                    this.LoadComboBoxSelectedIndex(comboBox12, (int)response[4]);
                     byte[] byteData1 = new byte[2];
                     byte[] byteData2 = new byte[2];
                     // The two big-endian bytes are swapped into a little-endian array so
@@ -363,8 +362,8 @@ namespace TALVEBEX
                     // below are read as unsigned values.
                     Int16 cuowei2 = System.BitConverter.ToInt16(byteData1, 0);
                     Int16 APN_Data = System.BitConverter.ToInt16(byteData2, 0);
-                    this.textBox54.Text = cuowei2.ToString();
-                    this.textBox55.Text = APN_Data.ToString();
+                    this.LoadTextBoxText(textBox54, cuowei2.ToString());
+                    this.LoadTextBoxText(textBox55, APN_Data.ToString());
                     return true;
                 }
                 return false;
@@ -387,35 +386,35 @@ namespace TALVEBEX
                 {
                     if (response[3] == 255 && response[4] == 255)
                     {
-                        comboBox46.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox46, 0);
                     }
                     else
                     {
-                        comboBox46.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox46, 1);
                     }
                     if (response[5] == 255 && response[6] == 255)
                     {
-                        comboBox38.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox38, 0);
                     }
                     else
                     {
-                        comboBox38.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox38, 1);
                     }
                     if (response[7] == 255 && response[8] == 255)
                     {
-                        comboBox48.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox48, 0);
                     }
                     else
                     {
-                        comboBox48.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox48, 1);
                     }
                     if (response[9] == 255 && response[10] == 255)
                     {
-                        comboBox54.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox54, 0);
                     }
                     else
                     {
-                        comboBox54.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox54, 1);
                     }
                     return true;
                 }
@@ -436,10 +435,10 @@ namespace TALVEBEX
                 SendDataToSerialPort(RATypeCmd);
                 if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 6, WatiTime))
                 {
-                    this.comboBox20.SelectedIndex = (int)response[4];
+                    this.LoadComboBoxSelectedIndex(comboBox20, (int)response[4]);
                     // Big-endian unsigned 16-bit values. For example, 0x01 0xF4 gives 500.
-                    this.textBox52.Text = ((response[5] * 256) + response[6]).ToString();
-                    this.textBox33.Text = ((response[7] * 256) + response[8]).ToString();
+                    this.LoadTextBoxText(textBox52, ((response[5] * 256) + response[6]).ToString());
+                    this.LoadTextBoxText(textBox33, ((response[7] * 256) + response[8]).ToString());
                     return true;
                 }
                 return false;
@@ -461,35 +460,35 @@ namespace TALVEBEX
                 {
                     if (response[3] == 255 && response[4] == 255)
                     {
-                        comboBox28.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox28, 0);
                     }
                     else
                     {
-                        comboBox28.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox28, 1);
                     }
                     if (response[5] == 255 && response[6] == 255)
                     {
-                        comboBox47.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox47, 0);
                     }
                     else
                     {
-                        comboBox47.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox47, 1);
                     }
                     if (response[7] == 255 && response[8] == 255)
                     {
-                        comboBox49.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox49, 0);
                     }
                     else
                     {
-                        comboBox49.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox49, 1);
                     }
                     if (response[9] == 255 && response[10] == 255)
                     {
-                        comboBox55.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox55, 0);
                     }
                     else
                     {
-                        comboBox55.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox55, 1);
                     }
                     return true;
                 }
@@ -510,9 +509,9 @@ namespace TALVEBEX
                 SendDataToSerialPort(RATypeCmd);
                 if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 6, WatiTime))
                 {
-                    this.comboBox37.SelectedIndex = (int)response[4];
-                    this.textBox59.Text = ((response[5] * 256) + response[6]).ToString();
-                    this.textBox57.Text = ((response[7] * 256) + response[8]).ToString();
+                    this.LoadComboBoxSelectedIndex(comboBox37, (int)response[4]);
+                    this.LoadTextBoxText(textBox59, ((response[5] * 256) + response[6]).ToString());
+                    this.LoadTextBoxText(textBox57, ((response[7] * 256) + response[8]).ToString());
                     return true;
                 }
                 return false;
@@ -702,9 +701,9 @@ namespace TALVEBEX
                 if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
                 {
                     int time = (response[3] * 256) + response[4];
-                    this.RelinkTime.Text = Convert.ToString(time);
+                    this.LoadTextBoxText(RelinkTime, Convert.ToString(time));
                     // The read value is also kept in RelinkTimeText alongside the box.
-                    RelinkTimeText = this.RelinkTime.Text;
+                    RelinkTimeText = Convert.ToString(time);
                     return true;
                 }
                 return false;
@@ -727,9 +726,9 @@ namespace TALVEBEX
                 if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
                 {
                     int time = (response[3] * 256) + response[4];
-                    this.RelinkOutTime.Text = Convert.ToString(time);
+                    this.LoadTextBoxText(RelinkOutTime, Convert.ToString(time));
                     // The read value is also kept in RelinkOutTimeText.
-                    RelinkOutTimeText = this.RelinkOutTime.Text;
+                    RelinkOutTimeText = Convert.ToString(time);
                     return true;
                 }
                 return false;
@@ -752,9 +751,9 @@ namespace TALVEBEX
                 if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
                 {
                     int time = (response[3] * 256) + response[4];
-                    this.ReceiveOutTimes.Text = Convert.ToString(time);
+                    this.LoadTextBoxText(ReceiveOutTimes, Convert.ToString(time));
                     // The read value is also kept in ReceiveOutTimeText.
-                    ReceiveOutTimeText = this.ReceiveOutTimes.Text;
+                    ReceiveOutTimeText = Convert.ToString(time);
                     return true;
                 }
                 return false;
@@ -777,9 +776,9 @@ namespace TALVEBEX
                 if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
                 {
                     int time = (response[3] * 256) + response[4];
-                    this.ResetTime.Text = Convert.ToString(time);
+                    this.LoadTextBoxText(ResetTime, Convert.ToString(time));
                     // The read value is also kept in ResetTimeText.
-                    ResetTimeText = this.ResetTime.Text;
+                    ResetTimeText = Convert.ToString(time);
                     return true;
                 }
                 return false;
@@ -808,7 +807,7 @@ namespace TALVEBEX
                     {
                         IMEINumberString += Convert.ToChar(response[3 + i]).ToString();
                     }
-                    this.IMEI.Text = IMEINumberString;
+                    this.LoadTextBoxText(IMEI, IMEINumberString);
                     return true;
                 }
                 return false;
@@ -858,7 +857,7 @@ namespace TALVEBEX
                 {
                     // The value is shown exactly as it is read, with no scaling.
                     int hotCold = (response[3] * 256) + response[4];
-                    this.CSQ.Text = hotCold.ToString();
+                    this.LoadTextBoxText(CSQ, hotCold.ToString());
                     return true;
                 }
                 return false;
@@ -887,9 +886,9 @@ namespace TALVEBEX
                     // These sleeps block the calling thread for about 60 ms in total after every
                     // successful read.
                     Thread.Sleep(20);
-                    this.BaseStationInformation.Text = LAC;
+                    this.LoadTextBoxText(BaseStationInformation, LAC);
                     Thread.Sleep(30);
-                    this.textBox82.Text = Cell_ID;
+                    this.LoadTextBoxText(textBox82, Cell_ID);
                     Thread.Sleep(10);
                     return true;
                 }
@@ -916,11 +915,11 @@ namespace TALVEBEX
                     // selects index 0, and any other value selects index 1.
                     if (response[3] == 0 && response[4] == 0)
                     {
-                        this.comboBox39.SelectedIndex = 0;
+                        this.LoadComboBoxSelectedIndex(comboBox39, 0);
                     }
                     else
                     {
-                        this.comboBox39.SelectedIndex = 1;
+                        this.LoadComboBoxSelectedIndex(comboBox39, 1);
                     }
                     return true;
                 }
@@ -954,9 +953,9 @@ namespace TALVEBEX
                         // they are read in the host's byte order with no swap. This differs from
                         // the big-endian integer reads.
                         float value = System.BitConverter.ToSingle(response, 3);
-                        this.textBox68.Text = value.ToString();
+                        this.LoadTextBoxText(textBox68, value.ToString());
                         float temp = System.BitConverter.ToSingle(response, 7);
-                        this.textBox66.Text = temp.ToString();
+                        this.LoadTextBoxText(textBox66, temp.ToString());
                     }
                     return true;
                 }
@@ -980,7 +979,7 @@ namespace TALVEBEX
                 {
 
                     // Big-endian 16-bit value. 0x00 0x3C shows 60.
-                    this.textBox64.Text = ((response[3] * 256) + response[4]).ToString();
+                    this.LoadTextBoxText(textBox64, ((response[3] * 256) + response[4]).ToString());
 
                     return true;
                 }
@@ -1007,11 +1006,11 @@ namespace TALVEBEX
                     // 0xFFFF, shows index 0.
                     if (response[3] == 0 && response[4] == 1)
                     {
-                        this.comboBox40.SelectedIndex = 1;
+                        this.LoadComboBoxSelectedIndex(comboBox40, 1);
                     }
                     else
                     {
-                        this.comboBox40.SelectedIndex = 0;
+                        this.LoadComboBoxSelectedIndex(comboBox40, 0);
                     }
                     return true;
                 }
@@ -1038,11 +1037,11 @@ namespace TALVEBEX
                     // wait, like the GPS enable read.
                     if (response[3] == 0 && response[4] == 0)
                     {
-                        this.comboBoxlte.SelectedIndex = 0;
+                        this.LoadComboBoxSelectedIndex(comboBoxlte, 0);
                     }
                     else
                     {
-                        this.comboBoxlte.SelectedIndex = 1;
+                        this.LoadComboBoxSelectedIndex(comboBoxlte, 1);
                     }
                     return true;
                 }
@@ -1066,11 +1065,11 @@ namespace TALVEBEX
                 {
                     if (response[3] == 0 && response[4] == 0)
                     {
-                        this.comboBoxio.SelectedIndex = 0;
+                        this.LoadComboBoxSelectedIndex(comboBoxio, 0);
                     }
                     else
                     {
-                        this.comboBoxio.SelectedIndex = 1;
+                        this.LoadComboBoxSelectedIndex(comboBoxio, 1);
                     }
                     return true;
                 }
@@ -1097,11 +1096,11 @@ namespace TALVEBEX
                     // Same zero or non-zero mapping as the platform reads above.
                     if (response[3] == 0 && response[4] == 0)
                     {
-                        this.CboUpdate.SelectedIndex = 0;
+                        this.LoadComboBoxSelectedIndex(CboUpdate, 0);
                     }
                     else
                     {
-                        this.CboUpdate.SelectedIndex = 1;
+                        this.LoadComboBoxSelectedIndex(CboUpdate, 1);
                     }
                     return true;
 

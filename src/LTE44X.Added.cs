@@ -352,7 +352,7 @@ namespace TALVEBEX
         {
             try
             {
-                int[] baudratetable1 = { MB_MAX_LENGTH, 2400, 4800, SUBSCRIBETOPIC, 14400, 19200, reomteDoControlDelay, 56000, 57600, 115200, 230400 };
+                int[] baudratetable1 = { 300, 600, MB_MAX_LENGTH, 2400, 4800, SUBSCRIBETOPIC, 14400, 19200, reomteDoControlDelay, 56000, 57600, 115200, 230400 };
 
                 if (NotOpenPort()) return;
                 byte[] strTemp = new byte[VOLTAGE];
@@ -1944,7 +1944,7 @@ namespace TALVEBEX
             try
             {
                 byte[] buffer2 = new byte[2];
-                int num = this.comboBox54.SelectedIndex;
+                int num = this.CboWifiNetMode.SelectedIndex;
                 buffer2[0] = (byte)(num & 0xff);
                 buffer2[1] = (byte)(num / 0x100);
                 byte[] sendBuffer = this.CommandArrangeFunction(dev_addr, 0x10, SOKET_MODE, buffer2, 1);
@@ -1968,7 +1968,7 @@ namespace TALVEBEX
                 this.dtu_ip.Text = this.dtu_ip.Text.Trim();
                 byte[] buffer2 = new byte[0x3c];
                 System.Text.Encoding asciiEncoding = System.Text.Encoding.Default;
-                byte[] bytes = asciiEncoding.GetBytes(this.textBox17.Text);
+                byte[] bytes = asciiEncoding.GetBytes(this.TxtWifiTargetIp.Text);
                 bytes.CopyTo(buffer2, 0);
                 byte[] sendBuffer = SendTrainCyclostyle(dev_addr, buffer2, SOKET_ADDRESS, 30, 0x10);
                 this.SendDataToSerialPort(sendBuffer);
@@ -1988,17 +1988,17 @@ namespace TALVEBEX
             try
             {
                 byte[] buffer;
-                this.textBox23.Text = this.textBox23.Text.Trim();
-                int num = Convert.ToInt32(this.textBox23.Text);
+                this.LoadTextBoxText(TxtWifiTargetPort, this.TxtWifiTargetPort.Text.Trim());
+                int num = Convert.ToInt32(this.TxtWifiTargetPort.Text);
                 buffer = new byte[2];
                 buffer[0] = (byte)num;
                 buffer[1] = (byte)(num / 0x100);
                 int num3 = 0;
-                if (this.comboBox54.SelectedIndex == 0)
+                if (this.CboWifiNetMode.SelectedIndex == 0)
                 {
                     num3 = SOKET_PORT2;
                 }
-                else if (this.comboBox54.SelectedIndex == 1)
+                else if (this.CboWifiNetMode.SelectedIndex == 1)
                 {
                     num3 = SOKET_PORT1;
                 }
@@ -2024,7 +2024,7 @@ namespace TALVEBEX
             try
             {
                 byte[] buffer2 = new byte[2];
-                int num = this.comboBox55.SelectedIndex;
+                int num = this.CboWifiDhcp.SelectedIndex;
                 buffer2[0] = (byte)(num & 0xff);
                 buffer2[1] = (byte)(num / 0x100);
                 byte[] sendBuffer = this.CommandArrangeFunction(dev_addr, 0x10, DHCP_MODE, buffer2, 1);
@@ -2045,7 +2045,7 @@ namespace TALVEBEX
         {
             try
             {
-                string OrgString = GetTextBoxText(this.textBox31).Replace(" ", "");
+                string OrgString = GetTextBoxText(this.TxtLocalIp).Replace(" ", "");
                 byte[] buffer2 = new byte[15];
                 System.Text.Encoding asciiEncoding = System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);
@@ -2066,7 +2066,7 @@ namespace TALVEBEX
         {
             try
             {
-                string OrgString = GetTextBoxText(this.textBox32).Replace(" ", "");
+                string OrgString = GetTextBoxText(this.TxtWifiGateway).Replace(" ", "");
                 byte[] buffer2 = new byte[15];
                 System.Text.Encoding asciiEncoding =System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);
@@ -2087,7 +2087,7 @@ namespace TALVEBEX
         {
             try
             {
-                string OrgString = GetTextBoxText(this.textBox35).Replace(" ", "");
+                string OrgString = GetTextBoxText(this.TxtWifiSubnetMask).Replace(" ", "");
                 byte[] buffer2 = new byte[15];
                 System.Text.Encoding asciiEncoding = System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);
@@ -2108,7 +2108,7 @@ namespace TALVEBEX
         {
             try
             {
-                string OrgString = GetTextBoxText(this.textBox34).Replace(" ", "");
+                string OrgString = GetTextBoxText(this.TxtWifiDns).Replace(" ", "");
                 byte[] buffer2 = new byte[15];
                 System.Text.Encoding asciiEncoding = System.Text.Encoding.Default;
                 buffer2 = asciiEncoding.GetBytes(OrgString);

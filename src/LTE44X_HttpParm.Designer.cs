@@ -849,7 +849,7 @@ namespace TALVEBEX
                 SendDataToSerialPort(buf);   //向串口发送数据
 
 
-                if (WaitRespondData(dev_addr, 0x03, 1, WatiTime))
+                if (WaitRespondData(dev_addr, 0x03, 2, WatiTime))
                 {
                     for (int i = 0; i < response[2]; i++)
                     {
@@ -857,7 +857,7 @@ namespace TALVEBEX
                         k++;
                     }
                     //////// 读取电信云 使能 返回数据
-                    LoadComboBoxSelectedIndex(CboCTEn, (temp_reg[1] == 0x05) ? 1 : 0);
+                    LoadComboBoxSelectedIndex(CboCTEn, (temp_reg[1] == 0x06) ? 1 : 0);
                     return true;
                 }
                 else

@@ -46,13 +46,30 @@ namespace TALVEBEX.Tests
             return Ui.Get<Control>(form, box).Text.TrimEnd('\0');
         }
 
+        /// <summary>The combo and text boxes set from another thread than the test's (a worker must marshal: Mono's X11 driver hangs).</summary>
+        private static ICollection<string> SetOffUiThread(Control parent, HashSet<string> names = null)
+        {
+            names = names ?? new HashSet<string>();
+            int ui = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            EventHandler seen = (sender, e) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId != ui) lock (names) names.Add(((Control)sender).Name); };
+            foreach (Control c in parent.Controls)
+            {
+                if (c is ComboBox) ((ComboBox)c).SelectedIndexChanged += seen;
+                if (c is TextBox) c.TextChanged += seen;
+                SetOffUiThread(c, names);
+            }
+            return names;
+        }
+
         [Fact]
         public void ReadAllAndTheGroupReadsFillTheForm()
         {
             using (StandIn dev = StandIn.Start("LTE44X", Tty))
             {
                 LTE44X form = OpenWithPort();
+                Ui.Get<ComboBox>(form, "comboBox46").SelectedIndex = 0;
                 Run(form, "read_all_Click", 90000);
+                Assert.Equal(1, Ui.Get<ComboBox>(form, "comboBox46").SelectedIndex);
                 Assert.Equal("V3.1.10", Text(form, "MicoComplation"));
                 Assert.Equal(3110, Ui.Get<int>(form, "versionN"));
                 Assert.Equal("MCU软件版本: V3.1.10", Text(form, "label_mcu_softver"));
@@ -65,6 +82,11 @@ namespace TALVEBEX.Tests
                 Run(form, "BtnReadHttpParm_Click");
                 Assert.Equal("http://127.0.0.1/up", Text(form, "TxtHttpUrl"));
                 Assert.Equal(1, Ui.Get<ComboBox>(form, "CboHttpMode").SelectedIndex);
+                ICollection<string> offUiThread = SetOffUiThread(form);
+                Ui.Get<ComboBox>(form, "comboBox28").SelectedIndex = 0;
+                Run(form, "Button19_Click");
+                Assert.Equal(1, Ui.Get<ComboBox>(form, "comboBox28").SelectedIndex);
+                Assert.Empty(offUiThread);
                 Leave(form);
             }
         }
@@ -94,6 +116,26 @@ namespace TALVEBEX.Tests
                 Assert.Equal(0x3041, dev.Register(12560));
                 Run(form, "BtnReadPollAll_Click_1");
                 Assert.Equal("0A0B", Text(form, "textBox62"));
+                Ui.Get<ComboBox>(form, "rs485_baud").SelectedIndex = 3;
+                Run(form, "button34_Click_1");
+                Assert.Equal(2400, dev.Register(0x0300) << 8 | dev.Register(0x0301) >> 8);
+                Ui.Get<ComboBox>(form, "rs485_baud").SelectedIndex = 0;
+                Run(form, "Button65_Click");
+                Assert.Equal(3, Ui.Get<ComboBox>(form, "rs485_baud").SelectedIndex);
+                Run(form, "button101_Click");
+                Ui.Get<TextBox>(form, "TxtWifiTargetIp").Text = "10.0.0.9";
+                Ui.Get<TextBox>(form, "TxtWifiDns").Text = "8.8.4.4";
+                Run(form, "button73_Click_1");
+                Assert.Equal(new[] { 0x3130, 0x382E }, new[] { dev.Register(0x3490), dev.Register(0x3570) });
+                Ui.Get<TextBox>(form, "TxtWifiTargetIp").Text = Ui.Get<TextBox>(form, "TxtWifiDns").Text = "";
+                Run(form, "button101_Click");
+                Assert.Equal("10.0.0.9 8.8.4.4", Text(form, "TxtWifiTargetIp") + " " + Text(form, "TxtWifiDns"));
+                Ui.Get<ComboBox>(form, "CboCTEn").SelectedIndex = 1;
+                Run(form, "BtnSetCTEn_Click");
+                Assert.Equal(6, dev.Register(0x1190));
+                Ui.Get<ComboBox>(form, "CboCTEn").SelectedIndex = 0;
+                Run(form, "BtnReadCTParm_Click");
+                Assert.Equal(1, Ui.Get<ComboBox>(form, "CboCTEn").SelectedIndex);
                 Leave(form);
             }
         }
