@@ -185,8 +185,9 @@ namespace TALVEBEX
                         Byte[] key;
                         // The first 6 bytes of the encrypted password become the device secret
                         // that SpecialSendHandle uses. The secret array must already hold at least
-                        // 6 bytes.
-                        myAes.Encrypt(Encoding.UTF8.GetBytes(secret), out key);
+                        // 6 bytes. Without the device's key the entry is refused and nothing is sent.
+                        try { myAes.Encrypt(Encoding.UTF8.GetBytes(secret), out key); }
+                        catch (InvalidOperationException) { strError = "\r\n【进入配置状态  失败：设备需要访问密钥】\r\n"; return false; }
                         Array.Copy(key, userEquipArry[Index].secret, 6);
                     }
                     else

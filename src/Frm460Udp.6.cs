@@ -459,6 +459,7 @@ namespace TALVEBEX
                         PromptWindows.StartPosition = FormStartPosition.Manual;
                         PromptWindows.Location = this.Location;
                         PromptWindows.ShowDialog();
+                        StaticGobalVariable.StateIndex = 0;
                     }
                     else
                     {

@@ -195,7 +195,9 @@ namespace TALVEBEX
                         secret = form2.secretStr;
                         UserAes128Encrypt userAes128Encrypt = new UserAes128Encrypt();
                         byte[] resultSecret;
-                        userAes128Encrypt.Encrypt(System.Text.Encoding.UTF8.GetBytes(secret), out resultSecret);
+                        // Without the device's key the entry is refused and nothing is sent.
+                        try { userAes128Encrypt.Encrypt(System.Text.Encoding.UTF8.GetBytes(secret), out resultSecret); }
+                        catch (InvalidOperationException) { strError = "\r\n【进入配置状态  失败：设备需要访问密钥】\r\n"; return false; }
                         // Only the first 6 bytes of the encrypted password are stored in the
                         // device entry. SpecialSendHandle then takes this secret.
                         Array.Copy(resultSecret, userEquipArry[index].secret, 6);

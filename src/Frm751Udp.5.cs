@@ -652,6 +652,7 @@ namespace TALVEBEX
                         // it is shown from a worker thread rather than as a child of the form.
                         Prompt_window.Location = this.Location;
                         Prompt_window.ShowDialog();
+                        StaticGobalVariable.StateIndex = 0;
                     }
                     else
                     {

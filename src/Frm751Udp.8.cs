@@ -848,8 +848,8 @@ namespace TALVEBEX
             {
                 string cmdString = "";
                 // strError is cleared at the start of each run so the finally block prints only
-                // this run's outcome. It stays empty when AT mode is not entered, so nothing is
-                // printed in that case.
+                // this run's outcome. When AT mode is not entered it holds only the message
+                // GoATModeFunction left, if any.
                 strError = "";
 
                 //进入AT设置模式

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -42,6 +43,26 @@ namespace TALVEBEX.Tests
             list.Items[0].Selected = true;
             Run(form, "EuqipmentList_MouseDoubleClick_1", null, null);
             Assert.Contains("进入配置状态 成功", Shown(form));
+        }
+
+        /// <summary>While the timer runs, answers each dialog of type T once, on its own thread (workers show some), as a user would: act, then OK; shown gets its first control's text.</summary>
+        private static Timer Answer<T>(List<string> shown, Action<T> act) where T : Form
+        {
+            List<Form> seen = new List<Form>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (T dlg in Application.OpenForms.OfType<T>().Where(f => f.Visible && !seen.Contains(f)).ToList())
+                {
+                    seen.Add(dlg);
+                    shown.Add(dlg.Controls[0].Text);
+                    // this thread waits, not pumping, while the dialog's own thread answers and closes it
+                    dlg.Invoke((Action)(() => { act(dlg); dlg.AcceptButton.PerformClick(); }));
+                    System.Threading.SpinWait.SpinUntil(() => !dlg.Visible || !dlg.InvokeRequired, 5000);
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>Back to the launcher; the form's listener ends on the answer to its "over", and its port is freed for the next test.</summary>
@@ -109,6 +130,38 @@ namespace TALVEBEX.Tests
                 Assert.Contains("10.9.9.9", dev.Get("TCPCFG"));
                 Assert.Contains("AT&W", dev.Log);
                 Assert.Contains("AT+CFUN=1,1", dev.Log);
+                Back(form);
+            }
+        }
+
+        /// <summary>An encrypted device (+ENCRYPT:1) whose AES key is not here: every job asks its password, then fails
+        /// having sent nothing, and the program runs on; the failed entry's state stays with its own prompt.</summary>
+        [Theory]
+        [InlineData("Frm460Udp")]
+        [InlineData("Frm751Udp")]
+        public void EncryptedDeviceWithoutKeyIsRefused(string name)
+        {
+            using (StandIn dev = StandIn.Start("UDP460_ENC", null, Address))
+            {
+                Form form = OpenAndFind(name);
+                Ui.Get<ListView>(form, "EuqipmentList").Items[0].Selected = true;
+                Ui.Get<TextBox>(form, "textBox_MAC").Text = "AA-BB-CC-DD-EE-46";
+                Label log2 = Ui.Get<Label>(form, "Log2");
+                List<string> shown = new List<string>();
+                using (Answer<FrmLogin_460>(shown, d => Ui.Get<TextBox>(d, "TxtSecret").Text = "pw123"))
+                using (Answer<PromptWindows>(shown, d => { }))
+                {
+                    foreach (string job in new[] { "ReadAllInformation_Click", "SetInformation_Click", "label6_Click", "BtnSetSecret", "pictureBox56_Click", "EuqipmentList_MouseDoubleClick_1" })
+                    {
+                        log2.Text = "";
+                        Run(form, job, null, job.StartsWith("Euqip") ? null : EventArgs.Empty);
+                        Assert.True(Ui.WaitUntil(() => System.Text.RegularExpressions.Regex.IsMatch(log2.Text, "失败|有误|未进入"), 2000), job + ": " + log2.Text);
+                    }
+                    Ui.Call(form, "Label61_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(8, shown.Count);
+                Assert.Equal("帮助 8", shown[7]);
+                Assert.Equal(new[] { "at+tas" }, dev.Log.Distinct());
                 Back(form);
             }
         }
