@@ -137,13 +137,14 @@ namespace TALVEBEX.Tests
         /// <summary>An encrypted device (+ENCRYPT:1) whose AES key is not here: every job asks its password, then fails
         /// having sent nothing, and the program runs on; the failed entry's state stays with its own prompt.</summary>
         [Theory]
-        [InlineData("Frm460Udp")]
-        [InlineData("Frm751Udp")]
-        public void EncryptedDeviceWithoutKeyIsRefused(string name)
+        [InlineData("Frm460Udp", "UDP460")]
+        [InlineData("Frm751Udp", "UDP751")]
+        public void EncryptedDeviceWithoutKeyIsRefused(string name, string plainModel)
         {
+            Form form;
             using (StandIn dev = StandIn.Start("UDP460_ENC", null, Address))
             {
-                Form form = OpenAndFind(name);
+                form = OpenAndFind(name);
                 Ui.Get<ListView>(form, "EuqipmentList").Items[0].Selected = true;
                 Ui.Get<TextBox>(form, "textBox_MAC").Text = "AA-BB-CC-DD-EE-46";
                 Label log2 = Ui.Get<Label>(form, "Log2");
@@ -162,6 +163,16 @@ namespace TALVEBEX.Tests
                 Assert.Equal(8, shown.Count);
                 Assert.Equal("帮助 8", shown[7]);
                 Assert.Equal(new[] { "at+tas" }, dev.Log.Distinct());
+            }
+            using (StandIn dev = StandIn.Start(plainModel, null, Address))
+            {
+                Ui.Call(form, "SearchEquipment_button_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => Ui.Get<ListView>(form, "EuqipmentList").Items.Count == 1 && !Ui.Get<bool>(form, "isThreadAlive"), 15000));
+                Enter(form);
+                Run(form, "ReadAllInformation_Click");
+                Assert.Equal("192.168.0.7", Ui.Get<TextBox>(form, "textBox_local_IP").Text);
+                Run(form, "SetInformation_Click");
+                Assert.Contains("设置参数成功", Ui.Get<Label>(form, "Log2").Text);
                 Back(form);
             }
         }
