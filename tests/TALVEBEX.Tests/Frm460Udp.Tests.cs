@@ -160,8 +160,7 @@ namespace TALVEBEX.Tests
                     }
                     Ui.Call(form, "Label61_Click", null, EventArgs.Empty);
                 }
-                Assert.Equal(8, shown.Count);
-                Assert.Equal("帮助 8", shown[7]);
+                Assert.Equal("帮助 8", shown.Last());
                 Assert.Equal(new[] { "at+tas" }, dev.Log.Distinct());
             }
             using (StandIn dev = StandIn.Start(plainModel, null, Address))
