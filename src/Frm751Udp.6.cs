@@ -682,6 +682,7 @@ namespace TALVEBEX
                     StaticGobalVariable.StateIndex = 3;
                     PromptWindows show = new PromptWindows("端口范围0-65535", "错误提示");
                     show.ShowDialog();
+                    StaticGobalVariable.StateIndex = 0;
                 }
             }
             catch (Exception ex)

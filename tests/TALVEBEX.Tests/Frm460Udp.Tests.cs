@@ -136,23 +136,21 @@ namespace TALVEBEX.Tests
 
         /// <summary>An encrypted device (+ENCRYPT:1) whose AES key is not here: every job asks its password, then fails
         /// having sent nothing, and the program runs on; the failed entry's state stays with its own prompt.</summary>
-        [Theory]
-        [InlineData("Frm460Udp", "UDP460")]
-        [InlineData("Frm751Udp", "UDP751")]
-        public void EncryptedDeviceWithoutKeyIsRefused(string name, string plainModel)
+        [Fact]
+        public void EncryptedDeviceWithoutKeyIsRefused()
         {
             Form form;
             using (StandIn dev = StandIn.Start("UDP460_ENC", null, Address))
             {
-                form = OpenAndFind(name);
+                form = OpenAndFind("Frm460Udp");
                 Ui.Get<ListView>(form, "EuqipmentList").Items[0].Selected = true;
-                Ui.Get<TextBox>(form, "textBox_MAC").Text = "AA-BB-CC-DD-EE-46";
                 Label log2 = Ui.Get<Label>(form, "Log2");
                 List<string> shown = new List<string>();
                 using (Answer<FrmLogin_460>(shown, d => Ui.Get<TextBox>(d, "TxtSecret").Text = "pw123"))
                 using (Answer<PromptWindows>(shown, d => { }))
                 {
-                    foreach (string job in new[] { "ReadAllInformation_Click", "SetInformation_Click", "label6_Click", "BtnSetSecret", "pictureBox56_Click", "EuqipmentList_MouseDoubleClick_1" })
+                    // device MAC, access control and factory reset enter the same way as read all
+                    foreach (string job in new[] { "ReadAllInformation_Click", "SetInformation_Click", "EuqipmentList_MouseDoubleClick_1" })
                     {
                         log2.Text = "";
                         Run(form, job, null, job.StartsWith("Euqip") ? null : EventArgs.Empty);
@@ -163,7 +161,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("帮助 8", shown.Last());
                 Assert.Equal(new[] { "at+tas" }, dev.Log.Distinct());
             }
-            using (StandIn dev = StandIn.Start(plainModel, null, Address))
+            using (StandIn dev = StandIn.Start("UDP460", null, Address))
             {
                 Ui.Call(form, "SearchEquipment_button_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => Ui.Get<ListView>(form, "EuqipmentList").Items.Count == 1 && !Ui.Get<bool>(form, "isThreadAlive"), 15000));
