@@ -32,17 +32,8 @@ namespace TALVEBEX
     /// <summary>Public page of IO_83X: the fields of PublicFunctionClass_83X and the six read buttons.</summary>
     public class UserControl2_83X : PublicPage<PublicFunctionClass_83X>
     {
-        private ComboBox comboBox_baud = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-        private ComboBox comboBox_data_len = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-        private ComboBox comboBox_parity = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-        private ComboBox comboBox_stop_bit = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-
         public UserControl2_83X()
         {
-            comboBox_baud.Items.AddRange(new object[] { "115200", "57600", "38400", "19200", "14400", "9600", "4800", "2400", "1200" });
-            comboBox_data_len.Items.AddRange(new object[] { "7", "8" });
-            comboBox_parity.Items.AddRange(new object[] { "None", "Odd", "Even" });
-            comboBox_stop_bit.Items.AddRange(new object[] { "1", "2" });
             AddRows(typeof(PublicFunctionClass_83X), o => o, null);
             AddReadButtons();
         }

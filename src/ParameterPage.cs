@@ -225,11 +225,25 @@ namespace TALVEBEX
     }
 
     /// <summary>
-    /// A public page: the read buttons beside the version, device ID, IMEI, ICCID, IMSI and CSQ
-    /// rows raise the Frm363Get* events, on which the form runs the query.
+    /// A public page: the serial rows (baud, data bits, parity, stop bits) list their settings, and
+    /// the read buttons beside the version, device ID, IMEI, ICCID, IMSI and CSQ rows raise the
+    /// Frm363Get* events, on which the form runs the query.
     /// </summary>
     public class PublicPage<T> : ParameterPage<T> where T : class, new()
     {
+        private ComboBox comboBox_baud = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private ComboBox comboBox_data_len = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private ComboBox comboBox_parity = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private ComboBox comboBox_stop_bit = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+
+        public PublicPage()
+        {
+            comboBox_baud.Items.AddRange(new object[] { "115200", "57600", "38400", "19200", "14400", "9600", "4800", "2400", "1200" });
+            comboBox_data_len.Items.AddRange(new object[] { "7", "8" });
+            comboBox_parity.Items.AddRange(new object[] { "None", "Odd", "Even" });
+            comboBox_stop_bit.Items.AddRange(new object[] { "1", "2" });
+        }
+
         public event Specialdelegate_void Frm363GetVersion;
         public event Specialdelegate_void Frm363GetDeviceID;
         public event Specialdelegate_void Frm363GetIMEI;
