@@ -21,11 +21,12 @@ passed=0; failed=0
 for unit in $units; do
   class=${unit#*:}; results="stubs/build/$class.xml"; log="stubs/build/$class.txt"
   rm -f "$results"
-  settings=$(mktemp -d)   # each class starts from the settings' defaults
+  settings=$(mktemp -d)   # each class starts from the settings' defaults, and with no folder that
+                          # Mono's file dialog remembers (~/.mono/mwf_config) from an earlier run
   # The forms a test opened stay open (closing one ends the process), so each class gets a fresh
   # process, and its worker threads can keep Mono alive after the last test: once the runner has
   # printed its summary, the process group is stopped.
-  setsid xvfb-run -a env LD_PRELOAD="$PWD/stubs/build/libptyioctl.so" MONO_IOMAP=all XDG_DATA_HOME="$settings" \
+  setsid xvfb-run -a env LD_PRELOAD="$PWD/stubs/build/libptyioctl.so" MONO_IOMAP=all XDG_DATA_HOME="$settings" HOME="$settings" \
     mono "$runner" tests/TALVEBEX.Tests/bin/Debug/net48/TALVEBEX.Tests.dll -noappdomain -maxthreads 1 \
     "${unit%%:*}" "$class" -verbose -xml "$results" > "$log" 2>&1 &
   run=$!
