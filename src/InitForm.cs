@@ -70,6 +70,9 @@ namespace TALVEBEX
             Form form = type.GetConstructor(Type.EmptyTypes) != null
                 ? (Form)Activator.CreateInstance(type)
                 : (Form)Activator.CreateInstance(type, entry.EndsWith(" 892CE") ? 0 : 1);
+            // Mono runs the finalizers of live objects at exit: the finalizer of a form whose
+            // Dispose(bool) calls Environment.Exit would call it again, and the exit waits ~40 s for it.
+            GC.SuppressFinalize(form);
             EventInfo closeFrom = type.GetEvent("CloseFrom");
             if (closeFrom != null)
             {

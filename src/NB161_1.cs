@@ -591,10 +591,9 @@ namespace TALVEBEX
       {
         if (isThreadAlive) return;
         isThreadAlive = true;
-        // Runs the toggle on the panel's thread and waits for it. The flag blocks a second click
+        // The click runs on the panel's thread: the toggle runs here. The flag blocks a second click
         // while it runs.
-        IAsyncResult tthd = this.panel_comport.BeginInvoke(new SpecialDelegate(ChangePannel_comportVisible));
-        panel_comport.EndInvoke(tthd);
+        ChangePannel_comportVisible();
         isThreadAlive = false;
       }
       catch (Exception error)

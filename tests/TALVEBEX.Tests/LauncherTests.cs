@@ -1,4 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,6 +36,30 @@ namespace TALVEBEX.Tests
                 Assert.StartsWith("LTE-892C_S", launcher.Current.Text);
                 Assert.True(Ui.Get<Label>(launcher.Current, "BtnNet").Visible);
             }
+        }
+
+        [Fact]
+        public void ClosingAFormTheLauncherOpenedEndsTheProgramPromptly()
+        {
+            if (Environment.GetEnvironmentVariable("TALVEBEX_CLOSE_CHILD") != null)
+            {
+                // in the child run: the form's FormClosed ends this process
+                Ui.Open<NB161>().Close();
+                Ui.Pump(60000);
+                return;
+            }
+            ProcessStartInfo child = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName,
+                "\"" + Assembly.GetEntryAssembly().Location + "\" \"" + typeof(LauncherTests).Assembly.Location
+                + "\" -noappdomain -method TALVEBEX.Tests.LauncherTests." + nameof(ClosingAFormTheLauncherOpenedEndsTheProgramPromptly))
+            { UseShellExecute = false, RedirectStandardOutput = true };
+            child.EnvironmentVariables["TALVEBEX_CLOSE_CHILD"] = "1";
+            Stopwatch time = Stopwatch.StartNew();
+            Process run = Process.Start(child);
+            bool ended = run.WaitForExit(25000);
+            if (!ended) run.Kill();
+            // a start takes a few seconds; a finalizer that exits again held the exit ~40 s
+            Assert.True(ended, "still running after " + time.Elapsed);
+            Assert.Equal(0, run.ExitCode);
         }
     }
 }

@@ -13,6 +13,9 @@ namespace TALVEBEX.Tests
         private static NB161 OpenWithPort()
         {
             NB161 form = Ui.Open<NB161>();
+            // the ▼ button shows the port panel (on the UI thread, without waiting on itself)
+            Ui.Call(form, "button_comselect_Click", null, EventArgs.Empty);
+            Assert.True(Ui.Get<Panel>(form, "panel_comport").Visible);
             Ui.Call(form, "RefreshPortButton_Click", null, EventArgs.Empty);
             Ui.Get<ComboBox>(form, "comboBox_comport").SelectedItem = Tty;
             Assert.Equal(Tty, Ui.Get<ComboBox>(form, "comboBox_comport").SelectedItem);
