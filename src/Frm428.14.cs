@@ -663,11 +663,11 @@ namespace TALVEBEX
                     return;
                 }
 
-                // The flag is set before the thread starts. The catch below clears it only if
-                // creating or starting the thread fails here.
+                // The flag is set before the thread starts. The thread clears it when the setter
+                // returns; the catch below, if creating or starting the thread fails here.
                 isThreadAlive = true;
 
-                MainThread = new Thread(SetRelinkTime);
+                MainThread = new Thread(() => { SetRelinkTime(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -696,7 +696,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(SetRelinkOutTime);
+                MainThread = new Thread(() => { SetRelinkOutTime(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -724,7 +724,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(SetReceiveOutTimeFunction);
+                MainThread = new Thread(() => { SetReceiveOutTimeFunction(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -752,7 +752,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(rtu_reg_mode_set);
+                MainThread = new Thread(() => { rtu_reg_mode_set(); isThreadAlive = false; });
                 MainThread.Start();
 
             }
@@ -781,7 +781,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(dtu_reg_Leave);
+                MainThread = new Thread(() => { dtu_reg_Leave(); isThreadAlive = false; });
                 MainThread.Start();
 
             }
@@ -1004,7 +1004,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(rtu_MqttAddress_set);
+                MainThread = new Thread(() => { rtu_MqttAddress_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -1024,7 +1024,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_MQTTPort_set);
+            MainThread = new Thread(() => { rtu_MQTTPort_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1036,7 +1036,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_MQTTID_set);
+            MainThread = new Thread(() => { rtu_MQTTID_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1048,7 +1048,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_MQTTPassword_set);
+            MainThread = new Thread(() => { rtu_MQTTPassword_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1060,7 +1060,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_ClientID_set);
+            MainThread = new Thread(() => { rtu_ClientID_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1072,7 +1072,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_Subscribe_set);
+            MainThread = new Thread(() => { rtu_Subscribe_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1084,7 +1084,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_Push_set);
+            MainThread = new Thread(() => { rtu_Push_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1097,7 +1097,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_MQTTEnable_set);
+            MainThread = new Thread(() => { rtu_MQTTEnable_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1109,7 +1109,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(SetSSLEMode);
+            MainThread = new Thread(() => { SetSSLEMode(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1135,7 +1135,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_dtu_ip_set);
+            MainThread = new Thread(() => { rtu_dtu_ip_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1148,7 +1148,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_dtu_port_set);
+            MainThread = new Thread(() => { rtu_dtu_port_set(); isThreadAlive = false; });
             MainThread.Start();
         }
         #endregion
@@ -1164,7 +1164,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(rtu_dtu_HeartTime_set);
+                MainThread = new Thread(() => { rtu_dtu_HeartTime_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -1186,7 +1186,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(dtu_dtu_HeartInformation_Leave);
+                MainThread = new Thread(() => { dtu_dtu_HeartInformation_Leave(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -1248,7 +1248,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(rtu_cloudmode_set);
+                MainThread = new Thread(() => { rtu_cloudmode_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -1271,7 +1271,7 @@ namespace TALVEBEX
 
                 isThreadAlive = true;
 
-                MainThread = new Thread(rtu_cloudid_set);
+                MainThread = new Thread(() => { rtu_cloudid_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -1294,7 +1294,7 @@ namespace TALVEBEX
                 // Unlike the other launchers, this catch does not clear isThreadAlive.
                 isThreadAlive = true;
 
-                MainThread = new Thread(rtu_cloudpwd_set);
+                MainThread = new Thread(() => { rtu_cloudpwd_set(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch(Exception ex)
@@ -1317,7 +1317,7 @@ namespace TALVEBEX
                 UserLableTextString = UserLableText.Text;
                 isThreadAlive = true;
 
-                MainThread = new Thread(SetEquipmentLableFunction);
+                MainThread = new Thread(() => { SetEquipmentLableFunction(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)

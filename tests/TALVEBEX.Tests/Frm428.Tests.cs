@@ -104,6 +104,50 @@ namespace TALVEBEX.Tests
             Assert.Equal("http://127.0.0.1/io428", Text(form, "HttpURL"));
         }
 
+        /// <summary>Each single-field write stores its value and ends, so the next job runs; a read all then reads them back.</summary>
+        [Fact]
+        public void SingleFieldJobsEndStoreAndReadBack()
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                string[][] fields = {
+                    new[] { "RelinkTime", "33" }, new[] { "RelinkOutTime", "44" }, new[] { "ReceiveOutTimes", "3000" }, new[] { "dtu_reg", "REG9" },
+                    new[] { "MqttAddress", "mq.local" }, new[] { "MQTTPort", "1883" }, new[] { "MQTTID", "uid" }, new[] { "MQTTPassword", "pwd" },
+                    new[] { "ClientIDText", "cli" }, new[] { "Subscribe", "sub" }, new[] { "Push", "pub" }, new[] { "dtu_ip", "10.0.0.9" },
+                    new[] { "dtu_port", "5020" }, new[] { "HeartTime", "90" }, new[] { "HeartData", "PING" }, new[] { "CloudID", "id7" },
+                    new[] { "CloudPassword", "pw8" }, new[] { "UserLableText", "LBL42" } };
+                foreach (string[] f in fields) Ui.Get<Control>(form, f[0]).Text = f[1];
+                foreach (string c in new[] { "comboBox_cloud", "comboBox_reg" }) Ui.Get<ComboBox>(form, c).SelectedIndex = 2;
+                foreach (string c in new[] { "MQTTEnable", "comboBox41" }) Ui.Get<ComboBox>(form, c).SelectedIndex = 1;
+                object[][] jobs = {
+                    new object[] { "Button37_Click", 0x1700, 33 }, new object[] { "Button39_Click", 0x1710, 44 },
+                    new object[] { "Button40_Click", 0x1720, 3000 }, new object[] { "Button60_Click", 0x1400, 2 },
+                    new object[] { "Button59_Click", 0x1410, 0x5245 }, new object[] { "Button46_Click", 0x2400, 0x6D71 },
+                    new object[] { "Button45_Click", 0x2480, 1883 }, new object[] { "Button44_Click", 0x2700, 0x7569 },
+                    new object[] { "Button50_Click", 0x2780, 0x7077 }, new object[] { "Button49_Click", 0x2600, 0x636C },
+                    new object[] { "Button48_Click", 0x2580, 0x7375 }, new object[] { "Button53_Click", 0x2500, 0x7075 },
+                    new object[] { "Button52_Click", 0x2490, 1 }, new object[] { "Button51_Click", 0x24A0, 1 },
+                    new object[] { "Button58_Click", 0x1100, 0x3130 }, new object[] { "Button57_Click", 0x1180, 5020 },
+                    new object[] { "Button56_Click", 0x1500, 90 }, new object[] { "Button54_Click", 0x1510, 0x5049 },
+                    new object[] { "Button63_Click", 0x1600, 2 }, new object[] { "Button62_Click", 0x1620, 0x6964 },
+                    new object[] { "Button61_Click", 0x1660, 0x7077 }, new object[] { "SetEquipmentLable_Click", 0x8000, 0x4C42 } };
+                foreach (object[] job in jobs)
+                {
+                    Run(form, (string)job[0], 5000);
+                    Assert.Equal((int)job[2], dev.Register((int)job[1]));
+                }
+                Assert.Equal(4, dev.Register(0x1401));
+                Assert.Equal(4, dev.Register(0x1501));
+                foreach (string f in new[] { "RelinkTime", "MqttAddress", "CloudID", "UserLableText" }) Ui.Get<Control>(form, f).Text = "";
+                Run(form, "read_all_Click");
+                Assert.Equal("33", Text(form, "RelinkTime"));
+                Assert.Equal("mq.local", Text(form, "MqttAddress"));
+                Assert.Equal("id7", Text(form, "CloudID"));
+                Assert.Equal("LBL42", Text(form, "UserLableText"));
+            }
+        }
+
         /// <summary>"Set RS485 only" sends each rate item as shown and leaves the form free for the next job.</summary>
         [Fact]
         public void Rs485OnlySendsEachRateAndEnds()
