@@ -184,7 +184,7 @@ namespace TALVEBEX
 			{
                 // The order of this table must match the items of rs485_baud, because
                 // SelectedIndex indexes it directly.
-                int[] baud1 = new int[11] { 1200, 2400, 4800, 9600, 14400, 19200, 28800, 56000, 57600, 115200, 230400 };
+                int[] baud1 = new int[11] { 1200, 2400, 4800, 9600, 14400, 19200, 38400, 56000, 57600, 115200, 230400 };
 				byte[] RecData  = new byte[256];
 				int addr=0x10;
 				byte head = (byte)addr;

@@ -978,7 +978,7 @@ namespace TALVEBEX
                                             SUBSCRIBETOPIC,
                                              14400,
                                              19200,
-                                             28800,
+                                             reomteDoControlDelay,
                                              56000,
                                              57600,
                                              115200,

@@ -5963,7 +5963,7 @@ namespace TALVEBEX
             this.rs485_stop.DropDownStyle = ComboBoxStyle.DropDownList;
             this.rs485_stop.Items.AddRange(new object[] { "1", "2" });
             this.rs485_baud.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.rs485_baud.Items.AddRange(new object[] { "1200", "2400", "4800", "9600", "14400", "19200", "28800", "56000", "57600", "115200", "230400" });
+            this.rs485_baud.Items.AddRange(new object[] { "1200", "2400", "4800", "9600", "14400", "19200", "38400", "56000", "57600", "115200", "230400" });
             this.comboBox_Conditional_1_input.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox_Conditional_1_input.Items.AddRange(new object[] { "电流-1", "电流-2", "电流-3", "电流-4", "电流-5", "电流-6", "电流-7", "电流-8" });
             this.comboBox_Conditional_1_output.DropDownStyle = ComboBoxStyle.DropDownList;

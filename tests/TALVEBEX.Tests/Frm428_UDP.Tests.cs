@@ -29,6 +29,7 @@ namespace TALVEBEX.Tests
         private static void SearchAndPick(Frm428_UDP form)
         {
             Run(form, "button6_Click");
+            Assert.Single(Ui.Get<EquipList_428>(form, "equipList").eListArry);
             EquipListControl_428 list = Ui.Get<EquipListControl_428>(form, "cEquipList");
             list.Pick(0);
             Assert.Equal("001A2B3C4D5E", list.GetPresentEquip().eMac);
@@ -100,7 +101,7 @@ namespace TALVEBEX.Tests
             }
         }
 
-        /// <summary>Each RS485 rate item is the rate sent and the rate read back.</summary>
+        /// <summary>Each RS485 rate item (Frm428's rates, 38400 among them) is the rate sent and the rate read back.</summary>
         [Fact]
         public void Rs485RateItemsAreTheRatesSentAndReadBack()
         {
@@ -109,9 +110,12 @@ namespace TALVEBEX.Tests
                 Frm428_UDP form = Ui.Open<Frm428_UDP>();
                 SearchAndPick(form);
                 ComboBox baud = Ui.Get<ComboBox>(form, "rs485_baud");
+                int[] rates = { 1200, 2400, 4800, 9600, 14400, 19200, 38400, 56000, 57600, 115200, 230400 };
+                Assert.Equal(rates.Length, baud.Items.Count);
                 for (int i = 0; i < baud.Items.Count; i++)
                 {
-                    int rate = int.Parse((string)baud.Items[i]);
+                    int rate = rates[i];
+                    Assert.Equal(rate.ToString(), baud.Items[i]);
                     baud.SelectedIndex = i;
                     Run(form, "Button66_Click");
                     Assert.True(Ui.WaitUntil(() => (dev.Register(0x0300) << 8 | dev.Register(0x0301) >> 8) == rate, 5000), rate.ToString());
