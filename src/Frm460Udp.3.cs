@@ -32,8 +32,8 @@ namespace TALVEBEX
                 // whether it is empty.
                 strError = "";
                 // If command mode cannot be entered there is nothing to read. The progress bar is
-                // reset and the method returns. The finally block reports from the message
-                // GoATModeFunction left in strError; with none it reports completion.
+                // reset and the method returns. The finally block reports the failure message
+                // GoATModeFunction left in strError; a cancelled password leaves one too.
                 if (!GoATModeFunction(1))//读取参数进入AT模式
                 {                
                     LoadLabelText(Log2, "未进入配置状态");

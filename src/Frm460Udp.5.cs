@@ -192,6 +192,7 @@ namespace TALVEBEX
                     }
                     else
                     {
+                        strError = "\r\n【进入配置状态  失败】\r\n";
                         return false;
                     }
 

@@ -203,7 +203,7 @@ namespace TALVEBEX
                         Array.Copy(resultSecret, userEquipArry[index].secret, 6);
                     }
                     else
-                        return false;
+                        { strError = "\r\n【进入配置状态  失败】\r\n"; return false; }
                 }
                 // CommandstrHead and EquipmentIndex are stored here, so that a later call with no
                 // selection can reuse the same unit through the else branch.

@@ -848,8 +848,8 @@ namespace TALVEBEX
             {
                 string cmdString = "";
                 // strError is cleared at the start of each run so the finally block prints only
-                // this run's outcome. When AT mode is not entered it holds only the message
-                // GoATModeFunction left, if any.
+                // this run's outcome. When AT mode is not entered it holds the failure message
+                // GoATModeFunction left; a cancelled password leaves one too.
                 strError = "";
 
                 //进入AT设置模式

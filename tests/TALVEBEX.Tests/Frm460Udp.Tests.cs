@@ -135,7 +135,7 @@ namespace TALVEBEX.Tests
         }
 
         /// <summary>An encrypted device (+ENCRYPT:1) whose AES key is not here: every job asks its password, then fails
-        /// having sent nothing, and the program runs on; the failed entry's state stays with its own prompt.</summary>
+        /// having sent nothing, the password cancelled or given, and the program runs on; the failed entry's state stays with its own prompt.</summary>
         [Fact]
         public void EncryptedDeviceWithoutKeyIsRefused()
         {
@@ -143,9 +143,18 @@ namespace TALVEBEX.Tests
             using (StandIn dev = StandIn.Start("UDP460_ENC", null, Address))
             {
                 form = OpenAndFind("Frm460Udp");
-                Ui.Get<ListView>(form, "EuqipmentList").Items[0].Selected = true;
+                ListViewItem row = Ui.Get<ListView>(form, "EuqipmentList").Items[0];
+                Assert.Equal(new[] { "LAN460", "20240101" }, new[] { row.SubItems[1].Text, row.SubItems[3].Text });
+                row.Selected = true;
                 Label log2 = Ui.Get<Label>(form, "Log2");
                 List<string> shown = new List<string>();
+                using (Answer<FrmLogin_460>(shown, d => d.AcceptButton = d.CancelButton)) // the password dialog cancelled
+                    foreach (string job in new[] { "ReadAllInformation_Click", "SetInformation_Click" })
+                    {
+                        log2.Text = "";
+                        Run(form, job);
+                        Assert.True(Ui.WaitUntil(() => log2.Text.EndsWith("有误"), 2000), job + ": " + log2.Text);
+                    }
                 using (Answer<FrmLogin_460>(shown, d => Ui.Get<TextBox>(d, "TxtSecret").Text = "pw123"))
                 using (Answer<PromptWindows>(shown, d => { }))
                 {
