@@ -3596,7 +3596,7 @@ namespace TALVEBEX
                         int length = 0;
                         if (timedata.Count > 0)
                         {
-                            str1 += "\t记录时间\t";
+                            str1 += "\t记录时间";
                             length = timedata.Count;
                         }
                         for (int i = 0; i < 8; i++)
@@ -3610,8 +3610,7 @@ namespace TALVEBEX
                         for (int i = 0; i < length; i++)
                         {
                             // The time comes before the channels here, the reverse of the export
-                            // in SetConfigHandle. A header with "\t记录时间\t" adds an extra empty
-                            // column.
+                            // in SetConfigHandle.
                             text = "\r\n" + (i + 1) + text + (timedata.Count > 0 ? "\t" : "") + (timedata.Count > 0 ? (DateTime?)timedata[i] : null);
                             for (int j = 0; j < 8; j++)
                             {

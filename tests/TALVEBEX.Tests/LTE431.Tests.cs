@@ -152,8 +152,10 @@ namespace TALVEBEX.Tests
                 Assert.Single(boxes);
                 Assert.Contains("导出成功", Run(form, "button3_Click"));
                 string[] lines = File.ReadAllLines(Directory.GetFiles(folder).Single());
-                Assert.StartsWith("序号\t记录时间\t\t通道0\t通道1\t通道2\t通道3", lines[0]);
+                Assert.Equal("序号\t记录时间\t通道0\t通道1\t通道2\t通道3", lines[0]);
                 Assert.Equal(samples + 1, lines.Length);
+                // each row: number, time, then the four channels under their names
+                Assert.All(lines.Skip(1), l => Assert.Equal(6, l.Split('\t').Length));
                 Assert.All(lines.Skip(1), l => Assert.EndsWith("\t4000.000\t8000.000\t0.000\t2048.000", l));
                 Ui.Call(form, "button4_Click", null, EventArgs.Empty);
                 Assert.Equal(0, chart.Series[1].Points.Count);
