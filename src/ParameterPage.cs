@@ -225,9 +225,9 @@ namespace TALVEBEX
     }
 
     /// <summary>
-    /// A public page: the serial rows (baud, data bits, parity, stop bits) list their settings, and
-    /// the read buttons beside the version, device ID, IMEI, ICCID, IMSI and CSQ rows raise the
-    /// Frm363Get* events, on which the form runs the query.
+    /// A public page: the serial rows (baud, data bits, parity, stop bits, of port 1 and port 2) list
+    /// their settings, and the read buttons beside the version, device ID, IMEI, ICCID, IMSI and CSQ
+    /// rows raise the Frm363Get* events, on which the form runs the query.
     /// </summary>
     public class PublicPage<T> : ParameterPage<T> where T : class, new()
     {
@@ -235,13 +235,25 @@ namespace TALVEBEX
         private ComboBox comboBox_data_len = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         private ComboBox comboBox_parity = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         private ComboBox comboBox_stop_bit = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private ComboBox SerialPort2BaudRate = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private ComboBox SerialProt2DataLen = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private ComboBox SerialPort2Parity = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private ComboBox SerialPort2Stopbit = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+
+        /// <summary>The serial rows' items, each at the index the code keeps (the baud rate's is MyConvert.GetBaudRate's).</summary>
+        public static readonly object[] Bauds = { "115200", "57600", "38400", "19200", "14400", "9600", "4800", "2400", "1200" },
+            DataLens = { "7", "8" }, Parities = { "None", "Odd", "Even" }, StopBits = { "1", "2" };
 
         public PublicPage()
         {
-            comboBox_baud.Items.AddRange(new object[] { "115200", "57600", "38400", "19200", "14400", "9600", "4800", "2400", "1200" });
-            comboBox_data_len.Items.AddRange(new object[] { "7", "8" });
-            comboBox_parity.Items.AddRange(new object[] { "None", "Odd", "Even" });
-            comboBox_stop_bit.Items.AddRange(new object[] { "1", "2" });
+            comboBox_baud.Items.AddRange(Bauds);
+            comboBox_data_len.Items.AddRange(DataLens);
+            comboBox_parity.Items.AddRange(Parities);
+            comboBox_stop_bit.Items.AddRange(StopBits);
+            SerialPort2BaudRate.Items.AddRange(Bauds);
+            SerialProt2DataLen.Items.AddRange(DataLens);
+            SerialPort2Parity.Items.AddRange(Parities);
+            SerialPort2Stopbit.Items.AddRange(StopBits);
         }
 
         public event Specialdelegate_void Frm363GetVersion;

@@ -8,7 +8,8 @@ namespace TALVEBEX._894D
 {
     /// <summary>
     /// One page of the 894D forms: shows and edits one data object (uc894D*Class). Each public field
-    /// gets a control named after it: Txt* a TextBox, Cbo* a ComboBox (the field holds its index),
+    /// gets a control named after it: Txt* a TextBox, Cbo* a ComboBox (the field holds its index; the
+    /// four serial-format rows list PublicPage's items, the others their index),
     /// Lbl*/Pnl*/FLP* the visibility of a section label/panel, other bools a CheckBox, DataPointClass[]
     /// a grid. Array fields get one control per element (name + index).
     /// </summary>
@@ -19,6 +20,11 @@ namespace TALVEBEX._894D
         private readonly FlowLayoutPanel main = new FlowLayoutPanel();
         private FlowLayoutPanel firstPanel;
         private bool refreshing;
+        private static readonly Dictionary<string, object[]> serialItems = new Dictionary<string, object[]>
+        {
+            { "CboBaudrate", PublicPage<object>.Bauds }, { "CboDataLen", PublicPage<object>.DataLens },
+            { "CboParity", PublicPage<object>.Parities }, { "CboStopBit", PublicPage<object>.StopBits },
+        };
 
         public uc894DPage() : this(new Dictionary<string, string>()) { }
 
@@ -72,7 +78,7 @@ namespace TALVEBEX._894D
                     string name = f.FieldType.IsArray ? f.Name + i : f.Name;
                     Control c;
                     if (et == typeof(bool)) c = new CheckBox { AutoSize = true };
-                    else if (f.Name.StartsWith("Cbo")) { var cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 }; cb.SelectedIndexChanged += Cbo_SelectedIndexChanged; c = cb; }
+                    else if (f.Name.StartsWith("Cbo")) { var cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 }; cb.SelectedIndexChanged += Cbo_SelectedIndexChanged; if (serialItems.ContainsKey(f.Name)) cb.Items.AddRange(serialItems[f.Name]); c = cb; }
                     else c = new TextBox { Width = 150 };
                     c.Name = name;
                     var cap = new Label { Name = "cap" + name, Text = name.Substring(f.Name.StartsWith("Txt") || f.Name.StartsWith("Cbo") ? 3 : 0), Width = 160 };
@@ -140,8 +146,8 @@ namespace TALVEBEX._894D
             {
                 var cb = (ComboBox)c;
                 int idx = (int)v;
-                while (cb.Items.Count <= Math.Max(idx, 15)) cb.Items.Add(cb.Items.Count.ToString());
-                cb.SelectedIndex = idx < 0 ? -1 : idx;
+                while (!serialItems.ContainsKey(field) && cb.Items.Count <= Math.Max(idx, 15)) cb.Items.Add(cb.Items.Count.ToString());
+                cb.SelectedIndex = idx < 0 || idx >= cb.Items.Count ? -1 : idx;
             }
             else c.Text = v == null ? "" : v.ToString();
         }

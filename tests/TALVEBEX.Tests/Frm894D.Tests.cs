@@ -66,6 +66,7 @@ namespace TALVEBEX.Tests
                 Assert.True(Field(form, "UC894DChannel", "PnlMqtt").Visible);
                 Page(form, 5);
                 Assert.Equal("010300000001", Field(form, "UC894DCollect", "str0").Text);
+                Assert.Equal(new[] { "115200", "8", "None", "1" }, new[] { "CboBaudrate", "CboDataLen", "CboParity", "CboStopBit" }.Select(c => Field(form, "UC894DCollect", c).Text).ToArray());
                 // asking the version redraws the collect page with the port it shows (port 1)
                 Ui.Get<Control>(form, "UC894DBasic").Controls.Find("BtnVersion", true).OfType<Button>().Single().PerformClick();
                 Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive") && dev.Log.Contains("AT+CGMR"), 10000));
@@ -118,6 +119,15 @@ namespace TALVEBEX.Tests
                 Field(form, "UC894DChannel", "TxtMqttHeart").Text = "77";
                 Run(form, "Save_Config_Click");
                 Assert.Contains("AT+MQTTKEEP=77,2", dev.Log);
+                // the serial page writes the rate and parity picked by their text
+                Page(form, 5);
+                ((ComboBox)Field(form, "UC894DCollect", "CboBaudrate")).SelectedItem = "19200";
+                ((ComboBox)Field(form, "UC894DCollect", "CboParity")).SelectedItem = "Even";
+                Run(form, "Save_Config_Click");
+                Assert.Contains("AT+UARTCFG=19200,1,2,0", dev.Log);
+                Run(form, "Read_All_Click");
+                Assert.Equal("19200", Field(form, "UC894DCollect", "CboBaudrate").Text);
+                Assert.Equal("Even", Field(form, "UC894DCollect", "CboParity").Text);
             }
         }
 

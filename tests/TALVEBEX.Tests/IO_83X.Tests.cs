@@ -51,6 +51,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("DEV-IO_83X", Field(form, "pUControl", "DeviceID").Text);
                 Assert.Equal("9600", Field(form, "pUControl", "comboBox_baud").Text);
                 Assert.Equal("8", Field(form, "pUControl", "comboBox_data_len").Text);
+                Assert.Equal(new[] { "9600", "8", "None", "1" }, new[] { "SerialPort2BaudRate", "SerialProt2DataLen", "SerialPort2Parity", "SerialPort2Stopbit" }.Select(c => Field(form, "pUControl", c).Text).ToArray());
                 Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
                 Assert.Equal("8001", Field(form, "chanControl", "targetport1").Text);
                 // MQTT and HTTP lines of the same answer are parsed too

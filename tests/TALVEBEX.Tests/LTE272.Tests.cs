@@ -50,6 +50,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("TELV272_3.9.5_D", Field(form, "pUControl", "Version").Text);
                 Assert.Equal("LORA_V1.2", Field(form, "pUControl", "MODCGMRText").Text);
                 Assert.Equal("433.0", Field(form, "pUControl", "RadiateFrequency").Text);
+                Assert.Equal(new[] { "9600", "8", "None", "1" }, new[] { "comboBox_baud", "comboBox_data_len", "comboBox_parity", "comboBox_stop_bit" }.Select(c => Field(form, "pUControl", c).Text).ToArray());
                 Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
                 Ui.Pump(200);
                 Assert.Equal("client272", Field(form, "chanControl", "ClientID1").Text);
@@ -61,7 +62,7 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
-        public void WriteSendsTheShownChannelPageAndSaves()
+        public void WriteSendsTheShownPageAndSaves()
         {
             using (StandIn dev = StandIn.Start("LTE272", Tty))
             {
@@ -77,6 +78,15 @@ namespace TALVEBEX.Tests
                 Assert.Equal("\"client272\",2", dev.GetAll("CLIENTID")[1]);
                 Assert.Equal("2,0,0,0", dev.Get("DTUMODE"));
                 Assert.Equal("AT&W", dev.Log.Last());
+                // the public page writes the rate and parity picked by their text
+                Ui.Call(form, "labelpublic_Click", null, EventArgs.Empty);
+                ((ComboBox)Field(form, "pUControl", "comboBox_baud")).SelectedItem = "19200";
+                ((ComboBox)Field(form, "pUControl", "comboBox_parity")).SelectedItem = "Even";
+                Run(form, "Save_Config_Click");
+                Assert.Equal("19200,1,2,0", dev.Get("UARTCFG"));
+                Run(form, "Read_All_Click");
+                Assert.Equal("19200", Field(form, "pUControl", "comboBox_baud").Text);
+                Assert.Equal("Even", Field(form, "pUControl", "comboBox_parity").Text);
             }
         }
 
