@@ -254,7 +254,7 @@ def set_field(row, value):
     head, _, ch = value.rpartition(",")
     fields = row[1].split(",")
     fields[int(ch) - 1] = head
-    row[1] = ",".join(fields)
+    row[1] = pad([row], ",".join(fields))
 
 
 def model_line(dev, key, value):
@@ -291,7 +291,8 @@ LTE395_ROW = ("DTUMODE", "TCPMODBUS", "CLEANSESSION", "MQTTKEEP", "MQTTSSL", "TC
 DTU363 = ("LTE363", "LTE892F", "IO_83X")
 DTU363_LAST = ("KEEPALIVE", "DTUID", "DTUCLOUD", "IPPORT", "CLIENTID", "USERPWD", "WILL", "CLEANSESSION",
                "MQTTKEEP", "ALYMQTT", "ALYREGIONID", "IP2PORT", "CLIENT2ID", "USER2PWD", "ONENETMQTT")
-DTU363_ROW = ("DTUMODE", "TCPMODBUS", "TCPHEX", "MQTTSSL")
+DTU363_ROW = ("DTUMODE", "TCPMODBUS", "TCPHEX", "MQTTSSL", "WEBSOCKET")
+D894 = ("894D", "894D_S2", "894D_S3")
 
 
 def dtu363_at(dev, cmd):
@@ -311,12 +312,10 @@ def dtu363_at(dev, cmd):
         ids = slice(0, 2) if key == "MQTTPUBID" else slice(-2, None) if key in ("MQTTSUB", "MQTTPUB") else slice(-1, None)
         for l in dev.lines:
             if l[0] == key and key in DTU363_ROW:
-                row = l[1].split(",")
-                row[int(fields[-1]) - 1] = fields[0]
-                l[1] = ",".join(row)
+                set_field(l, value)
                 break
-            if l[0] == key and l[1].split(",")[ids] == fields[ids]:
-                l[1] = value
+            if l[0] == key and l[1].split(",")[ids] == pad([l], value).split(",")[ids]:
+                l[1] = pad([l], value)
                 break
         else:
             dev.lines.append([key, value])
@@ -448,6 +447,15 @@ def model_at(dev, cmd):
                 return [b"\r\nOK\r\n"]
     if dev.model in DTU363 and cmd.upper().startswith("AT+") and "=" in cmd:
         return dtu363_at(dev, cmd)
+    if dev.model in D894 and up.startswith("AT+") and "=" in cmd:
+        # the 894D models keep their channels as DTU363's do; a set carrying fewer fields than the
+        # key's one line keeps the line's later fields (AT+REVNUM="<phone>" -> "<phone>",0,0)
+        parts = dtu363_at(dev, cmd)
+        rows = [l[1].split(",") for l in dev.lines if l[0] == key.upper()]
+        if parts is None and len(rows) == 1 and len(value.split(",")) < len(rows[0]):
+            dev.store(key, ",".join([value] + rows[0][len(value.split(",")):]))
+            parts = [b"\r\nOK\r\n"]
+        return parts
     if dev.model.split("_")[0] not in LAN_AT:
         return None
     up = cmd.upper()

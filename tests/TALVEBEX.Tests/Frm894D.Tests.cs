@@ -156,14 +156,26 @@ namespace TALVEBEX.Tests
                 Form form = OpenWithPort(name);
                 Assert.StartsWith("LTE-892C_S", form.Text);
                 Run(form, "Read_All_Click");
+                Assert.Equal("cmnet", Field(form, "UC894DBasic", "TxtApnPoint").Text);
                 Ui.Call(form, "BtnNet_Click", null, EventArgs.Empty);
                 Ui.Call(form, "BtnSub2_Click", null, EventArgs.Empty);
                 Ui.Pump(300);
                 Assert.True(Ui.Get<Control>(form, "UC894DChannel").Visible);
                 Assert.Equal("mqtt2.local", Field(form, "UC894DChannel", "TxtMqttIp").Text);
+                Field(form, "UC894DChannel", "TxtMqttIp").Text = "mqtt2-new.local";
                 Field(form, "UC894DChannel", "TxtMqttHeart").Text = "77";
+                Field(form, "UC894DChannel", "TxtSTopic0").Text = "sub/2/new";
                 Run(form, "Save_Config_Click");
                 Assert.Contains("AT+MQTTKEEP=77,2", dev.Log);
+                // channel 2's writes read back on channel 2; channel 1 keeps its values and work mode
+                Assert.Equal("1,2,0,0", dev.Get("DTUMODE").Trim());
+                Assert.Equal("1,\"sub/1/1\",0,1,1", dev.Get("MQTTSUB").Trim());
+                Run(form, "Read_All_Click");
+                Ui.Call(form, "BtnSub2_Click", null, EventArgs.Empty);
+                Ui.Pump(300);
+                Assert.Equal("mqtt2-new.local", Field(form, "UC894DChannel", "TxtMqttIp").Text);
+                Assert.Equal("77", Field(form, "UC894DChannel", "TxtMqttHeart").Text);
+                Assert.Equal("sub/2/new", Field(form, "UC894DChannel", "TxtSTopic0").Text);
                 Ui.Call(form, "button1_Click", null, EventArgs.Empty);
                 Ui.Pump(200);
                 Assert.False(form.Visible);
