@@ -296,7 +296,7 @@ D894 = ("894D", "894D_S2", "894D_S3")
 
 
 def dtu363_at(dev, cmd):
-    """LTE363 / LTE892F / IO_83X name the channel in the last field (AT+IPPORT="h",p,<n>; MQTTSUB/
+    """LTE363 / LTE892F / IO_83X and the 894D models name the channel in the last field (AT+IPPORT="h",p,<n>; MQTTSUB/
     MQTTPUB: topic, channel; MQTTPUBID: channel, topic first), set field n of one row
     (AT+DTUMODE=<v>,<n>), keep HTTPURL/HTTPHEAD as n,length,text and POLLSTR=i,... as
     +POLLSTRi. None: the common handling."""
