@@ -26,7 +26,9 @@ for unit in $units; do
   # The forms a test opened stay open (closing one ends the process), so each class gets a fresh
   # process, and its worker threads can keep Mono alive after the last test: once the runner has
   # printed its summary, the process group is stopped.
-  setsid xvfb-run -a env LD_PRELOAD="$PWD/stubs/build/libptyioctl.so" MONO_IOMAP=all XDG_DATA_HOME="$settings" HOME="$settings" \
+  # -noreset: an X server that resets when its last client leaves refuses connections meanwhile,
+  # which under load made a class's first form fail with "Could not open display"
+  setsid xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" env LD_PRELOAD="$PWD/stubs/build/libptyioctl.so" MONO_IOMAP=all XDG_DATA_HOME="$settings" HOME="$settings" \
     mono "$runner" tests/TALVEBEX.Tests/bin/Debug/net48/TALVEBEX.Tests.dll -noappdomain -maxthreads 1 \
     "${unit%%:*}" "$class" -verbose -xml "$results" > "$log" 2>&1 &
   run=$!

@@ -42,7 +42,7 @@ namespace TALVEBEX.Tests
                 Run(form, "Enter_Config_Click");
                 Assert.Contains("【已进入配置模式】", Shown(form));
                 Run(form, "Exit_Config_Click");
-                Assert.Contains("【已退出命令模式】", Shown(form));
+                Assert.True(Ui.WaitUntil(() => Shown(form).Contains("【已退出命令模式】"), 5000), Shown(form));
                 Run(form, "Reset_Fac_Click");
                 Run(form, "Restart_Click");
                 Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+CFUN=1,1"), 3000));

@@ -40,12 +40,12 @@ namespace TALVEBEX.Tests
             Ui.Pump(300);
         }
 
-        /// <summary>Exit and factory reset do not hold the busy flag: wait for the command and its OK.</summary>
+        /// <summary>Exit and factory reset do not hold the busy flag: wait for the command and its worker.</summary>
         private static void Step(Form form, string handler, StandIn dev, string command)
         {
             Ui.Call(form, handler, null, EventArgs.Empty);
-            Assert.True(Ui.WaitUntil(() => dev.Log.LastOrDefault() == command, 5000), handler);
-            Ui.Pump(600);
+            Assert.True(Ui.WaitUntil(() => dev.Log.LastOrDefault() == command && !Ui.Get<System.Threading.Thread>(form, "threadGetParam").IsAlive, 5000), handler);
+            Ui.Pump(300);
         }
 
         private static void ConfigModeResetRestartTerminalAndBack(Form form, StandIn dev)
