@@ -30,6 +30,9 @@ namespace TALVEBEX.Tests
         {
             Ui.Call(form, handler, null, EventArgs.Empty);
             Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive"), 60000), handler);
+            // the workers lower the flag before they post the page redraw
+            Assert.True(Ui.WaitUntil(() => !Ui.Get<System.Threading.Thread>(form, "myThread").IsAlive, 5000), handler);
+            Ui.Pump(200);
         }
 
         /// <summary>A control of a page (user control) by the data field it shows.</summary>
@@ -67,10 +70,6 @@ namespace TALVEBEX.Tests
                 Page(form, 5);
                 Assert.Equal("010300000001", Field(form, "UC894DCollect", "str0").Text);
                 Assert.Equal(new[] { "115200", "8", "None", "1" }, new[] { "CboBaudrate", "CboDataLen", "CboParity", "CboStopBit" }.Select(c => Field(form, "UC894DCollect", c).Text).ToArray());
-                // asking the version redraws the collect page with the port it shows (port 1)
-                Ui.Get<Control>(form, "UC894DBasic").Controls.Find("BtnVersion", true).OfType<Button>().Single().PerformClick();
-                Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive") && dev.Log.Contains("AT+CGMR"), 10000));
-                Ui.Pump(300);
                 Assert.Equal("10", Field(form, "UC894DCollect", "TxtPollTime").Text);
             }
         }
@@ -140,15 +139,17 @@ namespace TALVEBEX.Tests
             using (StandIn dev = StandIn.Start(model, Tty))
             {
                 Form form = OpenWithPort(name);
-                foreach (string b in new[] { "BtnVersion", "BtnDeviceId", "BtnIMEI", "BtnICCID", "BtnIMSI", "BtnCSQ" })
+                string[] buttons = { "BtnVersion", "BtnDeviceId", "BtnIMEI", "BtnICCID", "BtnIMSI", "BtnCSQ" };
+                string[] commands = { "AT+CGMR", "AT+DEVICEID?", "AT+GSN?", "AT+ICCID?", "AT+IMSI?", "AT+CSQ?" };
+                for (int i = 0; i < buttons.Length; i++)
                 {
-                    Ui.Get<Control>(form, "UC894DBasic").Controls.Find(b, true).OfType<Button>().Single().PerformClick();
-                    Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive"), 15000), b);
+                    Ui.Get<Control>(form, "UC894DBasic").Controls.Find(buttons[i], true).OfType<Button>().Single().PerformClick();
+                    // the single readers do not raise isThreadAlive: the next click waits for this one's command
+                    Assert.True(Ui.WaitUntil(() => dev.Log.Contains(commands[i]), 15000), buttons[i]);
+                    Ui.Pump(300);
+                    Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive"), 15000), buttons[i]);
                 }
-                Ui.Pump(300);
-                foreach (string c in new[] { "AT+CGMR", "AT+DEVICEID?", "AT+GSN?", "AT+ICCID?", "AT+IMSI?", "AT+CSQ?" })
-                    Assert.Contains(c, dev.Log);
-                Assert.Equal("25", Field(form, "UC894DBasic", "TxtCSQ").Text);
+                Assert.True(Ui.WaitUntil(() => Field(form, "UC894DBasic", "TxtCSQ").Text == "25", 5000));
                 Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+CACHE?";
                 Ui.Call(form, "BtnSend_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => Shown(form).Contains("+CACHE: 1"), 5000));

@@ -104,6 +104,9 @@ namespace TALVEBEX.Tests
                 LTE892F form = OpenWithPort<LTE892F>();
                 Run(form, "Enter_Config_Click");
                 Run(form, "Exit_Config_Click");
+                // Exit_Config lowers the busy flag as soon as its ATO worker starts; the next job waits for that worker
+                Assert.True(Ui.WaitUntil(() => !Ui.Get<System.Threading.Thread>(form, "myThread").IsAlive, 5000));
+                Assert.Contains("退出配置状态 成功", Shown(form));
                 Run(form, "Reset_Fac_Click");
                 Run(form, "Restart_Click");
                 Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+CFUN=1,1"), 5000));

@@ -145,8 +145,9 @@ namespace TALVEBEX.Tests
                 Assert.Equal(8000, chart.Series[1].Points[5].YValues[0]);
                 Assert.Equal("", Ui.Get<TextBox>(form, "DigitData4").Text);
                 Ui.Call(form, "ContinueCollectionData_Click", null, EventArgs.Empty);
-                Ui.Pump(1000);
-                int samples = chart.Series[1].Points.Count;
+                // a poll already under way when polling stops may still add its sample
+                int samples;
+                do { samples = chart.Series[1].Points.Count; Ui.Pump(1000); } while (chart.Series[1].Points.Count != samples);
                 Assert.InRange(samples, 6, 7);
                 Assert.Equal(new[] { samples, samples, samples, samples, 0 }, chart.Series.Take(5).Select(s => s.Points.Count).ToArray());
                 Assert.Single(boxes);

@@ -64,6 +64,8 @@ namespace TALVEBEX.Tests
                 NB161 form = OpenWithPort();
                 Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
                 Run(form, "Read_All_Click");
+                // the read lowers the busy flag before it reports and restores the form
+                Assert.True(Ui.WaitUntil(() => !Ui.Get<System.Threading.Thread>(form, "threadGetParam").IsAlive, 5000));
                 Assert.True(Shown(form).Contains("【获取当前参数成功】"), Shown(form));
                 Assert.Equal("http://127.0.0.1/nb161", Ui.Get<TextBox>(form, "HTTPURL1").Text);
                 Assert.Equal("120", Ui.Get<TextBox>(form, "AgreementHeart").Text);
