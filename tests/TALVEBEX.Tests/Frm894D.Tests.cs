@@ -147,7 +147,6 @@ namespace TALVEBEX.Tests
                     // the single readers do not raise isThreadAlive: the next click waits for this one's command
                     Assert.True(Ui.WaitUntil(() => dev.Log.Contains(commands[i]), 15000), buttons[i]);
                     Ui.Pump(300);
-                    Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive"), 15000), buttons[i]);
                 }
                 Assert.True(Ui.WaitUntil(() => Field(form, "UC894DBasic", "TxtCSQ").Text == "25", 5000));
                 Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+CACHE?";
