@@ -512,8 +512,8 @@ namespace TALVEBEX
                     // raw number.
                     pFunction.SerialPort2BaudRate = ReturnBaudRateNum(m.Groups[2].ToString());
                     pFunction.SerialProt2DataLen = Convert.ToInt32(m.Groups[3].ToString());
-                    pFunction.SerialPort2Stopbit = Convert.ToInt32(m.Groups[4].ToString());
-                    pFunction.SerialPort2Parity = Convert.ToInt32(m.Groups[5].ToString());
+                    pFunction.SerialPort2Parity = Convert.ToInt32(m.Groups[4].ToString());
+                    pFunction.SerialPort2Stopbit = Convert.ToInt32(m.Groups[5].ToString());
 
                 }
                 else

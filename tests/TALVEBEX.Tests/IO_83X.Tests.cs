@@ -51,7 +51,15 @@ namespace TALVEBEX.Tests
                 Assert.Equal("DEV-IO_83X", Field(form, "pUControl", "DeviceID").Text);
                 Assert.Equal("9600", Field(form, "pUControl", "comboBox_baud").Text);
                 Assert.Equal("8", Field(form, "pUControl", "comboBox_data_len").Text);
-                Assert.Equal(new[] { "9600", "8", "None", "1" }, new[] { "SerialPort2BaudRate", "SerialProt2DataLen", "SerialPort2Parity", "SerialPort2Stopbit" }.Select(c => Field(form, "pUControl", c).Text).ToArray());
+                string[] port2 = { "SerialPort2BaudRate", "SerialProt2DataLen", "SerialPort2Parity", "SerialPort2Stopbit" };
+                Assert.Equal(new[] { "9600", "8", "None", "1" }, port2.Select(c => Field(form, "pUControl", c).Text).ToArray());
+                // port 2 set from the send box with parity and stop bits that differ (parity, then stop bits)
+                Ui.Get<CheckBox>(form, "checkBox_newline").Checked = true;
+                Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+UART2CFG=1,19200,1,2,0";
+                Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => dev.Get("UART2CFG") == "1,19200,1,2,0", 3000));
+                Run(form, "Read_All_Click");
+                Assert.Equal(new[] { "19200", "8", "Even", "1" }, port2.Select(c => Field(form, "pUControl", c).Text).ToArray());
                 Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
                 Assert.Equal("8001", Field(form, "chanControl", "targetport1").Text);
                 // MQTT and HTTP lines of the same answer are parsed too
