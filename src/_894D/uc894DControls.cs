@@ -9,9 +9,10 @@ namespace TALVEBEX._894D
     /// <summary>
     /// One page of the 894D forms: shows and edits one data object (uc894D*Class). Each public field
     /// gets a control named after it: Txt* a TextBox, Cbo* a ComboBox (the field holds its index; the
-    /// four serial-format rows list PublicPage's items, the others their index),
-    /// Lbl*/Pnl*/FLP* the visibility of a section label/panel, other bools a CheckBox, DataPointClass[]
-    /// a grid. Array fields get one control per element (name + index).
+    /// four serial-format rows list PublicPage's items, the mode boxes their modes, the others their index),
+    /// Lbl*/Pnl*/FLP* the visibility of a section label/panel (a label's click opens or closes its
+    /// panel), other bools a CheckBox, DataPointClass[] a grid. Array fields get one control per
+    /// element (name + index). Each object shown gets its data class's section logic first.
     /// </summary>
     public class uc894DPage<T> : UserControl where T : class, new()
     {
@@ -20,10 +21,17 @@ namespace TALVEBEX._894D
         private readonly FlowLayoutPanel main = new FlowLayoutPanel();
         private FlowLayoutPanel firstPanel;
         private bool refreshing;
+        private static readonly MethodInfo logic = typeof(T).GetMethod("PnlLogicLinkage") ?? typeof(T).GetMethod("LogicHandle");
         private static readonly Dictionary<string, object[]> serialItems = new Dictionary<string, object[]>
         {
             { "CboBaudrate", PublicPage<object>.Bauds }, { "CboDataLen", PublicPage<object>.DataLens },
             { "CboParity", PublicPage<object>.Parities }, { "CboStopBit", PublicPage<object>.StopBits },
+        };
+        /// <summary>The modes as the comments of PnlLogicLinkage's cases and LogicHandle's branches name them.</summary>
+        private static readonly Dictionary<string, object[]> modeItems = new Dictionary<string, object[]>
+        {
+            { "CboWorkMode", new object[] { "关闭模式", "TCP Client", "TCP Mqtt", "DTU Clound", "DTU_V3 Clound", "HTTP 工作模式", "阿里云模式", "OneNet 工作模式", "WebSocket工作模式" } },
+            { "CboCollectMode", new object[] { "MQTT 主动上报", "MQTT poll mode", "RESTful API mode" } },
         };
 
         public uc894DPage() : this(new Dictionary<string, string>()) { }
@@ -43,6 +51,8 @@ namespace TALVEBEX._894D
                 if (f.Name.StartsWith("Lbl") || f.Name.Contains("Lable"))
                 {
                     var lbl = new Label { Name = f.Name, Text = f.Name.Replace("Lbl", ""), AutoSize = true, Font = new Font(Font, FontStyle.Bold) };
+                    string body = f.Name == "LblCollectMode" ? "PnlCollect" : f.Name.Replace("Lbl", "Pnl").Replace("Lable", "Panel");
+                    lbl.Click += (s, e) => Toggle(body);
                     ctrls[f.Name] = lbl; main.Controls.Add(lbl);
                     continue;
                 }
@@ -78,7 +88,7 @@ namespace TALVEBEX._894D
                     string name = f.FieldType.IsArray ? f.Name + i : f.Name;
                     Control c;
                     if (et == typeof(bool)) c = new CheckBox { AutoSize = true };
-                    else if (f.Name.StartsWith("Cbo")) { var cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 }; cb.SelectedIndexChanged += Cbo_SelectedIndexChanged; if (serialItems.ContainsKey(f.Name)) cb.Items.AddRange(serialItems[f.Name]); c = cb; }
+                    else if (f.Name.StartsWith("Cbo")) { var cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 }; cb.SelectedIndexChanged += Cbo_SelectedIndexChanged; if (serialItems.ContainsKey(f.Name)) cb.Items.AddRange(serialItems[f.Name]); if (modeItems.ContainsKey(f.Name)) cb.Items.AddRange(modeItems[f.Name]); c = cb; }
                     else c = new TextBox { Width = 150 };
                     c.Name = name;
                     var cap = new Label { Name = "cap" + name, Text = name.Substring(f.Name.StartsWith("Txt") || f.Name.StartsWith("Cbo") ? 3 : 0), Width = 160 };
@@ -86,6 +96,12 @@ namespace TALVEBEX._894D
                     ctrls[name] = c; ctrls["cap" + name] = cap;
                 }
             }
+        }
+
+        /// <summary>The sections are laid out in pixels: the form's font scaling moves the page but keeps its size, so it stays beside the log and inside the window.</summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified & BoundsSpecified.Location);
         }
 
         private static bool IsSection(string name)
@@ -103,16 +119,25 @@ namespace TALVEBEX._894D
             return g;
         }
 
+        /// <summary>A section header's click opens or closes its own panel; the object keeps it.</summary>
+        private void Toggle(string body)
+        {
+            FieldInfo p = typeof(T).GetField(body);
+            p.SetValue(data, !(bool)p.GetValue(data));
+            ctrls[body].Visible = (bool)p.GetValue(data);
+        }
+
         protected Control Find(string name)
         {
             return ctrls[name];
         }
 
-        /// <summary>Shows the object's values; the object is kept and filled again by GetControl.</summary>
+        /// <summary>Shows the object's values, its sections as its mode decides; the object is kept and filled again by GetControl.</summary>
         public void RefreshControl(T obj)
         {
             if (InvokeRequired) { Invoke(new Action(() => RefreshControl(obj))); return; }
             data = obj;
+            if (logic != null) logic.Invoke(obj, null);
             refreshing = true;
             foreach (FieldInfo f in typeof(T).GetFields())
             {
@@ -146,7 +171,7 @@ namespace TALVEBEX._894D
             {
                 var cb = (ComboBox)c;
                 int idx = (int)v;
-                while (!serialItems.ContainsKey(field) && cb.Items.Count <= Math.Max(idx, 15)) cb.Items.Add(cb.Items.Count.ToString());
+                while (!serialItems.ContainsKey(field) && cb.Items.Count <= Math.Max(idx, modeItems.ContainsKey(field) ? 0 : 15)) cb.Items.Add(cb.Items.Count.ToString());
                 cb.SelectedIndex = idx < 0 || idx >= cb.Items.Count ? -1 : idx;
             }
             else c.Text = v == null ? "" : v.ToString();
@@ -198,12 +223,7 @@ namespace TALVEBEX._894D
         /// <summary>A mode choice redraws the sections as the data class's own logic decides.</summary>
         private void Cbo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (refreshing) return;
-            MethodInfo logic = typeof(T).GetMethod("PnlLogicLinkage") ?? typeof(T).GetMethod("LogicHandle");
-            if (logic == null) return;
-            GetControl();
-            logic.Invoke(data, null);
-            RefreshControl(data);
+            if (!refreshing && logic != null) RefreshControl(GetControl());
         }
     }
 
@@ -244,9 +264,12 @@ namespace TALVEBEX._894D
     {
         public uc894DChannelPage() : base(new Dictionary<string, string>
         {
-            { "TxtTcpIp", "PnlTarget" }, { "TxtTcpPort", "PnlTarget" }, { "CboIsUdp", "PnlTarget" }, { "CboDeputyEn", "PnlTarget" },
+            { "TxtTcpIp", "PnlTarget" }, { "TxtTcpPort", "PnlTarget" }, { "CboIsUdp", "PnlTarget" },
             { "Txt2TcpIp", "PnlDeputyTarget" }, { "Txt2TcpPort", "PnlDeputyTarget" }, { "Cbo2IsUdp", "PnlDeputyTarget" },
-            { "TxtDtuId", "PnlCloud" }, { "TxtDtuPwd", "PnlCloud" },
+            { "TxtDtuId", "PnlCloud" }, { "TxtDtuPwd", "PnlCloud" }, { "CboIsGet", "PnlHttp" }, { "CboIsReturnHead", "PnlHttp" }, { "CboIsKeepLink", "PnlHttp" },
+            { "TxtSTopic", "PnlSub" }, { "TxtPTopic", "PnlPub" }, { "TxtMqttHeart", "PnlMqttAgreement" }, { "CboCleanssion", "PnlMqttAgreement" },
+            { "CboPubRetain", "PnlMqttAgreement" }, { "CboTopicFilter", "PnlMqttAgreement" }, { "CboTcpModbus", "PnlConvert" }, { "CboServerHex", "PnlConvert" },
+            { "HTTPURL2", "WebsocketPanel" }, { "CboWebFormat", "WebsocketPanel" },
         }) { }
 
         public ComboBox CboRegistIsHex { get { return (ComboBox)Find("CboRegistIsHex"); } }

@@ -41,6 +41,26 @@ namespace TALVEBEX.Tests
             return Ui.Get<Control>(form, page).Controls.Find(name, true).Single();
         }
 
+        /// <summary>A field of the channel page's section, opened by its header's click unless open (the channel keeps it): the header and the field, scrolled to as a user would, are reachable.</summary>
+        private static Control Open(Form form, string header, string name)
+        {
+            Control c = Field(form, "UC894DChannel", name);
+            if (!c.Parent.Visible) Ui.Call(Reach(form, Field(form, "UC894DChannel", header)), "OnClick", EventArgs.Empty);
+            return Reach(form, c);
+        }
+
+        private static Control Reach(Form form, Control c)
+        {
+            Control page = Ui.Get<Control>(form, "UC894DChannel");
+            var main = (ScrollableControl)page.Controls[0];
+            Ui.Pump(100);
+            main.AutoScrollPosition = new System.Drawing.Point(0, main.PointToClient(c.PointToScreen(System.Drawing.Point.Empty)).Y - main.AutoScrollPosition.Y - 20);
+            Ui.Pump(100);
+            // the field, and the page that scrolls it, lie in the window
+            Assert.True(c.Visible && new[] { c, page }.All(x => form.ClientRectangle.Contains(form.RectangleToClient(x.RectangleToScreen(x.ClientRectangle)))), c.Name);
+            return c;
+        }
+
         private static void Page(Form form, int index)
         {
             Ui.Call(form, "RefreshFrm894D", index);
@@ -66,11 +86,14 @@ namespace TALVEBEX.Tests
                 Page(form, 2);
                 Assert.Equal("mqtt2.local", Field(form, "UC894DChannel", "TxtMqttIp").Text);
                 Assert.Equal(2, ((ComboBox)Field(form, "UC894DChannel", "CboWorkMode")).SelectedIndex);
+                Assert.Equal("TCP Mqtt", Field(form, "UC894DChannel", "CboWorkMode").Text);
                 Assert.True(Field(form, "UC894DChannel", "PnlMqtt").Visible);
+                Assert.True(new[] { "LblSub", "LblPub", "LblMqttAgreement", "LblRegist", "LblHeart" }.All(h => Field(form, "UC894DChannel", h).Visible));
                 Page(form, 5);
                 Assert.Equal("010300000001", Field(form, "UC894DCollect", "str0").Text);
                 Assert.Equal(new[] { "115200", "8", "None", "1" }, new[] { "CboBaudrate", "CboDataLen", "CboParity", "CboStopBit" }.Select(c => Field(form, "UC894DCollect", c).Text).ToArray());
                 Assert.Equal("10", Field(form, "UC894DCollect", "TxtPollTime").Text);
+                Assert.Equal("MQTT poll mode", Field(form, "UC894DCollect", "CboCollectMode").Text);
             }
         }
 
@@ -115,7 +138,7 @@ namespace TALVEBEX.Tests
                 Assert.Contains("AT&W", dev.Log);
                 // channel 2 in MQTT mode sends its own MQTT heartbeat
                 Page(form, 2);
-                Field(form, "UC894DChannel", "TxtMqttHeart").Text = "77";
+                Open(form, "LblMqttAgreement", "TxtMqttHeart").Text = "77";
                 Run(form, "Save_Config_Click");
                 Assert.Contains("AT+MQTTKEEP=77,2", dev.Log);
                 // the serial page writes the rate and parity picked by their text
@@ -173,8 +196,8 @@ namespace TALVEBEX.Tests
                 Assert.True(Ui.Get<Control>(form, "UC894DChannel").Visible);
                 Assert.Equal("mqtt2.local", Field(form, "UC894DChannel", "TxtMqttIp").Text);
                 Field(form, "UC894DChannel", "TxtMqttIp").Text = "mqtt2-new.local";
-                Field(form, "UC894DChannel", "TxtMqttHeart").Text = "77";
-                Field(form, "UC894DChannel", "TxtSTopic0").Text = "sub/2/new";
+                Open(form, "LblMqttAgreement", "TxtMqttHeart").Text = "77";
+                Open(form, "LblSub", "TxtSTopic0").Text = "sub/2/new";
                 Run(form, "Save_Config_Click");
                 Assert.Contains("AT+MQTTKEEP=77,2", dev.Log);
                 // channel 2's writes read back on channel 2; channel 1 keeps its values and work mode
