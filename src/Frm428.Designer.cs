@@ -1368,7 +1368,8 @@ namespace TALVEBEX
             this.imageList1.Images.Add("电流表盘.png", new Bitmap(1, 1));
             this.textBox_comrev.Multiline = true;
             this.textBox_comrev.ScrollBars = ScrollBars.Vertical;
-            this.textBox_comrev.SetBounds(0, 690, 1200, 110);
+            this.textBox_comrev.SetBounds(0, 690, 1108, 91);
+            this.Controls.Add(this.textBox_comrev);
             this.IOPanel.SetBounds(0, 90, 1200, 600);
             this.IOPanel.AutoScroll = true;
             this.panelMain.SetBounds(0, 90, 1200, 600);
@@ -1377,7 +1378,7 @@ namespace TALVEBEX
             this.flowLayoutPanel2.AutoScroll = true;
             this.CommunicationMode.SetBounds(0, 90, 1200, 600);
             this.CommunicationMode.AutoScroll = true;
-            this.CorrespondPanle.SetBounds(0, 90, 1200, 600);
+            this.CorrespondPanle.SetBounds(0, 90, 1108, 600);
             this.CorrespondPanle.AutoScroll = true;
             this.CorrespondPanle2.SetBounds(0, 90, 1200, 600);
             this.CorrespondPanle2.AutoScroll = true;
@@ -2099,8 +2100,8 @@ namespace TALVEBEX
             this.button33.SetBounds(153, 761, 140, 24);
             this.button33.Text = "button33";
             this.flowLayoutPanel2.Controls.Add(this.button33);
-            this.panel324.SetBounds(301, 761, 140, 24);
-            this.flowLayoutPanel2.Controls.Add(this.panel324);
+            this.panel324.SetBounds(0, 85, 140, 5);
+            this.Controls.Add(this.panel324);
             this.comboBox41.SetBounds(449, 761, 140, 24);
             this.flowLayoutPanel2.Controls.Add(this.comboBox41);
             this.s1.SetBounds(597, 761, 140, 24);
@@ -4891,6 +4892,7 @@ namespace TALVEBEX
             this.ComboHttpRelinkMode.DropDownStyle = ComboBoxStyle.DropDownList;
             this.ComboHttpRelinkMode.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
             this.Controls.Add(this.IOPanel);
+            this.Controls.Add(this.LogPanel);
             this.Controls.Add(this.panelMain);
             this.Controls.Add(this.flowLayoutPanel2);
             this.Controls.Add(this.CommunicationMode);
@@ -4898,7 +4900,6 @@ namespace TALVEBEX
             this.Controls.Add(this.CorrespondPanle2);
             this.Controls.Add(this.ReportPanel);
             this.Controls.Add(this.PollPanel);
-            this.Controls.Add(this.LogPanel);
             this.Button12.Click += this.Button12_Click;
             this.Button13.Click += this.Button13_Click;
             this.Button14.Click += this.Button14_Click;

@@ -2642,9 +2642,10 @@ namespace TALVEBEX
             this.taobao = new System.Windows.Forms.Button();
             this.userguide = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.cEquipList.SetBounds(0, 690, 600, 110);
+            this.cEquipList.SetBounds(0, 100, 600, 110);
             this.Controls.Add(this.cEquipList);
-            this.textBox_comrev.SetBounds(600, 690, 600, 110);
+            this.textBox_comrev.SetBounds(600, 100, 507, 110);
+            this.Controls.Add(this.textBox_comrev);
             this.imageList1.Images.Add("电压表盘.png", new Bitmap(1, 1));
             this.imageList1.Images.Add("电流表盘.png", new Bitmap(1, 1));
             this.textBox_comrev.Multiline = true;

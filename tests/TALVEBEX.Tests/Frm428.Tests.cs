@@ -47,6 +47,10 @@ namespace TALVEBEX.Tests
                 Assert.Equal("2024-12-14 15:30:00", Text(form, "label_time"));
                 Assert.Equal("17", Text(form, "modbus_addr"));
                 Assert.Equal("5.000V", Text(form, "label_v1"));
+                TextBox log = Ui.Get<TextBox>(form, "textBox_comrev");
+                Assert.True(log.Parent == form && log.Visible && form.ClientRectangle.Contains(log.Bounds));
+                Assert.Contains("<-Tx:1103", log.Text);
+                Assert.Contains("->Rx:1103", log.Text);
                 Ui.Get<ComboBox>(form, "rs485_baud").SelectedIndex = 9;
                 Run(form, "button3_Click_2");
                 Assert.Equal(0x01C2, dev.Register(0x0300));
@@ -94,6 +98,11 @@ namespace TALVEBEX.Tests
             {
                 menu.SelectedItem = page[0];
                 Assert.True(Ui.WaitUntil(() => Ui.Get<Control>(form, page[1]).Visible, 3000), page[0]);
+                // the page (or panelMain that holds it) lies in the window, under no other control shown
+                Control shown = Ui.Get<Control>(form, page[1]), top = shown.Parent == form ? shown : shown.Parent;
+                Assert.True(form.ClientRectangle.Contains(top.Bounds), page[0]);
+                foreach (Control o in form.Controls)
+                    Assert.False(o.Visible && form.Controls.GetChildIndex(o) < form.Controls.GetChildIndex(top) && o.Bounds.IntersectsWith(top.Bounds), page[0]);
             }
             Assert.False(Ui.Get<Panel>(form, "IOPanel").Visible);
             Ui.Get<TextBox>(form, "HttpURL").Text = "http://127.0.0.1/io428";
@@ -192,10 +201,18 @@ namespace TALVEBEX.Tests
             {
                 Frm428 form = OpenWithPort();
                 Ui.Set(form, "dev_addr", 17);
-                Assert.True((bool)Ui.Call(form, "writerModBusAddress", 0x1501, new byte[] { 1, 0 }, (byte)0x10, 1));
-                Assert.True((bool)Ui.Call(form, "Get_HeartData_Length"));
+                // on a worker thread, as the jobs call them: the replies are logged through the UI thread
+                bool[] ok = new bool[3];
+                System.Threading.Thread job = new System.Threading.Thread(() =>
+                {
+                    ok[0] = (bool)Ui.Call(form, "writerModBusAddress", 0x1501, new byte[] { 1, 0 }, (byte)0x10, 1);
+                    ok[1] = (bool)Ui.Call(form, "Get_HeartData_Length");
+                    ok[2] = (bool)Ui.Call(form, "saveModBusAddress", 0x5200, new byte[] { 0, 1 }, (byte)0x10, 1);
+                });
+                job.Start();
+                Assert.True(Ui.WaitUntil(() => !job.IsAlive, 20000));
+                Assert.Equal(new[] { true, true, true }, ok);
                 Assert.Equal(256, Ui.Get<int>(form, "HeartDataLen"));
-                Assert.True((bool)Ui.Call(form, "saveModBusAddress", 0x5200, new byte[] { 0, 1 }, (byte)0x10, 1));
                 Assert.Equal(1, dev.Register(0x5200));
             }
         }

@@ -48,6 +48,11 @@ namespace TALVEBEX.Tests
                 Run(form, "read_all_Click");
                 Assert.Equal("V1.0.8", Text(form, "label_mcu_softver"));
                 Assert.Equal("2024-12-14 15:30:00", Text(form, "label_time"));
+                TextBox log = Ui.Get<TextBox>(form, "textBox_comrev");
+                Assert.True(log.Parent == form && log.Visible && form.ClientRectangle.Contains(log.Bounds));
+                Assert.Contains("解析设备", log.Text);
+                Assert.Contains("<-Tx: 11 03", log.Text);
+                Assert.Contains("Rx->: 11 03", log.Text);
                 Assert.Contains("+++", dev.Log);
                 Ui.Call(form, "reset_dev_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => dev.Register(0x0350) == 1, 15000));
@@ -142,6 +147,11 @@ namespace TALVEBEX.Tests
             {
                 menu.SelectedItem = page[0];
                 Assert.True(Ui.WaitUntil(() => Ui.Get<Control>(form, page[1]).Visible, 3000), page[0]);
+                // the page (or panelMain that holds it) lies in the window, under no other control shown (the device list, the log box)
+                Control shown = Ui.Get<Control>(form, page[1]), top = shown.Parent == form ? shown : shown.Parent;
+                Assert.True(form.ClientRectangle.Contains(top.Bounds), page[0]);
+                foreach (Control o in form.Controls)
+                    Assert.False(o.Visible && form.Controls.GetChildIndex(o) < form.Controls.GetChildIndex(top) && o.Bounds.IntersectsWith(top.Bounds), page[0]);
             }
         }
     }
