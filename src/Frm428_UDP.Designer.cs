@@ -2697,7 +2697,7 @@ namespace TALVEBEX
             this.label36.SetBounds(5, 5, 140, 24);
             this.label36.Text = "label36";
             this.flowLayoutPanel2.Controls.Add(this.label36);
-            this.time.SetBounds(1067, 5, 110, 24);
+            this.time.SetBounds(713, 61, 110, 24);
             this.time.Text = "time";
             this.Controls.Add(this.time);
             this.panel_comport.SetBounds(5, 33, 110, 24);
@@ -2721,7 +2721,7 @@ namespace TALVEBEX
             this.reset_dev.SetBounds(949, 33, 110, 24);
             this.reset_dev.Text = "reset_dev";
             this.Controls.Add(this.reset_dev);
-            this.comboBox_dev.SetBounds(1067, 33, 110, 24);
+            this.comboBox_dev.SetBounds(831, 61, 110, 24);
             this.Controls.Add(this.comboBox_dev);
             this.label1.SetBounds(153, 5, 140, 24);
             this.label1.Text = "label1";

@@ -48,7 +48,9 @@ namespace TALVEBEX.Tests
                 Assert.Equal("17", Text(form, "modbus_addr"));
                 Assert.Equal("5.000V", Text(form, "label_v1"));
                 TextBox log = Ui.Get<TextBox>(form, "textBox_comrev");
-                Assert.True(log.Parent == form && log.Visible && form.ClientRectangle.Contains(log.Bounds));
+                Assert.True(log.Parent == form && log.Visible);
+                // every control shown on the form (the toolbar, the log box, the page) lies in the window
+                foreach (Control c in form.Controls) Assert.True(!c.Visible || form.ClientRectangle.Contains(c.Bounds), c.Name);
                 Assert.Contains("<-Tx:1103", log.Text);
                 Assert.Contains("->Rx:1103", log.Text);
                 Ui.Get<ComboBox>(form, "rs485_baud").SelectedIndex = 9;

@@ -49,7 +49,9 @@ namespace TALVEBEX.Tests
                 Assert.Equal("V1.0.8", Text(form, "label_mcu_softver"));
                 Assert.Equal("2024-12-14 15:30:00", Text(form, "label_time"));
                 TextBox log = Ui.Get<TextBox>(form, "textBox_comrev");
-                Assert.True(log.Parent == form && log.Visible && form.ClientRectangle.Contains(log.Bounds));
+                Assert.True(log.Parent == form && log.Visible);
+                // every control shown on the form (the toolbar, the log box, the page) lies in the window
+                foreach (Control c in form.Controls) Assert.True(!c.Visible || form.ClientRectangle.Contains(c.Bounds), c.Name);
                 Assert.Contains("解析设备", log.Text);
                 Assert.Contains("<-Tx: 11 03", log.Text);
                 Assert.Contains("Rx->: 11 03", log.Text);
