@@ -45,9 +45,9 @@ for unit in $units; do
   wait "$run" 2>/dev/null || true
   rm -rf "$settings"
   grep -E '\[FAIL\]|^ {6}|Total:' "$log" || true
-  p=$(grep -o ' passed="[0-9]*"' "$results" 2>/dev/null | head -n 1 | tr -dc 0-9)
-  f=$(grep -o ' failed="[0-9]*"' "$results" 2>/dev/null | head -n 1 | tr -dc 0-9)
-  e=$(grep -o ' errors="[0-9]*"' "$results" 2>/dev/null | head -n 1 | tr -dc 0-9)
+  p=$(grep -o ' passed="[0-9]*"' "$results" 2>/dev/null | head -n 1 | tr -dc 0-9 || true)
+  f=$(grep -o ' failed="[0-9]*"' "$results" 2>/dev/null | head -n 1 | tr -dc 0-9 || true)
+  e=$(grep -o ' errors="[0-9]*"' "$results" 2>/dev/null | head -n 1 | tr -dc 0-9 || true)
   if [ -z "$p" ]; then
     echo "$class: no results (hung or crashed)"; f=1
   fi

@@ -190,8 +190,12 @@ namespace TALVEBEX.Tests
                 Ui.Call(form, "search_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => Ui.Get<ComboBox>(form, "comboBox_dev").Items.Count > 0, 10000));
                 Assert.Equal("停止", Text(form, "search"));
+                // the stop aborts the worker: it is clicked once a request is logged, while the worker waits
+                // for the reply (a stop that lands in the worker's logging shows an error box from the worker,
+                // which under Mono can hang the UI thread)
+                Assert.True(Ui.WaitUntil(() => System.Text.RegularExpressions.Regex.IsMatch(Text(form, "textBox_comrev"), "<-Tx:[0-9A-F]+$"), 5000));
                 Ui.Call(form, "search_Click", null, EventArgs.Empty);
-                Assert.True(Ui.WaitUntil(() => !Frm428.isThreadAlive && Text(form, "search") == "搜索", 5000));
+                Assert.True(Ui.WaitUntil(() => !Frm428.isThreadAlive && Text(form, "search") == "搜索" && !form.MainThread.IsAlive, 5000));
             }
         }
 
