@@ -123,8 +123,9 @@ namespace TALVEBEX._894D
         private void Toggle(string body)
         {
             FieldInfo p = typeof(T).GetField(body);
-            p.SetValue(data, !(bool)p.GetValue(data));
-            ctrls[body].Visible = (bool)p.GetValue(data);
+            bool open = !(bool)p.GetValue(data);
+            p.SetValue(data, open);
+            ctrls[body].Visible = open;
         }
 
         protected Control Find(string name)
