@@ -191,8 +191,7 @@ namespace TALVEBEX
                     // unfilled tail is part of the string. Encoding.Default is the system ANSI
                     // code page, so non-ASCII text depends on the PC's locale.
                     Ps = System.Text.Encoding.Default.GetString(Tep_ary);
-                    dtu_apn_pwd.Text = Ps;
-                    dtu_apn_pwd.Text = Ps;
+                    LoadTextBoxText(dtu_apn_pwd, Ps);
 
                     return true;
                 }
@@ -231,8 +230,7 @@ namespace TALVEBEX
                     }
                     string Ph = "";
                     Ph = System.Text.Encoding.Default.GetString(Tep_ary);
-                    dtu_apn_user.Text = Ph;
-                    dtu_apn_user.Text = Ph;
+                    LoadTextBoxText(dtu_apn_user, Ph);
                     return true;
                 }
 
@@ -270,8 +268,7 @@ namespace TALVEBEX
                     }
                     string Pname = "";
                     Pname = System.Text.Encoding.Default.GetString(Tep_ary);
-                    dtu_apn_name.Text = Pname;
-                    dtu_apn_name.Text = Pname;
+                    LoadTextBoxText(dtu_apn_name, Pname);
                     return true;
                 }
                 return false;
@@ -301,7 +298,7 @@ namespace TALVEBEX
                     // combo box as it was, yet the method still returns true because a reply
                     // arrived.
                     if (response[4] == 0 || response[4] == 1 || response[4] == 2 || response[4] == 3)
-                        CboApnEncrptyMode.SelectedIndex = response[4];
+                        LoadComboBoxSelectedIndex(CboApnEncrptyMode, response[4]);
                     return true;
                 }
 

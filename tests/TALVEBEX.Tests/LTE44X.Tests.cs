@@ -76,13 +76,14 @@ namespace TALVEBEX.Tests
                 Assert.Equal("861234567890123", Text(form, "IMEI"));
                 Assert.Equal("ABCD", Text(form, "dtu_reg"));
                 Assert.Equal(5, Ui.Get<ComboBox>(form, "rs485_baud").SelectedIndex);
+                ICollection<string> offUiThread = SetOffUiThread(form);
                 Run(form, "ReadAPN_Click");
                 Assert.Equal("CMNET", Text(form, "dtu_apn_name"));
                 Assert.Equal("user", Text(form, "dtu_apn_user"));
+                Assert.Equal("pass", Text(form, "dtu_apn_pwd"));
                 Run(form, "BtnReadHttpParm_Click");
                 Assert.Equal("http://127.0.0.1/up", Text(form, "TxtHttpUrl"));
                 Assert.Equal(1, Ui.Get<ComboBox>(form, "CboHttpMode").SelectedIndex);
-                ICollection<string> offUiThread = SetOffUiThread(form);
                 Ui.Get<ComboBox>(form, "comboBox28").SelectedIndex = 0;
                 Run(form, "Button19_Click");
                 Assert.Equal(1, Ui.Get<ComboBox>(form, "comboBox28").SelectedIndex);
