@@ -278,7 +278,8 @@ namespace TALVEBEX.WIFI260_S2
             finally
             {
                 ParameterSave();
-                Printf(strError == "" ? "\r\n【写入参数 成功】\r\n" : strError + "\r\n");
+                if (strError != "")
+                    Printf(strError + "\r\n");
                 strError = "";
                 isThreadAlive = false;
             }

@@ -282,6 +282,16 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>A write-all that cannot enter config mode (port closed) reports no success.</summary>
+        [Fact]
+        public void S2WriteAllWithoutConfigModeReportsNoSuccess()
+        {
+            WiFi260_S2 form = Ui.Open<WiFi260_S2>();
+            Run(form, "Save_Config_Click");
+            Assert.Contains("进入配置状态失败", Shown(form));
+            Assert.DoesNotContain("成功", Shown(form));
+        }
+
         [Fact]
         public void S2WriteAllSetMacExportImport()
         {
