@@ -391,7 +391,7 @@ namespace TALVEBEX
             this.MAC.Size = new System.Drawing.Size(180, 20);
             this.button2.Location = new System.Drawing.Point(4, 110);
             this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(90, 22);
+            this.button2.Size = new System.Drawing.Size(90, 26);
             this.button2.Text = "设置MAC";
             this.textBox18.ReadOnly = true;
             this.textBox18.Location = new System.Drawing.Point(4, 142);
@@ -1014,11 +1014,6 @@ namespace TALVEBEX
             this.checkBox_newline.Name = "checkBox_newline";
             this.checkBox_newline.Size = new System.Drawing.Size(120, 20);
             this.checkBox_newline.Text = "加回车换行";
-            this.textBox2.Location = new System.Drawing.Point(610, 494);
-            this.textBox2.Name = "textBox2";
-            this.textBox2.Size = new System.Drawing.Size(380, 21);
-            this.textBox2.Text = "";
-            this.textBox2.ReadOnly = true;
             this.textBox_comsend.Multiline = true;
             this.textBox_comsend.Location = new System.Drawing.Point(610, 520);
             this.textBox_comsend.Name = "textBox_comsend";
@@ -1242,7 +1237,6 @@ namespace TALVEBEX
             this.Controls.Add(this.SendDataFormatIsHex);
             this.Controls.Add(this.CRC16Enable);
             this.Controls.Add(this.checkBox_newline);
-            this.Controls.Add(this.textBox2);
             this.Controls.Add(this.textBox_comsend);
             this.Controls.Add(this.button_send);
             this.Controls.Add(this.ClearReceiveTextBoxButton);

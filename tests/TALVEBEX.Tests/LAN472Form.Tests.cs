@@ -42,6 +42,16 @@ namespace TALVEBEX.Tests
             Ui.Pump(300);
         }
 
+        /// <summary>Dark pixels of a control as it is drawn (its caption's strokes).</summary>
+        private static int Ink(Control c)
+        {
+            var bmp = new System.Drawing.Bitmap(c.Width, c.Height);
+            c.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, c.Width, c.Height));
+            int n = 0;
+            for (int x = 0; x < c.Width; x++) for (int y = 0; y < c.Height; y++) if (bmp.GetPixel(x, y).GetBrightness() < 0.3) n++;
+            return n;
+        }
+
         [Fact]
         public void ConfigModeResetRestartTerminalAndBack()
         {
@@ -88,6 +98,11 @@ namespace TALVEBEX.Tests
                 Assert.True(Ui.Get<CheckBox>(form, "S1PollStrEn1").Checked);
                 Assert.Equal("020300000001", Text(form, "S2PollStr2"));
                 Assert.Equal("10", Text(form, "S2PollTime"));
+                Assert.False(Ui.Get<TextBox>(form, "textBox2").Visible);
+                Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 2;
+                Ui.Pump(200);
+                Assert.True(Ui.Get<TextBox>(form, "textBox2").Visible);
+                Assert.Equal("串口2 自定义轮询", Text(form, "textBox2"));
             }
         }
 
@@ -116,6 +131,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("192.168.0.8", Properties.Settings.Default.LocalIpSave);
 
                 Ui.Get<ComboBox>(form, "MAC").Text = "30-AE-A4-C5-21-72";
+                Assert.True(Ink(Ui.Get<Button>(form, "button2")) > 0, "设置MAC shows no caption");
                 Thread t = new Thread(() => Ui.Call(form, "startSetMAC"));
                 t.Start();
                 Assert.True(Ui.WaitUntil(() => !t.IsAlive, 10000));
