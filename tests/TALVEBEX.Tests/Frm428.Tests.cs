@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 
@@ -105,6 +106,7 @@ namespace TALVEBEX.Tests
                 Assert.True(form.ClientRectangle.Contains(top.Bounds), page[0]);
                 foreach (Control o in form.Controls)
                     Assert.False(o.Visible && form.Controls.GetChildIndex(o) < form.Controls.GetChildIndex(top) && o.Bounds.IntersectsWith(top.Bounds), page[0]);
+                AssertPageHoldsItsJobs(form, page[1]);
             }
             Assert.False(Ui.Get<Panel>(form, "IOPanel").Visible);
             Ui.Get<TextBox>(form, "HttpURL").Text = "http://127.0.0.1/io428";
@@ -113,6 +115,27 @@ namespace TALVEBEX.Tests
             Ui.Get<TextBox>(form, "HttpURL").Text = "";
             Ui.Call(form, "parameterLoad");
             Assert.Equal("http://127.0.0.1/io428", Text(form, "HttpURL"));
+        }
+
+        /// <summary>轮询 and 远程条件控制 (the same names in Frm428_UDP) hold the fields and buttons their jobs read, fill and
+        /// click: each on the page, shown, inside it and under no other control.</summary>
+        internal static void AssertPageHoldsItsJobs(Form form, string page)
+        {
+            List<Control> jobs = new List<Control>();
+            string[] names = page == "PollPanel" ? new[] { "textBox109", "Button85", "textBox111", "Button86", "textBox112", "Button88", "textBox113", "Button87",
+                "textBox114", "Button90", "textBox115", "Button89", "textBox116", "Button92", "Button84", "button103" }
+                : page == "CorrespondPanle2" ? new[] { "Button36", "button15" } : new string[0];
+            foreach (string n in names) jobs.Add(Ui.Get<Control>(form, n));
+            if (page == "CorrespondPanle2")
+                foreach (string a in new[] { "RemoteConditionArry", "RemoteConditionInputArry", "RemoteConditionOutputArry", "RemoteConditionOutputActionArry",
+                    "RemoteConditionThresholdArry", "RemoteConditionDeviceAddressArry" })
+                    jobs.AddRange(Ui.Get<Control[]>(form, a));
+            Control p = Ui.Get<Control>(form, page);
+            foreach (Control c in jobs)
+            {
+                Assert.True(c.Parent == p && c.Visible && p.ClientRectangle.Contains(c.Bounds), page + " #" + jobs.IndexOf(c));
+                foreach (Control o in p.Controls) Assert.False(o != c && o.Visible && o.Bounds.IntersectsWith(c.Bounds), page + " #" + jobs.IndexOf(c));
+            }
         }
 
         /// <summary>Each single-field write stores its value and ends, so the next job runs; a read all then reads them back.</summary>

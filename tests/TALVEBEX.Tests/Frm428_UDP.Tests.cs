@@ -133,7 +133,7 @@ namespace TALVEBEX.Tests
             }
         }
 
-        /// <summary>Each page menu item opens the page its case names.</summary>
+        /// <summary>Each page menu item opens the page its case names; 轮询 and 远程条件控制 hold the controls of their jobs.</summary>
         [Fact]
         public void PageMenuItemsOpenTheirPages()
         {
@@ -154,6 +154,7 @@ namespace TALVEBEX.Tests
                 Assert.True(form.ClientRectangle.Contains(top.Bounds), page[0]);
                 foreach (Control o in form.Controls)
                     Assert.False(o.Visible && form.Controls.GetChildIndex(o) < form.Controls.GetChildIndex(top) && o.Bounds.IntersectsWith(top.Bounds), page[0]);
+                Frm428Tests.AssertPageHoldsItsJobs(form, page[1]);
             }
         }
     }
