@@ -82,8 +82,6 @@ namespace TALVEBEX
         System.Windows.Forms.Button btn_dhcp2;
         System.Windows.Forms.Button btn_dhcp3;
         System.Windows.Forms.Button btn_dhcp4;
-        System.Windows.Forms.Button fae;
-        System.Windows.Forms.Button taobao;
         /// <summary>Creates the controls, puts each on its page panel, fills the combo lists and wires the handlers.</summary>
         private void InitializeComponent()
         {
@@ -1361,8 +1359,6 @@ namespace TALVEBEX
             this.btn_dhcp2 = new System.Windows.Forms.Button();
             this.btn_dhcp3 = new System.Windows.Forms.Button();
             this.btn_dhcp4 = new System.Windows.Forms.Button();
-            this.fae = new System.Windows.Forms.Button();
-            this.taobao = new System.Windows.Forms.Button();
             this.SuspendLayout();
             this.imageList1.Images.Add("电压表盘.png", new Bitmap(1, 1));
             this.imageList1.Images.Add("电流表盘.png", new Bitmap(1, 1));
@@ -4563,12 +4559,6 @@ namespace TALVEBEX
             this.btn_dhcp4.SetBounds(745, 3281, 140, 24);
             this.btn_dhcp4.Text = "btn_dhcp4";
             this.flowLayoutPanel2.Controls.Add(this.btn_dhcp4);
-            this.fae.SetBounds(477, 61, 110, 24);
-            this.fae.Text = "fae";
-            this.Controls.Add(this.fae);
-            this.taobao.SetBounds(595, 61, 110, 24);
-            this.taobao.Text = "taobao";
-            this.Controls.Add(this.taobao);
             this.comboBox_comstop.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox_comstop.Items.AddRange(new object[] { "1", "2" });
             this.comboBox_comparity.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -5041,7 +5031,7 @@ namespace TALVEBEX
             this.comboBox_dev.SelectedIndexChanged += this.comboBox_dev_SelectedIndexChanged;
             this.comboBox_dev.TextChanged += this.comboBox_dev_TextChanged;
             this.dtu_port.KeyPress += this.dtu_port_KeyPress;
-            this.fae.Click += this.fae_Click;
+            this.FAE.Click += this.fae_Click;
             this.inputVoltage1.Paint += this.A1_Paint;
             this.inputVoltage2.Paint += this.A2_Paint;
             this.inputVoltage3.Paint += this.A3_Paint;
@@ -5085,7 +5075,7 @@ namespace TALVEBEX
             this.search.Click += this.search_Click;
             this.send.Click += this.send_Click;
             this.serialPort1.DataReceived += this.serialPort1_DataReceived;
-            this.taobao.Click += this.taobao_Click;
+            this.Taobao.Click += this.taobao_Click;
             this.textBox_Conditional_1_threshold.KeyPress += this.textBox_Conditional_1_threshold_KeyPress;
             this.textBox_Conditional_2_threshold.KeyPress += this.textBox_Conditional_2_threshold_KeyPress;
             this.textBox_Conditional_3_threshold.KeyPress += this.textBox_Conditional_3_threshold_KeyPress;

@@ -1316,9 +1316,7 @@ namespace TALVEBEX
         System.Windows.Forms.Button button99;
         System.Windows.Forms.Button button9;
         EquipListControl_428 cEquipList;
-        System.Windows.Forms.Button fae;
         System.Windows.Forms.Button pictureBox2;
-        System.Windows.Forms.Button taobao;
         System.Windows.Forms.Button userguide;
         /// <summary>Creates the controls, puts each on its page panel, fills the combo lists and wires the handlers.</summary>
         private void InitializeComponent()
@@ -2635,9 +2633,7 @@ namespace TALVEBEX
             this.button99 = new System.Windows.Forms.Button();
             this.button9 = new System.Windows.Forms.Button();
             this.cEquipList = new EquipListControl_428();
-            this.fae = new System.Windows.Forms.Button();
             this.pictureBox2 = new System.Windows.Forms.Button();
-            this.taobao = new System.Windows.Forms.Button();
             this.userguide = new System.Windows.Forms.Button();
             this.SuspendLayout();
             this.cEquipList.SetBounds(0, 100, 600, 110);
@@ -5932,15 +5928,9 @@ namespace TALVEBEX
             this.button9.SetBounds(1041, 3337, 140, 24);
             this.button9.Text = "button9";
             this.flowLayoutPanel2.Controls.Add(this.button9);
-            this.fae.SetBounds(477, 61, 110, 24);
-            this.fae.Text = "fae";
-            this.Controls.Add(this.fae);
             this.pictureBox2.SetBounds(5, 3365, 140, 24);
             this.pictureBox2.Text = "pictureBox2";
             this.flowLayoutPanel2.Controls.Add(this.pictureBox2);
-            this.taobao.SetBounds(595, 61, 110, 24);
-            this.taobao.Text = "taobao";
-            this.Controls.Add(this.taobao);
             this.userguide.SetBounds(153, 3365, 140, 24);
             this.userguide.Text = "userguide";
             this.flowLayoutPanel2.Controls.Add(this.userguide);
@@ -6495,7 +6485,6 @@ namespace TALVEBEX
             this.comboBox_dev.SelectedIndexChanged += this.comboBox_dev_SelectedIndexChanged;
             this.comboBox_dev.TextChanged += this.comboBox_dev_TextChanged;
             this.dtu_port.KeyPress += this.dtu_port_KeyPress;
-            this.fae.Click += this.fae_Click;
             this.FAE.Click += this.fae_Click;
             this.inputVoltage1.Paint += this.A1_Paint;
             this.inputVoltage2.Paint += this.A2_Paint;
@@ -6540,7 +6529,6 @@ namespace TALVEBEX
             this.rs485_mode.KeyPress += this.rs485_mode_KeyPress;
             this.send.Click += this.send_Click;
             this.serialPort1.DataReceived += this.serialPort1_DataReceived;
-            this.taobao.Click += this.taobao_Click;
             this.Taobao.Click += this.taobao_Click;
             this.textBox_Conditional_1_threshold.KeyPress += this.textBox_Conditional_1_threshold_KeyPress;
             this.textBox_Conditional_2_threshold.KeyPress += this.textBox_Conditional_2_threshold_KeyPress;
