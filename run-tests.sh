@@ -28,7 +28,9 @@ for unit in $units; do
   # printed its summary, the process group is stopped.
   # -noreset: an X server that resets when its last client leaves refuses connections meanwhile,
   # which under load made a class's first form fail with "Could not open display"
+  # FONTCONFIG_FILE: the forms' 6x12 default font (stubs/fonts.conf)
   setsid xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" env LD_PRELOAD="$PWD/stubs/build/libptyioctl.so" MONO_IOMAP=all XDG_DATA_HOME="$settings" HOME="$settings" \
+    FONTCONFIG_FILE="$PWD/stubs/fonts.conf" \
     mono "$runner" tests/TALVEBEX.Tests/bin/Debug/net48/TALVEBEX.Tests.dll -noappdomain -maxthreads 1 \
     "${unit%%:*}" "$class" -verbose -xml "$results" > "$log" 2>&1 &
   run=$!

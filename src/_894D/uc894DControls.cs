@@ -98,12 +98,6 @@ namespace TALVEBEX._894D
             }
         }
 
-        /// <summary>The sections are laid out in pixels: the form's font scaling moves the page but keeps its size, so it stays beside the log and inside the window.</summary>
-        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
-        {
-            base.ScaleControl(factor, specified & BoundsSpecified.Location);
-        }
-
         private static bool IsSection(string name)
         {
             return name.StartsWith("Lbl") || name.StartsWith("Pnl") || name.StartsWith("FLP") || name.StartsWith("Websocket");

@@ -235,6 +235,18 @@ namespace TALVEBEX.Tests
                 Assert.Equal("9C-A5-25-00-75-22", dev.Get("MACADDR"));
             }
         }
+
+        /// <summary>导入参数 / 导出参数 lie in the window that Form1_Load sizes (under Mono, with stubs/fonts.conf's 6x12 font).</summary>
+        [Fact]
+        public void ImportAndExportLieInTheWindow()
+        {
+            LAN751 form = Ui.Open<LAN751>();
+            foreach (string name in new[] { "button1", "button2" })
+            {
+                Control c = Ui.Get<Control>(form, name);
+                Assert.True(c.Visible && form.ClientRectangle.Contains(form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), name);
+            }
+        }
     }
 
     public class LAN272RJobs : LanAtJobs<LAN272R>
