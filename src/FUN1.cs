@@ -402,9 +402,7 @@ namespace TALVEBEX
                 }
                 for (int i = 0; i < this.chanNum; i++)
                 {
-                    // Only digits are captured here. Dots in the text end the value, so only the
-                    // digits before the first dot are kept.
-                    reg = new System.Text.RegularExpressions.Regex(@"目标服务器目标地址=" + (i + 1).ToString() + @",(\d*)");
+                    reg = new System.Text.RegularExpressions.Regex(@"目标服务器目标地址=" + (i + 1).ToString() + @",([^\r\n]*)");
                     match = reg.Match(AALLStr);
                     if (match.Groups.Count == 2)
                     {
@@ -426,7 +424,7 @@ namespace TALVEBEX
                 }
                 for (int i = 0; i < this.chanNum; i++)
                 {
-                    reg = new System.Text.RegularExpressions.Regex(@"备用服务器目标地址=" + (i + 1).ToString() + @",(\d*)");
+                    reg = new System.Text.RegularExpressions.Regex(@"备用服务器目标地址=" + (i + 1).ToString() + @",([^\r\n]*)");
                     match = reg.Match(AALLStr);
                     if (match.Groups.Count == 2)
                     {

@@ -292,7 +292,7 @@ namespace TALVEBEX
                 }
                 for (i = 0; i < chanNum; i++)
                 {
-                    regex = new Regex("目标服务器目标地址=" + (i + 1).ToString() + ",(\\d*)");
+                    regex = new Regex("目标服务器目标地址=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     match = regex.Match(str);
                     if (match.Success)
                     {
@@ -318,7 +318,7 @@ namespace TALVEBEX
                 }
                 for (i = 0; i < chanNum; i++)
                 {
-                    regex = new Regex("备用服务器目标地址=" + (i + 1).ToString() + ",(\\d*)");
+                    regex = new Regex("备用服务器目标地址=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     match = regex.Match(str);
                     if (match.Success)
                     {

@@ -370,8 +370,9 @@ def lte362_at(dev, cmd):
     else:
         pick = lambda v: v.strip().split(",")[:2 if key == "MQTTPUBID" else 1]
     same = [l for l in rows if len(rows) == 1 or pick(l[1]) == pick(value)]
-    if same:
-        same[0][1] = pad(rows, value)
+    if same:   # a set carrying fewer fields than the key's one line keeps its later fields, as model_at's 894D branch
+        keep = same[0][1].split(",")[len(value.split(",")):] if len(rows) == 1 else []
+        same[0][1] = pad(rows, ",".join([value] + keep))
     else:
         dev.store(key, value)
     return [b"\r\nOK\r\n"]
@@ -445,9 +446,7 @@ def model_at(dev, cmd):
             if key in LTE395_ROW and l[0] == key:
                 set_field(l, value)
                 return [b"\r\nOK\r\n"]
-    if dev.model in DTU363 and cmd.upper().startswith("AT+") and "=" in cmd:
-        return dtu363_at(dev, cmd)
-    if dev.model in D894 and up.startswith("AT+") and "=" in cmd:
+    if dev.model in DTU363 + D894 and up.startswith("AT+") and "=" in cmd:
         # the 894D models keep their channels as DTU363's do; a set carrying fewer fields than the
         # key's one line keeps the line's later fields (AT+REVNUM="<phone>" -> "<phone>",0,0)
         parts = dtu363_at(dev, cmd)

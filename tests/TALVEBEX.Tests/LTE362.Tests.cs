@@ -111,11 +111,18 @@ namespace TALVEBEX.Tests
                 Ui.Call(form, "ClearReceiveTextBoxButton_Click", null, EventArgs.Empty);
                 Get<TabControl>(form, "TableControl").SelectedIndex = 0;
                 Get<TextBox>(form, "DeviceID").Text = "NEWID";
+                Get<TextBox>(form, "PhoneNumber").Text = "13900001111";
                 Get<ComboBox>(form, "SerialPort2Parity").SelectedIndex = 1;
                 Run(form, "Save_Config_Click", "保存参数 成功");
                 Assert.Equal(" \"NEWID\"", dev.Get("DEVICEID"));
                 Assert.Equal("9600,1,0,0", dev.Get("UARTCFG"));
                 Assert.EndsWith(",1", dev.Get("UART2CFG"));
+                // the save writes the phone alone; the read all that follows reads it back with no error
+                Ui.Call(form, "ClearReceiveTextBoxButton_Click", null, EventArgs.Empty);
+                Get<TextBox>(form, "PhoneNumber").Text = "";
+                Run(form, "Read_All_Click");
+                Assert.Equal("13900001111", Get<TextBox>(form, "PhoneNumber").Text);
+                Assert.DoesNotContain("错误", Shown(form));
             }
         }
 

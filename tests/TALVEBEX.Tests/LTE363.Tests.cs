@@ -167,11 +167,32 @@ namespace TALVEBEX.Tests
             {
                 LTE363 form = OpenWithPort<LTE363>();
                 Run(form, "Read_All_Click");
+                Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
+                Field(form, "chanControl", "targetip1").Text = "10.1.2.3";
+                Field(form, "chanControl", "ReserveIP1").Text = "192.168.9.9";
                 string text = (string)Ui.Call(form, "ConvertControlToString");
                 Field(form, "pUControl", "DeviceID").Text = "changed";
                 Ui.Call(form, "ConvertStringToControl", text);
                 Ui.Pump(300);
                 Assert.Equal("DEV-LTE363", Field(form, "pUControl", "DeviceID").Text);
+                Assert.Equal("10.1.2.3", Field(form, "chanControl", "targetip1").Text);
+                Assert.Equal("192.168.9.9", Field(form, "chanControl", "ReserveIP1").Text);
+            }
+        }
+
+        [Fact]
+        public void PublicPageSaveThenReadAllShowsThePhone()
+        {
+            using (StandIn dev = StandIn.Start("LTE363", Tty))
+            {
+                LTE363 form = OpenWithPort<LTE363>();
+                Run(form, "Read_All_Click");
+                Field(form, "pUControl", "PhoneNumber").Text = "13900001111";
+                Run(form, "Save_Config_Click");
+                int from = Shown(form).Length;
+                Run(form, "Read_All_Click");
+                Assert.Equal("13900001111", Field(form, "pUControl", "PhoneNumber").Text);
+                Assert.DoesNotContain("错误", Shown(form).Substring(from));
             }
         }
 
