@@ -138,6 +138,18 @@ namespace TALVEBEX
             return null;
         }
 
+        /// <summary>
+        /// Mono zeroes a hidden page's scroll bar but leaves its rows scrolled, and then takes the
+        /// page to end that much short: a page goes back to its top when it is hidden. A page shown
+        /// ends inside its window, so that its last rows scroll into view.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (!Visible) AutoScrollPosition = Point.Empty;
+            else if (Parent != null && Bottom > Parent.ClientSize.Height) Height = Parent.ClientSize.Height - Top;
+            base.OnVisibleChanged(e);
+        }
+
         /// <summary>Adds a button to the right of a field's row.</summary>
         protected Button AddButton(string field, string text, EventHandler click)
         {

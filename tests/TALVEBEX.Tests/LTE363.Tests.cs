@@ -40,6 +40,51 @@ namespace TALVEBEX.Tests
             Ui.Pump(300);
         }
 
+        /// <summary>Opens a page from its label and drags its scroll bar a third of the way down.</summary>
+        private static ScrollableControl ScrollDown(Form form, string label, string page)
+        {
+            Ui.Call(form, label, null, EventArgs.Empty);
+            Ui.Pump(200);
+            ScrollableControl c = Ui.Get<ScrollableControl>(form, page);
+            c.VerticalScroll.Value = c.VerticalScroll.Maximum / 3;
+            Ui.Pump(200);
+            return c;
+        }
+
+        /// <summary>Drags the page's scroll bar to its end and to its start: the last row and the first come into view.</summary>
+        private static void AssertScrollsToBothEnds(Form form, string label, string page, string last)
+        {
+            ScrollableControl c = ScrollDown(form, label, page);
+            Control[] rows = { c.Controls.Find(last, true).Single().Parent, c.Controls[0].Controls[0] };
+            foreach (int end in new[] { c.VerticalScroll.Maximum - c.VerticalScroll.LargeChange + 1, c.VerticalScroll.Minimum })
+            {
+                c.VerticalScroll.Value = end;
+                Ui.Pump(200);
+                Control row = rows[end == c.VerticalScroll.Minimum ? 1 : 0];
+                Assert.True(row.Visible && new Control[] { c, form }.All(x => x.ClientRectangle.Contains(x.RectangleToClient(row.RectangleToScreen(row.ClientRectangle)))), page + " " + row.Controls[1].Name);
+            }
+        }
+
+        /// <summary>Pages left scrolled down while read all or an import refreshes them still scroll from their first row to their last (issue 46).</summary>
+        [Fact]
+        public void PagesScrolledDownScrollToBothEndsAfterReadAllAndImport()
+        {
+            using (StandIn dev = StandIn.Start("LTE892F", Tty))
+            {
+                LTE892F form = OpenWithPort<LTE892F>();
+                string text = (string)Ui.Call(form, "ConvertControlToString");
+                foreach (Action job in new Action[] { () => Run(form, "Read_All_Click"), () => Ui.Call(form, "ConvertStringToControl", text) })
+                {
+                    ScrollDown(form, "labelchannel1_Click", "chanControl");
+                    ScrollDown(form, "labelpublic_Click", "pUControl");
+                    job();
+                    Ui.Pump(300);
+                    AssertScrollsToBothEnds(form, "labelchannel1_Click", "chanControl", "WEBSOCKETcheckBox");
+                    AssertScrollsToBothEnds(form, "labelpublic_Click", "pUControl", "TxtCSQ");
+                }
+            }
+        }
+
         [Fact]
         public void ReadAllFillsEveryPage()
         {
