@@ -67,8 +67,7 @@ namespace TALVEBEX
                 byte[] sendbytes = Encoding.Default.GetBytes("overt");
                 IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), updport);//255.255.255.255
                 updclientbroadCast.Send(sendbytes, sendbytes.Length, ipep);
-                updclientbroadCast.Close();
-                updclientbroadCast = null;
+                Interlocked.Exchange(ref updclientbroadCast, null)?.Close();
             }
         }
         /// <summary>
@@ -793,11 +792,8 @@ namespace TALVEBEX
             {
                 // Resetting the socket, the flag and the thread to null lets the next search_Title
                 // start a fresh listener.
-                if (updclientbroadCast != null)
-                {
-                    updclientbroadCast.Close();
-                    updclientbroadCast = null;
-                }
+                // taken once, so that this and ReleaseUdpClient never both close it
+                Interlocked.Exchange(ref updclientbroadCast, null)?.Close();
                 isStopListen = false;
                 tRecvThreadudp = null;
             }
