@@ -142,7 +142,7 @@ namespace TALVEBEX
                     match = reg.Match(strComRecv);
                     if (match.Groups.Count == 2)
                     {
-                        LoadComboBoxSelectedIndex(PinReuse, (int)Convert.ToInt32(match.Groups[1].Value.ToString()), 1);
+                        LoadComboBoxSelectedIndex(PinReuse, (int)Convert.ToInt32(match.Groups[1].Value.ToString()), 2);
                     }
                 }
 

@@ -419,7 +419,7 @@ namespace TALVEBEX
                     m = r.Match(strComRecv);
                     if (m.Groups.Count == 2)
                     {
-                        LoadComboBoxSelectedIndex(this.PinReuse, Convert.ToInt32(m.Groups[1].Value.ToString()), 1);
+                        LoadComboBoxSelectedIndex(this.PinReuse, Convert.ToInt32(m.Groups[1].Value.ToString()), 2);
                     }
                 }
                 //匹配CIPD指令

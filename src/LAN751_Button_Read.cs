@@ -372,7 +372,7 @@ namespace TALVEBEX
                         m = r.Match(strComRecv);
                         if (m.Groups.Count == 2)
                         {
-                            LoadComboBoxSelectedIndex(PinReuse, Convert.ToInt32(m.Groups[1].Value.ToString()), 1);
+                            LoadComboBoxSelectedIndex(PinReuse, Convert.ToInt32(m.Groups[1].Value.ToString()), 2);
                         }
                     }
                     r = new Regex(@"\+CIPHEAD:(\d)\r\n");

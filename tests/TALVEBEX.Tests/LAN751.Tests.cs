@@ -193,7 +193,13 @@ namespace TALVEBEX.Tests
         {
             using (var dev = StandIn.Start(Model, Tty))
             {
-                Assert.Equal(1, Ui.Get<ComboBox>(ReadAll(dev), "PinReuse").SelectedIndex);
+                LAN460NEW form = ReadAll(dev);
+                Assert.Equal(1, Ui.Get<ComboBox>(form, "PinReuse").SelectedIndex);
+                Ui.Get<ComboBox>(form, "PinReuse").SelectedIndex = 2;
+                Run(form, "setParamterButton_Click");
+                Assert.Equal("2", dev.Get("PINMUX"));
+                Run(form, "Read_All_Click");
+                Assert.Equal(2, Ui.Get<ComboBox>(form, "PinReuse").SelectedIndex);
             }
         }
 
