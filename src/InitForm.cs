@@ -78,9 +78,11 @@ namespace TALVEBEX
             {
                 closeFrom.AddEventHandler(form, new SendClose(index => BackToLauncher(form)));
             }
+            // A launcher that LAN460NEW's chooseProduct_Click opens as a dialog is disposed once a
+            // form is chosen from it; the first launcher, which that form's hiding showed, stays.
             form.VisibleChanged += (sender, e) =>
             {
-                if (!form.Visible && !Visible)
+                if (!form.Visible && !Visible && !IsDisposed)
                 {
                     Show();
                 }
@@ -88,7 +90,15 @@ namespace TALVEBEX
             Current = form;
             SerialReceiveBridge.Attach(form);
             form.Show();
-            Hide();
+            if (Modal)
+            {
+                // closed, not hidden: Mono enables the forms a dialog disabled only when it closes
+                DialogResult = DialogResult.OK;
+            }
+            else
+            {
+                Hide();
+            }
             return form;
         }
 
@@ -100,7 +110,10 @@ namespace TALVEBEX
                 return;
             }
             form.Hide();
-            Show();
+            if (!IsDisposed)
+            {
+                Show();
+            }
         }
     }
 }

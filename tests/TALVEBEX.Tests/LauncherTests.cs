@@ -39,6 +39,28 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
+        public void AFormChosenFromLAN460NEWsChooserGoesBackToTheLauncher()
+        {
+            LAN460NEW first = Ui.Open<LAN460NEW>();
+            Form chosen = null;
+            Timer pick = new Timer { Interval = 300 };
+            pick.Tick += (sender, e) =>
+            {
+                pick.Stop();
+                InitForm chooser = Application.OpenForms.OfType<InitForm>().Last();
+                chooser.Controls[0].Controls.OfType<Button>().First(b => b.Text == "LAN751").PerformClick();
+                chosen = chooser.Current;
+            };
+            pick.Start();
+            Ui.Call(first, "chooseProduct_Click", null, EventArgs.Empty);
+            Ui.Pump(300);
+            Assert.IsType<LAN751>(chosen);
+            Ui.Call(chosen, "ChooseProductFunction");
+            Ui.Pump(300);
+            Assert.Contains(Application.OpenForms.OfType<InitForm>(), f => f.Visible && f.Enabled);
+        }
+
+        [Fact]
         public void ClosingAFormTheLauncherOpenedEndsTheProgramPromptly()
         {
             if (Environment.GetEnvironmentVariable("TALVEBEX_CLOSE_CHILD") != null)
