@@ -92,7 +92,7 @@ namespace TALVEBEX._894D
                     else c = new TextBox { Width = 150 };
                     c.Name = name;
                     var cap = new Label { Name = "cap" + name, Text = name.Substring(f.Name.StartsWith("Txt") || f.Name.StartsWith("Cbo") ? 3 : 0), Width = 160 };
-                    host.Controls.Add(cap); host.Controls.Add(c);
+                    host.Controls.Add(cap); host.Controls.Add(c); host.SetFlowBreak(c, true);
                     ctrls[name] = c; ctrls["cap" + name] = cap;
                 }
             }
@@ -233,7 +233,13 @@ namespace TALVEBEX._894D
 
         public Label LblMessage { get { return (Label)Find("LblMessage"); } }
 
-        public uc894DBasicPage()
+        public uc894DBasicPage() : base(new Dictionary<string, string>
+        {
+            { "TxtRelinkTime", "PnlNetAlive" }, { "TxtDsctime", "PnlNetAlive" }, { "TxtPortTime", "PnlNetAlive" }, { "TxtAckTime", "PnlNetAlive" }, { "TxtRestTime", "PnlNetAlive" },
+            { "TxtPhoneNumber", "PnlMessage" }, { "CboCacheSaveMode", "PnlOther" }, { "CboChannelProcotol", "PnlOther" }, { "CboATReadyReport", "PnlOther" },
+            { "CboConnectReport", "PnlOther" }, { "CboRCmdCloudEn", "PnlOther" }, { "HaveSSL", "PnlCart" }, { "CboCertificateChannel", "PnlCart" },
+            { "TxtCaCrt", "PnlCart" }, { "TxtClientCrt", "PnlCart" }, { "TxtClientKeyCrt", "PnlCart" }, { "TxtClientPwd", "PnlCart" },
+        })
         {
             AddAsk("TxtVersion", () => Frm894AskVersion);
             AddAsk("TxtDeviceId", () => Frm894GetDeviceID);
@@ -251,6 +257,7 @@ namespace TALVEBEX._894D
             b.Click += (s, e) => { var h = ev(); if (h != null) h(); };
             txt.Parent.Controls.Add(b);
             txt.Parent.Controls.SetChildIndex(b, txt.Parent.Controls.GetChildIndex(txt) + 1);
+            ((FlowLayoutPanel)txt.Parent).SetFlowBreak(txt, false); ((FlowLayoutPanel)txt.Parent).SetFlowBreak(b, true);
             ctrls[b.Name] = b;
         }
     }

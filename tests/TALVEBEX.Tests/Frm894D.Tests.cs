@@ -49,9 +49,9 @@ namespace TALVEBEX.Tests
             return Reach(form, c);
         }
 
-        private static Control Reach(Form form, Control c)
+        private static Control Reach(Form form, Control c, string pageName = "UC894DChannel")
         {
-            Control page = Ui.Get<Control>(form, "UC894DChannel");
+            Control page = Ui.Get<Control>(form, pageName);
             var main = (ScrollableControl)page.Controls[0];
             Ui.Pump(100);
             main.AutoScrollPosition = new System.Drawing.Point(0, main.PointToClient(c.PointToScreen(System.Drawing.Point.Empty)).Y - main.AutoScrollPosition.Y - 20);
@@ -95,6 +95,23 @@ namespace TALVEBEX.Tests
                 Assert.Equal("10", Field(form, "UC894DCollect", "TxtPollTime").Text);
                 Assert.Equal("MQTT poll mode", Field(form, "UC894DCollect", "CboCollectMode").Text);
             }
+        }
+
+        /// <summary>A caption after a check box starts its row beside its own field; the basic page's timers and certificates stand in their own sections.</summary>
+        [Theory]
+        [InlineData("Frm894D")]
+        [InlineData("Frm894D_S2")]
+        [InlineData("Frm894D_S3")]
+        public void CaptionsStandBesideTheirFields(string name)
+        {
+            Form form = Ui.Open<Form>("_894D." + name);
+            // CertificateChannel follows the check box HaveSSL
+            foreach (string f in new[] { "CboCertificateChannel", "TxtCaCrt" })
+            {
+                Control c = Reach(form, Field(form, "UC894DBasic", f), "UC894DBasic"), cap = Field(form, "UC894DBasic", "cap" + f);
+                Assert.InRange(c.Top, cap.Top, cap.Bottom);
+            }
+            Assert.Equal(new[] { "PnlCart", "PnlNetAlive" }, new[] { "TxtCaCrt", "TxtRestTime" }.Select(f => Field(form, "UC894DBasic", f).Parent.Name).ToArray());
         }
 
         [Theory]
