@@ -297,7 +297,7 @@ D894 = ("894D", "894D_S2", "894D_S3")
 
 def dtu363_at(dev, cmd):
     """LTE363 / LTE892F / IO_83X and the 894D models name the channel in the last field (AT+IPPORT="h",p,<n>; MQTTSUB/
-    MQTTPUB: topic, channel; MQTTPUBID: channel, topic first), set field n of one row
+    MQTTPUB: topic, channel; MQTTPUBID: channel, topic first; CERTIFICATE: channel, part first), set field n of one row
     (AT+DTUMODE=<v>,<n>), keep HTTPURL/HTTPHEAD as n,length,text and POLLSTR=i,... as
     +POLLSTRi. None: the common handling."""
     key, _, value = cmd[3:].partition("=")
@@ -308,8 +308,8 @@ def dtu363_at(dev, cmd):
         dev.store(key, "%s,%d,%s" % (n, len(text), text))
     elif key == "POLLSTR":
         dev.store("POLLSTR" + fields[0], value.partition(",")[2])
-    elif key in DTU363_ROW or key in DTU363_LAST or key in ("MQTTSUB", "MQTTPUB", "MQTTPUBID"):
-        ids = slice(0, 2) if key == "MQTTPUBID" else slice(-2, None) if key in ("MQTTSUB", "MQTTPUB") else slice(-1, None)
+    elif key in DTU363_ROW or key in DTU363_LAST or key in ("MQTTSUB", "MQTTPUB", "MQTTPUBID", "CERTIFICATE"):
+        ids = slice(0, 2) if key in ("MQTTPUBID", "CERTIFICATE") else slice(-2, None) if key in ("MQTTSUB", "MQTTPUB") else slice(-1, None)
         for l in dev.lines:
             if l[0] == key and key in DTU363_ROW:
                 set_field(l, value)
