@@ -138,6 +138,43 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>Remote rules 1 and 3 written with 闭合, then 断开, and local rule 2 with 翻转 read back as written, with no 解析错误.</summary>
+        [Fact]
+        public void ConditionActionsReadBackAsWritten()
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                AssertActionsReadBack(form, h => Run(form, h));
+            }
+        }
+
+        /// <summary>The action read-back of both forms (the same names in Frm428_UDP); run starts a job and waits for its end.</summary>
+        internal static void AssertActionsReadBack(Form form, Action<string> run)
+        {
+            ComboBox[] act = Ui.Get<ComboBox[]>(form, "RemoteConditionOutputActionArry");
+            foreach (string a in new[] { "闭合", "断开" })
+            {
+                foreach (int r in new[] { 0, 2 })
+                {
+                    Ui.Get<ComboBox[]>(form, "RemoteConditionArry")[r].SelectedIndex = 1;
+                    act[r].SelectedItem = a;
+                }
+                run("button15_Click_1");
+                act[0].SelectedIndex = act[2].SelectedIndex = -1;
+                run("Button36_Click");
+                Assert.Equal(new[] { a, a }, new[] { act[0].Text, act[2].Text });
+            }
+            ComboBox local = Ui.Get<ComboBox[]>(form, "LocalConditionOutputActionArry")[1];
+            Ui.Get<ComboBox[]>(form, "LocalConditionArry")[1].SelectedIndex = 1;
+            local.SelectedItem = "翻转";
+            run("button14_Click_1");
+            local.SelectedIndex = -1;
+            run("Button36_Click");
+            Assert.Equal("翻转", local.Text);
+            Assert.DoesNotContain("解析错误", Ui.Get<Control>(form, "textBox_comrev").Text);
+        }
+
         /// <summary>Each single-field write stores its value and ends, so the next job runs; a read all then reads them back.</summary>
         [Fact]
         public void SingleFieldJobsEndStoreAndReadBack()

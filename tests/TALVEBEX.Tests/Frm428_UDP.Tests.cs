@@ -108,6 +108,18 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>Remote rules 1 and 3 written with 闭合, then 断开, and local rule 2 with 翻转 read back as written, with no 解析错误.</summary>
+        [Fact]
+        public void ConditionActionsReadBackAsWritten()
+        {
+            using (StandIn dev = Device())
+            {
+                Frm428_UDP form = Ui.Open<Frm428_UDP>();
+                SearchAndPick(form);
+                Frm428Tests.AssertActionsReadBack(form, h => Run(form, h));
+            }
+        }
+
         /// <summary>Each RS485 rate item (Frm428's rates, 38400 among them) is the rate sent and the rate read back.</summary>
         [Fact]
         public void Rs485RateItemsAreTheRatesSentAndReadBack()
