@@ -146,7 +146,7 @@ namespace TALVEBEX
         public Frm_Timer()
         {
             grid.Height = 280;
-            relayGrid.SetBounds(10, 480, 300, 120);
+            relayGrid.SetBounds(526, 420, 264, 120);
             cronText.SetBounds(320, 480, 200, 25);
             funcGrid.SetBounds(10, 300, 700, 110);
             Controls.AddRange(new Control[] { relayGrid, funcGrid, cronText });
