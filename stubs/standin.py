@@ -249,6 +249,12 @@ def pad(rows, value):
     return " " + value if rows and rows[0][1].startswith(" ") and not value.startswith(" ") else value
 
 
+def with_later_fields(line, value):
+    """A set carrying fewer fields than the key's one line keeps the line's later fields
+    (AT+REVNUM="<phone>" -> "<phone>",0,0)."""
+    return ",".join([value] + line.split(",")[len(value.split(",")):])
+
+
 def set_field(row, value):
     """A line holding one field per channel: AT+KEY=<v>,<n> sets field n."""
     head, _, ch = value.rpartition(",")
@@ -370,9 +376,8 @@ def lte362_at(dev, cmd):
     else:
         pick = lambda v: v.strip().split(",")[:2 if key == "MQTTPUBID" else 1]
     same = [l for l in rows if len(rows) == 1 or pick(l[1]) == pick(value)]
-    if same:   # a set carrying fewer fields than the key's one line keeps its later fields, as model_at's 894D branch
-        keep = same[0][1].split(",")[len(value.split(",")):] if len(rows) == 1 else []
-        same[0][1] = pad(rows, ",".join([value] + keep))
+    if same:
+        same[0][1] = pad(rows, with_later_fields(same[0][1], value) if len(rows) == 1 else value)
     else:
         dev.store(key, value)
     return [b"\r\nOK\r\n"]
@@ -447,12 +452,11 @@ def model_at(dev, cmd):
                 set_field(l, value)
                 return [b"\r\nOK\r\n"]
     if dev.model in DTU363 + D894 and up.startswith("AT+") and "=" in cmd:
-        # the 894D models keep their channels as DTU363's do; a set carrying fewer fields than the
-        # key's one line keeps the line's later fields (AT+REVNUM="<phone>" -> "<phone>",0,0)
+        # the 894D models keep their channels as DTU363's do
         parts = dtu363_at(dev, cmd)
-        rows = [l[1].split(",") for l in dev.lines if l[0] == key.upper()]
-        if parts is None and len(rows) == 1 and len(value.split(",")) < len(rows[0]):
-            dev.store(key, ",".join([value] + rows[0][len(value.split(",")):]))
+        rows = [l[1] for l in dev.lines if l[0] == key.upper()]
+        if parts is None and len(rows) == 1 and len(value.split(",")) < len(rows[0].split(",")):
+            dev.store(key, with_later_fields(rows[0], value))
             parts = [b"\r\nOK\r\n"]
         return parts
     if dev.model.split("_")[0] not in LAN_AT:
