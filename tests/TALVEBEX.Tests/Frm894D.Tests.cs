@@ -57,7 +57,7 @@ namespace TALVEBEX.Tests
             main.AutoScrollPosition = new System.Drawing.Point(0, main.PointToClient(c.PointToScreen(System.Drawing.Point.Empty)).Y - main.AutoScrollPosition.Y - 20);
             Ui.Pump(100);
             // the field, and the page that scrolls it, lie in the window
-            Assert.True(c.Visible && new[] { c, page }.All(x => form.ClientRectangle.Contains(form.RectangleToClient(x.RectangleToScreen(x.ClientRectangle)))), c.Name);
+            Assert.True(Ui.InWindow(form, c) && Ui.InWindow(form, page), c.Name);
             return c;
         }
 

@@ -249,8 +249,7 @@ namespace TALVEBEX.Tests
             LAN751 form = Ui.Open<LAN751>();
             foreach (string name in new[] { "button1", "button2" })
             {
-                Control c = Ui.Get<Control>(form, name);
-                Assert.True(c.Visible && form.ClientRectangle.Contains(form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), name);
+                Assert.True(Ui.InWindow(form, Ui.Get<Control>(form, name)), name);
             }
         }
     }

@@ -21,6 +21,12 @@ namespace TALVEBEX.Tests
             return form;
         }
 
+        /// <summary>Whether a user could reach the control: it is shown and lies in the form's client area.</summary>
+        public static bool InWindow(Form form, Control c)
+        {
+            return c.Visible && form.ClientRectangle.Contains(form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)));
+        }
+
         /// <summary>Runs the message loop until the condition holds or the time is up.</summary>
         public static bool WaitUntil(Func<bool> condition, int timeoutMs = 15000)
         {
