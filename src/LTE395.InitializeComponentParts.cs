@@ -89,7 +89,7 @@ namespace TALVEBEX
             this.NetStatus.ForeColor = System.Drawing.SystemColors.WindowText;
             this.NetStatus.Location = new System.Drawing.Point(8, 222);
             this.NetStatus.Name = "NetStatus";
-            this.NetStatus.Size = new System.Drawing.Size(100, 20);
+            this.NetStatus.Size = new System.Drawing.Size(102, 20);
             this.NetStatus.TabIndex = 508;
             this.NetStatus.Text = "网络状态上报";
             this.NetStatus.UseVisualStyleBackColor = false;
@@ -100,7 +100,7 @@ namespace TALVEBEX
             this.EquipStatus.ForeColor = System.Drawing.SystemColors.WindowText;
             this.EquipStatus.Location = new System.Drawing.Point(110, 222);
             this.EquipStatus.Name = "EquipStatus";
-            this.EquipStatus.Size = new System.Drawing.Size(100, 20);
+            this.EquipStatus.Size = new System.Drawing.Size(102, 20);
             this.EquipStatus.TabIndex = 509;
             this.EquipStatus.Text = "设备状态上报";
             this.EquipStatus.UseVisualStyleBackColor = false;
@@ -109,7 +109,7 @@ namespace TALVEBEX
             this.DataCacheEn.BackColor = System.Drawing.Color.Transparent;
             this.DataCacheEn.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.DataCacheEn.ForeColor = System.Drawing.SystemColors.WindowText;
-            this.DataCacheEn.Location = new System.Drawing.Point(208, 222);
+            this.DataCacheEn.Location = new System.Drawing.Point(212, 222);
             this.DataCacheEn.Name = "DataCacheEn";
             this.DataCacheEn.Size = new System.Drawing.Size(88, 20);
             this.DataCacheEn.TabIndex = 510;
