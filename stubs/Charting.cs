@@ -285,9 +285,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     {
                         g.FillEllipse(brush, p.X - 3, p.Y - 3, 6, 6);
                     }
-                    g.FillRectangle(brush, area.Right + 10, area.Top + i * 18 + 4, 10, 10);
+                    g.FillRectangle(brush, area.Right + 10, area.Top + i * Font.Height + 4, 10, 10);
                 }
-                g.DrawString(Series[i].Name, Font, Brushes.Black, area.Right + 24, area.Top + i * 18);
+                g.DrawString(Series[i].Name, Font, Brushes.Black, area.Right + 24, area.Top + i * Font.Height);
             }
         }
 
