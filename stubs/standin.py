@@ -428,10 +428,12 @@ def model_at(dev, cmd):
             if l[0] == key.upper() and l[1].rsplit(",", 1)[-1] == value.rsplit(",", 1)[-1]:
                 l[1] = value
         return [b"\r\nOK\r\n"]
-    if dev.model in WIFI and re.fullmatch(r"AT\+\w*TCPCFG=([^,]*,){3}\".*\"", up):
-        # a quoted target is a domain: answered as <ports>,<mode>,<its address>,"<domain>"
-        head, _, domain = value.rpartition(",")
-        dev.store(key, "%s,%s,%s" % (head, DOMAIN_IP, domain))
+    head, _, target = value.rpartition(",")
+    quoted = dict(dev.lines).get(key, "").endswith('"')   # the line is <ports>,<mode>,<address>,"<target>"
+    if re.fullmatch(r"AT\+\w*TCPCFG=([^,]*,){3}[^,]*", up) and (quoted or dev.model in WIFI and target[:1] == '"'):
+        # a quoted target is a domain: answered as <ports>,<mode>,<its address>,"<domain>";
+        # on such a line a plain address is answered as <ports>,<mode>,<ip>,"<ip>"
+        dev.store(key, '%s,%s,"%s"' % (head, DOMAIN_IP if target[:1] == '"' else target, target.strip('"')))
         return [b"\r\nOK\r\n"]
     if dev.model == "WifiF1" and up.startswith(("AT+HTTPURL=", "AT+HTTPHEAD=")):
         # the set carries the text only; the line keeps its number: +HTTPURL:<n>,<url>

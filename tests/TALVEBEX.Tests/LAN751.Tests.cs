@@ -108,6 +108,25 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
+        public void WrittenTargetReadsBackWithItsAddress()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                T form = ReadAll(dev);
+                Ui.Get<ComboBox>(form, "WorkMode").SelectedIndex = 2;
+                foreach (string[] t in new[] { new[] { "10.1.2.9", "10.1.2.9" }, new[] { "dtu.example.com", "127.0.0.1" } })
+                {
+                    SetText(form, "rClientTargetIp", t[0]);
+                    Run(form, "setParamterButton_Click");
+                    Run(form, "Read_All_Click");
+                    Assert.Equal(t[0], Text(form, "rClientTargetIp"));
+                    Assert.Equal(t[1], Text(form, "rClientAnalyseIp"));
+                    Assert.Equal(2, Ui.Get<ComboBox>(form, "WorkMode").SelectedIndex);
+                }
+            }
+        }
+
+        [Fact]
         public void RestartsAndResetsTheDevice()
         {
             using (var dev = StandIn.Start(Model, Tty))
