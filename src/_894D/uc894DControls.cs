@@ -216,7 +216,7 @@ namespace TALVEBEX._894D
         }
 
         /// <summary>A mode choice redraws the sections as the data class's own logic decides.</summary>
-        private void Cbo_SelectedIndexChanged(object sender, EventArgs e)
+        protected void Cbo_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!refreshing && logic != null) RefreshControl(GetControl());
         }
@@ -308,5 +308,15 @@ namespace TALVEBEX._894D
     public class uc894DChannel_S3 : uc894DChannelPage<uc894DChannelClass_S3> { }
     public class uc894DCollect : uc894DCollectPage<uc894DCollectClass> { }
     public class uc894DCollect_S2 : uc894DCollectPage<uc894DCollectClass_S2> { }
-    public class uc894DCollect_S3 : uc894DCollectPage<uc894DCollectClass_S3> { }
+    public class uc894DCollect_S3 : uc894DCollectPage<uc894DCollectClass_S3>
+    {
+        /// <summary>Mode 0 shows the CollectMode section only while checkBox1 is ticked: checkBox1 stands in PnlUart, which mode 0 shows.</summary>
+        public uc894DCollect_S3()
+        {
+            var uart = (FlowLayoutPanel)Find("PnlUart");
+            label1.Text = "不变上传、是否加DTUID打包"; label1.AutoSize = true;
+            uart.Controls.Add(label1); uart.Controls.Add(checkBox1); uart.SetFlowBreak(checkBox1, true);
+            checkBox1.CheckedChanged += Cbo_SelectedIndexChanged;
+        }
+    }
 }

@@ -232,6 +232,32 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>S3's serial page in mode 0: ticking checkBox1 (JSONSET) shows the mode box; the mode picked and JSONSET are written and read back.</summary>
+        [Theory]
+        [InlineData("Frm894D_S3", "RefreshFrm894D")]
+        [InlineData("Frm894D_S3 892CE", "RefreshFrm892C")]
+        public void S3ModeZeroTickReachesTheModeBox(string name, string page)
+        {
+            using (StandIn dev = StandIn.Start("894D_S3", Tty))
+            {
+                Form form = OpenWithPort(name);
+                Run(form, "Read_All_Click");
+                Ui.Call(form, page, 5);
+                var mode = (ComboBox)Reach(form, Field(form, "UC894DCollect", "CboCollectMode"), "UC894DCollect");
+                mode.SelectedIndex = 0;
+                var tick = (CheckBox)Reach(form, Field(form, "UC894DCollect", "checkBox1"), "UC894DCollect");
+                tick.Checked = true;
+                Reach(form, mode, "UC894DCollect");
+                mode.SelectedIndex = 2;
+                Run(form, "Save_Config_Click");
+                Assert.Equal(new[] { "2,1,1", "1,1" }, new[] { "POLL", "JSONSET" }.Select(k => dev.Get(k).Trim()).ToArray());
+                tick.Checked = false;
+                Run(form, "Read_All_Click");
+                Assert.Equal("RESTful API mode", mode.Text);
+                Assert.True(tick.Checked);
+            }
+        }
+
         /// <summary>Export writes what import reads back (the file dialogs around them are left out).</summary>
         [Theory]
         [InlineData("Frm894D", "894D")]
