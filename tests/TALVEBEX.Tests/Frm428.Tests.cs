@@ -107,6 +107,7 @@ namespace TALVEBEX.Tests
                 foreach (Control o in form.Controls)
                     Assert.False(o.Visible && form.Controls.GetChildIndex(o) < form.Controls.GetChildIndex(top) && o.Bounds.IntersectsWith(top.Bounds), page[0]);
                 AssertPageHoldsItsJobs(form, page[1]);
+                AssertNoButtonShowsItsName(form, page[0]);
             }
             Assert.False(Ui.Get<Panel>(form, "IOPanel").Visible);
             Ui.Get<TextBox>(form, "HttpURL").Text = "http://127.0.0.1/io428";
@@ -117,19 +118,36 @@ namespace TALVEBEX.Tests
             Assert.Equal("http://127.0.0.1/io428", Text(form, "HttpURL"));
         }
 
-        /// <summary>轮询 and 远程条件控制 (the same names in Frm428_UDP) hold the fields and buttons their jobs read, fill and
-        /// click: each on the page, shown, inside it and under no other control.</summary>
+        /// <summary>No button shown with a Click handler (the form's top and the page chosen) has its own name as caption.</summary>
+        internal static void AssertNoButtonShowsItsName(Form form, string page)
+        {
+            List<string> named = new List<string>();
+            System.Reflection.BindingFlags any = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+            object click = typeof(Control).GetField("ClickEvent", any | System.Reflection.BindingFlags.Static).GetValue(null);
+            // the designer sets no Name: a button's name is the form's field that holds it
+            foreach (System.Reflection.FieldInfo f in form.GetType().GetFields(any | System.Reflection.BindingFlags.Instance))
+            {
+                ButtonBase b = f.GetValue(form) as ButtonBase;
+                if (b != null && b.Visible && b.Text == f.Name && ((System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component)
+                    .GetProperty("Events", any | System.Reflection.BindingFlags.Instance).GetValue(b))[click] != null) named.Add(f.Name);
+            }
+            Assert.True(named.Count == 0, page + ": " + string.Join(" ", named));
+        }
+
+        /// <summary>轮询, 远程条件控制 and 条件控制 (the same names in Frm428_UDP) hold the fields and buttons their jobs read,
+        /// fill and click: each on the page, shown, inside it and under no other control.</summary>
         internal static void AssertPageHoldsItsJobs(Form form, string page)
         {
             List<Control> jobs = new List<Control>();
             string[] names = page == "PollPanel" ? new[] { "textBox109", "Button85", "textBox111", "Button86", "textBox112", "Button88", "textBox113", "Button87",
                 "textBox114", "Button90", "textBox115", "Button89", "textBox116", "Button92", "Button84", "button103" }
-                : page == "CorrespondPanle2" ? new[] { "Button36", "button15" } : new string[0];
+                : page == "CorrespondPanle2" ? new[] { "Button36", "button15" } : page == "CorrespondPanle" ? new[] { "button14", "ReadRemoteCondition" } : new string[0];
             foreach (string n in names) jobs.Add(Ui.Get<Control>(form, n));
-            if (page == "CorrespondPanle2")
-                foreach (string a in new[] { "RemoteConditionArry", "RemoteConditionInputArry", "RemoteConditionOutputArry", "RemoteConditionOutputActionArry",
-                    "RemoteConditionThresholdArry", "RemoteConditionDeviceAddressArry" })
-                    jobs.AddRange(Ui.Get<Control[]>(form, a));
+            string side = page == "CorrespondPanle2" ? "Remote" : page == "CorrespondPanle" ? "Local" : null;
+            if (side != null)
+                foreach (string a in new[] { "ConditionArry", "ConditionInputArry", "ConditionOutputArry", "ConditionOutputActionArry", "ConditionThresholdArry" })
+                    jobs.AddRange(Ui.Get<Control[]>(form, side + a));
+            if (side == "Remote") jobs.AddRange(Ui.Get<Control[]>(form, "RemoteConditionDeviceAddressArry"));
             Control p = Ui.Get<Control>(form, page);
             foreach (Control c in jobs)
             {
@@ -168,6 +186,10 @@ namespace TALVEBEX.Tests
             ComboBox local = Ui.Get<ComboBox[]>(form, "LocalConditionOutputActionArry")[1];
             Ui.Get<ComboBox[]>(form, "LocalConditionArry")[1].SelectedIndex = 1;
             local.SelectedItem = "翻转";
+            // the write is clicked where the user finds it: on the 条件控制 page chosen from the page menu
+            Ui.Get<ComboBox>(form, "ChosePanle").SelectedItem = "条件控制";
+            Assert.True(Ui.WaitUntil(() => Ui.InWindow(form, Ui.Get<Control>(form, "CorrespondPanle")), 3000));
+            AssertPageHoldsItsJobs(form, "CorrespondPanle");
             run("button14_Click_1");
             local.SelectedIndex = -1;
             run("Button36_Click");

@@ -167,6 +167,7 @@ namespace TALVEBEX.Tests
                 foreach (Control o in form.Controls)
                     Assert.False(o.Visible && form.Controls.GetChildIndex(o) < form.Controls.GetChildIndex(top) && o.Bounds.IntersectsWith(top.Bounds), page[0]);
                 Frm428Tests.AssertPageHoldsItsJobs(form, page[1]);
+                Frm428Tests.AssertNoButtonShowsItsName(form, page[0]);
             }
         }
     }
