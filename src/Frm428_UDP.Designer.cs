@@ -6568,6 +6568,8 @@ namespace TALVEBEX
             this.Name = "Frm428_UDP";
             this.Text = "Frm428_UDP";
             // 通信设置
+            this.flowLayoutPanel2.VisibleChanged += (s, e) => this.flowLayoutPanel2.PerformLayout(); // shown again, the page lays out: Mono left its scroll range stale (no scroll bar)
+            this.pictureBox1.BorderStyle = BorderStyle.FixedSingle;
             this.panel2.BorderStyle = BorderStyle.FixedSingle;
             this.panel3.BorderStyle = BorderStyle.FixedSingle;
             this.panel4.BorderStyle = BorderStyle.FixedSingle;
