@@ -429,8 +429,9 @@ def model_at(dev, cmd):
                 l[1] = value
         return [b"\r\nOK\r\n"]
     head, _, target = value.rpartition(",")
-    quoted = dict(dev.lines).get(key, "").endswith('"')   # the line is <ports>,<mode>,<address>,"<target>"
-    if re.fullmatch(r"AT\+\w*TCPCFG=([^,]*,){3}[^,]*", up) and (quoted or dev.model in WIFI and target[:1] == '"'):
+    # a TCPCFG line of the form <ports>,<mode>,<address>,"<target>" (or a WiFi model's quoted target)
+    if re.fullmatch(r"AT\+\w*TCPCFG=([^,]*,){3}[^,]*", up) and (
+            dev.model in WIFI and target[:1] == '"' or dict(dev.lines).get(key, "").endswith('"')):
         # a quoted target is a domain: answered as <ports>,<mode>,<its address>,"<domain>";
         # on such a line a plain address is answered as <ports>,<mode>,<ip>,"<ip>"
         dev.store(key, '%s,%s,"%s"' % (head, DOMAIN_IP if target[:1] == '"' else target, target.strip('"')))
