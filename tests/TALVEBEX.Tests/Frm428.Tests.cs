@@ -197,6 +197,51 @@ namespace TALVEBEX.Tests
             Assert.DoesNotContain("解析错误", Ui.Get<Control>(form, "textBox_comrev").Text);
         }
 
+        /// <summary>On the 主动上报 page: group 1 written as 电压 / 电压3开始 / 电压3-5 and group 2 as DI / DI2开始 / DI2-6, and the
+        /// interval 120, read back with those words.</summary>
+        [Fact]
+        public void TimedReportGroupsAndIntervalReadBackAsWritten()
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                AssertReportReadsBack(form, dev, h => Run(form, h));
+            }
+        }
+
+        /// <summary>The 主动上报 read-back of both forms (the same names in Frm428_UDP); run starts a job and waits for its end.</summary>
+        internal static void AssertReportReadsBack(Form form, StandIn dev, Action<string> run)
+        {
+            Ui.Get<ComboBox>(form, "ChosePanle").SelectedItem = "主动上报";
+            ComboBox[] s = Ui.Get<ComboBox[]>(form, "ReportTypeArry"), n = Ui.Get<ComboBox[]>(form, "ReportStartAddressArry"), l = Ui.Get<ComboBox[]>(form, "ReportAddressLenArry");
+            foreach (string c in new[] { "Button35", "Button13", "TextboxJsonTime", "SetReportTimebutton" })
+                Assert.True(Ui.WaitUntil(() => Ui.InWindow(form, Ui.Get<Control>(form, c)), 3000), c);
+            for (int i = 0; i < 10; i++) Assert.True(Ui.InWindow(form, s[i]) && Ui.InWindow(form, n[i]) && Ui.InWindow(form, l[i]), "group " + (i + 1));
+            string[][] rows = { new[] { "电压", "电压3开始", "电压3,电压4,电压5上报" }, new[] { "DI", "DI2开始", "DI2,DI3,DI4,DI5,DI6上报" } };
+            for (int i = 0; i < 2; i++)
+            {
+                s[i].SelectedItem = rows[i][0];
+                Ui.Pump(200);
+                if (i == 0) Assert.Equal(new[] { "电压1开始", "电压2开始", "电压3开始", "电压4开始", "电压5开始", "电压6开始", "电压7开始" }, System.Linq.Enumerable.Cast<string>(n[0].Items));
+                n[i].SelectedItem = rows[i][1];
+                Ui.Pump(200);
+                l[i].SelectedItem = rows[i][2];
+            }
+            Ui.Get<TextBox>(form, "TextboxJsonTime").Text = "120";
+            run("SetReportTimebutton_Click");
+            run("Button35_Click");
+            Assert.True(Ui.WaitUntil(() => dev.Register(0x2310) == 0x82 && dev.Register(0x2311) == 3 && dev.Register(0x2312) == 0x21 && dev.Register(0x2313) == 5, 5000));
+            Assert.Equal(120, dev.Register(0x2300));
+            s[0].SelectedItem = "关闭";
+            s[1].SelectedItem = "GPS";
+            Ui.Get<TextBox>(form, "TextboxJsonTime").Text = "7";
+            Ui.Pump(200);
+            run("Button13_Click");
+            Ui.Pump(300);
+            for (int i = 0; i < 2; i++) Assert.Equal(rows[i], new[] { s[i].Text, n[i].Text, l[i].Text });
+            Assert.Equal("120", Ui.Get<TextBox>(form, "TextboxJsonTime").Text);
+        }
+
         /// <summary>Each single-field write stores its value and ends, so the next job runs; a read all then reads them back.</summary>
         [Fact]
         public void SingleFieldJobsEndStoreAndReadBack()

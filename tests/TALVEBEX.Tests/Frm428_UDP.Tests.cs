@@ -120,6 +120,18 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>On the 主动上报 page: groups 1 and 2 and the interval written and read back with their words (as Frm428's).</summary>
+        [Fact]
+        public void TimedReportGroupsAndIntervalReadBackAsWritten()
+        {
+            using (StandIn dev = Device())
+            {
+                Frm428_UDP form = Ui.Open<Frm428_UDP>();
+                SearchAndPick(form);
+                Frm428Tests.AssertReportReadsBack(form, dev, h => Run(form, h));
+            }
+        }
+
         /// <summary>Each RS485 rate item (Frm428's rates, 38400 among them) is the rate sent and the rate read back.</summary>
         [Fact]
         public void Rs485RateItemsAreTheRatesSentAndReadBack()
