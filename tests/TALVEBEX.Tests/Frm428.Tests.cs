@@ -78,6 +78,12 @@ namespace TALVEBEX.Tests
                 Assert.True(Ui.WaitUntil(() => dev.Register(0x0350) == 2, 5000));
                 Run(form, "button7_Click");
                 Assert.Equal("指令重启", Ui.Get<TextBox[]>(form, "reasonStr")[1].Text);
+                // DO3's picture (drawn by the read-back) shows its state: toggling DO3 swaps it
+                Func<int> do3 = () => Ui.Get<Button>(form, "button_do_3").Image is System.Drawing.Bitmap b ? b.GetPixel(b.Width / 2, b.Height / 2).ToArgb() : 0;
+                Assert.True(Ui.WaitUntil(() => do3() != 0 && !Frm428.isThreadAlive, 10000));
+                int before = do3();
+                Ui.Call(form, "button_do_3_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => do3() != before && !Frm428.isThreadAlive, 10000));
                 Ui.Call(form, "button6_Click", null, EventArgs.Empty);
                 Ui.Pump(200);
                 Assert.False(form.Visible);
