@@ -36,6 +36,8 @@ namespace TALVEBEX
 
                     if (!MyConvert.isUnmark)
                         MoreHelpButton.Visible = true;
+                    LoadPictureBoxVisible(pictureBox56, false);
+                    LoadPictureBoxVisible(pictureBox64, false);
 
 
                     SearchEquipment_button_Click();

@@ -242,6 +242,8 @@ namespace TALVEBEX
                     DisplayAllParmeter.Image = global::TALVEBEX.Properties.Resources.展开参数;
                     // The help button is shown here only when MyConvert.isUnmark is false.
                     if(!MyConvert.isUnmark) MoreHelpButton.Visible = true;
+                    LoadPictureBoxVisible(pictureBox56, false);
+                    LoadPictureBoxVisible(pictureBox64, false);
                     SearchEquipment_button_Click();
                 }
                 //超时次数++

@@ -306,7 +306,7 @@ namespace TALVEBEX._894D
     public class uc894DChannel : uc894DChannelPage<uc894DChannelClass> { }
     public class uc894DChannel_S2 : uc894DChannelPage<uc894DChannelClass_S2> { }
     public class uc894DChannel_S3 : uc894DChannelPage<uc894DChannelClass_S3> { }
-    public class uc894DCollect : uc894DCollectPage<uc894DCollectClass> { }
+    public class uc894DCollect : uc894DCollectPage<uc894DCollectClass> { public uc894DCollect() { label1.Text = "不变上传、是否加DTUID打包"; } }
     public class uc894DCollect_S2 : uc894DCollectPage<uc894DCollectClass_S2> { }
     public class uc894DCollect_S3 : uc894DCollectPage<uc894DCollectClass_S3>
     {

@@ -111,6 +111,30 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>After start-up's compact layout, 展开参数 is the top control at its place, and a click there expands the form.</summary>
+        [Theory]
+        [InlineData("Frm460Udp", "UDP460")]
+        [InlineData("Frm751Udp", "UDP751")]
+        public void StartUpLayoutExpands(string name, string model)
+        {
+            using (StandIn dev = StandIn.Start(model, null, Address))
+            {
+                Properties.Settings.Default.DeviceBroadcastAddress = Address;
+                Form form = Ui.Open<Form>(name);
+                // the timer's 2nd tick since the program's start collapses the form (the count is static, and the forms opened before keep ticking)
+                Ui.Set(form, "TimeOutTriggerCounter_ForFirstInintWinForm", 1);
+                Ui.Call(form, "ComFromTimeOutFunction");
+                Assert.True(Ui.WaitUntil(() => Ui.Get<ListView>(form, "EuqipmentList").Items.Count == 1 && !Ui.Get<bool>(form, "isThreadAlive"), 15000));
+                form.Size = form.MaximumSize; // a window manager holds the window to it; the tests' Xvfb has none
+                Control expand = Ui.Get<Control>(form, "DisplayAllParmeter");
+                Control hit = form.GetChildAtPoint(form.PointToClient(expand.PointToScreen(new System.Drawing.Point(expand.Width / 2, expand.Height / 2))), GetChildAtPointSkip.Invisible);
+                Assert.Same(expand, hit);
+                Ui.Call(hit, "OnClick", EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => form.Width == 772, 2000));
+                Back(form);
+            }
+        }
+
         /// <summary>A write right after a factory reset must still report success (the reset's text is not an error).</summary>
         [Theory]
         [InlineData("Frm460Udp", "UDP460", "pictureBox56_Click", "SetInformation_Click")]

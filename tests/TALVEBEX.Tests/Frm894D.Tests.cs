@@ -258,6 +258,18 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>Frm894D's serial page in RESTful API mode captions checkBox1 (JSONSET) with its words, in both layouts.</summary>
+        [Theory]
+        [InlineData("Frm894D", "RefreshFrm894D")]
+        [InlineData("Frm894D 892CE", "RefreshFrm892C")]
+        public void TickBoxHasItsWords(string name, string page)
+        {
+            Form form = Ui.Open<Form>("_894D." + name);
+            Ui.Call(form, page, 5);
+            ((ComboBox)Reach(form, Field(form, "UC894DCollect", "CboCollectMode"), "UC894DCollect")).SelectedIndex = 2;
+            Assert.Equal("不变上传、是否加DTUID打包", Reach(form, Field(form, "UC894DCollect", "capcheckBox1"), "UC894DCollect").Text);
+        }
+
         /// <summary>Export writes what import reads back (the file dialogs around them are left out).</summary>
         [Theory]
         [InlineData("Frm894D", "894D")]
