@@ -198,7 +198,7 @@ class Device:
         return n if crc16(buf[:n - 2]) == buf[n - 2] | buf[n - 1] << 8 else -1
 
     def modbus_frame(self, frame):
-        """One request with a correct CRC -> reply bytes (None for the broadcast address 0)."""
+        """One request with a correct CRC -> reply parts (None for the broadcast address 0)."""
         self.log.append(frame.hex(" ").upper())
         slave, fc = frame[0], frame[1]
         addr, count = frame[2] << 8 | frame[3], frame[4] << 8 | frame[5]
@@ -221,7 +221,7 @@ class Device:
             for i in range(count):
                 self.written[(slave, "reg", addr + i)] = frame[7 + 2 * i] << 8 | frame[8 + 2 * i]
             body = frame[:6]
-        return None if slave == 0 and self.model not in ANSWER_0 else with_crc(body)
+        return None if slave == 0 and self.model not in ANSWER_0 else model_modbus(self, slave, with_crc(body))
 
     # ---- state for tests -----------------------------------------------------------------
     def save(self):
@@ -272,6 +272,15 @@ def model_line(dev, key, value):
     if dev.model in DTU363:   # these answer "+KEY: value", as their single-query parsers expect
         return "+%s: %s" % (key, value)
     return "+%s:%s" % (key, value)
+
+
+def model_modbus(dev, slave, reply):
+    """A Modbus reply -> its parts. IO428: a write of 2 to GLOBAL_PARA (0x0350) is a factory reset:
+    the seed comes back and the answer goes out once that is done (an empty first part: 300 ms later)."""
+    if dev.model in ("IO428", "IO428_UDP") and dev.written.get((slave, "reg", 0x0350)) == 2:
+        dev.reload()
+        return [b"", reply]
+    return [reply]
 
 
 def model_udp_payload(dev, data):
@@ -522,7 +531,7 @@ class Serial:
                 reply = dev.modbus_frame(self.buf[:n])
                 self.buf = self.buf[n:]
                 if reply:
-                    self.send([reply])
+                    self.send(reply)
                 dev.save()
                 continue
             if n == 0 and not idle:
@@ -580,7 +589,7 @@ class Udp:
         data = model_udp_payload(dev, data)
         out = b""
         if dev.modbus and Device.frame_length(data) == len(data):
-            out = dev.modbus_frame(data) or b""
+            out = b"".join(dev.modbus_frame(data) or [])
         else:
             text = data.decode("latin-1")
             for cmd in text.replace("\r\n", "\n").replace("\r", "\n").split("\n"):

@@ -75,7 +75,8 @@ namespace TALVEBEX.Tests
                 Assert.True(Ui.WaitUntil(() => dev.Coil(1), 10000));
                 Ui.Get<TextBox>(form, "com_send").Text = "11 06 03 50 00 02";
                 Ui.Call(form, "send_Click", null, EventArgs.Empty);
-                Assert.True(Ui.WaitUntil(() => dev.Register(0x0350) == 2, 5000));
+                // 2 is a factory reset: the device restores its seed (0x0350 back to 0) and answers once done
+                Assert.True(Ui.WaitUntil(() => dev.Register(0x0350) == 0 && Text(form, "textBox_comrev").Contains("->Rx:11060350"), 5000));
                 Run(form, "button7_Click");
                 Assert.Equal("指令重启", Ui.Get<TextBox[]>(form, "reasonStr")[1].Text);
                 Ui.Call(form, "button6_Click", null, EventArgs.Empty);
@@ -84,6 +85,23 @@ namespace TALVEBEX.Tests
             }
         }
     
+
+        /// <summary>恢复出厂设置 ends once the device answers after its restore and logs 恢复成功; a read all then shows the seed.</summary>
+        [Fact]
+        public void FactoryResetReturnsAndRestores()
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                Ui.Get<Control>(form, "HeartTime").Text = "90";
+                Run(form, "Button56_Click");
+                Assert.Equal(90, dev.Register(0x1500));
+                Ui.Call(form, "reset_fac_Click", null, EventArgs.Empty);
+                Assert.Contains("恢复成功", Text(form, "textBox_comrev"));
+                Run(form, "read_all_Click");
+                Assert.Equal("60", Text(form, "HeartTime"));
+            }
+        }
 
         [Fact]
         public void SwitchesPagesAndSavesAndRestoresValuesInSettings()
