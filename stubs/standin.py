@@ -463,6 +463,10 @@ def model_at(dev, cmd):
             if key in LTE395_ROW and l[0] == key:
                 set_field(l, value)
                 return [b"\r\nOK\r\n"]
+    if dev.model in D894 and up.startswith("AT+JSONSET="):
+        # AT+JSONSET=<tick>,<port> sets that port's field of +JSONSET:<port 1>,<port 2>
+        set_field([l for l in dev.lines if l[0] == "JSONSET"][0], value)
+        return [b"\r\nOK\r\n"]
     if dev.model in DTU363 + D894 and up.startswith("AT+") and "=" in cmd:
         # the 894D models keep their channels as DTU363's do
         parts = dtu363_at(dev, cmd)

@@ -250,11 +250,50 @@ namespace TALVEBEX.Tests
                 Reach(form, mode, "UC894DCollect");
                 mode.SelectedIndex = 2;
                 Run(form, "Save_Config_Click");
-                Assert.Equal(new[] { "2,1,1", "1,1" }, new[] { "POLL", "JSONSET" }.Select(k => dev.Get(k).Trim()).ToArray());
+                // JSONSET holds each port's tick: port 1's is set, port 2's stays 0
+                Assert.Equal(new[] { "2,1,1", "1,0" }, new[] { "POLL", "JSONSET" }.Select(k => dev.Get(k).Trim()).ToArray());
                 tick.Checked = false;
                 Run(form, "Read_All_Click");
                 Assert.Equal("RESTful API mode", mode.Text);
                 Assert.True(tick.Checked);
+            }
+        }
+
+        /// <summary>JSONSET's tick is saved per port (S3 saves only 串口1's: its 串口2 tick is typed in the send box):
+        /// 串口1 ticked with 串口2 unticked, and the reverse, read back apart.</summary>
+        [Theory]
+        [InlineData("Frm894D", "894D")]
+        [InlineData("Frm894D_S3", "894D_S3")]
+        public void JsonSetTicksReadBackPerPort(string name, string model)
+        {
+            using (StandIn dev = StandIn.Start(model, Tty))
+            {
+                Form form = OpenWithPort(name);
+                Run(form, "Read_All_Click");
+                foreach (bool first in new[] { true, false })
+                {
+                    foreach (int page in name == "Frm894D" ? new[] { 5, 6 } : new[] { 5 })
+                    {
+                        Page(form, page);
+                        Control mode = Field(form, "UC894DCollect", "CboCollectMode"), tick = Field(form, "UC894DCollect", "checkBox1");
+                        // S3's mode 0 shows the mode box only while the tick is set
+                        if (!mode.Visible) ((CheckBox)Reach(form, tick, "UC894DCollect")).Checked = true;
+                        ((ComboBox)Reach(form, mode, "UC894DCollect")).SelectedIndex = 2;
+                        ((CheckBox)Reach(form, tick, "UC894DCollect")).Checked = first == (page == 5);
+                        Run(form, "Save_Config_Click");
+                    }
+                    // 串口2's set: Frm894D's page-6 save sent it; on S3 the user sends it from the send box
+                    string port2 = "AT+JSONSET=" + (first ? 0 : 1) + ",2";
+                    Ui.Get<TextBox>(form, "textBox_comsend").Text = port2;
+                    if (name != "Frm894D") Ui.Call(form, "BtnSend_Click", null, EventArgs.Empty);
+                    Assert.True(Ui.WaitUntil(() => dev.Log.Contains(port2) && dev.Get("JSONSET").Trim() == (first ? "1,0" : "0,1"), 5000));
+                    Run(form, "Read_All_Click");
+                    foreach (int page in new[] { 5, 6 })
+                    {
+                        Page(form, page);
+                        Assert.Equal(first == (page == 5), ((CheckBox)Reach(form, Field(form, "UC894DCollect", "checkBox1"), "UC894DCollect")).Checked);
+                    }
+                }
             }
         }
 
