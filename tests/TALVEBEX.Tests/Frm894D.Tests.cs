@@ -296,8 +296,11 @@ namespace TALVEBEX.Tests
                     }
                     // 串口2's set: Frm894D's page-6 save sent it; on S3 the user sends it from the send box
                     string port2 = "AT+JSONSET=" + (first ? 0 : 1) + ",2";
-                    Ui.Get<TextBox>(form, "textBox_comsend").Text = port2;
-                    if (name != "Frm894D") Ui.Call(form, "BtnSend_Click", null, EventArgs.Empty);
+                    if (name != "Frm894D")
+                    {
+                        Ui.Get<TextBox>(form, "textBox_comsend").Text = port2;
+                        Ui.Call(form, "BtnSend_Click", null, EventArgs.Empty);
+                    }
                     Assert.True(Ui.WaitUntil(() => dev.Log.Contains(port2) && dev.Get("JSONSET").Trim() == (first ? "1,0" : "0,1"), 5000));
                     Run(form, "Read_All_Click");
                     foreach (int page in new[] { 5, 6 })
