@@ -939,7 +939,7 @@ namespace TALVEBEX
             Controls.Add(com_select);
             Controls.Add(open_com);
             Cursor = Cursors.Default;
-            ForeColor = SystemColors.ActiveCaptionText;
+            ForeColor = SystemColors.ControlText;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             HelpButton = true;
             Icon = ((System.Drawing.Icon)(LTE44X_Res.GetObject("$this.Icon")));

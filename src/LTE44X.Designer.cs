@@ -1056,7 +1056,7 @@ namespace TALVEBEX
             // 
             this.com_send.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right))));
             this.com_send.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.com_send.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.com_send.ForeColor = System.Drawing.SystemColors.ControlText;
             this.com_send.Location = new System.Drawing.Point(458, 456);
             this.com_send.Multiline = true;
             this.com_send.Name = "com_send";

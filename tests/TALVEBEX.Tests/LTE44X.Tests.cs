@@ -67,6 +67,7 @@ namespace TALVEBEX.Tests
             using (StandIn dev = StandIn.Start("LTE44X", Tty))
             {
                 LTE44X form = OpenWithPort();
+                Assert.Equal(System.Drawing.SystemColors.ControlText, form.ForeColor);
                 Ui.Get<ComboBox>(form, "comboBox46").SelectedIndex = 0;
                 Run(form, "read_all_Click", 90000);
                 Assert.Equal(1, Ui.Get<ComboBox>(form, "comboBox46").SelectedIndex);
