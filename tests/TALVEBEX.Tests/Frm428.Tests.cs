@@ -266,6 +266,49 @@ namespace TALVEBEX.Tests
             Assert.Equal("120", Ui.Get<TextBox>(form, "TextboxJsonTime").Text);
         }
 
+        /// <summary>On 通信设置: 范围外上报 (电压上报内容), 2000 (睡眠时间) and DO5禁止 (开关量输出5上报), written with the button
+        /// beside each and read back (the sleep time by 读取LoRa参数: 读取所有参数 skips the LoRa reads), come back as themselves.</summary>
+        [Theory]
+        [InlineData("comboBox20", "范围外上报", "Button15", "read_all", 0x0820, 2)]
+        [InlineData("comboBox42", "2000", "Button80", "Button72", 0x3080, 2000)]
+        [InlineData("comboNoWheel3", "DO5禁止", "Button14", "read_all", 0x0504, 0)]
+        public void ChoiceWrittenReadsBackAsItself(string box, string item, string write, string read, int register, int value)
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                AssertChoiceReadsBack(form, dev, h => Run(form, h), box, item, write, read, register, value);
+            }
+        }
+
+        /// <summary>The choice read-back of both forms (the same names in Frm428_UDP): each control used is scrolled to on 通信设置
+        /// (or is on the toolbar) and lies in the window.</summary>
+        internal static void AssertChoiceReadsBack(Form form, StandIn dev, Action<string> run, string box, string item, string write, string read, int register, int value)
+        {
+            Ui.Get<ComboBox>(form, "ChosePanle").SelectedItem = "通信设置";
+            ScrollableControl page = Ui.Get<ScrollableControl>(form, "flowLayoutPanel2");
+            Func<string, Control> reach = n =>
+            {
+                Control c = Ui.Get<Control>(form, n);
+                Ui.Pump(100);
+                if (page.Contains(c)) page.AutoScrollPosition = new System.Drawing.Point(0, page.PointToClient(c.PointToScreen(System.Drawing.Point.Empty)).Y - page.AutoScrollPosition.Y - 20);
+                Assert.True(Ui.WaitUntil(() => Ui.InWindow(form, c), 3000), n);
+                return c;
+            };
+            ComboBox choice = (ComboBox)reach(box);
+            choice.SelectedItem = item;
+            Assert.Equal(item, choice.Text);
+            // 电压上报内容's write sends 电压内容值1 and 2 with it: the user fills them
+            if (box == "comboBox20") foreach (string t in new[] { "textBox52", "textBox33" }) reach(t).Text = "100";
+            reach(write);
+            run(write + "_Click");
+            Assert.True(Ui.WaitUntil(() => dev.Register(register) == value, 5000), register.ToString("X4"));
+            choice.SelectedIndex = (choice.SelectedIndex + 1) % choice.Items.Count;
+            reach(read);
+            run(read + "_Click");
+            Assert.Equal(item, choice.Text);
+        }
+
         /// <summary>Each single-field write stores its value and ends, so the next job runs; a read all then reads them back.</summary>
         [Fact]
         public void SingleFieldJobsEndStoreAndReadBack()

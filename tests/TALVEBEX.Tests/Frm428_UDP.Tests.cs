@@ -132,6 +132,21 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>范围外上报, 2000 and DO5禁止 written and read back come back as themselves (as Frm428's).</summary>
+        [Theory]
+        [InlineData("comboBox20", "范围外上报", "Button15", "read_all", 0x0820, 2)]
+        [InlineData("comboBox42", "2000", "Button80", "Button72", 0x3080, 2000)]
+        [InlineData("comboNoWheel3", "DO5禁止", "Button14", "read_all", 0x0504, 0)]
+        public void ChoiceWrittenReadsBackAsItself(string box, string item, string write, string read, int register, int value)
+        {
+            using (StandIn dev = Device())
+            {
+                Frm428_UDP form = Ui.Open<Frm428_UDP>();
+                SearchAndPick(form);
+                Frm428Tests.AssertChoiceReadsBack(form, dev, h => Run(form, h), box, item, write, read, register, value);
+            }
+        }
+
         /// <summary>Each RS485 rate item (Frm428's rates, 38400 among them) is the rate sent and the rate read back.</summary>
         [Fact]
         public void Rs485RateItemsAreTheRatesSentAndReadBack()
