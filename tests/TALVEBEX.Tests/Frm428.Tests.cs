@@ -291,7 +291,7 @@ namespace TALVEBEX.Tests
             {
                 Control c = Ui.Get<Control>(form, n);
                 Ui.Pump(100);
-                if (page.Contains(c)) page.AutoScrollPosition = new System.Drawing.Point(0, page.PointToClient(c.PointToScreen(System.Drawing.Point.Empty)).Y - page.AutoScrollPosition.Y - 20);
+                if (page.Contains(c)) Ui.ScrollTo(page, c);
                 Assert.True(Ui.WaitUntil(() => Ui.InWindow(form, c), 3000), n);
                 return c;
             };

@@ -54,7 +54,7 @@ namespace TALVEBEX.Tests
             Control page = Ui.Get<Control>(form, pageName);
             var main = (ScrollableControl)page.Controls[0];
             Ui.Pump(100);
-            main.AutoScrollPosition = new System.Drawing.Point(0, main.PointToClient(c.PointToScreen(System.Drawing.Point.Empty)).Y - main.AutoScrollPosition.Y - 20);
+            Ui.ScrollTo(main, c);
             Ui.Pump(100);
             // the field, and the page that scrolls it, lie in the window
             Assert.True(Ui.InWindow(form, c) && Ui.InWindow(form, page), c.Name);

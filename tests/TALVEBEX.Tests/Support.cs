@@ -27,6 +27,12 @@ namespace TALVEBEX.Tests
             return c.Visible && form.ClientRectangle.Contains(form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)));
         }
 
+        /// <summary>Scrolls the page as a user drags its bar, so that the control stands 20 px below the page's top.</summary>
+        public static void ScrollTo(ScrollableControl page, Control c)
+        {
+            page.AutoScrollPosition = new System.Drawing.Point(0, page.PointToClient(c.PointToScreen(System.Drawing.Point.Empty)).Y - page.AutoScrollPosition.Y - 20);
+        }
+
         /// <summary>Runs the message loop until the condition holds or the time is up.</summary>
         public static bool WaitUntil(Func<bool> condition, int timeoutMs = 15000)
         {
