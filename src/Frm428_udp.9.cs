@@ -175,7 +175,7 @@ namespace TALVEBEX
                             comboBox42.SelectedIndex = 7;
                             break;
                         default:
-                            Printf("\r\n 读取LoRa空中速率 错误");
+                            Printf("\r\n 读取LoRa睡眠时间 错误");
                             return false;
                     }
                     return true;
@@ -228,7 +228,7 @@ namespace TALVEBEX
                             comboBox44.SelectedIndex = 5;
                             break;
                         default:
-                            Printf("\r\n 读取LoRa睡眠时间错误");
+                            Printf("\r\n 读取LoRa空中速率 错误");
                             return false;
                     }
                     return true;

@@ -285,16 +285,7 @@ namespace TALVEBEX.Tests
         /// (or is on the toolbar) and lies in the window.</summary>
         internal static void AssertChoiceReadsBack(Form form, StandIn dev, Action<string> run, string box, string item, string write, string read, int register, int value)
         {
-            Ui.Get<ComboBox>(form, "ChosePanle").SelectedItem = "通信设置";
-            ScrollableControl page = Ui.Get<ScrollableControl>(form, "flowLayoutPanel2");
-            Func<string, Control> reach = n =>
-            {
-                Control c = Ui.Get<Control>(form, n);
-                Ui.Pump(100);
-                if (page.Contains(c)) Ui.ScrollTo(page, c);
-                Assert.True(Ui.WaitUntil(() => Ui.InWindow(form, c), 3000), n);
-                return c;
-            };
+            Func<string, Control> reach = n => Reach(form, n);
             ComboBox choice = (ComboBox)reach(box);
             choice.SelectedItem = item;
             Assert.Equal(item, choice.Text);
@@ -307,6 +298,39 @@ namespace TALVEBEX.Tests
             reach(read);
             run(read + "_Click");
             Assert.Equal(item, choice.Text);
+        }
+
+        /// <summary>Picks 通信设置, scrolls it to the control named (when the control is on it) and waits until the control lies in the window.</summary>
+        private static Control Reach(Form form, string name)
+        {
+            Ui.Get<ComboBox>(form, "ChosePanle").SelectedItem = "通信设置";
+            ScrollableControl page = Ui.Get<ScrollableControl>(form, "flowLayoutPanel2");
+            Control c = Ui.Get<Control>(form, name);
+            Ui.Pump(100);
+            if (page.Contains(c)) Ui.ScrollTo(page, c);
+            Assert.True(Ui.WaitUntil(() => Ui.InWindow(form, c), 3000), name);
+            return c;
+        }
+
+        /// <summary>On a fresh device 读取LoRa参数 runs to its end: the seed's sleep time, air speed, counterpart address and
+        /// frequency fill their boxes, and no read logs 错误.</summary>
+        [Fact]
+        public void LoRaReadOnAFreshDeviceShowsTheSeed()
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                AssertLoRaReadShowsTheSeed(form, h => Run(form, h));
+            }
+        }
+
+        /// <summary>The fresh LoRa read of both forms (the same names in Frm428_UDP).</summary>
+        internal static void AssertLoRaReadShowsTheSeed(Form form, Action<string> run)
+        {
+            Reach(form, "Button72");
+            run("Button72_Click");
+            Assert.Equal(new[] { "1000", "9600", "7", "433" }, Array.ConvertAll(new[] { "comboBox42", "comboBox44", "textBox88", "textBox86" }, n => Reach(form, n).Text));
+            Assert.DoesNotContain("错误", Text(form, "textBox_comrev"));
         }
 
         /// <summary>Each single-field write stores its value and ends, so the next job runs; a read all then reads them back.</summary>

@@ -147,6 +147,18 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>On a fresh device 读取LoRa参数 shows the seed's LoRa values with no 错误 (as Frm428's).</summary>
+        [Fact]
+        public void LoRaReadOnAFreshDeviceShowsTheSeed()
+        {
+            using (StandIn dev = Device())
+            {
+                Frm428_UDP form = Ui.Open<Frm428_UDP>();
+                SearchAndPick(form);
+                Frm428Tests.AssertLoRaReadShowsTheSeed(form, h => Run(form, h));
+            }
+        }
+
         /// <summary>Each RS485 rate item (Frm428's rates, 38400 among them) is the rate sent and the rate read back.</summary>
         [Fact]
         public void Rs485RateItemsAreTheRatesSentAndReadBack()
