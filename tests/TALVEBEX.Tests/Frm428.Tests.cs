@@ -285,17 +285,16 @@ namespace TALVEBEX.Tests
         /// (or is on the toolbar) and lies in the window.</summary>
         internal static void AssertChoiceReadsBack(Form form, StandIn dev, Action<string> run, string box, string item, string write, string read, int register, int value)
         {
-            Func<string, Control> reach = n => Reach(form, n);
-            ComboBox choice = (ComboBox)reach(box);
+            ComboBox choice = (ComboBox)Reach(form, box);
             choice.SelectedItem = item;
             Assert.Equal(item, choice.Text);
             // 电压上报内容's write sends 电压内容值1 and 2 with it: the user fills them
-            if (box == "comboBox20") foreach (string t in new[] { "textBox52", "textBox33" }) reach(t).Text = "100";
-            reach(write);
+            if (box == "comboBox20") foreach (string t in new[] { "textBox52", "textBox33" }) Reach(form, t).Text = "100";
+            Reach(form, write);
             run(write + "_Click");
             Assert.True(Ui.WaitUntil(() => dev.Register(register) == value, 5000), register.ToString("X4"));
             choice.SelectedIndex = (choice.SelectedIndex + 1) % choice.Items.Count;
-            reach(read);
+            Reach(form, read);
             run(read + "_Click");
             Assert.Equal(item, choice.Text);
         }
