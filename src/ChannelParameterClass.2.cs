@@ -439,9 +439,8 @@ namespace TALVEBEX
             if (channelPC.TxtTargetIp.Length == 0)
             {
                 // An empty target address is filled from TxtAnalyseIp. TxtAnalyseIp has no
-                // default, so if it was never set the target becomes null and the Length check
-                // above throws the next time this runs.
-                channelPC.TxtTargetIp = channelPC.TxtAnalyseIp;
+                // default, so if it was never set the target stays empty.
+                channelPC.TxtTargetIp = channelPC.TxtAnalyseIp ?? "";
             }
 
             // 云平台 & 其他平台，关联载荷URL输入框
@@ -518,6 +517,8 @@ namespace TALVEBEX
             PnlMPub = false;
             PnlTMWill = false;
             PnlMWill = false;
+            PnlTWebSocket = false;
+            PnlWebSocket = false;
             PnlTRegis = false;
             PnlRegis = false;
             PnlTHeart = false;
