@@ -73,7 +73,7 @@ namespace TALVEBEX
 
 			// Strictly increasing positions prove all four tags and the OK appear in order. Any
 			// reordering or a missing tag fails the whole reply.
-			if (pos_5 > pos_4 && pos_4 > pos_3 && pos_3 > pos_2 && pos_2 > pos_1)
+			if (pos_1 >= "\r\n+RELAY1:".Length && pos_5 > pos_4 && pos_4 > pos_3 && pos_3 > pos_2 && pos_2 > pos_1)
 			{
 				// Each length subtracts the next tag's length because pos_2 already points past
 				// "\r\n+RELAY2:"; e.g. pos_1=12, pos_2=27, tag 11 chars gives 4 chars for relay 1.
