@@ -552,7 +552,7 @@ namespace TALVEBEX
         private int GetReportStartAddress(int Nunber)
         {
             // Gives the channel offset within a type, i.e. the low nibble. Only offsets 0 to 3 are
-            // listed, so offsets 4 to 8 fall through to -1.
+            // listed; offsets 4 to 7 are resolved after the switch from the entry four below.
             switch(Nunber)
             {
                 case 0x00:      //输入00 0对应
@@ -625,6 +625,13 @@ namespace TALVEBEX
                     return 0;
             }
             
+            if (Nunber >= 0 && Nunber <= 0xFF && (Nunber & 0x0F) >= 4 && (Nunber & 0x0F) <= 7)
+            {
+                int low = GetReportStartAddress(Nunber - 4);
+                if (low != -1)
+                    return low + 4;
+            }
+
             // A -1 result makes GenerateALLCommand zero the entry if it is written back.
             return -1;          //报文 错误 
 
