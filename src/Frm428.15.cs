@@ -1141,7 +1141,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_dtu_ip_set2);
+            MainThread = new Thread(() => { rtu_dtu_ip_set2(); isThreadAlive = false; });
             MainThread.Start();
           
         }
@@ -1153,7 +1153,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_dtu_port_set2);
+            MainThread = new Thread(() => { rtu_dtu_port_set2(); isThreadAlive = false; });
             MainThread.Start();
         }
 
@@ -1195,7 +1195,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(SetRestartRegularly);
+            MainThread = new Thread(() => { SetRestartRegularly(); isThreadAlive = false; });
             MainThread.Start();
         }
 
@@ -1259,7 +1259,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_dtu_ip2_en);
+            MainThread = new Thread(() => { rtu_dtu_ip2_en(); isThreadAlive = false; });
             MainThread.Start();
         }
 
@@ -1274,7 +1274,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_dtu_localport_set);
+            MainThread = new Thread(() => { rtu_dtu_localport_set(); isThreadAlive = false; });
             MainThread.Start();
         }
 
@@ -1313,7 +1313,7 @@ namespace TALVEBEX
                 return;
             }
             isThreadAlive = true;
-            MainThread = new Thread(rtu_dtu_loaclport_set2);
+            MainThread = new Thread(() => { rtu_dtu_loaclport_set2(); isThreadAlive = false; });
             MainThread.Start();
         }
     }
