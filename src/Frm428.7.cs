@@ -577,13 +577,12 @@ namespace TALVEBEX
                         RemoteConditionInputArry[ConditionIndex].SelectedIndex = Index - DIGITAL_INPUT;
                         break;
                     case 7:
-                        // This uses a strict greater-than, so an address exactly equal to VOLTAGE
-                        // leaves the selection as it was. The current case below does the same
-                        // with CURRENT.
-                        if (Index > VOLTAGE) RemoteConditionInputArry[ConditionIndex].SelectedIndex = Index - VOLTAGE;
+                        // An address below VOLTAGE leaves the selection as it was. The current
+                        // case below does the same with CURRENT.
+                        if (Index >= VOLTAGE) RemoteConditionInputArry[ConditionIndex].SelectedIndex = Index - VOLTAGE;
                         break;
                     case 8:
-                        if (Index > CURRENT) RemoteConditionInputArry[ConditionIndex].SelectedIndex = Index - CURRENT;
+                        if (Index >= CURRENT) RemoteConditionInputArry[ConditionIndex].SelectedIndex = Index - CURRENT;
                         break;
                     default:
                         // The row number in this message is the zero-based value, since it was
