@@ -814,7 +814,7 @@ namespace TALVEBEX
                         // Copies response[3..62], which stays within the 128-byte buffer.
                         Array.Copy(response, 3, bytes, 0, 60);
 
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bytes[i] != 0x00)
                             {
@@ -861,7 +861,7 @@ namespace TALVEBEX
                         byte[] bytes = new byte[60];
                         Array.Copy(response, 3, bytes, 0, 60);
 
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bytes[i] != 0x00)
                             {
@@ -905,7 +905,7 @@ namespace TALVEBEX
                         byte[] bytes = new byte[60];
                         Array.Copy(response, 3, bytes, 0, 60);
 
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bytes[i] != 0x00)
                             {
@@ -950,7 +950,7 @@ namespace TALVEBEX
                         byte[] bytes = new byte[60];
                         Array.Copy(response, 3, bytes, 0, 60);
 
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bytes[i] != 0x00)
                             {
@@ -994,7 +994,7 @@ namespace TALVEBEX
                         byte[] bytes = new byte[60];
                         Array.Copy(response, 3, bytes, 0, 60);
 
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bytes[i] != 0x00)
                             {
@@ -1041,7 +1041,7 @@ namespace TALVEBEX
                         byte[] bytes = new byte[60];
                         Array.Copy(response, 3, bytes, 0, 60);
 
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bytes[i] != 0x00)
                             {
