@@ -77,7 +77,11 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;
-                MainThread = new System.Threading.Thread(SetLTEsetPlatformFunction);
+                MainThread = new System.Threading.Thread(() =>
+                {
+                    SetLTEsetPlatformFunction();
+                    isThreadAlive = false;
+                });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -555,7 +559,11 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;
-                MainThread = new System.Threading.Thread(SetUpdatePlatformFunction);
+                MainThread = new System.Threading.Thread(() =>
+                {
+                    SetUpdatePlatformFunction();
+                    isThreadAlive = false;
+                });
                 MainThread.Start();
             }
             catch (Exception ex)
