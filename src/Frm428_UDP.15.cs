@@ -592,8 +592,8 @@ namespace TALVEBEX
         }
 
         /// <summary>
-        /// Recovers the start combo index from a device start register. Only offsets 0 to 3 of each
-        /// block are listed, along with 0x21B0. Any other value returns -1, which
+        /// Recovers the start combo index from a device start register. Offsets 0 to 7 of each named
+        /// block and 0 to 3 of the 160 block are listed, along with 0x21B0. Any other value returns -1, which
         /// GenerateALLCommand turns into an all-zero item.
         /// </summary>
         private int GetReportStartAddress(int Nunber)
@@ -608,6 +608,14 @@ namespace TALVEBEX
                     return 2;
                 case 3:
                     return 3;
+                case 4:
+                    return 4;
+                case 5:
+                    return 5;
+                case 6:
+                    return 6;
+                case 7:
+                    return 7;
 
                 case DIGITAL_INPUT + 0:
                     return 0;
@@ -617,6 +625,14 @@ namespace TALVEBEX
                     return 2;
                 case DIGITAL_INPUT + 3:
                     return 3;
+                case DIGITAL_INPUT + 4:
+                    return 4;
+                case DIGITAL_INPUT + 5:
+                    return 5;
+                case DIGITAL_INPUT + 6:
+                    return 6;
+                case DIGITAL_INPUT + 7:
+                    return 7;
 
                 case VOLTAGE + 0:
                     return 0;
@@ -626,6 +642,14 @@ namespace TALVEBEX
                     return 2;
                 case VOLTAGE + 3:
                     return 3;
+                case VOLTAGE + 4:
+                    return 4;
+                case VOLTAGE + 5:
+                    return 5;
+                case VOLTAGE + 6:
+                    return 6;
+                case VOLTAGE + 7:
+                    return 7;
 
                 case CURRENT + 0:
                     return 0;
@@ -635,6 +659,14 @@ namespace TALVEBEX
                     return 2;
                 case CURRENT + 3:
                     return 3;
+                case CURRENT + 4:
+                    return 4;
+                case CURRENT + 5:
+                    return 5;
+                case CURRENT + 6:
+                    return 6;
+                case CURRENT + 7:
+                    return 7;
 
                 // The 160 block maps offsets to start indices like the named blocks do, but
                 // GetReportType has no type of its own for it.
@@ -655,6 +687,14 @@ namespace TALVEBEX
                     return 2;
                 case KEY + 3:
                     return 3;
+                case KEY + 4:
+                    return 4;
+                case KEY + 5:
+                    return 5;
+                case KEY + 6:
+                    return 6;
+                case KEY + 7:
+                    return 7;
 
                 case PULSECOUNTER + 0:
                     return 0;
@@ -664,6 +704,14 @@ namespace TALVEBEX
                     return 2;
                 case PULSECOUNTER + 3:
                     return 3;
+                case PULSECOUNTER + 4:
+                    return 4;
+                case PULSECOUNTER + 5:
+                    return 5;
+                case PULSECOUNTER + 6:
+                    return 6;
+                case PULSECOUNTER + 7:
+                    return 7;
 
                 // The fixed GPS start register maps to start index 0, matching type 6 in
                 // GenerateALLCommand.
@@ -798,7 +846,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;
-                MainThread = new Thread(new ThreadStart(dtu_reg_Leave));
+                MainThread = new Thread(() => { dtu_reg_Leave(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
@@ -893,7 +941,7 @@ namespace TALVEBEX
                     return;
                 }
                 isThreadAlive = true;
-                MainThread = new Thread(new ThreadStart(dtu_dtu_HeartInformation_Leave));
+                MainThread = new Thread(() => { dtu_dtu_HeartInformation_Leave(); isThreadAlive = false; });
                 MainThread.Start();
             }
             catch (Exception ex)
