@@ -368,10 +368,10 @@ namespace TALVEBEX
             catch (Exception er)
             {
                 // Any socket error, including the one raised when the socket is closed during a
-                // blocking receive, ends the whole process here. Environment.Exit does not return,
-                // so the finally block below does not get to run in that case.
+                // blocking receive, ends only this listener here. The finally block below then
+                // runs as on a normal return.
                 Printf("\r\nUdpListen" + er.Message.ToString());
-                Environment.Exit(0);
+                return;
             }
             finally
             {
