@@ -627,6 +627,7 @@ namespace TALVEBEX
             if (!GetIntoAtMode())
             {
                 Printf("\r\n 进入配置状态失败");
+                isThreadAlive = false;
                 return;
             }
             try
