@@ -166,6 +166,7 @@ namespace TALVEBEX
                 Settings.Default.CboAtReady_Save = CboAtReady.SelectedIndex;
                 Settings.Default.CboRestart_Save = CboRestart.SelectedIndex;
                 Settings.Default.PinReuse_Save = PinReuse.SelectedIndex;
+                Settings.Default.relinkTime_460UDP_Save = relinkTime.Text;
 
 
                 Settings.Default.Save();
@@ -192,6 +193,8 @@ namespace TALVEBEX
                 Printf("\r\n" + e.ToString() + "\r\n");
             }
         }
+        private readonly object strComRecvLock = new object();
+
         /// <summary>
         /// Broadcasts an AT command to every module on port 8081; the listener thread is held
         /// suspended while sending so no reply is appended to the buffer mid-send.
@@ -200,7 +203,10 @@ namespace TALVEBEX
         {
             try
             {
-                th.Suspend();
+                lock (strComRecvLock)
+                {
+                    th.Suspend();
+                }
                 if (isCmd)
                 {
                     // Commands need a CRLF terminator; plain data goes out unchanged.
@@ -242,7 +248,10 @@ namespace TALVEBEX
         {
             try
             {
-                th.Suspend();
+                lock (strComRecvLock)
+                {
+                    th.Suspend();
+                }
 
                 if (Data.Length > 0)
                 {
@@ -315,7 +324,10 @@ namespace TALVEBEX
                         String StrLine = System.Text.Encoding.UTF8.GetString(data);
                         StrLine = StrLine.Replace("\0", "");
                         // Replies accumulate across datagrams until a send clears the buffer.
-                        strComRecv += StrLine;
+                        lock (strComRecvLock)
+                        {
+                            strComRecv += StrLine;
+                        }
 
                         Printf(StrLine);
 
