@@ -87,12 +87,11 @@ namespace TALVEBEX
                 LoadLabelText(Log2, "\r\n【修改UDP MAC地址……】\r\n");
 
                 string mac = GetTextBoxText(macMulCast).Replace(" ", "");//Get Mac地址
-                Regex r = new Regex("([0-9A-Fa-f]{2})((-[0-9A-Fa-f]{2}){5})");
+                Regex r = new Regex("^([0-9A-Fa-f]{2})((-[0-9A-Fa-f]{2}){5})$");
                 Match mc = r.Match(mac);
-                // Groups.Count is always 4 for this pattern, so this check never rejects a value.
-                // The regex is also not anchored, so extra text around a valid MAC is sent on as
-                // it is.
-                if (mc.Groups.Count != 4)
+                // The regex is anchored, so only a whole value in the form XX-XX-XX-XX-XX-XX is
+                // accepted.
+                if (!mc.Success)
                 {
                     detailedStr += "\r\n【MAC地址格式不正确】\r\n";
                     return;
@@ -154,6 +153,7 @@ namespace TALVEBEX
             catch (Exception ex)
             {
                 Printf("\r\n SetUdpMulCastMac" + ex.Message.ToString());
+                detailedStr += "\r\n【组播MAC设置 失败】\r\n";
             }
             finally
             {
