@@ -124,8 +124,8 @@ namespace TALVEBEX
                 }
                 else if (isThreadAlive && HavingSetParmeter)
                 {
-                    // Aborting runs the worker's finally block, which also clears both flags and
-                    // reports whatever errors were collected so far.
+                    // Aborting runs the worker's finally block, which also clears both flags but
+                    // reports nothing, so the stopped message below stays.
                     threadSetParam.Abort();
 
                     isThreadAlive = false;
@@ -164,6 +164,7 @@ namespace TALVEBEX
         /// </summary>
         private void SetParmeterFunction()
         {
+            bool aborted = false;
             try
             {
                 string str2;
@@ -703,11 +704,23 @@ namespace TALVEBEX
                 }
                 ParameterSave();
             }
+            catch (Exception ex)
+            {
+                if (ex is ThreadAbortException)
+                    aborted = true;
+                else
+                    strError = strError + "\r\n【" + ex.Message + "】\r\n";
+            }
             finally
             {
                 // An empty strError means every step succeeded. On failure it is cleared after
-                // printing, so the next run starts with no old messages.
-                if (strError == "")
+                // printing, so the next run starts with no old messages. A stop from the button
+                // reports nothing here.
+                if (aborted)
+                {
+                    strError = "";
+                }
+                else if (strError == "")
                 {
                     LoadLabelText(Log2, "\r\n设置参数成功");
                     Printf("\r\n【设置并保存所有参数成功】\r\n");
