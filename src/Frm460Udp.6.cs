@@ -312,14 +312,17 @@ namespace TALVEBEX
                     }
                 }
 
-                // EndUpdate pairs with BeginUpdate above so the list repaints once, after all rows
-                // are added.
                 EuqipmentList.View = View.Details;
-                EuqipmentList.EndUpdate();
             }
             catch (Exception ex)
             {
                 Printf("\r\n UpdateEqumentList" + ex.Message.ToString());
+            }
+            finally
+            {
+                // EndUpdate pairs with BeginUpdate above so the list repaints once, after all rows
+                // are added, and again after a failed parse.
+                EuqipmentList.EndUpdate();
             }
         }
         /// <summary>
