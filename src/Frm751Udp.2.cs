@@ -289,6 +289,19 @@ namespace TALVEBEX
             {
                 Properties.Settings.Default.uartPacketTime_460UDP_Save = uartPacketTime.Text;
                 Properties.Settings.Default.comboBoxUartPacket_460UDP_Save = comboBoxUartPacket.SelectedIndex;
+                Properties.Settings.Default.uartPacketTime2_460UDP_Save = uartPacketTime2.Text;
+                Properties.Settings.Default.comboBoxUartPacket2_460UDP_Save = comboBoxUartPacket2.SelectedIndex;
+                Properties.Settings.Default.uartPacketTime3_460UDP_Save = uartPacketTime3.Text;
+                Properties.Settings.Default.comboBoxUartPacket3_460UDP_Save = comboBoxUartPacket3.SelectedIndex;
+                Properties.Settings.Default.relinkTime_460UDP_Save = relinkTime.Text;
+                Properties.Settings.Default.comboBox_baud2_460UDP_Save = comboBox_baud2.SelectedIndex;
+                Properties.Settings.Default.comboBox_data_len2_460UDP_Save = comboBox_data_len2.SelectedIndex;
+                Properties.Settings.Default.comboBox_stop_bit2_460UDP_Save = comboBox_stop_bit2.SelectedIndex;
+                Properties.Settings.Default.comboBox_parity2_460UDP_Save = comboBox_parity2.SelectedIndex;
+                Properties.Settings.Default.comboBox_baud3_460UDP_Save = comboBox_baud3.SelectedIndex;
+                Properties.Settings.Default.comboBox_data_len3_460UDP_Save = comboBox_data_len3.SelectedIndex;
+                Properties.Settings.Default.comboBox_stop_bit3_460UDP_Save = comboBox_stop_bit3.SelectedIndex;
+                Properties.Settings.Default.comboBox_parity3_460UDP_Save = comboBox_parity3.SelectedIndex;
 
                 Properties.Settings.Default.comboBox_baud_460UDP_Save = comboBox_baud.SelectedIndex;
                 Properties.Settings.Default.textBox_local_IP_port_460UDP_Save = textBox_local_IP_port.Text;
@@ -427,13 +440,18 @@ namespace TALVEBEX
             }
         }
 
+        private readonly object strComRecvLock = new object();
+
         public void SendHandle(string Data, bool isCmd)
         {
             try
             {
                 // The thread th is suspended while a datagram goes out and resumed in the finally
                 // block, even when the send throws.
-                th.Suspend();
+                lock (strComRecvLock)
+                {
+                    th.Suspend();
+                }
                 if (isCmd)
                 {
                     // Command strings are terminated with CRLF. Raw data is sent as given.
@@ -472,7 +490,10 @@ namespace TALVEBEX
         {
             try
             {
-                th.Suspend();
+                lock (strComRecvLock)
+                {
+                    th.Suspend();
+                }
                 if (Data.Length > 0)
                 {
                     if (isEncrypt)
@@ -538,7 +559,10 @@ namespace TALVEBEX
                         // zeroed again after each datagram.
                         readStr = System.Text.Encoding.UTF8.GetString(byteData);
                         readStr = readStr.Replace("\0", "");
-                        strComRecv += readStr;
+                        lock (strComRecvLock)
+                        {
+                            strComRecv += readStr;
+                        }
 
                         Printf(readStr);
                         // Zeroing the buffer keeps the bytes of a longer earlier datagram from
