@@ -30,6 +30,7 @@ namespace TALVEBEX
                 // progress bar is reset and nothing is read.
                 if (!GoATModeFunction(1))
                 {
+                    strError += "\r\n【未进入配置状态】\r\n";
                     LoadLabelText(Log2, "未进入配置状态");
                     ReviseProgressBarValue(false);
                     return;
@@ -597,7 +598,7 @@ namespace TALVEBEX
                         // a 16-character hex string.
                         byte[] array = new byte[8];
                         String arrStr = "";
-                        r_version = new Regex("\\+SWITCHOUT:(\\d),(\\d),(\\d)");   //匹配数据
+                        r_version = new Regex("\\+SWITCHOUT:(\\d),(\\d+),(\\d+)");   //匹配数据
                         m_version = r_version.Match(strComRecv);
                         if (m_version.Groups.Count == 4)
                         {
@@ -643,7 +644,7 @@ namespace TALVEBEX
                             LoadCheckBoxChecked(crcStr1, false);
                             LoadTextBoxText(String1, "");
                         }
-                        r_version = new Regex("\\+SWITCHIN:(\\d),(\\d),(\\d)");   //匹配数据
+                        r_version = new Regex("\\+SWITCHIN:(\\d),(\\d+),(\\d+)");   //匹配数据
                         m_version = r_version.Match(strComRecv);
                         if (m_version.Groups.Count == 4)
                         {
@@ -677,7 +678,7 @@ namespace TALVEBEX
                             LoadCheckBoxChecked(crcStr2, false);
                             LoadTextBoxText(String2, "");
                         }
-                        r_version = new Regex("\\+ANALOGOUT:(\\d),(\\d),(\\d)");   //匹配数据
+                        r_version = new Regex("\\+ANALOGOUT:(\\d),(\\d+),(\\d+)");   //匹配数据
                         m_version = r_version.Match(strComRecv);
                         if (m_version.Groups.Count == 4)
                         {
@@ -711,7 +712,7 @@ namespace TALVEBEX
                             LoadCheckBoxChecked(crcStr3, false);
                             LoadTextBoxText(String3, "");
                         }
-                        r_version = new Regex("\\+ANALOGIN:(\\d),(\\d),(\\d)");   //匹配数据
+                        r_version = new Regex("\\+ANALOGIN:(\\d),(\\d+),(\\d+)");   //匹配数据
                         m_version = r_version.Match(strComRecv);
                         if (m_version.Groups.Count == 4)
                         {
