@@ -767,7 +767,7 @@ namespace TALVEBEX
                 //判断mac地址格式
                 string ss = GetTextBoxText(macMulCast).Replace(" ", "");
                 //01-00-01-00-01-00
-                Regex r = new Regex(@"([0-9A-Fa-f]{2})((-[0-9A-Fa-f]{2}){5})");
+                Regex r = new Regex(@"^([0-9A-Fa-f]{2})((-[0-9A-Fa-f]{2}){5})$");
                 Match matResult = r.Match(ss);
                 // 4 is the group count plus group 0: the first byte, the "-XX" run, and the
                 // repeated part.
@@ -817,6 +817,7 @@ namespace TALVEBEX
             catch (Exception ex)
             {
                 Printf("\r\n SetUdpMulCastMac" + ex.Message.ToString());
+                terrlog += "\r\n【组播MAC设置 失败】\r\n";
             }
             finally
             {
