@@ -84,10 +84,10 @@ namespace TALVEBEX
                 EuqipmentList.EndInvoke(iar);
                 ReviseProgressBarValue(100);
             }
-            catch (Exception er) { Printf("\r\n SetUdpMulCastMac" + er.Message.ToString()); }
+            catch (Exception er) { Printf("\r\n SetUdpMulCastMac" + er.Message.ToString()); Data = Data + "\r\n【设备MAC设置 失败】\r\n"; }
             finally
             {
-                // Data is filled only by the early returns that set it. When it stays empty, this
+                // Data is filled by the early returns that set it and by the catch. When it stays empty, this
                 // branch reports success.
                 if (Data != "")
                 {
