@@ -59,6 +59,7 @@ namespace TALVEBEX
         /// </summary>
         private void SetParmeterFunction()
         {
+            bool aborted = false;
             try
             {
                 string atCmd;
@@ -618,13 +619,25 @@ namespace TALVEBEX
                 // counts as saved here.
                 ParameterSave();//==保存参数到全局变量   由当前设置参数方法进行保存
             }
+            catch (ThreadAbortException)
+            {
+                aborted = true;
+            }
+            catch (Exception ex)
+            {
+                strError += "\r\n" + ex.Message + "\r\n";
+            }
             finally
             {
                 // An empty strError is the only sign of success. Every failed step above appends a
                 // message without stopping, so one bad command still lets the rest be sent and
                 // saved. strError is cleared only on the failure path, so after a success it is
                 // already empty.
-                if (strError == "")
+                if (aborted)
+                {
+                    strError = "";
+                }
+                else if (strError == "")
                 {
                     LoadLabelText(Log2, "\r\n设置参数成功");
                     Printf("\r\n【设置并保存所有参数成功】\r\n");
