@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
@@ -116,9 +117,9 @@ namespace TALVEBEX
             
             string res = serialATCammandSet("AT+RELAY",setcammand);
 
-            // Unlike the other setters this one fails only on ERROR. An empty reply from a timeout
-            // or a closed port therefore counts as success.
-            if (res.Contains("ERROR"))
+            // Unlike the other setters this one does not require OK. It fails on ERROR, and an
+            // empty reply from a timeout or a closed port also counts as failure.
+            if (res.Contains("ERROR") || res.Length == 0)
                 return false;
             else
                 return true;
@@ -135,7 +136,7 @@ namespace TALVEBEX
             if (day == 0)
                 day = 7;
             // 必须按照 yyyy/MM/dd,HH:mm:ss,DAYOFWEEK 格式发送
-            String dateTime = now.ToString("yyyy/MM/dd,HH:mm:ss,") + day.ToString();
+            String dateTime = now.ToString("yyyy/MM/dd,HH:mm:ss,", CultureInfo.InvariantCulture) + day.ToString();
             if (serialATCammandSet("AT+CCLK", dateTime).Contains("OK"))
                 return true;
             else
@@ -684,9 +685,12 @@ namespace TALVEBEX
                 }
                 catch (Exception)
                 {
-                    // An exception from the read only clears the flag and does not stop the loop.
+                    // An exception from the read clears the flag and still uses up the budget.
                     // The next pass returns "" if the port has closed meanwhile.
                     serialPort_DataReceived_bool = false;
+                    i = i - 10;
+                    if (i <= 0)
+                        break;
                 }
             }
             return resString;
