@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -36,11 +37,12 @@ namespace TALVEBEX
         static Thread tRecvThreadudp = null;
         DeCodeUdpData deCodeUdpData;
         /// <summary>
-        /// Holds only the most recent datagram. Each new one overwrites it, whether or not the
-        /// previous one was read.
+        /// Holds the datagrams received since a reader last took it. A new one is appended while
+        /// the previous one is still unread.
         /// </summary>
         private static string udpRsvBuff;
         private static bool udpRsvEnableRead = false;
+        private static readonly object udpRsvLock = new object();
         Hashtable aTcomands;
 
         private RichTextBox richTextBox;//添加到控件
@@ -54,9 +56,6 @@ namespace TALVEBEX
 
         public void ReleaseUdpClient()
         {
-            // Set before the wake-up send so the receive thread sees it as soon as Receive
-            // returns.
-            isStopListen = true;
             if (updclientbroadCast == null) return;
 
             // A broadcast "overt" to our own port unblocks the pending Receive. After that, or
@@ -64,6 +63,9 @@ namespace TALVEBEX
             // socket and resets the shared state.
             if (tRecvThreadudp != null)
             {
+                // Set before the wake-up send so the receive thread sees it as soon as Receive
+                // returns.
+                isStopListen = true;
                 byte[] sendbytes = Encoding.Default.GetBytes("overt");
                 IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), updport);//255.255.255.255
                 updclientbroadCast.Send(sendbytes, sendbytes.Length, ipep);
@@ -103,16 +105,19 @@ namespace TALVEBEX
 
             //设置参数等
             int outtime = 3000;
-            // Polls every 10 ms, so 300 ticks. The ready flag is not cleared here, so the same
-            // buffered reply can be appended on many ticks. The split and the Contains check below
-            // collapse those copies.
+            // Polls every 10 ms, so 300 ticks. The ready flag is cleared as each buffered reply is
+            // taken. The split and the Contains check below collapse any repeated replies.
             while (outtime > 0)
             {
                 Thread.Sleep(10);
                 outtime -= 10;
-                if (udpRsvEnableRead)
+                lock (udpRsvLock)
                 {
-                    RecvSum += udpRsvBuff;
+                    if (udpRsvEnableRead)
+                    {
+                        udpRsvEnableRead = false;
+                        RecvSum += udpRsvBuff;
+                    }
                 }
                 if (isStopListen)
                 {
@@ -311,7 +316,7 @@ namespace TALVEBEX
             int day = (int)dt.DayOfWeek;
             if (day == 0) day = 7;
             // Sends the local PC time as date, time and weekday, comma separated.
-            string set = dt.ToString("yyyy/MM/dd,HH:mm:ss,")+ day;
+            string set = dt.ToString("yyyy/MM/dd,HH:mm:ss,", CultureInfo.InvariantCulture)+ day;
 
             if (udpCammandSet(mac, "AT+CCLK", set).Contains("OK"))
                 return true;
@@ -698,6 +703,10 @@ namespace TALVEBEX
 
                 // Ensures the socket and receive thread exist before sending.
                 search_Title();
+                lock (udpRsvLock)
+                {
+                    udpRsvEnableRead = false;
+                }
                 byte[] sendbytes = Encoding.Default.GetBytes(str_send);
                 IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.DeviceBroadcastAddress), updport);//255.255.255.255
                 updclientbroadCast.Send(sendbytes, sendbytes.Length, ipep);
@@ -714,18 +723,21 @@ namespace TALVEBEX
                 {
                     while (true)
                     {
-                        if (udpRsvEnableRead)
+                        lock (udpRsvLock)
                         {
-                            // The flag is cleared before copying so each datagram is appended
-                            // once. A datagram that arrives and is overwritten between two ticks
-                            // is lost.
-                            udpRsvEnableRead = false;
-                            rsvstr += udpRsvBuff;
-                            nodataTime = 0;
-                        }
-                        else
-                        {
-                            nodataTime++;
+                            if (udpRsvEnableRead)
+                            {
+                                // The flag is cleared before copying so each datagram is appended
+                                // once. Datagrams that arrive between two ticks are taken
+                                // together.
+                                udpRsvEnableRead = false;
+                                rsvstr += udpRsvBuff;
+                                nodataTime = 0;
+                            }
+                            else
+                            {
+                                nodataTime++;
+                            }
                         }
 
 
@@ -770,11 +782,13 @@ namespace TALVEBEX
                         }
                         // The buffer is filled before the ready flag is raised, so a reader that
                         // sees the flag finds the data.
-                        udpRsvBuff = Encoding.Default.GetString(Data);
-
                         string msg = Encoding.Default.GetString(Data);
-                        Console.WriteLine("RecvThread:" + udpRsvBuff);
-                        udpRsvEnableRead = true;
+                        lock (udpRsvLock)
+                        {
+                            udpRsvBuff = udpRsvEnableRead ? udpRsvBuff + msg : msg;
+                            udpRsvEnableRead = true;
+                        }
+                        Console.WriteLine("RecvThread:" + msg);
                         if (sendCompelet != null) sendCompelet(msg);
                     }
                     catch (Exception)
