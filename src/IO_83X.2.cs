@@ -24,8 +24,8 @@ namespace TALVEBEX
 
                 // No "OK" check is recorded for this command. A rejection here adds nothing to
                 // strError, and the sequence goes on to the server address.
-                string msg = "AT+SECSERVER=" + chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," + chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," +
-                            chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," + chanParmArry[chanCtrlIndex].ReserveMode1.ToString();
+                string msg = "AT+SECSERVER=" + chanParmArry[0].ReserveMode1.ToString() + "," + chanParmArry[1].ReserveMode1.ToString() + "," +
+                            chanParmArry[2].ReserveMode1.ToString() + "," + chanParmArry[3].ReserveMode1.ToString();
                 this.SerialPortWrite(msg, true);
                 if (!this.AtCmdIsOK("OK", 1000))
                 {
