@@ -77,9 +77,13 @@ namespace TALVEBEX
                 if (e.KeyData == (Keys.Control | Keys.Enter))
                 {
                     string strSend = GetTextBoxText(textBox_comsend);
-                    // The Enter keystroke has already put a trailing CRLF in the box before KeyUp
-                    // fires, so it is trimmed to avoid sending it as data.
-                    if (strSend.EndsWith("\r\n"))
+                    // The Enter keystroke has already put a CRLF at the caret before KeyUp
+                    // fires, so it is removed to avoid sending it as data.
+                    int caret = textBox_comsend.SelectionStart;
+                    bool hasBreak = caret >= 2 && caret <= strSend.Length && strSend.Substring(caret - 2, 2) == "\r\n";
+                    if (hasBreak)
+                        strSend = strSend.Remove(caret - 2, 2);
+                    else if (strSend.EndsWith("\r\n"))
                         strSend = strSend.Substring(0, strSend.Length - 2);
                     waitReturn = false;
                     if (!isSerialPortOpen)
@@ -121,12 +125,12 @@ namespace TALVEBEX
                     }
 
                     // Queued with BeginInvoke so the edit runs after the key event has finished on
-                    // the UI thread. It removes the last two characters, the CRLF typed by Enter,
+                    // the UI thread. It removes the CRLF typed by Enter,
                     // and puts the caret at the end. It runs even after a hex input error, but not
                     // when the port is closed.
                     textBox_comsend.BeginInvoke(new Action(() =>
                     {
-                        textBox_comsend.Text = textBox_comsend.Text.Remove(
+                        textBox_comsend.Text = hasBreak ? textBox_comsend.Text.Remove(caret - 2, 2) : textBox_comsend.Text.Remove(
                         textBox_comsend.Text.Length - 2);
                         textBox_comsend.Focus();
                         textBox_comsend.Select(textBox_comsend.TextLength, 0);
