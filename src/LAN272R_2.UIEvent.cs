@@ -729,6 +729,8 @@ namespace TALVEBEX
                     byte[] Readparameter= new byte[50000];
                     string filePath = "";
 
+                    try
+                    {
                     OpenFileDialog openFileDialog = new OpenFileDialog();
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
@@ -745,6 +747,12 @@ namespace TALVEBEX
                     }
                     else
                        MessageBox.Show("导入失败！");
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n" + ex.ToString() + "\r\n");
+                        MessageBox.Show("导入失败！");
+                    }
 
                 }));
             }
