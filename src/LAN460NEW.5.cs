@@ -143,10 +143,12 @@ namespace TALVEBEX
             {
                 // BeginInvoke returns as soon as the delegate is queued. The finally below
                 // therefore clears isThreadAlive right away, usually before the dialog has even
-                // opened. Exceptions thrown inside the delegate are raised on the UI thread, not
-                // caught here.
+                // opened. Exceptions thrown inside the delegate are raised on the UI thread, so
+                // the delegate catches them itself.
                 this.BeginInvoke(new Action(delegate()
                 {
+                    try
+                    {
                     // Reads at most 50000 bytes; a longer file is cut off at that point. Unused
                     // bytes stay zero and are decoded as NUL characters after the text, which the
                     // patterns do not consume.
@@ -170,6 +172,11 @@ namespace TALVEBEX
                     }
                     else
                         MessageBox.Show("导入失败！");
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n" + ex.ToString() + "\r\n");
+                    }
                 }
                 ));
             }
@@ -264,12 +271,13 @@ namespace TALVEBEX
 
                 // Group numbering counts the nested MAC groups: 11 is the whole MAC, 12 to 14 are
                 // its parts, and relinkTime is group 15. Adding or removing a group before the MAC
-                // shifts every number after it.
-                regex = new Regex(@"客户端参数=([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5})),(\d*)");
+                // shifts every number after it. Group 1 takes the whole target line, an IP or a
+                // domain name; groups 2 to 4 then match empty.
+                regex = new Regex(@"客户端参数=([^\r\n]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5})),(\d*)");
                 match = regex.Match(Str1);
                 if (match.Success)
                 {
-                    pFunction.rClientTargetIp = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.rClientTargetIp = match.Groups[1].Value;
                     pFunction.rClientAnalyseIp = match.Groups[5].Value + "." + match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value;
                     pFunction.rClientPort = match.Groups[9].Value;
                     pFunction.lClientPort = match.Groups[10].Value;
@@ -344,12 +352,12 @@ namespace TALVEBEX
                 #region
                 // After the two address lines, the third line holds remote port, local port, path,
                 // three single-digit options and the header. The header group takes the rest of
-                // that line.
-                regex = new Regex(@"HTTP参数=([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),([^\r\n]*),(\d),(\d),(\d),([^\r\n]*)");
+                // that line. Group 1 takes the whole target line; groups 2 to 4 then match empty.
+                regex = new Regex(@"HTTP参数=([^\r\n]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),([^\r\n]*),(\d),(\d),(\d),([^\r\n]*)");
                 match = regex.Match(Str1);
                 if (match.Success)
                 {
-                    pFunction.rHttpTarget = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.rHttpTarget = match.Groups[1].Value;
                     pFunction.rHttpTargetAnalyseIp = match.Groups[5].Value + "." + match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value;
                     pFunction.rHttpPort = match.Groups[9].Value;
                     pFunction.lHttpPort = match.Groups[10].Value;
