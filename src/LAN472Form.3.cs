@@ -194,8 +194,7 @@ namespace TALVEBEX
             {
                 if (isThreadAlive) return;
                 isThreadAlive = true;
-                // This thread runs RestartSyastem, which touches textBox_comrev directly from a
-                // non-UI thread instead of going through printInfo's Invoke path.
+                // This thread runs RestartSyastem, which reports through printInfo's Invoke path.
                 Thread th_restart_read = new Thread(RestartSyastem);
                 th_restart_read.Start();
             }
@@ -215,7 +214,7 @@ namespace TALVEBEX
                 // null, the "" comparison fails and the method prints a bare line break.
                 if (!comport_opend)
                 {
-                    textBox_comrev.AppendText("未打开串口\r\n");
+                    printInfo("未打开串口\r\n");
                     return;
                 }
 
@@ -226,7 +225,7 @@ namespace TALVEBEX
                 SerialPortWrite(strWrite, true);
                 if (AtCmdIsOK("OK", 1500))
                 {
-                    textBox_comrev.AppendText("\r\n【设备重启 成功】\r\n");
+                    printInfo("\r\n【设备重启 成功】\r\n");
                 }
                 else
                 {
@@ -244,7 +243,7 @@ namespace TALVEBEX
                         SerialPortWrite(strWrite, true);
                         if (AtCmdIsOK("OK", 1500))
                         {
-                            textBox_comrev.AppendText("\r\n【设备重启 成功】\r\n");
+                            printInfo("\r\n【设备重启 成功】\r\n");
                         }
                         else
                         {
@@ -305,13 +304,12 @@ namespace TALVEBEX
             }
             if (isThreadAlive)
                 return;
-            // isThreadAlive is never set to true here, unlike Button2_Click. A second click can
-            // therefore start another GotoTrans while the first is still waiting for "OK".
+            // isThreadAlive is set before the worker starts, as in Button2_Click, so a second
+            // click cannot start another GotoTrans while the first is still waiting for "OK".
+            // The worker's own finally clears it again.
+            isThreadAlive = true;
             threadGetParam = new Thread(GotoTrans);
             threadGetParam.Start();
-            // This runs right after Start, so the flag is false while the worker is still running.
-            // The worker's own finally clears it again.
-            isThreadAlive = false;
         }
 
 
@@ -443,11 +441,11 @@ namespace TALVEBEX
 
             if (isThreadAlive)
                 return;
-            // Like Exit_Config_Click, this leaves isThreadAlive false, so it does not block
+            // Like Exit_Config_Click, this sets isThreadAlive before starting, so it blocks
             // concurrent operations while AT&F is in progress.
+            isThreadAlive = true;
             threadGetParam = new Thread(GotoFACTORY);
             threadGetParam.Start();
-            isThreadAlive = false;
 
 
         }
@@ -1145,7 +1143,7 @@ namespace TALVEBEX
                 // The file dialog and the read both run on the UI thread through BeginInvoke, so
                 // this worker thread returns at once. The finally below clears isThreadAlive
                 // before the dialog closes, and exceptions thrown inside the lambda (opening or
-                // reading the file) are never caught by this try block.
+                // reading the file) are caught by the lambda's own try block.
                 this.BeginInvoke(new Action(() =>
                 {
                     // The buffer is a fixed 50000 bytes. A longer file is cut off at that size,
@@ -1153,6 +1151,8 @@ namespace TALVEBEX
                     // characters and passed to ConvertStringToControl.
                     byte[] ParmeterPara = new byte[50000];
                     string FileString = "";
+                    try
+                    {
                     OpenFileDialog openFileDialog = new OpenFileDialog();
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
@@ -1170,6 +1170,12 @@ namespace TALVEBEX
                     }
                     else
                         MessageBox.Show("导入失败！");
+                    }
+                    catch (Exception ex)
+                    {
+                        this.printInfo("\r\n" + ex.ToString() + "\r\n");
+                        MessageBox.Show("导入失败！");
+                    }
                 }));
             }
             catch (Exception ex)
