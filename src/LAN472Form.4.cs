@@ -19,10 +19,9 @@ namespace TALVEBEX
             {
                 System.Text.RegularExpressions.Regex pRegex;
                 System.Text.RegularExpressions.Match pMatch;
-                // All spaces are stripped before matching, so the patterns never need to allow for
-                // padding. This also removes spaces inside free-text fields such as registration,
-                // heartbeat and polling strings, so those values come back without their spaces.
-                string pstr = Str.Replace(" ", "");
+                // The text is matched as written, so spaces inside free-text fields such as
+                // registration, heartbeat and polling strings are kept.
+                string pstr = Str;
 
                 string strOut = "";
 
@@ -347,9 +346,11 @@ namespace TALVEBEX
                 // The dialog and the file write are posted to the UI thread, because the dialog
                 // has to run there. The worker thread then returns straight away, so its finally
                 // block clears the flag before the posted work has run. Exceptions thrown inside
-                // the posted work are not caught by this try block.
+                // the posted work are caught by its own try block.
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     byte[] inBuffer = new byte[50000];
                     string savepath = "";
 
@@ -381,6 +382,11 @@ namespace TALVEBEX
                     {
                         // Cancelling the dialog is also reported as a failure.
                         MessageBox.Show("导出失败！");
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
                     }
                 }));
             }
