@@ -472,17 +472,19 @@ namespace TALVEBEX
                             Printf(bytes[i].ToString("X2"));
                             Printf(" ");
                         }
-                        // The copy starts at strComRecvHexIndex, but the index is then set to this
-                        // chunk's length rather than advanced by it. If the offset plus the chunk
-                        // length goes past 1024 bytes, CopyTo throws, and the catch below prints
-                        // the exception.
+                        // The copy starts at strComRecvHexIndex, and the index is then advanced by
+                        // this chunk's length. A chunk that no longer fits behind the earlier ones
+                        // starts again at offset 0; a single chunk past 1024 bytes makes CopyTo
+                        // throw, and the catch below prints the exception.
+                        if (strComRecvHexIndex + bytesToRead > strComRecvHex.Length)
+                            strComRecvHexIndex = 0;
                         bytes.CopyTo(strComRecvHex, strComRecvHexIndex);
                         Printf("\r\n");
                         // After a send the index is 0, so the first reply chunk lands at offset 0
                         // and the index becomes that chunk's length. For example, a 6-byte reply
                         // followed by a 4-byte reply writes bytes 0..5 and then bytes 6..9, and
-                        // leaves the index at 4.
-                        strComRecvHexIndex = bytesToRead;
+                        // leaves the index at 10.
+                        strComRecvHexIndex += bytesToRead;
                     }
                     else
                     {
@@ -504,8 +506,10 @@ namespace TALVEBEX
                             Printf(bytes[i].ToString("X2"));
                             Printf(" ");
                         }
+                        if (strComRecvHexIndex + bytesToRead > strComRecvHex.Length)
+                            strComRecvHexIndex = 0;
                         bytes.CopyTo(strComRecvHex, strComRecvHexIndex);
-                        strComRecvHexIndex = bytesToRead;
+                        strComRecvHexIndex += bytesToRead;
                     }
                     else
                     {
