@@ -537,6 +537,8 @@ namespace TALVEBEX
             {
                 this.BeginInvoke(new Action(() =>
                {
+                   try
+                   {
                    // The file is read into a fixed 50000-byte buffer with one Read call, so at
                    // most 50000 bytes are ever taken from the file. Bytes the file does not fill
                    // stay zero and are still passed to the decoder.
@@ -557,6 +559,11 @@ namespace TALVEBEX
                        MessageBox.Show("导入成功！");
                    }
                    else MessageBox.Show("导入失败！");
+                   }
+                   catch (Exception ex)
+                   {
+                       printInfo("\r\n" + ex.ToString() + "\r\n");
+                   }
                }));
             }
             catch (Exception err)
