@@ -78,7 +78,7 @@ namespace TALVEBEX
                 //+HTTPHEAD:3,0,
                 //+HTTPURL:4, 0,
                 //+HTTPHEAD:4,0,
-                strComRecv = strComRecv.Replace(" ", "");
+                strComRecv = Regex.Replace(strComRecv, "\\+HTTP(?:EN:[^\\r\\n]*|(?:URL|HEAD): *\\d+ *, *\\d+ *,)", m => m.Value.Replace(" ", ""));
                 #region 1
                 // Each channel pattern needs the trailing \r so that a digit run longer than one
                 // character fails to match instead of being cut to its first digit. Only the first
@@ -146,8 +146,8 @@ namespace TALVEBEX
                     int URL_Num = Convert.ToInt32(Match_HTTPURL_0.Groups[1].ToString());
                     // The length read by the first match sets the exact character count taken
                     // after the comma, so commas, spaces or line breaks inside the URL are kept.
-                    // Spaces were already stripped from the whole reply, so a URL containing
-                    // spaces comes back shorter than the device sent it. A count of 0 builds {0}
+                    // Spaces were only stripped from the line prefixes, so a URL containing
+                    // spaces is kept as the device sent it. A count of 0 builds {0}
                     // and yields an empty URL.
                     HTTPURL_0 = new Regex("\\+HTTPURL:1,(\\d+),([\\s\\S]{" + URL_Num.ToString() + "})");
                     Match_HTTPURL_0 = HTTPURL_0.Match(strComRecv);
