@@ -321,6 +321,7 @@ namespace TALVEBEX
 
                 Properties.Settings.Default.ChanParmSave2_363_272 = chanParmArry[2];
                 Properties.Settings.Default.ChanParmSave3_363_272 = chanParmArry[3];
+                Properties.Settings.Default.dataPointSave_363_272 = dataCollect;
                 Properties.Settings.Default.comboBox_combaud_363_Save = comboBox_combaud.SelectedIndex;
                 Properties.Settings.Default.comboBox_comparity_363_Save = comboBox_comparity.SelectedIndex;
                 Properties.Settings.Default.comboBox_comdata_363_Save = comboBox_comdata.SelectedIndex;
@@ -355,6 +356,7 @@ namespace TALVEBEX
             else if (selected == 4)    //数据点1
             {
                 //保存已经编辑的数据到参数数据
+                if (chanCtrlIndex < 4) chanParmArry[chanCtrlIndex] = chanControl.GetControl();
                 dataPoint1.GetControl();
                 chanCtrlIndex = selected;
                 chanControl.Visible = false;
@@ -366,6 +368,7 @@ namespace TALVEBEX
             else if (selected == 5)
             {
                 //保存已经编辑的数据到参数数据
+                if (chanCtrlIndex < 4) chanParmArry[chanCtrlIndex] = chanControl.GetControl();
                 this.pUControl.GetControl();
                 chanCtrlIndex = selected;
                 chanControl.Visible = false;
