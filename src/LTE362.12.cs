@@ -192,12 +192,12 @@ namespace TALVEBEX
         /// </summary>
         private void Read_AT_HTTP_Parmeter()
         {
-            strComRecv = strComRecv.Replace(" ", "");
+            string recv = strComRecv.Replace(" ", "");
             System.Text.RegularExpressions.Regex reg;
             System.Text.RegularExpressions.Match mat;
             // Mode, head mode and reconnect mode are each one digit, and CR ends the line.
             reg = new System.Text.RegularExpressions.Regex(@"\+HTTPEN:1,(\d),(\d),(\d)\r");//只提取冒号后面的数字
-            mat = reg.Match(strComRecv);
+            mat = reg.Match(recv);
             if (mat.Groups.Count == 4)
             {
                 LoadComboBoxSelectedIndex(HTTPMode1, Convert.ToInt32(mat.Groups[1].ToString()), 1);
@@ -210,7 +210,7 @@ namespace TALVEBEX
             }
 
             reg = new System.Text.RegularExpressions.Regex(@"\+HTTPEN:2,(\d),(\d),(\d)\r");//只提取冒号后面的数字
-            mat = reg.Match(strComRecv);
+            mat = reg.Match(recv);
             if (mat.Groups.Count == 4)
             {
                 LoadComboBoxSelectedIndex(HTTPMode2, Convert.ToInt32(mat.Groups[1].ToString()), 1);
@@ -222,7 +222,7 @@ namespace TALVEBEX
                 strError += "\r\n 读取 通道2 HTTP参数   错误\r\n";
             }
             reg = new System.Text.RegularExpressions.Regex(@"\+HTTPEN:3,(\d),(\d),(\d)\r");//只提取冒号后面的数字
-            mat = reg.Match(strComRecv);
+            mat = reg.Match(recv);
             if (mat.Groups.Count == 4)
             {
                 LoadComboBoxSelectedIndex(HTTPMode3, Convert.ToInt32(mat.Groups[1].ToString()), 1);
@@ -234,7 +234,7 @@ namespace TALVEBEX
                 strError += "\r\n 读取 通道3 HTTP参数   错误\r\n";
             }
             reg = new System.Text.RegularExpressions.Regex(@"\+HTTPEN:4,(\d),(\d),(\d)\r");//只提取冒号后面的数字
-            mat = reg.Match(strComRecv);
+            mat = reg.Match(recv);
             if (mat.Groups.Count == 4)
             {
                 LoadComboBoxSelectedIndex(HTTPMode4, Convert.ToInt32(mat.Groups[1].ToString()), 1);
@@ -246,7 +246,7 @@ namespace TALVEBEX
                 strError += "\r\n 读取 通道4 HTTP参数   错误\r\n";
             }
             // This step only captures the declared length and the comma that follows it.
-            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL:1,(\d+),");
+            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL: *1, *(\d+),");
             mat = reg.Match(strComRecv);
             if (mat.Groups.Count == 2)
             {
@@ -258,7 +258,7 @@ namespace TALVEBEX
                 // "+HTTPURL:1,5,abcde" puts "abcde" in the box. [\s\S] lets the count run over CR
                 // or LF, so the reply's own line ending is taken as content if the count reaches
                 // it.
-                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL:1,(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
+                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL: *1, *(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
 
                 mat = reg.Match(strComRecv);
                 if (mat.Groups.Count == 3)
@@ -274,12 +274,12 @@ namespace TALVEBEX
             {
                 strError += "\r\n 读取 通道1 URL   错误\r\n";
             }
-            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL:2,(\d+),");
+            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL: *2, *(\d+),");
             mat = reg.Match(strComRecv);
             if (mat.Groups.Count == 2)
             {
                 Int32 num = Convert.ToInt32(mat.Groups[1].ToString());
-                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL:2,(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
+                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL: *2, *(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
 
                 mat = reg.Match(strComRecv);
                 if (mat.Groups.Count == 3)
@@ -295,12 +295,12 @@ namespace TALVEBEX
             {
                 strError += "\r\n 读取 通道2 URL   错误\r\n";
             }
-            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL:3,(\d+),");
+            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL: *3, *(\d+),");
             mat = reg.Match(strComRecv);
             if (mat.Groups.Count == 2)
             {
                 Int32 num = Convert.ToInt32(mat.Groups[1].ToString());
-                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL:3,(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
+                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL: *3, *(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
 
                 mat = reg.Match(strComRecv);
                 if (mat.Groups.Count == 3)
@@ -317,12 +317,12 @@ namespace TALVEBEX
                 strError += "\r\n 读取 通道3 URL   错误\r\n";
             }
 
-            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL:4,(\d+),");
+            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL: *4, *(\d+),");
             mat = reg.Match(strComRecv);
             if (mat.Groups.Count == 2)
             {
                 Int32 num = Convert.ToInt32(mat.Groups[1].ToString());
-                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL:4,(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
+                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPURL: *4, *(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
 
                 mat = reg.Match(strComRecv);
                 if (mat.Groups.Count == 3)
@@ -339,14 +339,14 @@ namespace TALVEBEX
                 strError += "\r\n 读取 通道4 URL   错误\r\n";
             }
 
-            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD:1,(\d+),");
+            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD: *1, *(\d+),");
             mat = reg.Match(strComRecv);
             if (mat.Groups.Count == 2)
             {
                 Int32 num = Convert.ToInt32(mat.Groups[1].ToString());
                 // The header is read the same way as the URL. The count read first fixes how many
                 // characters follow the comma, and the header may contain CR/LF.
-                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD:1,(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
+                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD: *1, *(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
 
                 mat = reg.Match(strComRecv);
                 if (mat.Groups.Count == 3)
@@ -363,12 +363,12 @@ namespace TALVEBEX
                 strError += "\r\n 读取 通道1 HTTPHEAD内容   错误\r\n";
             }
 
-            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD:2,(\d+),");
+            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD: *2, *(\d+),");
             mat = reg.Match(strComRecv);
             if (mat.Groups.Count == 2)
             {
                 Int32 num = Convert.ToInt32(mat.Groups[1].ToString());
-                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD:2,(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
+                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD: *2, *(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
 
                 mat = reg.Match(strComRecv);
                 if (mat.Groups.Count == 3)
@@ -384,12 +384,12 @@ namespace TALVEBEX
             {
                 strError += "\r\n 读取 通道2 HTTPHEAD内容   错误\r\n";
             }
-            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD:3,(\d+),");
+            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD: *3, *(\d+),");
             mat = reg.Match(strComRecv);
             if (mat.Groups.Count == 2)
             {
                 Int32 num = Convert.ToInt32(mat.Groups[1].ToString());
-                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD:3,(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
+                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD: *3, *(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
 
                 mat = reg.Match(strComRecv);
                 if (mat.Groups.Count == 3)
@@ -406,12 +406,12 @@ namespace TALVEBEX
                 strError += "\r\n 读取 通道3 HTTPHEAD内容   错误\r\n";
             }
 
-            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD:4,(\d+),");
+            reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD: *4, *(\d+),");
             mat = reg.Match(strComRecv);
             if (mat.Groups.Count == 2)
             {
                 Int32 num = Convert.ToInt32(mat.Groups[1].ToString());
-                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD:4,(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
+                reg = new System.Text.RegularExpressions.Regex(@"\+HTTPHEAD: *4, *(\d+)," + @"([\s\S]{" + num.ToString() + @"})");
 
                 mat = reg.Match(strComRecv);
                 if (mat.Groups.Count == 3)
