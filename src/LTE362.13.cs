@@ -197,9 +197,7 @@ namespace TALVEBEX{
                 {
                     LoadCheckBoxChecked(checkBox1, MyConvert.StringToBool(mc.Groups[1].ToString()));
                     LoadTextBoxText(RMqttSub1, mc.Groups[2].Value);
-                    // If the pattern did not match, this group is empty and Convert.ToInt32
-                    // throws. Control then jumps to the catch, and the remaining sections are
-                    // skipped.
+                    // This branch runs only when the pattern matched, so this group holds a digit.
                     LoadComboBoxSelectedIndex(RMSubQos1, Convert.ToInt32(mc.Groups[3].Value));
                 }
                 else
