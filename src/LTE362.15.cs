@@ -656,9 +656,10 @@ namespace TALVEBEX
                 if (e.KeyData == (Keys.Control | Keys.Enter))
                 {
                     string text = GetTextBoxText(textBox_comsend);
-                    // Drops the trailing CRLF typed by Enter, so the text sent does not carry it.
-                    // For example, "AT\r\n" becomes "AT".
-                    if (text.EndsWith("\r\n")) text = text.Substring(0, text.Length - 2);
+                    // Drops the CRLF typed by Enter just before the caret, so the text sent does
+                    // not carry it. For example, "AT\r\n" becomes "AT".
+                    int at = textBox_comsend.SelectionStart;
+                    if (at >= 2 && text.Substring(at - 2, 2) == "\r\n") text = text.Remove(at - 2, 2);
 
                     // waitReturn is cleared before the port check, so it is reset even when
                     // nothing is sent.
@@ -706,10 +707,12 @@ namespace TALVEBEX
                         }
                     }
                     // The box is cleaned up through BeginInvoke, so it runs after this key handler
-                    // returns. It drops the last two characters, which are the CRLF left by Enter.
+                    // returns. It drops the CRLF left by Enter just before the caret.
                     textBox_comsend.BeginInvoke(new Action(() =>
                     {
-                        textBox_comsend.Text = textBox_comsend.Text.Remove(textBox_comsend.Text.Length - 2);
+                        int caret = textBox_comsend.SelectionStart;
+                        if (caret >= 2 && textBox_comsend.Text.Substring(caret - 2, 2) == "\r\n")
+                            textBox_comsend.Text = textBox_comsend.Text.Remove(caret - 2, 2);
                         textBox_comsend.Focus();
                         // The caret is placed at the end and scrolled into view so typing can
                         // continue on the same line.
