@@ -471,10 +471,12 @@ namespace TALVEBEX
                 // The worker thread only queues this block onto the UI thread and returns at once,
                 // because the file dialog and every control must be touched from the thread that
                 // owns the form. The try, catch and finally therefore wrap only the queuing: an
-                // exception thrown while reading the file or filling controls is raised on the UI
-                // thread and never reaches the catch below, and printInfo is never called for it.
+                // exception thrown while reading the file or filling controls is caught inside the
+                // queued block on the UI thread and passed to printInfo there.
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     // Only the first 50000 bytes of the file are used. A longer file is cut off at
                     // that point. A shorter file leaves the rest of the buffer as zero bytes, and
                     // those zeros are still decoded into the string passed on below.
@@ -493,7 +495,7 @@ namespace TALVEBEX
                         // That exception is raised on the UI thread, so the success message is
                         // never shown. The stream is not in a using block, so a throw between here
                         // and Close leaves the file handle open until it is finalized.
-                        FileStream fs = new FileStream(filePath, FileMode.Open);
+                        FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fs.Seek(0, SeekOrigin.Begin);
                         // One Read call may return fewer bytes than asked for. Its return value is
                         // ignored, so the whole buffer is decoded whatever count was actually
@@ -516,7 +518,11 @@ namespace TALVEBEX
                         System.Windows.Forms.MessageBox.Show("导入失败！");
                     }
                     #endregion
-
+                    }
+                    catch (Exception ex)
+                    {
+                        this.printInfo("\r\n" + ex.ToString() + "\r\n");
+                    }
                 }));
 
             }
