@@ -276,34 +276,31 @@ namespace TALVEBEX
                 }
 
                 /*通道1目标服务器参数*/
-                reg = new Regex(@"通道1目标服务器参数=(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
-                // The address line is four optional digit runs separated by optional dots. This
-                // pattern cannot fail on the address part. A domain name yields empty groups and
-                // is stored as "...". Missing dots are also accepted: "19216811" puts all digits
-                // in the first group and is stored as "19216811...".
+                reg = new Regex(@"通道1目标服务器参数=(\d),(\d*)\r\n([^\r\n]*)");
+                // The address line is taken whole, so a dotted address or a host name is kept as
+                // written. This pattern cannot fail on the address part.
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
                     pFunction.dtulinkmode1 = Convert.ToInt32(match.Groups[1].Value);
                     pFunction.targetport1 = match.Groups[2].Value;
-                    // The address is rebuilt from its four parts with dots always inserted,
-                    // whatever separators the file held.
-                    pFunction.targetip1 = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                    // The address is stored exactly as the file held it.
+                    pFunction.targetip1 = match.Groups[3].Value;
                 }
                 else
                 {
                     regStr += "\r\n 通道1目标服务器参数读取失败";
                 }
                 /*通道1备用服务器参数*/
-                reg = new Regex(@"通道1备用服务器参数=(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
-                // This uses the same address rules as the target server. A host name silently
-                // becomes "...".
+                reg = new Regex(@"通道1备用服务器参数=(\d),(\d*)\r\n([^\r\n]*)");
+                // This uses the same address rules as the target server. A host name is kept as
+                // written.
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
                     pFunction.ReserveLinkMode1 = Convert.ToInt32(match.Groups[1].Value);
                     pFunction.ReservePort1 = match.Groups[2].Value;
-                    pFunction.ReserveIP1 = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                    pFunction.ReserveIP1 = match.Groups[3].Value;
                 }
                 else
                 {
@@ -331,8 +328,8 @@ namespace TALVEBEX
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
-                    // The same dotted rebuild as the server addresses, so a host-name broker is
-                    // stored as "...".
+                    // The address is rebuilt from four dotted digit runs. A host-name broker does
+                    // not match them, so this whole section fails.
                     pFunction.MqttIP1 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
                     pFunction.MqttPort1 = match.Groups[5].Value;
                     pFunction.cleardialog1 = (match.Groups[6].Value == "1") ? true : false;
@@ -555,26 +552,26 @@ namespace TALVEBEX
                 }
 
                 /*通道2目标服务器参数*/
-                reg = new Regex(@"通道2目标服务器参数=(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                reg = new Regex(@"通道2目标服务器参数=(\d),(\d*)\r\n([^\r\n]*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
                     pFunction.dtulinkmode2 = Convert.ToInt32(match.Groups[1].Value);
                     pFunction.targetport2 = match.Groups[2].Value;
-                    pFunction.targetip2 = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                    pFunction.targetip2 = match.Groups[3].Value;
                 }
                 else
                 {
                     regStr += "\r\n 通道2目标服务器参数读取失败";
                 }
                 /*通道2备用服务器参数*/
-                reg = new Regex(@"通道2备用服务器参数=(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                reg = new Regex(@"通道2备用服务器参数=(\d),(\d*)\r\n([^\r\n]*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
                     pFunction.ReserveLinkMode2 = Convert.ToInt32(match.Groups[1].Value);
                     pFunction.ReservePort2 = match.Groups[2].Value;
-                    pFunction.ReserveIP2 = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                    pFunction.ReserveIP2 = match.Groups[3].Value;
                 }
                 else
                 {
@@ -784,26 +781,26 @@ namespace TALVEBEX
                     regStr += "\r\n 通道3备用服务器读取失败";
                 }
                 /*通道3目标服务器参数*/
-                reg = new Regex(@"通道3目标服务器参数=(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                reg = new Regex(@"通道3目标服务器参数=(\d),(\d*)\r\n([^\r\n]*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
                     pFunction.dtulinkmode3 = Convert.ToInt32(match.Groups[1].Value);
                     pFunction.targetport3 = match.Groups[2].Value;
-                    pFunction.targetip3 = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                    pFunction.targetip3 = match.Groups[3].Value;
                 }
                 else
                 {
                     regStr += "\r\n 通道3目标服务器参数读取失败";
                 }
                 /*通道3备用服务器参数*/
-                reg = new Regex(@"通道3备用服务器参数=(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                reg = new Regex(@"通道3备用服务器参数=(\d),(\d*)\r\n([^\r\n]*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
                     pFunction.ReserveLinkMode3 = Convert.ToInt32(match.Groups[1].Value);
                     pFunction.ReservePort3 = match.Groups[2].Value;
-                    pFunction.ReserveIP3 = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                    pFunction.ReserveIP3 = match.Groups[3].Value;
                 }
                 else
                 {
@@ -1012,26 +1009,26 @@ namespace TALVEBEX
                     regStr += "\r\n 通道4备用服务器读取失败";
                 }
                 /*通道4目标服务器参数*/
-                reg = new Regex(@"通道4目标服务器参数=(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                reg = new Regex(@"通道4目标服务器参数=(\d),(\d*)\r\n([^\r\n]*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
                     pFunction.dtulinkmode4 = Convert.ToInt32(match.Groups[1].Value);
                     pFunction.targetport4 = match.Groups[2].Value;
-                    pFunction.targetip4 = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                    pFunction.targetip4 = match.Groups[3].Value;
                 }
                 else
                 {
                     regStr += "\r\n 通道4目标服务器参数读取失败";
                 }
                 /*通道4备用服务器参数*/
-                reg = new Regex(@"通道4备用服务器参数=(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                reg = new Regex(@"通道4备用服务器参数=(\d),(\d*)\r\n([^\r\n]*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
                     pFunction.ReserveLinkMode4 = Convert.ToInt32(match.Groups[1].Value);
                     pFunction.ReservePort4 = match.Groups[2].Value;
-                    pFunction.ReserveIP4 = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                    pFunction.ReserveIP4 = match.Groups[3].Value;
                 }
                 else
                 {
