@@ -414,9 +414,9 @@ namespace TALVEBEX
         }
 
         /// <summary>
-        /// Unlike the other buttons, this one never sets isThreadAlive to true before starting its
-        /// worker. The flag is cleared straight after Start, so the busy gate does not block other
-        /// actions while ATO is running.
+        /// Like the other buttons, this one sets isThreadAlive to true before starting its worker.
+        /// The worker clears it in its finally block, so the busy gate blocks other actions while
+        /// ATO is running.
         /// </summary>
         private void Exit_Config_Click(object sender, EventArgs e)
         {
@@ -428,9 +428,9 @@ namespace TALVEBEX
                     Printf("\r\n未打开串口\r\n");
                     return;
                 }
+                isThreadAlive = true;
                 myThread = new Thread(GotoTrans);
                 myThread.Start();
-                isThreadAlive = false;
             }
             catch (Exception E)
             {
