@@ -951,9 +951,9 @@ namespace TALVEBEX
             }
             //服务器设置
             value = "";
-            // Only index 2 of ALYServerMode1 sends the user host from MqttIP2_1. Every other index
+            // Only index 1 of ALYServerMode2 sends the user host from MqttIP2_1. Every other index
             // sends an empty host with port 1883.
-            if (GetComboBoxSelectedIndex(ALYServerMode1) == 2)
+            if (GetComboBoxSelectedIndex(ALYServerMode2) == 1)
             {
                 value = "AT+IPPORT=\"" + GetTextBoxText(MqttIP2_1) + "\"," + GetTextBoxText(MqttPort2_1) + ",2";
             }
