@@ -19,8 +19,8 @@ namespace TALVEBEX
         /// Reads every MQTT setting for all four channels from the module and stores them into
         /// chanParmArry[0..3]. Failures are not thrown; each one appends a Chinese message to
         /// strError, so one bad field never stops the other fields from being read. Any exception,
-        /// such as a bad Convert.ToInt32 or an index out of range, is caught at the bottom and only
-        /// printed, which leaves later fields unread and earlier ones already overwritten.
+        /// such as a bad Convert.ToInt32 or an index out of range, is caught at the bottom, printed
+        /// and added to strError, which leaves later fields unread and earlier ones already overwritten.
         /// </summary>
         private void ReadMqttAllParameter()
         {
@@ -767,6 +767,7 @@ namespace TALVEBEX
             catch (Exception ex)
             {
                 this.Printf("\r\n ReadMqttAllParameter" + ex.Message.ToString());
+                this.strError += "\r\n 读取 MQTT参数 错误\r\n";
             }
         }
     }
