@@ -528,7 +528,7 @@ namespace TALVEBEX
             {
                 // The dialog and the file read run on the UI thread through BeginInvoke, because
                 // OpenFileDialog needs the UI thread. Exceptions thrown inside the lambda
-                // therefore are not caught by the surrounding catch.
+                // therefore are not caught by the surrounding catch, so the file read catches its own.
                 this.BeginInvoke(new Action(() =>
                 {
                     // Only the first 50000 bytes of the file are read. The rest of the buffer
@@ -539,6 +539,8 @@ namespace TALVEBEX
                     OpenFileDialog op = new OpenFileDialog();
                     if (op.ShowDialog() == DialogResult.OK)
                     {
+                        try
+                        {
                         fname = op.FileName;
                         FileStream fs = new FileStream(fname, FileMode.Open);
                         fs.Seek(0, SeekOrigin.Begin);
@@ -550,6 +552,11 @@ namespace TALVEBEX
 
                         MessageBox.Show("导入成功！");
                         return;
+                        }
+                        catch (Exception ex)
+                        {
+                            printInfo("\r\n" + ex.ToString() + "\r\n");
+                        }
                     }
                     // Cancelling the dialog also reports the import as failed.
                     MessageBox.Show("导入失败！");
