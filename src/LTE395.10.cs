@@ -49,6 +49,8 @@ namespace TALVEBEX
                             // ".txt" is always appended to the chosen name, so picking "cfg.txt"
                             // writes "cfg.txt.txt".
                             documentsPath = SaveFile.FileName + ".txt";
+                            try
+                            {
                             // FileMode.Create truncates an existing file of that name, so the old
                             // contents are replaced and not merged.
                             FileStream fs = new FileStream(documentsPath, FileMode.Create);
@@ -67,6 +69,11 @@ namespace TALVEBEX
 
 
                             MessageBox.Show("导出成功！");
+                            }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show("导出失败！" + ex.Message);
+                            }
                         }
                         else
                             MessageBox.Show("导出失败！");
