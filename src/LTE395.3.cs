@@ -355,6 +355,7 @@ namespace TALVEBEX
                     }
                     hex_string += "\r\n";
                     Printf(hex_string, SystemColors.WindowText);
+                    strComRecv += System.Text.Encoding.Default.GetString(buf);
                 }
                 else//ASCii打印
                 {
@@ -367,8 +368,8 @@ namespace TALVEBEX
                     // result.
                     if (!WaitReturn)
                         Printf(str_1, SystemColors.WindowText);
-                    // Only the text path feeds strComRecv. With hex display on, replies are never
-                    // added to it, so AtCmdIsOK and WaitStr cannot match anything.
+                    // Both display paths feed strComRecv, so AtCmdIsOK and WaitStr can match
+                    // replies in either mode.
                     strComRecv += str_1;
                 }
             }
@@ -777,9 +778,9 @@ namespace TALVEBEX
                     Printf("未打开串口\r\n");
                     return;
                 }
+                isThreadAlive = true;
                 threadGoToTransmission = new System.Threading.Thread(new System.Threading.ThreadStart(GotoTrans));
                 threadGoToTransmission.Start();
-                isThreadAlive = false;
                 // is_cmd_mode is cleared as soon as the thread starts, before the device has
                 // answered ATO.
                 is_cmd_mode = false;
