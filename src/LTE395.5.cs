@@ -155,9 +155,8 @@ namespace TALVEBEX
                 // parse.
                 if (!AtCmdIsOK("OK", WaitTime)) { strError += "\r\n 读取 DTU参数 错误\r\n";  return; }
                 // Spaces are removed before any pattern is applied, so the patterns contain no
-                // spaces. Spaces inside quoted values such as topics or passwords are removed as
-                // well.
-                strComRecv = strComRecv.Replace(" ", "");
+                // spaces. Spaces inside quoted values such as topics or passwords are kept.
+                strComRecv = RemoveSpacesOutsideQuotes(strComRecv);
 
                 // Each Ask method returns false only when it throws. A missing field inside it
                 // adds its own message to strError and still returns true.
@@ -188,8 +187,8 @@ namespace TALVEBEX
                 //提取工作模式
                 Regex reg;
                 Match match; //正则表达式
-                // A fresh space-free copy of the same AT+DTUALL? reply.
-                string str = strComRecv.Replace(" ", "");
+                // The same AT+DTUALL? reply, already free of spaces outside quotes.
+                string str = strComRecv;
 
                 //功能：读取每一个通道的模式，支持独立开启关闭，非常实用👌
                 reg = new Regex(@"\+DTUMODE:(\d),(\d),(\d),(\d)");
@@ -327,6 +326,18 @@ namespace TALVEBEX
 
         #region 第二部分-通过TAB的查询板块
 
+        private static string RemoveSpacesOutsideQuotes(string s)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(s.Length);
+            bool inQuotes = false;
+            foreach (char c in s)
+            {
+                if (c == '"') inQuotes = !inQuotes;
+                if (c != ' ' || inQuotes) sb.Append(c);
+            }
+            return sb.ToString();
+        }
+
         // 提取第1个单独的函数，确定ClientID
         private bool AskMQTTClientID()
         {
@@ -334,7 +345,7 @@ namespace TALVEBEX
             {
                 Regex reg;
                 Match match; //正则表达式
-                string str = strComRecv.Replace(" ", "");
+                string str = strComRecv;
 
                 // The trailing ",1" to ",4" after the quoted ID picks the channel. Each line
                 // carries its own channel number, so the order of lines in the reply does not
@@ -386,7 +397,7 @@ namespace TALVEBEX
             {
                 Regex reg;
                 Match match; //正则表达式
-                string str = strComRecv.Replace(" ", "");
+                string str = strComRecv;
 
                 // Fields: user, password, channel. Either quoted field may be empty.
                 reg = new Regex(@"\+USERPWD:\""([^\""]*)\"",\""([^\""]*)\"",1");
@@ -436,7 +447,7 @@ namespace TALVEBEX
             {
                 Regex reg;
                 Match match; //正则表达式
-                string str = strComRecv.Replace(" ", "");
+                string str = strComRecv;
 
                 //AT+AUTOSUB:1,"sub1",0,1<enable>,<topic>,<qos>,<channel>
                 reg = new Regex(@"\+AUTOSUB:(\d),\""([^\""]*)\"",(\d),1");
@@ -493,7 +504,7 @@ namespace TALVEBEX
             {
                 Regex reg;
                 Match match; //正则表达式
-                string str = strComRecv.Replace(" ", "");
+                string str = strComRecv;
 
                 // Fields: enable, topic, QoS, a flag loaded into Keepdialog, channel.
                 reg = new Regex(@"\+AUTOPUB:(\d),\""([^\""]*)\"",(\d),(\d),1");
@@ -553,7 +564,7 @@ namespace TALVEBEX
             {
                 Regex reg;
                 Match match; //正则表达式
-                string str = strComRecv.Replace(" ", "");
+                string str = strComRecv;
 
                 //+WILL:"topic1","message1",qos,retain,channel
                 reg = new Regex(@"\+WILL:\""([^\""]*)\"",\""([^\""]*)\"",(\d),(\d),1");
@@ -658,7 +669,7 @@ namespace TALVEBEX
             {
                 Regex reg;
                 Match match; //正则表达式
-                string str = strComRecv.Replace(" ", "");
+                string str = strComRecv;
 
                 //+CSTT:"CMNET","",""
                 reg = new Regex(@"\+CSTT:\""([^\""]*)\"",\""([^\""]*)\"",\""([^\""]*)\""");
