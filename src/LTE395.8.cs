@@ -658,9 +658,9 @@ namespace TALVEBEX
                     {
                         FilePath1 = openFileDialog.FileName;
                         // FileMode.Open requires the file to exist. The stream is opened for read
-                        // and write, so a file that is read-only or open in another program can
-                        // fail here.
-                        FileStream fs = new FileStream(FilePath1, FileMode.Open);
+                        // only and shares the file with other programs, so a read-only file or one
+                        // open elsewhere can still be read.
+                        FileStream fs = new FileStream(FilePath1, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fs.Seek(0, SeekOrigin.Begin);
                         // A single Read call can return fewer bytes than are available; its return
                         // value is not used, so the buffer length decides what gets decoded.
