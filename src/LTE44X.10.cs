@@ -448,9 +448,9 @@ namespace TALVEBEX
             {
                 // In HEX mode every byte is two characters, so "0A1B" gives a length of 2. An odd
                 // count cannot be split into bytes and is rejected.
-                if (checkBox1.Checked == true)
+                if ((bool)Invoke(new Func<bool>(() => checkBox1.Checked)) == true)
                 {
-                    string s = dtu_reg.Text;
+                    string s = (string)Invoke(new Func<string>(() => dtu_reg.Text));
                     if (s.Length % 2 != 0)
                     {
                         MessageBox.Show("注册包内容为HEX输入，不能为单数", "错误提示");
@@ -461,16 +461,16 @@ namespace TALVEBEX
                     }
                     rtu_reg_data_pre = s;
                     registerLen = s.Length / 2;
-                    RegisterDataLenLabel.Text = "注册包长度为" + registerLen.ToString();
+                    Invoke(new Action(() => RegisterDataLenLabel.Text = "注册包长度为" + registerLen.ToString()));
                 }
                 else
                 {
-                    string str = dtu_reg.Text;
+                    string str = (string)Invoke(new Func<string>(() => dtu_reg.Text));
                     rtu_reg_data_pre = str;
                     // In text mode the length is the character count of the text as typed, with no
                     // trimming.
                     registerLen = str.Length;
-                    RegisterDataLenLabel.Text = "注册包长度为" + registerLen.ToString();
+                    Invoke(new Action(() => RegisterDataLenLabel.Text = "注册包长度为" + registerLen.ToString()));
                 }
                 rtu_reg_dataLEN_set();
                 rtu_reg_data_set();
@@ -531,31 +531,31 @@ namespace TALVEBEX
         {
             try
             {
-                 if (checkBox2.Checked == true)
+                 if ((bool)Invoke(new Func<bool>(() => checkBox2.Checked)) == true)
                  {
                      // The HEX text is trimmed, and written back to the box, before the parity
                      // check, so leading or trailing spaces do not make the count odd. For
                      // example, " 0A1B " becomes "0A1B", which gives 2 bytes. Spaces inside the
                      // text are still counted.
-                     HeartData.Text = HeartData.Text.Trim();
-                     if (HeartData.Text.Length % 2 != 0)
+                     string h = (string)Invoke(new Func<string>(() => HeartData.Text = HeartData.Text.Trim()));
+                     if (h.Length % 2 != 0)
                      {
                          MessageBox.Show("心跳包输入为HEX，不能为奇数个", "错误提示");
                          // The flag is cleared before returning so later writes are not blocked.
                          isThreadAlive = false;
                          return;
                      }
-                     HeartData_Text = HeartData.Text;
+                     HeartData_Text = h;
                      HeartDataLen = HeartData_Text.Length / 2;
-                     HeartDataLenLabel.Text = "心跳包长度为" + HeartDataLen.ToString();
+                     Invoke(new Action(() => HeartDataLenLabel.Text = "心跳包长度为" + HeartDataLen.ToString()));
                  }
                  else
                  {
                      // In text mode the content is kept untrimmed, so spaces are part of the
                      // heartbeat and count toward its length.
-                     HeartData_Text = HeartData.Text;
+                     HeartData_Text = (string)Invoke(new Func<string>(() => HeartData.Text));
                      HeartDataLen = HeartData_Text.Length;
-                     HeartDataLenLabel.Text = "心跳包长度为" + HeartDataLen.ToString();
+                     Invoke(new Action(() => HeartDataLenLabel.Text = "心跳包长度为" + HeartDataLen.ToString()));
                  }
                  rtu_dtu_HeartDataLen_set();
                  rtu_dtu_HeartData_set();
