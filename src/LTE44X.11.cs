@@ -363,6 +363,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    this.Invoke((MethodInvoker)delegate {
                     for (Int32 i = 1; i < 11; i++)
                     {
                         // Each log entry is 5 bytes: a 4-byte timestamp followed by a 1-byte
@@ -441,6 +442,7 @@ namespace TALVEBEX
                             reasonStr[i - 1].Text = "GPS离线";
                         }
                     }
+                    });
                 }
                 //-----运行日志2---------------
                 sendData = AskParmeterFucntion(dev_addr, funcode, 21274, 25);
@@ -451,6 +453,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    this.Invoke((MethodInvoker)delegate {
                     for (Int32 i = 1; i < 11; i++)
                     {
                         int index = (i * 5) - 2;
@@ -517,6 +520,7 @@ namespace TALVEBEX
                             reasonStr[i + 9].Text = "GPS离线";
                         }
                     }
+                    });
                 }
                 //-----运行日志3---------------
                 sendData = AskParmeterFucntion(dev_addr, funcode, 21299, 25);
@@ -527,6 +531,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    this.Invoke((MethodInvoker)delegate {
                     for (Int32 i = 1; i < 11; i++)
                     {
                         int index = (i * 5) - 2;
@@ -593,6 +598,7 @@ namespace TALVEBEX
                             reasonStr[i + 19].Text = "GPS离线";
                         }
                     }
+                    });
                 }
                 //-----运行日志4---------------
                 sendData = AskParmeterFucntion(dev_addr, funcode, 21324, 25);
@@ -603,6 +609,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    this.Invoke((MethodInvoker)delegate {
                     for (Int32 i = 1; i < 11; i++)
                     {
                         int index = (i * 5) - 2;
@@ -669,6 +676,7 @@ namespace TALVEBEX
                             reasonStr[i + 29].Text = "GPS离线";
                         }
                     }
+                    });
                 }
                 //-----运行日志5---------------
                 sendData = AskParmeterFucntion(dev_addr, funcode, 21349, 25);
@@ -679,6 +687,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    this.Invoke((MethodInvoker)delegate {
                     for (Int32 i = 1; i < 11; i++)
                     {
                         int index = (i * 5) - 2;
@@ -745,6 +754,7 @@ namespace TALVEBEX
                             reasonStr[i + 39].Text = "GPS离线";
                         }
                     }
+                    });
                 }
                 //-----运行日志6---------------
                 sendData = AskParmeterFucntion(dev_addr, funcode, 21374, 25);
@@ -755,6 +765,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    this.Invoke((MethodInvoker)delegate {
                     for (Int32 i = 1; i < 11; i++)
                     {
                         int index = (i * 5) - 2;
@@ -821,6 +832,7 @@ namespace TALVEBEX
                             reasonStr[i + 49].Text = "GPS离线";
                         }
                     }
+                    });
                 }
                 //-----运行日志7---------------
                 sendData = AskParmeterFucntion(dev_addr, funcode, 21399, 25);
@@ -831,6 +843,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    this.Invoke((MethodInvoker)delegate {
                     for (Int32 i = 1; i < 11; i++)
                     {
                         int index = (i * 5) - 2;
@@ -897,6 +910,7 @@ namespace TALVEBEX
                             reasonStr[i + 59].Text = "GPS离线";
                         }
                     }
+                    });
                 }
                 //-----运行日志8---------------
                 sendData = AskParmeterFucntion(dev_addr, funcode, 21424, 25);
@@ -907,6 +921,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    this.Invoke((MethodInvoker)delegate {
                     for (Int32 i = 1; i < 11; i++)
                     {
                         int index = (i * 5) - 2;
@@ -973,6 +988,7 @@ namespace TALVEBEX
                             reasonStr[i + 69].Text = "GPS离线";
                         }
                     }
+                    });
                 }
                 //-----运行日志9---------------
                 sendData = AskParmeterFucntion(dev_addr, funcode, 21449, 25);
@@ -983,6 +999,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    this.Invoke((MethodInvoker)delegate {
                     for (Int32 i = 1; i < 11; i++)
                     {
                         int index = (i * 5) - 2;
@@ -1049,6 +1066,7 @@ namespace TALVEBEX
                             reasonStr[i + 79].Text = "GPS离线";
                         }
                     }
+                    });
                 }
                 //-----运行日志10---------------
                 sendData = AskParmeterFucntion(dev_addr, funcode, 21474, 25);
@@ -1059,6 +1077,7 @@ namespace TALVEBEX
                 }
                 else
                 {
+                    this.Invoke((MethodInvoker)delegate {
                     for (Int32 i = 1; i < 11; i++)
                     {
                         int index = (i * 5) - 2;
@@ -1127,9 +1146,11 @@ namespace TALVEBEX
                             reasonStr[i + 89].Text = "GPS离线";
                         }
                     }
+                    });
                 }
                 // The panel switch runs only after all ten reads, even if some of them failed. An
                 // exception in any block skips it, and the exception message is printed instead.
+                this.Invoke((MethodInvoker)delegate {
                 Pnlbasic.Visible = false;
                 PnlDevice.Visible = false;
                 Pnl4G.Visible = false;
@@ -1149,6 +1170,7 @@ namespace TALVEBEX
                 // The first log page uses this size. The page buttons below set the same size
                 // again, except button15, which leaves the size unchanged.
                 flowLayoutPanel1.Size = new Size(431, 587);
+                });
             }
             catch (Exception EX)
             {
