@@ -437,11 +437,12 @@ namespace TALVEBEX
             byte[] buf = new byte[n];//声明一个临时数组存储当前来的串口数据
             serialPort1.Read(buf, 0, n);//读取缓冲数据
 
-            // This appends to the buffer with no check against response.Length, so the accumulated
-            // reply must fit the buffer's size.
-            Array.Copy(buf, 0, response, ReceiveLen, n);
+            // This appends to the buffer only as far as response.Length allows, so bytes that
+            // do not fit the buffer's size are dropped.
+            int copyLen = Math.Min(n, response.Length - ReceiveLen);
+            Array.Copy(buf, 0, response, ReceiveLen, copyLen);
 
-            ReceiveLen += n;
+            ReceiveLen += copyLen;
 
             listening = false;//我用来判断是否接受完数据的标志位
         }
