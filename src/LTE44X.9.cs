@@ -277,6 +277,10 @@ namespace TALVEBEX
             {
                 Printf(ex.Message.ToString());
             }
+            finally
+            {
+                isThreadAlive = false;
+            }
         }
 
         //远程DO命令上报参数
