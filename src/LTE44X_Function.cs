@@ -338,7 +338,8 @@ namespace  TALVEBEX
 
                 byte[] ReceiveOut = new byte[2];
                 // Each combo step adds 250. Index 0 gives 250 and index 3 gives 1000, which is
-                // sent as 0x03, 0xE8. No selection (-1) gives 0.
+                // sent as 0x03, 0xE8. No selection (-1) sends no frame.
+                if (comboBox42.SelectedIndex < 0) return;
                 int temp = 250 + 250 * comboBox42.SelectedIndex;
                 ReceiveOut[0] = (byte)(temp / 256);
                 ReceiveOut[1] = (byte)(temp & 0xff);
@@ -386,11 +387,11 @@ namespace  TALVEBEX
                     case 5:
                         temp = 19200;
                         break;
-                    // An index outside 0..5, including no selection, only logs. temp stays 0 and
-                    // the write still goes out with the value 0.
+                    // An index outside 0..5, including no selection, logs and returns without
+                    // sending a frame.
                     default:
                         Printf("设置空中传输速度 错误\r\n");
-                        break;
+                        return;
                 }
                 // Big-endian split. For example, 19200 gives 0x4B, 0x00.
                 ReceiveOut[0] = (byte)(temp / 256);
