@@ -182,10 +182,10 @@ namespace TALVEBEX
                                     Single_buffer = 65536 + Single_buffer;
                                 }
                                 // TrainBuff[4] gets the value divided by 256 and truncated, and
-                                // TrainBuff[5] gets the value cast straight to Byte. For 64286 the
+                                // TrainBuff[5] gets the low eight bits of its integer part. For 64286 the
                                 // first byte is 251 (0xFB).
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 2)
@@ -202,7 +202,7 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 3)
@@ -218,7 +218,7 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else
@@ -226,7 +226,7 @@ namespace TALVEBEX
                             // Digital inputs, key inputs and any unmatched analog input land here.
                             // The threshold is split into the same two bytes with no range check.
                             TrainBuff[4] = (Byte)(Single_buffer / 256);
-                            TrainBuff[5] = (Byte)(Single_buffer);
+                            TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                         }
                     }
 
@@ -335,7 +335,7 @@ namespace TALVEBEX
                                     Single_buffer = 65536 + Single_buffer;
                                 }
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 2)
@@ -349,7 +349,7 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 3)
@@ -363,13 +363,13 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else
                         {
                             TrainBuff[4] = (Byte)(Single_buffer / 256);
-                            TrainBuff[5] = (Byte)(Single_buffer);
+                            TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                         }
                     }
 
@@ -478,7 +478,7 @@ namespace TALVEBEX
                                     Single_buffer = 65536 + Single_buffer;
                                 }
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 2)
@@ -492,7 +492,7 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 3)
@@ -506,13 +506,13 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else
                         {
                             TrainBuff[4] = (Byte)(Single_buffer / 256);
-                            TrainBuff[5] = (Byte)(Single_buffer);
+                            TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                         }
                     }
 
@@ -620,7 +620,7 @@ namespace TALVEBEX
                                     Single_buffer = 65536 + Single_buffer;
                                 }
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 2)
@@ -634,7 +634,7 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 3)
@@ -648,13 +648,13 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else
                         {
                             TrainBuff[4] = (Byte)(Single_buffer / 256);
-                            TrainBuff[5] = (Byte)(Single_buffer);
+                            TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                         }
                     }
 
@@ -763,7 +763,7 @@ namespace TALVEBEX
                                     Single_buffer = 65536 + Single_buffer;
                                 }
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 2)
@@ -777,7 +777,7 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 3)
@@ -791,13 +791,13 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else
                         {
                             TrainBuff[4] = (Byte)(Single_buffer / 256);
-                            TrainBuff[5] = (Byte)(Single_buffer);
+                            TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                         }
                     }
 
@@ -906,7 +906,7 @@ namespace TALVEBEX
                                     Single_buffer = 65536 + Single_buffer;
                                 }
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 2)
@@ -920,7 +920,7 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 3)
@@ -934,13 +934,13 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else
                         {
                             TrainBuff[4] = (Byte)(Single_buffer / 256);
-                            TrainBuff[5] = (Byte)(Single_buffer);
+                            TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                         }
                     }
 
@@ -1049,7 +1049,7 @@ namespace TALVEBEX
                                     Single_buffer = 65536 + Single_buffer;
                                 }
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 2)
@@ -1063,7 +1063,7 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 3)
@@ -1077,13 +1077,13 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else
                         {
                             TrainBuff[4] = (Byte)(Single_buffer / 256);
-                            TrainBuff[5] = (Byte)(Single_buffer);
+                            TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                         }
                     }
 
@@ -1191,7 +1191,7 @@ namespace TALVEBEX
                                     Single_buffer = 65536 + Single_buffer;
                                 }
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 2)
@@ -1205,7 +1205,7 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else if (channel == 3)
@@ -1219,13 +1219,13 @@ namespace TALVEBEX
                             else
                             {
                                 TrainBuff[4] = (Byte)(Single_buffer / 256);
-                                TrainBuff[5] = (Byte)(Single_buffer);
+                                TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                             }
                         }
                         else
                         {
                             TrainBuff[4] = (Byte)(Single_buffer / 256);
-                            TrainBuff[5] = (Byte)(Single_buffer);
+                            TrainBuff[5] = (Byte)((int)Single_buffer & 0xFF);
                         }
                     }
 
