@@ -515,7 +515,7 @@ namespace TALVEBEX
             {
                 // The file dialog has to run on the UI thread, so the whole import is posted back
                 // to it. Because BeginInvoke does not wait, the finally clears isThreadAlive right
-                // away, and exceptions inside the lambda are not caught here.
+                // away, and exceptions inside the lambda are handled within it, not here.
                 this.BeginInvoke((Action)(() =>
                 {
                     // A single Read of at most 50000 bytes goes into a zero-filled buffer. A
@@ -524,23 +524,31 @@ namespace TALVEBEX
                     byte[] arrFile = new byte[50000];
                     string strFileName = "";
 
-                    OpenFileDialog dlg = new OpenFileDialog();
-                    if (dlg.ShowDialog() == DialogResult.OK)
+                    try
                     {
-                        strFileName = dlg.FileName;
-                        FileStream fs = new FileStream(strFileName, FileMode.Open);
-                        fs.Seek(0, SeekOrigin.Begin);
-                        fs.Read(arrFile, 0, 50000);
-                        fs.Close();
+                        OpenFileDialog dlg = new OpenFileDialog();
+                        if (dlg.ShowDialog() == DialogResult.OK)
+                        {
+                            strFileName = dlg.FileName;
+                            FileStream fs = new FileStream(strFileName, FileMode.Open);
+                            fs.Seek(0, SeekOrigin.Begin);
+                            fs.Read(arrFile, 0, 50000);
+                            fs.Close();
 
-                        // The bytes are decoded with the system ANSI code page, so the file must
-                        // have been saved in that encoding.
-                        ConvertStringToControl(Encoding.Default.GetString(arrFile));
-                        // 弹出对话框
-                        MessageBox.Show("导入成功！");
+                            // The bytes are decoded with the system ANSI code page, so the file must
+                            // have been saved in that encoding.
+                            ConvertStringToControl(Encoding.Default.GetString(arrFile));
+                            // 弹出对话框
+                            MessageBox.Show("导入成功！");
+                        }
+                        else
+                            MessageBox.Show("导入失败！");
                     }
-                    else
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n" + ex.ToString() + "\r\n");
                         MessageBox.Show("导入失败！");
+                    }
                 }));
 
             }
