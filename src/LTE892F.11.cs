@@ -30,9 +30,11 @@ namespace TALVEBEX
                 // The whole export is posted back to the UI thread, so the worker thread returns
                 // at once and its finally clears isThreadAlive before the dialog is even shown;
                 // the flag only blocks clicks that land while the worker is starting. Exceptions
-                // thrown inside this delegate surface on the UI thread, not in the catch below.
+                // thrown inside this delegate are handled within it, not in the catch below.
                 this.BeginInvoke(new Action(() =>
                 {
+                  try
+                  {
                     byte[] fileChar = new byte[50000];
                     string filestr = "";
                     SaveFileDialog fileDialog1 = new SaveFileDialog();
@@ -62,6 +64,11 @@ namespace TALVEBEX
                     }
                     else
                         MessageBox.Show("导出失败！");
+                  }
+                  catch (Exception ex)
+                  {
+                    printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                  }
                 }));
             }
             catch (Exception w)
