@@ -319,9 +319,9 @@ namespace TALVEBEX
                     Printf("\r\n未打开串口\r\n");
                     return;
                 }
+                isThreadAlive = true;
                 myThread = new Thread(new ThreadStart(GotoTrans));
                 myThread.Start();
-                isThreadAlive = false;
             }
             catch (System.Exception ex)
             {
