@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Net;
@@ -85,6 +86,77 @@ namespace TALVEBEX.Tests
                     Assert.True(relay.getRELAYSLAVEADDR(Mac, false, true));
                     Assert.Equal(9, ATcomandData.int_RELAYSLAVEADDR);
                     Assert.Contains("+++", dev.Log);
+                }
+                finally
+                {
+                    relay.getSetUdpCammand.ReleaseUdpClient();
+                }
+            }
+        }
+
+        [Fact]
+        public void RelayClockIsSentWithSlashesAndColonsUnderAGermanCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            using (StandIn dev = StandIn.Start("RELAY4", "/dev/ttyUSB10"))
+            using (SerialPort port = new SerialPort("/dev/ttyUSB10", 9600))
+            {
+                port.Open();
+                GetSetAtOrUdpCammand relay = new GetSetAtOrUdpCammand(port, new RichTextBox(), ATcomandData.aTcomands);
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Assert.True(relay.setATCLCK(Mac, false, false));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+                Assert.Matches(@"^\d{4}/\d{2}/\d{2},\d{2}:\d{2}:\d{2},[1-7]$", dev.Get("CCLK"));
+            }
+        }
+
+        [Fact]
+        public void RelaySetOnAPortNotOpenReportsFailure()
+        {
+            using (SerialPort port = new SerialPort("/dev/ttyUSB10", 9600))
+            {
+                GetSetAtOrUdpCammand relay = new GetSetAtOrUdpCammand(port, new RichTextBox(), ATcomandData.aTcomands);
+                Assert.False(relay.setRelay(Mac, 1, true, false, "", false, false));
+            }
+        }
+
+        [Fact]
+        public void RelaySearchFindsTheDeviceAfterAReleaseWithNothingOpen()
+        {
+            Properties.Settings.Default.DeviceBroadcastAddress = "127.0.0.2";
+            using (StandIn dev = StandIn.Start("RELAY4", null, "127.0.0.2"))
+            {
+                GetSetAtOrUdpCammand relay = new GetSetAtOrUdpCammand(null, new RichTextBox(), ATcomandData.aTcomands);
+                relay.getSetUdpCammand.ReleaseUdpClient();
+                try
+                {
+                    Assert.Single(relay.search_dvName());
+                }
+                finally
+                {
+                    relay.getSetUdpCammand.ReleaseUdpClient();
+                }
+            }
+        }
+
+        [Fact]
+        public void RelayReadOverUdpAfterASearchDecodesTheDevicesOwnReply()
+        {
+            Properties.Settings.Default.DeviceBroadcastAddress = "127.0.0.2";
+            using (StandIn dev = StandIn.Start("RELAY4", null, "127.0.0.2"))
+            {
+                GetSetAtOrUdpCammand relay = new GetSetAtOrUdpCammand(null, new RichTextBox(), ATcomandData.aTcomands);
+                try
+                {
+                    Assert.Single(relay.search_dvName());
+                    Assert.True(relay.getCGMR(Mac, false, true));
+                    Assert.Equal("RELAY4_V1.0.0", ATcomandData.str_Revision.TrimEnd());
                 }
                 finally
                 {
