@@ -23,11 +23,9 @@ namespace TALVEBEX
             {
                 Regex regex;
                 Match match;
-                // Spaces are stripped from the whole text before any pattern runs, so no pattern
-                // below has to allow for spaces around "=" or ",". Any value that held spaces,
-                // such as a WiFi SSID, password, topic or registration data, comes back without
-                // them.
-                string oriStr = Str.Replace(" ", "");
+                // The text is matched as written, so values that hold spaces, such as a WiFi
+                // SSID, password, topic or registration data, keep them.
+                string oriStr = Str;
                 String printStr = "";
 
                 // Each single "\d" group takes exactly one digit, so the first five values are
