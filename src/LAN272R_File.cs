@@ -503,7 +503,7 @@ namespace TALVEBEX
         /// The worker thread only queues the dialog and the write onto the UI thread through
         /// BeginInvoke and then returns. For that reason the finally block clears isThreadAlive
         /// almost at once, before the dialog closes, and exceptions thrown inside the delegate are
-        /// not caught here.
+        /// caught by the delegate's own try block.
         /// </summary>
         private void OutPutParmeterFunction()
         {
@@ -511,6 +511,8 @@ namespace TALVEBEX
             {
                 this.BeginInvoke((MethodInvoker)delegate
                 {
+                    try
+                    {
                     // This buffer is replaced by the GetBytes result below, so its size does not
                     // limit what can be written.
                     Byte[] BbytSend = new Byte[50000];
@@ -548,6 +550,11 @@ namespace TALVEBEX
                     }
                     else
                         MessageBox.Show("导出失败！");
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                    }
                 });
             }
             catch (Exception ex)
