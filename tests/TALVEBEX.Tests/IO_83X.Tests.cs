@@ -98,6 +98,22 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>Writing channel 1 as MQTT with its backup server on sends each channel's own backup switch.</summary>
+        [Fact]
+        public void MqttWriteSendsEachChannelsBackupSwitch()
+        {
+            using (StandIn dev = StandIn.Start("IO_83X", Tty))
+            {
+                IO_83X form = OpenWithPort();
+                Run(form, "Read_All_Click");
+                Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
+                ((ComboBox)Field(form, "chanControl", "workmode1")).SelectedIndex = 2;
+                ((ComboBox)Field(form, "chanControl", "ReserveMode1")).SelectedIndex = 1;
+                Run(form, "Save_Config_Click");
+                Assert.Equal("1,0,0,0", dev.Get("SECSERVER"));
+            }
+        }
+
         [Fact]
         public void ConfigModeRestartResetLogQueriesTerminalAndBack()
         {
@@ -106,7 +122,7 @@ namespace TALVEBEX.Tests
                 IO_83X form = OpenWithPort();
                 Run(form, "Enter_Config_Click");
                 Run(form, "Exit_Config_Click");
-                // Exit_Config lowers the busy flag as soon as its ATO worker starts; the next job waits for that worker
+                // Exit_Config holds the busy flag until its ATO worker ends
                 Assert.True(Ui.WaitUntil(() => !Ui.Get<System.Threading.Thread>(form, "myThread").IsAlive, 5000));
                 Assert.Contains("退出配置状态 成功", Shown(form));
                 Run(form, "Reset_Fac_Click");

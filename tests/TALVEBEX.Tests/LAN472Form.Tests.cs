@@ -34,7 +34,7 @@ namespace TALVEBEX.Tests
             Ui.Pump(300);
         }
 
-        /// <summary>Exit and factory reset do not hold the busy flag: wait for the command and its worker.</summary>
+        /// <summary>Exit and factory reset: wait for the command and its worker.</summary>
         private static void Step(Form form, string handler, StandIn dev, string command)
         {
             Ui.Call(form, handler, null, EventArgs.Empty);
@@ -71,6 +71,19 @@ namespace TALVEBEX.Tests
                 Ui.Pump(200);
                 Assert.False(form.Visible);
                 Assert.False(Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen);
+            }
+        }
+
+        /// <summary>Exit config clicked twice quickly: the second click waits for the first worker.</summary>
+        [Fact]
+        public void ExitConfigClickedTwiceSendsOneAto()
+        {
+            using (StandIn dev = StandIn.Start("LAN472", Tty))
+            {
+                LAN472Form form = OpenWithPort();
+                Ui.Call(form, "Exit_Config_Click", null, EventArgs.Empty);
+                Step(form, "Exit_Config_Click", dev, "ATO");
+                Assert.Equal(new[] { "ATO" }, dev.Log.ToArray());
             }
         }
 
@@ -145,7 +158,7 @@ namespace TALVEBEX.Tests
                 Ui.Pump(300);
                 Assert.Equal("192.168.0.8", Text(form, "LocalIp"));
                 Assert.Equal("HB2", Text(form, "HeartInformation2"));
-                Assert.Equal("0303", Text(form, "S2PollStr3"));
+                Assert.Equal("03 03", Text(form, "S2PollStr3"));
                 Assert.DoesNotContain("导入失败", Text(form, "textBox_comrev"));
             }
         }
