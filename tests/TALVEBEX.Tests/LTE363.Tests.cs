@@ -149,7 +149,7 @@ namespace TALVEBEX.Tests
                 LTE892F form = OpenWithPort<LTE892F>();
                 Run(form, "Enter_Config_Click");
                 Run(form, "Exit_Config_Click");
-                // Exit_Config lowers the busy flag as soon as its ATO worker starts; the next job waits for that worker
+                // Exit_Config keeps the busy flag up until its ATO worker ends
                 Assert.True(Ui.WaitUntil(() => !Ui.Get<System.Threading.Thread>(form, "myThread").IsAlive, 5000));
                 Assert.Contains("退出配置状态 成功", Shown(form));
                 Run(form, "Reset_Fac_Click");
@@ -162,6 +162,21 @@ namespace TALVEBEX.Tests
                 Ui.Call(form, "button1_Click", null, EventArgs.Empty);
                 Ui.Pump(300);
                 Assert.False(form.Visible);
+            }
+        }
+
+        /// <summary>A job clicked while exit-config's ATO worker runs is ignored, as while any other job runs (issue 73).</summary>
+        [Fact]
+        public void AJobClickedWhileExitConfigRunsIsIgnored()
+        {
+            using (StandIn dev = StandIn.Start("LTE892F", Tty))
+            {
+                LTE892F form = OpenWithPort<LTE892F>();
+                Ui.Call(form, "Exit_Config_Click", null, EventArgs.Empty);
+                Run(form, "Enter_Config_Click");
+                Assert.True(Ui.WaitUntil(() => Shown(form).Contains("退出配置状态"), 5000));
+                Assert.Contains("退出配置状态 成功", Shown(form));
+                Assert.DoesNotContain("+++", dev.Log);
             }
         }
 
