@@ -781,7 +781,7 @@ namespace TALVEBEX
 
 
         /// <summary>
-        /// Reads custom poll string 1 (20 registers, 60 bytes).
+        /// Reads custom poll string 1 (20 registers, 40 bytes).
         /// </summary>
         private bool ReadPollString1()
         {
@@ -805,7 +805,7 @@ namespace TALVEBEX
                         // Copies 60 bytes starting at udpRecvBuf[3].
                         Array.Copy(udpRecvBuf, 3, bufString, 0, 60);
                         int f = 0;
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             // The first zero byte ends the string, so anything after it is
                             // ignored. This differs from the IMEI and ICCID reads, which skip
@@ -855,7 +855,7 @@ namespace TALVEBEX
                         byte[] bufString = new byte[60];
                         Array.Copy(udpRecvBuf, 3, bufString, 0, 60);
                         int f = 0;
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bufString[i] != 0)
                             {
@@ -902,7 +902,7 @@ namespace TALVEBEX
                         byte[] bufString = new byte[60];
                         Array.Copy(udpRecvBuf, 3, bufString, 0, 60);
                         int f = 0;
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bufString[i] != 0)
                             {
@@ -950,7 +950,7 @@ namespace TALVEBEX
                         byte[] bufString = new byte[60];
                         Array.Copy(udpRecvBuf, 3, bufString, 0, 60);
                         int f = 0;
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bufString[i] != 0)
                             {
@@ -998,7 +998,7 @@ namespace TALVEBEX
                         byte[] bufString = new byte[60];
                         Array.Copy(udpRecvBuf, 3, bufString, 0, 60);
                         int f = 0;
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bufString[i] != 0)
                             {
@@ -1056,7 +1056,7 @@ namespace TALVEBEX
                         byte[] bufString = new byte[60];
                         Array.Copy(udpRecvBuf, 3, bufString, 0, 60);
                         int f = 0;
-                        for (int i = 0; i < 60; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             if (bufString[i] != 0)
                             {
