@@ -424,14 +424,10 @@ namespace TALVEBEX
                         RemoteConditionInputArry[ConditionIndex].SelectedIndex = Index - DIGITAL_INPUT;
                         break;
                     case 7:
-                        // A strict comparison: an input exactly equal to VOLTAGE leaves the
-                        // selection unchanged, unlike modes 3 and 4 above.
-                        if (Index > VOLTAGE) RemoteConditionInputArry[ConditionIndex].SelectedIndex = Index - VOLTAGE;
+                        if (Index >= VOLTAGE) RemoteConditionInputArry[ConditionIndex].SelectedIndex = Index - VOLTAGE;
                         break;
                     case 8:
-                        // A strict comparison: an input exactly equal to CURRENT leaves the
-                        // selection unchanged.
-                        if (Index > CURRENT) RemoteConditionInputArry[ConditionIndex].SelectedIndex = Index - CURRENT;
+                        if (Index >= CURRENT) RemoteConditionInputArry[ConditionIndex].SelectedIndex = Index - CURRENT;
                         break;
 
                 }
