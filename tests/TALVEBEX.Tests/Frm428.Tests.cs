@@ -266,6 +266,32 @@ namespace TALVEBEX.Tests
             Assert.Equal("120", Ui.Get<TextBox>(form, "TextboxJsonTime").Text);
         }
 
+        /// <summary>On 主动上报: group 1 written as 电压 / 电压5开始 / 电压5-7 reads back with those words (a start past the fourth channel).</summary>
+        [Fact]
+        public void TimedReportGroupFromFifthChannelReadsBack()
+        {
+            using (StandIn dev = StandIn.Start("IO428", Tty))
+            {
+                Frm428 form = OpenWithPort();
+                Ui.Get<ComboBox>(form, "ChosePanle").SelectedItem = "主动上报";
+                ComboBox s = Ui.Get<ComboBox[]>(form, "ReportTypeArry")[0], n = Ui.Get<ComboBox[]>(form, "ReportStartAddressArry")[0], l = Ui.Get<ComboBox[]>(form, "ReportAddressLenArry")[0];
+                Assert.True(Ui.WaitUntil(() => Ui.InWindow(form, s) && Ui.InWindow(form, n) && Ui.InWindow(form, l), 3000));
+                string[] row = { "电压", "电压5开始", "电压5,电压6,电压7上报" };
+                s.SelectedItem = row[0];
+                Ui.Pump(200);
+                n.SelectedItem = row[1];
+                Ui.Pump(200);
+                l.SelectedItem = row[2];
+                Run(form, "Button35_Click");
+                Assert.True(Ui.WaitUntil(() => dev.Register(0x2310) == 0x84 && dev.Register(0x2311) == 3, 5000));
+                s.SelectedItem = "关闭";
+                Ui.Pump(200);
+                Run(form, "Button13_Click");
+                Ui.Pump(300);
+                Assert.Equal(row, new[] { s.Text, n.Text, l.Text });
+            }
+        }
+
         /// <summary>On 通信设置: 范围外上报 (电压上报内容), 2000 (睡眠时间) and DO5禁止 (开关量输出5上报), written with the button
         /// beside each and read back (the sleep time by 读取LoRa参数: 读取所有参数 skips the LoRa reads), come back as themselves.</summary>
         [Theory]
