@@ -108,6 +108,23 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>The register packet and heartbeat writes store their text and end, so the next job runs.</summary>
+        [Fact]
+        public void RegisterAndHeartbeatWritesEnd()
+        {
+            using (StandIn dev = Device())
+            {
+                Frm428_UDP form = Ui.Open<Frm428_UDP>();
+                SearchAndPick(form);
+                Ui.Get<Control>(form, "dtu_reg").Text = "REG9";
+                Ui.Get<Control>(form, "HeartData").Text = "PING";
+                Run(form, "Button59_Click", 5000);
+                Assert.Equal(0x5245, dev.Register(0x1410));
+                Run(form, "Button54_Click", 5000);
+                Assert.Equal(0x5049, dev.Register(0x1510));
+            }
+        }
+
         /// <summary>Remote rules 1 and 3 written with 闭合, then 断开, and local rule 2 with 翻转 read back as written, with no 解析错误.</summary>
         [Fact]
         public void ConditionActionsReadBackAsWritten()
