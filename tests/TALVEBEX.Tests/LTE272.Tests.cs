@@ -112,6 +112,21 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>An edit on a channel page is kept when the general page is shown in between.</summary>
+        [Fact]
+        public void ChannelEditIsKeptAfterVisitingTheGeneralPage()
+        {
+            LTE272 form = Ui.Open<LTE272>();
+            Ui.Call(form, "labelchannel3_Click", null, EventArgs.Empty);
+            Ui.Pump(100);
+            Field(form, "chanControl", "ClientID1").Text = "edited3";
+            Ui.Call(form, "labelpublic_Click", null, EventArgs.Empty);
+            Ui.Pump(100);
+            Ui.Call(form, "labelchannel3_Click", null, EventArgs.Empty);
+            Ui.Pump(100);
+            Assert.Equal("edited3", Field(form, "chanControl", "ClientID1").Text);
+        }
+
         [Fact]
         public void SingleQueriesFillThePublicPage()
         {
