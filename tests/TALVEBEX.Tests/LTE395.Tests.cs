@@ -78,6 +78,45 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>With hex display on, the replies still reach the waits: config mode is entered.</summary>
+        [Fact]
+        public void EntersConfigModeWithHexDisplayOn()
+        {
+            using (StandIn dev = StandIn.Start("LTE395", Tty))
+            {
+                LTE395 form = OpenWithPort();
+                CheckBox hex = Ui.Get<CheckBox>(form, "HEXDisplay");
+                hex.Checked = true;
+                try
+                {
+                    Run(form, "Enter_Config_Click");
+                    Assert.Contains("【已进入配置模式】", Shown(form));
+                }
+                finally
+                {
+                    hex.Checked = false;
+                }
+            }
+        }
+
+        /// <summary>A topic that holds a space on the device is read back with its space.</summary>
+        [Fact]
+        public void ReadKeepsTheSpaceInATopic()
+        {
+            using (StandIn dev = StandIn.Start("LTE395", Tty))
+            {
+                LTE395 form = OpenWithPort();
+                Ui.Get<CheckBox>(form, "checkBox_newline").Checked = true;
+                Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+AUTOSUB=1,\"sub one\",0,1";
+                Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => dev.GetAll("AUTOSUB").Contains("1,\"sub one\",0,1") && Shown(form).Contains("OK"), 3000));
+                Ui.Pump(300);
+                Run(form, "Read_All_Click");
+                Assert.Contains("获取当前参数成功", Shown(form));
+                Assert.Equal("sub one", Ui.Get<TextBox>(form, "Subtxt1").Text);
+            }
+        }
+
         [Fact]
         public void WriteSendsTheSelectedChannelAndSaves()
         {
