@@ -754,7 +754,7 @@ namespace TALVEBEX
             {
                 Regex reg;
                 Match mat;
-                string str = strComRecv.Replace(" ", "");
+                string str = strComRecv;
                 reg = new Regex("\\+DTUCLOUD:(\\d),\\\"([^\\\"]*)\\\",\\\"([^\\\"]*)\\\",1");
                 mat = reg.Match(str);
                 if (mat.Groups.Count == 4)
