@@ -37,6 +37,8 @@ namespace TALVEBEX
                 // without waiting for it.
                 this.BeginInvoke((Action)(() =>
                 {
+                    try
+                    {
                     // This buffer is replaced by the array from GetBytes below, so its size does
                     // not limit the export length.
                     byte[] filebytes = new byte[50000];
@@ -68,12 +70,17 @@ namespace TALVEBEX
                         // than OK, including Cancel.
                         MessageBox.Show("导出失败！");
                     }
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                    }
                 }));
             }
             catch (Exception err1)
             {
                 // Exceptions thrown inside the queued delegate happen later on the UI thread and
-                // are never caught here. Only a failure to post the delegate reaches this handler.
+                // are caught there. Only a failure to post the delegate reaches this handler.
                 isThreadAlive = false;
                 printInfo("\r\n OutPutParmeterFunction"+err1.Message.ToString());
             }
