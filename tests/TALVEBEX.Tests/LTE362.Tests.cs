@@ -127,6 +127,38 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
+        public void ChannelTwoDirectCloudSendsTheCustomServer()
+        {
+            using (StandIn dev = StandIn.Start("LTE362", Tty))
+            {
+                LTE362 form = OpenWithPort();
+                Run(form, "Read_All_Click", "获取当前参数成功");
+                Get<TabControl>(form, "TableControl").SelectedIndex = 2;
+                Get<ComboBox>(form, "workmode2").SelectedIndex = 6;
+                Ui.Pump(200);
+                Get<ComboBox>(form, "ALYServerMode2").SelectedIndex = 1;
+                Get<TextBox>(form, "MqttIP2_1").Text = "127.0.0.7";
+                Get<TextBox>(form, "MqttPort2_1").Text = "1890";
+                Run(form, "Save_Config_Click", "保存参数 成功");
+                Assert.Contains("\"127.0.0.7\",1890,2", dev.GetAll("IPPORT"));
+            }
+        }
+
+        [Fact]
+        public void ExitKeepsOtherButtonsWaitingUntilItEnds()
+        {
+            using (StandIn dev = StandIn.Start("LTE362", Tty))
+            {
+                LTE362 form = OpenWithPort();
+                Ui.Call(form, "Exit_Config_Click", null, EventArgs.Empty);
+                Ui.Call(form, "Restart_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "isThreadAlive") && Shown(form).Contains("退出配置状态 成功"), 10000), Tail(form));
+                Ui.Pump(500);
+                Assert.Equal(new[] { "ATO" }, dev.Log.ToArray());
+            }
+        }
+
+        [Fact]
         public void JsonDataPointPageWritesTheRows()
         {
             using (StandIn dev = StandIn.Start("LTE362", Tty))
@@ -171,6 +203,39 @@ namespace TALVEBEX.Tests
                 Ui.Pump(100);
                 Assert.DoesNotContain("<-Tx", Shown(form));
             }
+        }
+
+        [Fact]
+        public void CtrlEnterInsideTheLineSendsItWhole()
+        {
+            using (StandIn dev = StandIn.Start("LTE362", Tty))
+            {
+                LTE362 form = OpenWithPort();
+                Get<CheckBox>(form, "checkBox_newline").Checked = true;
+                TextBox box = Get<TextBox>(form, "textBox_comsend");
+                // Ctrl+Enter pressed with the caret after "AT+C" leaves its line break there
+                box.Text = "AT+C\r\nSQ";
+                box.SelectionStart = 6;
+                Ui.Call(form, "textBox_comsend_KeyUp", null, new KeyEventArgs(Keys.Enter | Keys.Control));
+                Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+CSQ"), 3000), string.Join("|", dev.Log));
+                Ui.Pump(200);
+                Assert.Equal("AT+CSQ", box.Text);
+            }
+        }
+
+        [Fact]
+        public void ImportKeepsServerHostNames()
+        {
+            LTE362 form = Ui.Open<LTE362>();
+            Get<TextBox>(form, "targetip1").Text = "dtu.example.com";
+            Get<TextBox>(form, "ReserveIP2").Text = "backup.example.com";
+            string text = (string)Ui.Call(form, "ConvertControlToString");
+            Get<TextBox>(form, "targetip1").Text = "";
+            Get<TextBox>(form, "ReserveIP2").Text = "";
+            Ui.Call(form, "ConvertStringToControl", text);
+            Ui.Pump(200);
+            Assert.Equal("dtu.example.com", Get<TextBox>(form, "targetip1").Text);
+            Assert.Equal("backup.example.com", Get<TextBox>(form, "ReserveIP2").Text);
         }
 
         /// <summary>Export writes port 2's stop bits before its parity; import must read them back in that order.</summary>
