@@ -127,11 +127,13 @@ namespace TALVEBEX
                     notification += "\r\n 设备本地网络参数读取失败";
                 }
 
-                regex = new Regex(@"客户端参数=([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5}))");
+                // A target line is taken whole, an IP or a domain name, by its first group; the
+                // three groups after it then match empty. The same holds below.
+                regex = new Regex(@"客户端参数=([^\r\n]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5}))");
                 pData = regex.Match(temp);
                 if (pData.Success)
                 {
-                    pFunction.rClientTargetIp = pData.Groups[1].Value + "." + pData.Groups[2].Value + "." + pData.Groups[3].Value + "." + pData.Groups[4].Value;
+                    pFunction.rClientTargetIp = pData.Groups[1].Value;
                     pFunction.rClientAnalyseIp = pData.Groups[5].Value + "." + pData.Groups[6].Value + "." + pData.Groups[7].Value + "." + pData.Groups[8].Value;
                     pFunction.rClientPort = pData.Groups[9].Value;
                     pFunction.lClientPort = pData.Groups[10].Value;
@@ -156,11 +158,11 @@ namespace TALVEBEX
 
                 // Same layout as the client section, twice over: target line, resolved address
                 // line, then "remote,local" ports, for the first and then the second server.
-                regex = new Regex(@"双服务器参数=([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)");
+                regex = new Regex(@"双服务器参数=([^\r\n]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)");
                 pData = regex.Match(temp);
                 if (pData.Success)
                 {
-                    pFunction.rDoubleTargetIP1 = pData.Groups[1].Value + "." + pData.Groups[2].Value + "." + pData.Groups[3].Value + "." + pData.Groups[4].Value;
+                    pFunction.rDoubleTargetIP1 = pData.Groups[1].Value;
                     pFunction.rDoubleAnalyseIp1 = pData.Groups[5].Value + "." + pData.Groups[6].Value + "." + pData.Groups[7].Value + "." + pData.Groups[8].Value;
                     pFunction.rDoublePort1 = pData.Groups[9].Value;
                     pFunction.lDoublePort1 = pData.Groups[10].Value;
@@ -192,13 +194,13 @@ namespace TALVEBEX
                 // ID,subscribe topic", then "publish topic,flag,flag,heartbeat". A comma inside
                 // any of the free-text fields moves the split, because each [^\r\n]* group also
                 // matches commas.
-                regex = new Regex(@"MQTT参数=(\d*),(\d*)\r\n([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)\r\n([^\r\n]*),(\d),(\d),(\d*)");
+                regex = new Regex(@"MQTT参数=(\d*),(\d*)\r\n([^\r\n]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)\r\n([^\r\n]*),(\d),(\d),(\d*)");
                 pData = regex.Match(temp);
                 if (pData.Success)
                 {
                     pFunction.MqttLocalPort = pData.Groups[1].Value;
                     pFunction.MqttPort = pData.Groups[2].Value;
-                    pFunction.MqttIP = pData.Groups[3].Value + "." + pData.Groups[4].Value + "." + pData.Groups[5].Value + "." + pData.Groups[6].Value;
+                    pFunction.MqttIP = pData.Groups[3].Value;
                     pFunction.AnalyseIp = pData.Groups[7].Value + "." + pData.Groups[8].Value + "." + pData.Groups[9].Value + "." + pData.Groups[10].Value;
                     pFunction.mqttuserid = pData.Groups[11].Value;
                     pFunction.mqttpassword = pData.Groups[12].Value;
