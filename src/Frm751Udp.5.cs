@@ -401,8 +401,8 @@ namespace TALVEBEX
             try
             {
                 int i = 0;
-                // BeginUpdate/EndUpdate stop the list repainting once per row; EndUpdate is only
-                // reached on success, so an exception here leaves painting suspended.
+                // BeginUpdate/EndUpdate stop the list repainting once per row; EndUpdate sits in
+                // finally, so an exception here does not leave painting suspended.
                 EuqipmentList.BeginUpdate();
                 // Each device reply carries one "EquipmentIP:" tag, so the tag count sizes
                 // userEquipArry; e.g. three tags give number = 3 and three empty UserEquip slots
@@ -516,11 +516,14 @@ namespace TALVEBEX
                     }
                 }
                 EuqipmentList.View = View.Details;
-                EuqipmentList.EndUpdate();
             }
             catch (Exception e)
             {
                 Printf("\r\n UpdateEqumentList" + e.Message.ToString());
+            }
+            finally
+            {
+                EuqipmentList.EndUpdate();
             }
         }
         /// <summary>
