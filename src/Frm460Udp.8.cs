@@ -107,8 +107,9 @@ namespace TALVEBEX
             catch (Exception ex)
             {
                 // An exception skips the remaining steps. The message is printed with the method
-                // tag as its prefix.
+                // tag as its prefix, and the setting is reported as failed.
                 Printf("\r\n SetUdpMulCastMac" + ex.Message.ToString());
+                Printfstring += "\r\n【设备MAC设置 失败】\r\n";
             }
             finally
             {
