@@ -32,10 +32,11 @@ namespace TALVEBEX
                 // whether it is empty.
                 strError = "";
                 // If command mode cannot be entered there is nothing to read. The progress bar is
-                // reset and the method returns. The finally block reports the failure message
-                // GoATModeFunction left in strError; a cancelled password leaves one too.
+                // reset and the method returns. Not every failed entry leaves a message in
+                // strError, so one is added here for the finally block to report.
                 if (!GoATModeFunction(1))//读取参数进入AT模式
                 {                
+                    strError += "\r\n【未进入配置状态】\r\n";
                     LoadLabelText(Log2, "未进入配置状态");
                     ReviseProgressBarValue(false);
                     return;
