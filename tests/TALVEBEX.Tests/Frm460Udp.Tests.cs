@@ -207,6 +207,38 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>An empty polling time fails the write, reported as such, and the program runs on.</summary>
+        [Fact]
+        public void WriteWithAnEmptyPollingTimeFails460()
+        {
+            using (StandIn dev = StandIn.Start("UDP460", null, Address))
+            {
+                Form form = OpenAndFind("Frm460Udp");
+                Enter(form);
+                Run(form, "ReadAllInformation_Click");
+                Ui.Get<TextBox>(form, "PollingTime").Text = "";
+                Run(form, "SetInformation_Click");
+                Assert.Contains("设置参数有误", Ui.Get<Label>(form, "Log2").Text);
+                Back(form);
+            }
+        }
+
+        /// <summary>A multicast MAC typed with one digit too many is refused and not sent to the device.</summary>
+        [Fact]
+        public void MulticastMacWithAnExtraDigitIsNotSent460()
+        {
+            using (StandIn dev = StandIn.Start("UDP460", null, Address))
+            {
+                Form form = OpenAndFind("Frm460Udp");
+                Enter(form);
+                Ui.Get<TextBox>(form, "macMulCast").Text = "01-00-5E-00-00-011";
+                Run(form, "label56_Click_1");
+                Assert.Contains("组播MAC设置 失败", Ui.Get<Label>(form, "Log2").Text);
+                Assert.Equal("01-00-5E-00-00-01", dev.Get("MULMAC"));
+                Back(form);
+            }
+        }
+
         [Fact]
         public void MacsAccessControlExportImportLogAndBack460()
         {

@@ -232,6 +232,21 @@ namespace TALVEBEX.Tests
                 Assert.Contains("设备重启 成功", Text(form, "textBox_comrev"));
             }
         }
+
+        [Fact]
+        public void ExportThenImportKeepsADomainTarget()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN460NEW form = ReadAll(dev);
+                SetText(form, "rClientTargetIp", "dtu.example.com");
+                string text = (string)Ui.Call(form, "ConvertControlToString");
+                SetText(form, "rClientTargetIp", "");
+                Ui.Call(form, "ConvertStringToControl", text);
+                Assert.True(Ui.WaitUntil(() => Text(form, "rClientTargetIp") != ""));
+                Assert.Equal("dtu.example.com", Text(form, "rClientTargetIp"));
+            }
+        }
     }
 
     public class LAN751Jobs : LanAtJobs<LAN751>
