@@ -217,5 +217,67 @@ namespace TALVEBEX.Tests
                 Leave(form);
             }
         }
+
+        /// <summary>A device that streams more than the receive buffer holds without being asked
+        /// (here on a bare link, 6000 bytes of readings): the receive ends, so the port can close.</summary>
+        [Fact]
+        public void LongUnaskedStreamEndsTheReceive()
+        {
+            string peer = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lte44x-peer");
+            System.Diagnostics.Process link = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("socat",
+                "pty,raw,echo=0,link=" + Tty + " pty,raw,echo=0,link=" + peer) { UseShellExecute = false });
+            try
+            {
+                Assert.True(Ui.WaitUntil(() => System.IO.File.Exists(Tty) && System.IO.File.Exists(peer), 5000));
+                LTE44X form = OpenWithPort();
+                byte[] readings = System.Text.Encoding.ASCII.GetBytes(string.Concat(Enumerable.Repeat("25.0\r\n", 1000)));
+                using (System.IO.FileStream device = new System.IO.FileStream(peer, System.IO.FileMode.Open, System.IO.FileAccess.Write))
+                {
+                    device.Write(readings, 0, readings.Length);
+                }
+                Ui.Pump(1000);
+                Assert.True(Ui.WaitUntil(() => !Ui.Get<bool>(form, "listening"), 5000));
+                Leave(form);
+            }
+            finally
+            {
+                // SIGTERM: socat removes its links on the way out
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("kill", link.Id.ToString()) { UseShellExecute = false }).WaitForExit();
+                link.WaitForExit(5000);
+            }
+        }
+
+        /// <summary>The LoRa write with the air speed and sleep time boxes emptied: neither goes
+        /// out as 0, the rest is written.</summary>
+        [Fact]
+        public void LoRaWriteWithNoSpeedChosenSendsNoSpeed()
+        {
+            using (StandIn dev = StandIn.Start("LTE44X", Tty))
+            {
+                LTE44X form = OpenWithPort();
+                Ui.Get<TextBox>(form, "textBox101").Text = "20";
+                Ui.Get<ComboBox>(form, "comboBox44").SelectedIndex = -1;
+                Ui.Get<ComboBox>(form, "comboBox42").SelectedIndex = -1;
+                Run(form, "button1_Click");
+                Assert.Equal(20, dev.Register(0x3000));
+                Assert.DoesNotContain(dev.Log, l => l.StartsWith("11 10 30 80") || l.StartsWith("11 10 30 90"));
+                Leave(form);
+            }
+        }
+
+        /// <summary>The restart log read fills its boxes and switches its panels from the UI thread.</summary>
+        [Fact]
+        public void LogReadSetsTheFormOnTheUiThread()
+        {
+            using (StandIn dev = StandIn.Start("LTE44X", Tty))
+            {
+                LTE44X form = OpenWithPort();
+                ICollection<string> offUiThread = SetOffUiThread(form);
+                Run(form, "button14_Click_1");
+                Assert.True(Ui.Get<Panel>(form, "LogPanel1").Visible);
+                Assert.Empty(offUiThread);
+                Leave(form);
+            }
+        }
     }
 }
