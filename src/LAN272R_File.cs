@@ -103,12 +103,13 @@ namespace TALVEBEX
                 else
                     printStr += "\r\n 设备本地网络参数读取失败";
 
-                // The first three target groups stop at a dot, so each holds one part of the address.
-                regex = new Regex("客户端参数=([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5}))");
+                // A target line is taken whole, an IP or a domain name, by its first group; the
+                // three groups after it then match empty. The same holds below.
+                regex = new Regex("客户端参数=([^\\r\\n]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*),(([0-9A-F]{2})((-[0-9A-F]{2}){5}))");
                 match = regex.Match(oriStr);
                 if (match.Success)
                 {
-                    pFunction.rClientTargetIp = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.rClientTargetIp = match.Groups[1].Value;
                     pFunction.rClientAnalyseIp = match.Groups[5].Value + "." + match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value;
                     pFunction.rClientPort = match.Groups[9].Value;
                     pFunction.lClientPort = match.Groups[10].Value;
@@ -129,11 +130,11 @@ namespace TALVEBEX
 
                 // This has the same layout as the client section, done twice: target, analysed IP,
                 // "remote,local" ports, then the same again for the second server.
-                regex = new Regex("双服务器参数=([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*)");
+                regex = new Regex("双服务器参数=([^\\r\\n]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n.]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*)");
                 match = regex.Match(oriStr);
                 if (match.Success)
                 {
-                    pFunction.rDoubleTargetIP1 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.rDoubleTargetIP1 = match.Groups[1].Value;
                     pFunction.rDoubleAnalyseIp1 = match.Groups[5].Value + "." + match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value;
                     pFunction.rDoublePort1 = match.Groups[9].Value;
                     pFunction.lDoublePort1 = match.Groups[10].Value;
