@@ -927,11 +927,9 @@ namespace TALVEBEX
                     }
                     else
                     {
+                        isThreadAlive = true;
                         this.myThread = new Thread(new ThreadStart(this.GotoTrans));
                         this.myThread.Start();
-                        // The guard is cleared right after the thread starts, so this action does
-                        // not block the others.
-                        isThreadAlive = false;
                     }
                 }
             }

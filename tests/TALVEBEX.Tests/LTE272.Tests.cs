@@ -98,7 +98,7 @@ namespace TALVEBEX.Tests
                 LTE272 form = OpenWithPort();
                 Run(form, "Enter_Config_Click");
                 Run(form, "Exit_Config_Click");
-                // Exit_Config lowers the busy flag as soon as its ATO worker starts; the next job waits for that worker
+                // Exit_Config holds the busy flag until its ATO worker ends
                 Assert.True(Ui.WaitUntil(() => !Ui.Get<System.Threading.Thread>(form, "myThread").IsAlive, 5000));
                 Assert.Contains("退出配置状态 成功", Shown(form));
                 Run(form, "Restart_Click");
