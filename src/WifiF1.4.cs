@@ -302,12 +302,9 @@ namespace TALVEBEX
             }
             if (isThreadAlive)
                 return;
+            isThreadAlive = true;
             threadGetParam = new Thread(GotoTrans);
             threadGetParam.Start();
-            // This sets the flag to false rather than true, so isThreadAlive does not guard this
-            // worker while it runs. Only the GotoTrans finally block and later starts change it
-            // again.
-            isThreadAlive = false;
         }
         /// <summary>
         /// Sends "ATO" to leave command mode and waits up to 1500 ms for OK. When the reply is
@@ -359,9 +356,9 @@ namespace TALVEBEX
             }
             if (isThreadAlive)
                 return;
+            isThreadAlive = true;
             threadGetParam = new Thread(GotoFACTORY);
             threadGetParam.Start();
-            isThreadAlive = false;
         }
         /// <summary>
         /// Sends "AT&amp;F" for a factory restore and uses the same OK/timeout pattern as
