@@ -816,9 +816,10 @@ namespace TALVEBEX
             }
             catch (Exception ex)
             {
-                // Only the message text is printed. The exception is not rethrown, so callers
-                // cannot tell a partial read from a full one except through strError.
+                // The message text is printed and added to strError, so callers see the read
+                // as failed.
                 Printf("\r\n ReadMqttAllParameter" + ex.Message.ToString());
+                this.strError += "\r\n 读取 MQTT参数 错误\r\n";
             }
         }
      
