@@ -341,11 +341,11 @@ namespace TALVEBEX
         /// </summary>
         private void PortSelectedChange(int selected)
         {
+            //保存已经编辑的数据到参数数据
+            if (chanCtrlIndex < 4) chanParmArry[chanCtrlIndex] = chanControl.GetControl();
+
             if (selected < 4)
             {
-                //保存已经编辑的数据到参数数据
-                if (chanCtrlIndex < 4) chanParmArry[chanCtrlIndex] = chanControl.GetControl();
-
                 //更新控件显示的数据
                 chanControl.RefreshControl(chanParmArry[selected]);
                 chanCtrlIndex = selected;
@@ -356,7 +356,6 @@ namespace TALVEBEX
             else if (selected == 4)    //数据点1
             {
                 //保存已经编辑的数据到参数数据
-                if (chanCtrlIndex < 4) chanParmArry[chanCtrlIndex] = chanControl.GetControl();
                 dataPoint1.GetControl();
                 chanCtrlIndex = selected;
                 chanControl.Visible = false;
@@ -368,7 +367,6 @@ namespace TALVEBEX
             else if (selected == 5)
             {
                 //保存已经编辑的数据到参数数据
-                if (chanCtrlIndex < 4) chanParmArry[chanCtrlIndex] = chanControl.GetControl();
                 this.pUControl.GetControl();
                 chanCtrlIndex = selected;
                 chanControl.Visible = false;
