@@ -659,7 +659,8 @@ namespace TALVEBEX
                     // Drops the CRLF typed by Enter just before the caret, so the text sent does
                     // not carry it. For example, "AT\r\n" becomes "AT".
                     int at = textBox_comsend.SelectionStart;
-                    if (at >= 2 && text.Substring(at - 2, 2) == "\r\n") text = text.Remove(at - 2, 2);
+                    bool atBreak = at >= 2 && text.Substring(at - 2, 2) == "\r\n";
+                    if (atBreak) text = text.Remove(at - 2, 2);
 
                     // waitReturn is cleared before the port check, so it is reset even when
                     // nothing is sent.
@@ -710,9 +711,8 @@ namespace TALVEBEX
                     // returns. It drops the CRLF left by Enter just before the caret.
                     textBox_comsend.BeginInvoke(new Action(() =>
                     {
-                        int caret = textBox_comsend.SelectionStart;
-                        if (caret >= 2 && textBox_comsend.Text.Substring(caret - 2, 2) == "\r\n")
-                            textBox_comsend.Text = textBox_comsend.Text.Remove(caret - 2, 2);
+                        if (atBreak)
+                            textBox_comsend.Text = textBox_comsend.Text.Remove(at - 2, 2);
                         textBox_comsend.Focus();
                         // The caret is placed at the end and scrolled into view so typing can
                         // continue on the same line.
