@@ -84,11 +84,11 @@ namespace TALVEBEX
                 int pub2 = chanParmArry[chanCtrlIndex].pubSwitch1;
                 int subpub2 = chanParmArry[chanCtrlIndex].secondPubSwitch1;
 
-                // ReserveMode1 of this channel is written into all four fields of the command.
-                CMD = "AT+SECSERVER=" + chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," +
-                                      chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," +
-                                      chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," +
-                                      chanParmArry[chanCtrlIndex].ReserveMode1.ToString();
+                // Each of the four fields carries ReserveMode1 of channels 1 to 4 in order.
+                CMD = "AT+SECSERVER=" + chanParmArry[0].ReserveMode1.ToString() + "," +
+                                      chanParmArry[1].ReserveMode1.ToString() + "," +
+                                      chanParmArry[2].ReserveMode1.ToString() + "," +
+                                      chanParmArry[3].ReserveMode1.ToString();
                 SerialPortWrite(CMD, true);
                 // This reply uses a shorter 1000 ms wait, and a failure here adds nothing to
                 // strError.
