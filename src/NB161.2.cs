@@ -170,11 +170,14 @@ namespace TALVEBEX
                             Printf(" ");
                         }
                         // Received bytes are copied into strComRecvHex at the current index, and
-                        // the index is then set to this chunk's length rather than advanced by it;
-                        // button_send_Click resets it to 0 before each send.
+                        // the index is then advanced by this chunk's length; a chunk that no
+                        // longer fits starts again at 0. button_send_Click resets it to 0 before
+                        // each send.
+                        if (strComRecvHexIndex + num > strComRecvHex.Length)
+                            strComRecvHexIndex = 0;
                         recvBuf.CopyTo(strComRecvHex, strComRecvHexIndex);
                         Printf("\r\n");
-                        strComRecvHexIndex = num;
+                        strComRecvHexIndex += num;
                     }
                     else
                     {
@@ -197,8 +200,10 @@ namespace TALVEBEX
                             Printf(recvBuf[i].ToString("X2"));
                             Printf(" ");
                         }
+                        if (strComRecvHexIndex + num > strComRecvHex.Length)
+                            strComRecvHexIndex = 0;
                         recvBuf.CopyTo(strComRecvHex, strComRecvHexIndex);
-                        strComRecvHexIndex = num;
+                        strComRecvHexIndex += num;
                     }
                     else
                     {
