@@ -164,10 +164,21 @@ namespace TALVEBEX
                         if (savefile.ShowDialog() == DialogResult.OK)
                         {
                             pFile = savefile.FileName;
-                            FileStream fs = new FileStream(pFile, FileMode.Open);
-                            fs.Seek(0, SeekOrigin.Begin);
-                            fs.Read(Buffer, 0, 50000);
-                            fs.Close();
+                            try
+                            {
+                                using (FileStream fs = new FileStream(pFile, FileMode.Open))
+                                {
+                                    fs.Seek(0, SeekOrigin.Begin);
+                                    fs.Read(Buffer, 0, 50000);
+                                    fs.Close();
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                printInfo("\r\n" + ex.ToString() + "\r\n");
+                                MessageBox.Show("导入失败！");
+                                return;
+                            }
                             // At most 50000 bytes are read. The rest of the buffer stays zero, so
                             // the string ends in NUL characters; the patterns are unanchored, so
                             // these do not affect matching. Encoding.Default is the system ANSI
