@@ -23,15 +23,16 @@ namespace TALVEBEX
     {
       try
       {
+        ChangeCloudSelectedIndexChangeEventEnabled(false);
+        ChangeWorkModeIndexChangeEnvetEnabled(false);
         // Stays -1 when the DTUMODE line is missing, and -1 is what reaches workmode1 at the end.
         int workMode_ = -1;
         strError = "";
         Printf("\r\n【获取当前参数】\r\n");
         this.SerialPortWrite("AT+DTUALL?", true);
         // If there is no OK within 3000 ms, the device may not be in configuration mode.
-        // Get_intot_AT tries to enter it, and the query is sent once more. A second silent failure
-        // returns straight to finally without adding any text to strError, so the log can still
-        // report success.
+        // Get_intot_AT tries to enter it, and the query is sent once more. A second failure adds
+        // text to strError and returns to finally, so the log reports the error.
         if (AtCmdIsOK("OK", 3000) == false)
         {
           if (this.Get_intot_AT() == false)
@@ -42,16 +43,13 @@ namespace TALVEBEX
           {
             this.SerialPortWrite("AT+DTUALL?", true);
             if (AtCmdIsOK("OK", 3000) == false)
-            { return; }
+            { strError += "\r\n【AT+DTUALL 读取错误】\r\n"; return; }
           }
         }
         this.strComRecv = this.strComRecv.Replace(" ", "");
-        // Change events on the cloud and work mode selectors are switched off while values are
-        // loaded, so the programmatic changes do not fire their linkage handlers. They are
-        // switched back on near the end of the try, but a return or exception before then leaves
-        // them off.
-        ChangeCloudSelectedIndexChangeEventEnabled(false);
-        ChangeWorkModeIndexChangeEnvetEnabled(false);
+        // Change events on the cloud and work mode selectors were switched off at the start of the
+        // try, so the programmatic changes do not fire their linkage handlers. They are switched
+        // back on in finally.
         string recv_ = strComRecv.Replace(" ", "");
         // Spaces were stripped above, so each pattern is written without spaces. Regex.Match
         // always yields Groups.Count equal to the number of capture groups plus one, whether or
@@ -472,8 +470,6 @@ namespace TALVEBEX
         this.BlockingLoadComboBoxSelectedIndex(this.workmode1, workMode_);
         IAsyncResult workModeResult_ = WorkModeToolTip.BeginInvoke(new delegate_WorkMode_Linkage(AsynChronous_Socket_LinkageFunction),new object[] { Socket_1_Table});
         WorkModeToolTip.EndInvoke(workModeResult_);
-        ChangeCloudSelectedIndexChangeEventEnabled(true);
-        ChangeWorkModeIndexChangeEnvetEnabled(true);
       }
       catch (Exception ex)
       {
@@ -491,6 +487,8 @@ namespace TALVEBEX
         { Printf("\r\n【获取当前参数成功】\r\n"); }
         else
         { Printf(strError + "\r\n"); strError = ""; }
+        ChangeCloudSelectedIndexChangeEventEnabled(true);
+        ChangeWorkModeIndexChangeEnvetEnabled(true);
         comboBox1.SelectedIndexChanged += new EventHandler(comboBox1_SelectedIndexChanged);
         CrcEn1.CheckedChanged += new EventHandler(CrcEn1_CheckedChanged);
         CrcEn2.CheckedChanged += new EventHandler(CrcEn2_CheckedChanged);
