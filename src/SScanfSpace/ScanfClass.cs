@@ -38,9 +38,8 @@ namespace SScanfSpace
                             DataStr[num] = buf.Substring(MarkIndex, PointIndex - MarkIndex);
 
                             // QuotationMarksIndexArry must list field indexes in ascending order.
-                            // Once the last entry has been used, the next check reads past the end
-                            // of the array and lands in the catch, which returns 0.
-                            if (num == QuotationMarksIndexArry[QuotationMarksArrayIndex]) //用来去除有""的字符串
+                            // Once the last entry has been used, no further fields are checked.
+                            if (QuotationMarksArrayIndex < QuotationMarksIndexArry.Length && num == QuotationMarksIndexArry[QuotationMarksArrayIndex]) //用来去除有""的字符串
                             {
                                 tmpStr = DataStr[num];
                                 // If a field marked for quote stripping has no quote, parsing
@@ -80,7 +79,7 @@ namespace SScanfSpace
 
                             // Unlike the fields handled in the loop, a missing quote here does not
                             // stop parsing. The field is kept unchanged.
-                            if (num == QuotationMarksIndexArry[QuotationMarksArrayIndex]) //用来去除有""的字符串
+                            if (QuotationMarksArrayIndex < QuotationMarksIndexArry.Length && num == QuotationMarksIndexArry[QuotationMarksArrayIndex]) //用来去除有""的字符串
                             {
                                 tmpStr = DataStr[num];
                                 DataStr[num] = tmpStr.Replace("\"", "");
