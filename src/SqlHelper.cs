@@ -144,7 +144,7 @@ namespace TALVEBEX
 				int macHeadInt = 0;
 				try
 				{
-					macHeadInt = Convert.ToInt32(macTail);
+					macHeadInt = Convert.ToInt32(macTail, 16);
 					if ((macHeadInt % 2) != 0)
 					{
 						MessageBox.Show($"\r\n MAC首地址不能为0", "错误提示");
