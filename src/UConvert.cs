@@ -89,7 +89,13 @@ namespace TALVEBEX
             {
                 // Recurses on the remaining digits, e.g. 25 gives "二" + "十" + NumberToChinese(5) =
                 // "二十五".
-                str += astring + NumberToChinese(Int32.Parse(temp.Substring(1, temp.Length - 1)));
+                String rest = temp.Substring(1, temp.Length - 1);
+                Int32 restValue = Int32.Parse(rest);
+                str += astring;
+                if (restValue != 0)
+                {
+                    str += (restValue.ToString().Length < rest.Length ? "零" : "") + NumberToChinese(restValue);
+                }
             }
 
             return str;
