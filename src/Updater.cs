@@ -124,11 +124,8 @@ namespace TALVEBEX
                             Application.DoEvents();
 
                             // 非阻塞方式启动新进程
-                            Task.Run(() =>
-                            {
-                                // 启动新进程
-                                Process.Start(filePath);
-                            });
+                            // 启动新进程
+                            Process.Start(filePath);
                             // 关闭当前的应用程序
                             Application.Exit();
                             return "";
