@@ -259,9 +259,9 @@ namespace TALVEBEX
                 // A WebSocket mode takes its target host, port and path from the URL box, so
                 // whatever is typed in the socket IP and port boxes is overwritten here. The
                 // client mode reads TxtUrl and the server mode reads TxtWebSocketUrl. The host
-                // group allows only letters, digits and dots, so a host with a hyphen or
+                // group allows only letters, digits, dots and hyphens, so a host with an
                 // underscore is cut short at that character.
-                System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(@"([0-9a-zA-Z\.]*):(\d+)(.*)");
+                System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(@"([0-9a-zA-Z\.\-]*):(\d+)(.*)");
                 string str = cParameter.CboWorkMode == SocketClient.ConnectMode.WebSocketClient ? cParameter.TxtUrl : cParameter.TxtWebSocketUrl;
                 str = str.Replace("https://", "");
                 str = str.Replace("https:", "");
@@ -282,7 +282,7 @@ namespace TALVEBEX
                 }
                 else
                 {
-                    r = new System.Text.RegularExpressions.Regex(@"([0-9a-zA-Z\.]*):(\d+)");
+                    r = new System.Text.RegularExpressions.Regex(@"([0-9a-zA-Z\.\-]*):(\d+)");
                     m = r.Match(str);
                     if (m.Success && m.Groups.Count == 3)
                     {
@@ -296,7 +296,7 @@ namespace TALVEBEX
                         // "/". For example, "a.b/ws" gives host "a.b", port "80" and path "/ws".
                         // If all three patterns fail, the target IP, port and path keep the values
                         // they already had.
-                        r = new System.Text.RegularExpressions.Regex(@"([0-9a-zA-Z\.]*)/(.*)");
+                        r = new System.Text.RegularExpressions.Regex(@"([0-9a-zA-Z\.\-]*)/(.*)");
                         m = r.Match(str);
                         if (m.Success && m.Groups.Count == 3)
                         {
