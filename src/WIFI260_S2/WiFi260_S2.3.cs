@@ -226,9 +226,9 @@ namespace TALVEBEX.WIFI260_S2
             {
                 return;
             }
+            isThreadAlive = true;
             threadGetParam = new Thread(GotoTrans);
             threadGetParam.Start();
-            isThreadAlive = false;
         }
         /// <summary>
         /// Sends the leave-command-mode command and waits 1500 ms for "OK". strError is reset at
@@ -270,9 +270,9 @@ namespace TALVEBEX.WIFI260_S2
             {
                 return;
             }
+            isThreadAlive = true;
             threadGetParam = new Thread(GotoFACTORY);
             threadGetParam.Start();
-            isThreadAlive = false;
         }
         /// <summary>
         /// Follows the same pattern as GotoTrans, but with the factory-defaults command. Success is
