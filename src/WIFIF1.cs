@@ -795,17 +795,19 @@ namespace TALVEBEX
                                         Printf(" ");
                                     }
                                     // The copy starts at strComRecvHexIndex into a 1024-byte
-                                    // array. If index plus n goes past 1024, CopyTo throws, the
-                                    // catch prints the exception, and the finally still clears
-                                    // listening.
+                                    // array. A chunk that no longer fits behind the earlier ones
+                                    // starts again at offset 0; a single chunk past 1024 bytes
+                                    // makes CopyTo throw, the catch prints the exception, and the
+                                    // finally still clears listening.
+                                    if (strComRecvHexIndex + n > strComRecvHex.Length)
+                                        strComRecvHexIndex = 0;
                                     buf.CopyTo(strComRecvHex, strComRecvHexIndex);
 
                                     Printf("\r\n");
 
-                                    // The index is set to this chunk's length, not increased by
-                                    // it, so the next chunk is copied at offset n of this chunk
-                                    // rather than after all earlier data.
-                                    strComRecvHexIndex = n;
+                                    // The index is increased by this chunk's length, so the next
+                                    // chunk is copied after all earlier data.
+                                    strComRecvHexIndex += n;
                                 }
                                 else
                                 {
@@ -825,8 +827,10 @@ namespace TALVEBEX
                                         Printf(buf[i].ToString("X2"));
                                         Printf(" ");
                                     }
+                                    if (strComRecvHexIndex + n > strComRecvHex.Length)
+                                        strComRecvHexIndex = 0;
                                     buf.CopyTo(strComRecvHex, strComRecvHexIndex);
-                                    strComRecvHexIndex = n;
+                                    strComRecvHexIndex += n;
                                 }
                                 else
                                 {
