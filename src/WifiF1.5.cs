@@ -198,6 +198,8 @@ namespace TALVEBEX
                 //信息显示
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     //最大读取50000字符
                     Byte[] ReadData = new byte[50000];
                     String readed_path = "";
@@ -221,6 +223,11 @@ namespace TALVEBEX
                     {
                         // This message also appears when the user simply cancels the dialog.
                         MessageBox.Show("导入失败！");
+                    }
+                    }
+                    catch (Exception uiEx)
+                    {
+                        printInfo("\r\n" + uiEx.ToString() + "\r\n");
                     }
 
                 }));
@@ -507,7 +514,7 @@ namespace TALVEBEX
                 m = r.Match(TempStr);
                 if (m.Success)
                 {
-                    pFunction.MqttIP1 = m.Groups[1].Value + "." + m.Groups[2].Value + "." + m.Groups[3].Value + "." + m.Groups[4].Value;
+                    pFunction.MqttIP1 = m.Groups[1].Value;
                     pFunction.MqttPort1 = m.Groups[5].Value;
                     // Flags in this line are true only for "1". The QoS digit becomes a combo
                     // index.
