@@ -944,7 +944,7 @@ namespace TALVEBEX._894D
             {
 
                 //正则表达式里 re.search，这个方法会返回第一个匹配项
-                regex = new Regex(@"(.*)892C-(.*)_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)892C-(.*)_(.*)_(\d)\.(\d)\.(\d+)_D");
                 euqip = eName.TAS_LTE_892C;
 
                 match = regex.Match(strComRecv);
@@ -1017,10 +1017,10 @@ namespace TALVEBEX._894D
             {
 
                 // For the 4G form the C and L numbers are matched but not used; only the last
-                // three digits form the version. For example, "_C1L128_4.5.9_D" gives 459.
+                // three numbers form the version. For example, "_C1L128_4.5.9_D" gives 459.
                 euqip = eName.TAS_LTE_4G;
 
-                Regex rex = new Regex(@"_C(\d+)L(\d+)_(\d)\.(\d)\.(\d)_D");
+                Regex rex = new Regex(@"_C(\d+)L(\d+)_(\d+)\.(\d+)\.(\d+)_D");
 
                 Match mat = rex.Match(strComRecv);
 
