@@ -683,7 +683,7 @@ namespace TALVEBEX._894D
             // 892C3-S2 and 892D5_ branches set it again.
             IsS2 = false;
             // Each branch matches one reply layout, and version is built from the last three
-            // single digits before "_D".
+            // numbers before "_D".
             if (strComRecv.IndexOf("894D_") != -1)      //返回格式：+CGMR:DTU894D_UC894D_x.x.xxx_D 
             {
                 regex = new Regex(@"(.*)894D_(.*)_(\d)\.(\d)\.(\d)_D");
@@ -707,7 +707,7 @@ namespace TALVEBEX._894D
             }
             else if (strComRecv.IndexOf("894D-") != -1)      //返回格式： +CGMR:894D-22Q1-1_C1L0_5.11.5_D
             {
-                regex = new Regex(@"(.*)894D-(.*)_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)894D-(.*)_(.*)_(\d+)\.(\d+)\.(\d+)_D");
                 euqip = eName.TAS_LTE_894D;
 
 
@@ -721,7 +721,7 @@ namespace TALVEBEX._894D
             else if (strComRecv.IndexOf("892C_") != -1)      //返回格式：+CGMR:DTU892C_LTE-22Q1-1_9.05.009_D
             {
 
-                regex = new Regex(@"(.*)892C_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)892C_(.*)_(\d+)\.(\d+)\.(\d+)_D");
                 euqip = eName.TAS_LTE_892C;
 
 
@@ -764,7 +764,7 @@ namespace TALVEBEX._894D
             }
             else if (strComRecv.IndexOf("892C-") != -1)      //返回格式： +CGMR:892C-LTE-22Q1-1_C1L0_5.13.5_D
             {
-                regex = new Regex(@"(.*)892C-(.*)_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)892C-(.*)_(.*)_(\d+)\.(\d+)\.(\d+)_D");
                 euqip = eName.TAS_LTE_892C;
 
                 match = regex.Match(strComRecv);
@@ -776,7 +776,7 @@ namespace TALVEBEX._894D
             else if (strComRecv.IndexOf("892C2_") != -1)      //返回格式：+CGMR:DTU892C2_LTE-22Q1-1_9.10.011_D
             {
 
-                regex = new Regex(@"(.*)892C2_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)892C2_(.*)_(\d+)\.(\d+)\.(\d+)_D");
                 euqip = eName.TAS_LTE_892C;
 
 
