@@ -302,7 +302,7 @@ namespace TALVEBEX._894D
                         chnOP[i].TxtAlyDeviceName = match.Groups[3].Value;
                         chnOP[i].TxtAlyRegionId = match.Groups[4].Value;
                         chnOP[i].CboAlyServerMode = Convert.ToInt32(match.Groups[5].Value);
-                        chnOP[i].TxtAlyIp = match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value + "." + match.Groups[9].Value;
+                        chnOP[i].TxtAlyIp = match.Groups[6].Value;
                         chnOP[i].TxtAlyPort = match.Groups[10].Value;
                     }
                     else
@@ -465,10 +465,12 @@ namespace TALVEBEX._894D
             {
                 // BeginInvoke only queues the delegate and returns at once, so this worker thread
                 // ends and the finally below clears isThreadAlive while the save dialog may still
-                // be open. An exception thrown inside the delegate is raised on the UI thread, not
-                // in the catch below.
+                // be open. An exception thrown inside the delegate is handled inside the delegate,
+                // not in the catch below.
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     Byte[] sendBuf = new Byte[50000];
                     string path = "";
                     SaveFileDialog saveFileDialog1 = new SaveFileDialog();
@@ -495,6 +497,11 @@ namespace TALVEBEX._894D
                     }
                     else
                         MessageBox.Show("导出失败！");
+                    }
+                    catch (Exception ee)
+                    {
+                        printInfo("\r\n OutPutParmeterFunction" + ee.Message.ToString());
+                    }
                 }
                 ));
             }
