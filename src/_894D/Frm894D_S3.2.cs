@@ -969,6 +969,7 @@ namespace TALVEBEX._894D
                         else
                         {
                             m = 0;
+                            n = strComRecv.Length;
                         }
                     }
                     else
@@ -1011,6 +1012,7 @@ namespace TALVEBEX._894D
                                 return false;
                             }
                             m = 0;
+                            n = strComRecv.Length;
                         }
                     }
                 }
