@@ -363,7 +363,7 @@ namespace TALVEBEX._894D
                         chnOP[i].TxtAlyDeviceName =  match.Groups[3].Value;//DeviceName
                         chnOP[i].TxtAlyRegionId =  match.Groups[4].Value;//区域ID
                         chnOP[i].CboAlyServerMode = Convert.ToInt32(match.Groups[5].Value);//服务器类型
-                        chnOP[i].TxtAlyIp = match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value + "." + match.Groups[9].Value;//自定义域名
+                        chnOP[i].TxtAlyIp = match.Groups[6].Value;//自定义域名
                         chnOP[i].TxtAlyPort =  match.Groups[10].Value;//自定义端口
                     }
                     else
@@ -586,6 +586,8 @@ namespace TALVEBEX._894D
                     // Cancelling the dialog writes nothing and shows the failure message.
                     if (Save.ShowDialog() == DialogResult.OK)
                     {
+                        try
+                        {
                         // The .txt extension is always appended to the chosen name.
                         Path = Save.FileName + ".txt";
 
@@ -606,6 +608,11 @@ namespace TALVEBEX._894D
                             fs.Close();//关闭文件
                         }
                         MessageBox.Show("导出成功！");
+                        }
+                        catch (Exception ex)
+                        {
+                            printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                        }
                     }
                     else
                         MessageBox.Show("导出失败！");
