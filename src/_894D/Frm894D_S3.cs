@@ -139,9 +139,13 @@ namespace TALVEBEX._894D
                 }
 
 
-                // Both collect entries are rebuilt after loading. Only cOP[0] gets checkBox1 set.
+                // Only missing collect entries are created. A new cOP[0] gets checkBox1 set.
                 for (int i = 0; i < 2; i++)
                 {
+                    if (cOP[i] != null)
+                    {
+                        continue;
+                    }
                     cOP[i] = new uc894DCollectClass_S3();
                     if (i == 0)
                     {
