@@ -73,9 +73,9 @@ namespace TALVEBEX
             try
             {
                 string txt = "";
-                // The one ReserveMode1 value is repeated in all four fields, and the reply is read
-                // but never checked, so a failure here is never added to strError.
-                txt = "AT+SECSERVER=" + chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," + chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," + chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," + chanParmArry[chanCtrlIndex].ReserveMode1.ToString();
+                // Each of the four fields carries ReserveMode1 of channels 1 to 4 in order, and the
+                // reply is read but never checked, so a failure here is never added to strError.
+                txt = "AT+SECSERVER=" + chanParmArry[0].ReserveMode1.ToString() + "," + chanParmArry[1].ReserveMode1.ToString() + "," + chanParmArry[2].ReserveMode1.ToString() + "," + chanParmArry[3].ReserveMode1.ToString();
                 SerialPortWrite(txt,true);
                 AtCmdIsOK("OK", 1000);
 
