@@ -141,6 +141,24 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>Saving an MQTT channel (channel 2) writes each channel's own backup-server mode.</summary>
+        [Fact]
+        public void SavingAnMqttChannelKeepsTheOtherChannelsBackupMode()
+        {
+            foreach (Func<Form> open in new Func<Form>[] { OpenWithPort<LTE363>, OpenWithPort<LTE892F> })
+                using (StandIn dev = StandIn.Start("LTE363", Tty))
+                {
+                    Form form = open();
+                    Run(form, "Read_All_Click");
+                    Ui.Call(form, "labelchannel2_Click", null, EventArgs.Empty);
+                    ComboBox mode = (ComboBox)Field(form, "chanControl", "ReserveMode1");
+                    Assert.True(Ui.InWindow(form, mode));
+                    mode.SelectedIndex = 1;
+                    Run(form, "Save_Config_Click");
+                    Assert.Equal("0,1,0,0", dev.Get("SECSERVER"));
+                }
+        }
+
         [Fact]
         public void ConfigModeRestartResetLogAndBack()
         {
