@@ -623,12 +623,13 @@ namespace TALVEBEX.WIFI260_S2
                             Printf(" ");
                         }
                         //存入BUFF区
+                        // The index is advanced by this chunk's length; a chunk that no longer
+                        // fits starts again at 0.
+                        if (strComRecvHexIndex + num > strComRecvHex.Length)
+                            strComRecvHexIndex = 0;
                         received_buf.CopyTo(strComRecvHex, strComRecvHexIndex);
                         Printf("\r\n");
-                        // The index is set to this chunk's length, not advanced by it, so the next
-                        // chunk is written starting at num. For example, after 10 bytes the next
-                        // chunk starts at offset 10 whatever came before.
-                        strComRecvHexIndex = num;
+                        strComRecvHexIndex += num;
                     }
                     else
                     {
@@ -648,8 +649,10 @@ namespace TALVEBEX.WIFI260_S2
                             Printf(" ");
                         }
                         //存入BUFF区
+                        if (strComRecvHexIndex + num > strComRecvHex.Length)
+                            strComRecvHexIndex = 0;
                         received_buf.CopyTo(strComRecvHex, strComRecvHexIndex);
-                        strComRecvHexIndex = num;
+                        strComRecvHexIndex += num;
                     }
                     else
                     {
