@@ -500,6 +500,8 @@ namespace TALVEBEX
                             // "a.txt" is saved as "a.txt.txt".
                             pFile = savefile.FileName + ".txt";
 
+                            try
+                            {
                             // FileMode.Create truncates an existing file, so a shorter export
                             // leaves no leftover bytes from the old content.
                             FileStream fs = new FileStream(pFile, FileMode.Create);
@@ -514,6 +516,13 @@ namespace TALVEBEX
                             {
                                 fs.Flush();
                                 fs.Close();
+                            }
+                            }
+                            catch (Exception ex)
+                            {
+                                printInfo("\r\n" + ex.ToString() + "\r\n");
+                                MessageBox.Show("导出失败！");
+                                return;
                             }
                             MessageBox.Show("导出成功！");
                         }
