@@ -212,7 +212,7 @@ namespace TALVEBEX
             {
               this.SerialPortWrite("AT+MQTTALL?", true);
               if (AtCmdIsOK("OK", 3000) == false)
-              { return; }
+              { strError += "\r\n【AT+MQTTALL 读取错误】\r\n"; return; }
             }
           }
           recv_ = strComRecv.Replace(" ", "");
@@ -351,7 +351,7 @@ namespace TALVEBEX
             {
               this.SerialPortWrite("AT+POLLALL?", true);
               if (AtCmdIsOK("OK", 3000) == false)
-              { return; }
+              { strError += "\r\n【AT+POLLALL 读取错误】\r\n"; return; }
             }
           }
           recv_ = strComRecv.Replace(" ", "");
