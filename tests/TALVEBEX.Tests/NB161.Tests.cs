@@ -80,6 +80,25 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
+        public void ReadAllCutShortLeavesTheWorkModeLinkageOn()
+        {
+            using (StandIn dev = StandIn.Start("NB161", Tty))
+            {
+                NB161 form = OpenWithPort();
+                Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                Ui.Call(form, "Read_All_Click", null, EventArgs.Empty);
+                // the user closes the port once the DTUALL block is read: the MQTTALL block gives up
+                Assert.True(Ui.WaitUntil(() => dev.Log.Contains("AT+MQTTALL?"), 10000));
+                Ui.Call(form, "OPenPort_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => !Ui.Get<System.Threading.Thread>(form, "threadGetParam").IsAlive, 40000));
+                Assert.DoesNotContain("【获取当前参数成功】", Shown(form));
+                Ui.Get<ComboBox>(form, "workmode1").SelectedIndex = 5;
+                Ui.Pump(200);
+                Assert.True(Ui.Get<Label>(form, "HTTPLable1").Visible, "HTTP section shown");
+            }
+        }
+
+        [Fact]
         public void WriteAllSendsTheShownValuesInHttpMode()
         {
             using (StandIn dev = StandIn.Start("NB161", Tty))
