@@ -867,7 +867,7 @@ namespace TALVEBEX._894D
             else if (strComRecv.IndexOf(@"894D-") != -1)
             {
                 //正则表达式里 re.search，这个方法会返回第一个匹配项
-                regex = new Regex(@"(.*)894D-(.*)_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)894D-(.*)_(.*)_(\d+)\.(\d+)\.(\d+)_D");
                 euqip = eName.TAS_LTE_894D;
 
                 match = regex.Match(strComRecv);
@@ -883,7 +883,7 @@ namespace TALVEBEX._894D
             {
 
                 //正则表达式里 re.search，这个方法会返回第一个匹配项
-                regex = new Regex(@"(.*)892C_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)892C_(.*)_(\d+)\.(\d+)\.(\d+)_D");
                 euqip = eName.TAS_LTE_892C;
 
                 match = regex.Match(strComRecv);
@@ -944,7 +944,7 @@ namespace TALVEBEX._894D
             {
 
                 //正则表达式里 re.search，这个方法会返回第一个匹配项
-                regex = new Regex(@"(.*)892C-(.*)_(.*)_(\d)\.(\d)\.(\d+)_D");
+                regex = new Regex(@"(.*)892C-(.*)_(.*)_(\d+)\.(\d+)\.(\d+)_D");
                 euqip = eName.TAS_LTE_892C;
 
                 match = regex.Match(strComRecv);
@@ -960,7 +960,7 @@ namespace TALVEBEX._894D
             {
 
                 //正则表达式里 re.search，这个方法会返回第一个匹配项
-                regex = new Regex(@"(.*)892C2_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)892C2_(.*)_(\d+)\.(\d+)\.(\d+)_D");
                 euqip = eName.TAS_LTE_892C;
 
                 match = regex.Match(strComRecv);
