@@ -822,7 +822,7 @@ namespace TALVEBEX._894D
                 // For this family the C and L numbers are captured but not used, and only the
                 // trailing digits form version.
                 euqip = eName.TAS_LTE_4G;
-                Regex rx = new Regex(@"_C(\d+)L(\d+)_(\d)\.(\d)\.(\d)_D");
+                Regex rx = new Regex(@"_C(\d+)L(\d+)_(\d+)\.(\d+)\.(\d+)_D");
                 Match mc = rx.Match(strComRecv);
                 if (mc.Success)
                 {
