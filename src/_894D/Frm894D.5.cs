@@ -458,8 +458,7 @@ namespace TALVEBEX._894D
                         chnOP[i].TxtAlyDeviceName   = msMatch.Groups[3].Value;
                         chnOP[i].TxtAlyRegionId     = msMatch.Groups[4].Value;
                         chnOP[i].CboAlyServerMode   = Convert.ToInt32(msMatch.Groups[5].Value);
-                        chnOP[i].TxtAlyIp           = msMatch.Groups[6].Value +"." + msMatch.Groups[7].Value+"."+ 
-                                                        msMatch.Groups[8].Value +"."+ msMatch.Groups[9].Value;
+                        chnOP[i].TxtAlyIp           = msMatch.Groups[6].Value;
                         chnOP[i].TxtAlyPort         = msMatch.Groups[10].Value;
                     }
                     else
@@ -666,6 +665,8 @@ namespace TALVEBEX._894D
                 // As with the import, BeginInvoke returns at once. The finally block below clears
                 // isThreadAlive before the dialog is shown, and the thread then ends.
                 BeginInvoke(new Action(() => {
+                    try
+                    {
                     byte[]                  byData          = new byte[50000];
                     string                  path            = "";
                     System.Windows.Forms.SaveFileDialog savefiledialog = new System.Windows.Forms.SaveFileDialog();
@@ -690,13 +691,18 @@ namespace TALVEBEX._894D
                         System.Windows.Forms.MessageBox.Show("导出成功！");
                     }
                     else System.Windows.Forms.MessageBox.Show("导出失败！");
+                    }
+                    catch (Exception e)
+                    {
+                        printInfo("\r\n OutPutParmeterFunction" + e.Message.ToString());
+                    }
                 }));
             }
             catch (Exception e)
             {
                 isThreadAlive = false;
                 // Only exceptions from BeginInvoke itself reach this handler. Errors while writing
-                // the file are raised on the interface thread instead.
+                // the file are caught inside the delegate.
                 printInfo("\r\n OutPutParmeterFunction" + e.Message.ToString());
             }
             finally
