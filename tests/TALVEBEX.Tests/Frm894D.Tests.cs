@@ -312,6 +312,22 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>The Aliyun direct-connect address, a dotted name, is imported whole (the file dialogs are left out).</summary>
+        [Theory]
+        [InlineData("Frm894D")]
+        [InlineData("Frm894D_S2")]
+        public void ImportTakesTheAliyunAddressWhole(string name)
+        {
+            Form form = Ui.Open<Form>("_894D." + name);
+            Page(form, 1);
+            string text = (string)Ui.Call(form, "ConvertControlToString");
+            Field(form, "UC894DChannel", "TxtAlyIp").Text = "x";
+            Page(form, 1);
+            Ui.Call(form, "ConvertStringToControl", text);
+            Ui.Pump(300);
+            Assert.Equal("ip.mqtt.cn", Field(form, "UC894DChannel", "TxtAlyIp").Text);
+        }
+
         /// <summary>Export writes what import reads back (the file dialogs around them are left out).</summary>
         [Theory]
         [InlineData("Frm894D", "894D")]
