@@ -938,6 +938,8 @@ namespace TALVEBEX._894D
                      OpenFileDialog file = new OpenFileDialog();            //打开文件
                      if (file.ShowDialog() == DialogResult.OK)//确定了文件路径
                      {
+                         try
+                         {
                          sFileName = file.FileName;                          //找到文件名位置
                          FileStream fs = new FileStream(sFileName, FileMode.Open);
                          fs.Seek(0, SeekOrigin.Begin);          //起始位置为0开始
@@ -950,6 +952,11 @@ namespace TALVEBEX._894D
                          ConvertStringToControl(System.Text.Encoding.Default.GetString(buffer));
 
                          MessageBox.Show("导入成功！");
+                         }
+                         catch (Exception ex)
+                         {
+                             printInfo("\r\n" + ex.ToString() + "\r\n");
+                         }
                      }
                      else
                          MessageBox.Show("导入失败！");
