@@ -354,5 +354,22 @@ namespace TALVEBEX.Tests
                 Assert.Equal("894D-SEED", Field(form, "UC894DBasic", "TxtDeviceId").Text);
             }
         }
+
+        /// <summary>S3's serial page, read and saved, shows again in the form opened anew from the launcher.</summary>
+        [Fact]
+        public void S3ReopenedShowsTheSavedSerialPage()
+        {
+            using (StandIn dev = StandIn.Start("894D_S3", Tty))
+            {
+                Form form = OpenWithPort("Frm894D_S3");
+                Run(form, "Read_All_Click");
+                Run(form, "Save_Config_Click");
+                Ui.Call(form, "button1_Click", null, EventArgs.Empty);
+                Ui.Pump(200);
+                form = Ui.Open<Form>("_894D.Frm894D_S3");
+                Page(form, 5);
+                Assert.Equal("010300000001", Field(form, "UC894DCollect", "str0").Text);
+            }
+        }
     }
 }
