@@ -755,9 +755,8 @@ namespace TALVEBEX._894D
                         return false;
                     }
                     // Once mustHaveDataTime has passed, an empty reply fails. A reply whose length
-                    // still equals the length seen at that mark fails after more than 20 further
-                    // polls, about 200 ms. At 9600 baud (1300 ms) a silent device therefore fails
-                    // after about 1.3 s.
+                    // stays the same fails after more than 20 further polls, about 200 ms. At 9600
+                    // baud (1300 ms) a silent device therefore fails after about 1.3 s.
                     if (timeCount > mustHaveDataTime)
                     {
                         if (strComRecv.Length == 0)
@@ -773,6 +772,7 @@ namespace TALVEBEX._894D
                             else
                             {
                                 waitlimitCount = 0;
+                                timesame = strComRecv.Length;
 
                             }
                         }
@@ -783,8 +783,7 @@ namespace TALVEBEX._894D
                         {
                             return false;
                         }
-                        // timesame is only updated before the mustHaveDataTime mark, so later
-                        // checks compare against the length at that mark.
+                        // timesame keeps the last length seen, so later checks count a stall from it.
                         timesame = strComRecv.Length;
                     }
                 }
@@ -820,6 +819,7 @@ namespace TALVEBEX._894D
                                     return false;
                                 }
                                 waitlimitCount = 0;
+                                timesame = strComRecv.Length;
                             }
                         }
 
