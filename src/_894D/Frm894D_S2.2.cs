@@ -832,10 +832,9 @@ namespace TALVEBEX._894D
                     }
 
                     // After the first mustHaveDataTime ms, an empty reply fails at once. Otherwise
-                    // failure needs the length to stay at the value recorded when that window
-                    // closed for more than 20 polls, about 210 ms. Any growth past that value
-                    // resets the count. At 9600 baud the window is 1300 ms, so a silent module
-                    // fails after about 1.31 s.
+                    // failure needs the length to stay the same for more than 20 polls, about
+                    // 210 ms. Any growth resets the count. At 9600 baud the window is 1300 ms, so a
+                    // silent module fails after about 1.31 s.
                     if (timeCount > mustHaveDataTime)
                     {
                         if (strComRecv.Length == 0) 
@@ -850,6 +849,7 @@ namespace TALVEBEX._894D
                         else
                         {
                             timeError = 0;
+                            nRecvLastLength = strComRecv.Length;
                         }
                     }
                     else
@@ -890,6 +890,7 @@ namespace TALVEBEX._894D
                         {
                             if (!serialPort1.IsOpen) return false;
                             timeError = 0;
+                            nRecvLastLength = strComRecv.Length;
                         }
                     }
                 }
