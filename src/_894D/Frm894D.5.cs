@@ -17,9 +17,10 @@ namespace TALVEBEX._894D
             {
                 // BeginInvoke only queues the lambda for the interface thread, where the file
                 // dialog has to run, and returns at once. The finally block below therefore runs
-                // before the dialog is shown. Exceptions thrown inside the lambda are not caught
-                // by this try.
+                // before the dialog is shown. Exceptions thrown inside the lambda are caught there.
                 BeginInvoke(new Action(() => {
+                    try
+                    {
                     byte[]                      byData              = new byte[50000];
                     string                      path                = "";
                     OpenFileDialog              openFileDialog      = new OpenFileDialog();
@@ -39,6 +40,11 @@ namespace TALVEBEX._894D
                         System.Windows.Forms.MessageBox.Show("导入成功！");
                     }
                     else System.Windows.Forms.MessageBox.Show("导入失败！");
+                    }
+                    catch (Exception e)
+                    {
+                        printInfo("\r\n" + e.ToString() + "\r\n");
+                    }
                 }));
             }
             catch (Exception e)
