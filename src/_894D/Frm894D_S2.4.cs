@@ -1052,7 +1052,8 @@ namespace TALVEBEX._894D
                 //此处做需要显示的逻辑代码
                 this.BeginInvoke(new Action(() =>
                 {
-
+                    try
+                    {
                     // At most 50000 bytes are read. A longer file is cut off, and a shorter one
                     // leaves zero bytes that decode as '\0' characters.
                     byte[] data = new byte[50000];
@@ -1081,7 +1082,11 @@ namespace TALVEBEX._894D
                     }
                     else
                         MessageBox.Show("导入失败！");
-
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n" + ex.ToString() + "\r\n");
+                    }
                 }));
 
             }
