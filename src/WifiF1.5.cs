@@ -677,6 +677,8 @@ namespace TALVEBEX
                 //信息显示
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     Byte[] btArraryData = new byte[50000];
                     String writed_path = "";
                     SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -705,6 +707,11 @@ namespace TALVEBEX
                     {
                         // Cancelling the dialog also shows this message.
                         MessageBox.Show("导出失败！");
+                    }
+                    }
+                    catch (Exception uiEx)
+                    {
+                        printInfo("\r\n OutPutParmeterFunction" + uiEx.Message.ToString());
                     }
                 }));
 
