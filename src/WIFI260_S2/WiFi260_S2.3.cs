@@ -933,6 +933,8 @@ namespace TALVEBEX.WIFI260_S2
                 // dialog closes.
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     // At most 50000 bytes are read. A shorter file leaves the rest of the buffer
                     // as zero bytes, and those are decoded along with the text.
                     byte[] ByteBuffer = new byte[50000]; ;
@@ -952,12 +954,17 @@ namespace TALVEBEX.WIFI260_S2
                     }
                     else
                         System.Windows.Forms.MessageBox.Show("导入失败！");
+                    }
+                    catch (Exception uiEx)
+                    {
+                        printInfo("\r\n" + uiEx.ToString() + "\r\n");
+                    }
                 }));
             }
             catch (Exception ex)
             {
                 // Only exceptions thrown while queuing are caught here. Exceptions inside the
-                // queued lambda are raised on the UI thread instead.
+                // queued lambda are caught by its own try.
                 isThreadAlive = false;
                 printInfo("\r\n" + ex.ToString() + "\r\n");
             }
