@@ -370,6 +370,8 @@ namespace TALVEBEX.WIFI260_S2
             {
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     SaveFileDialog saveFileDialog = new SaveFileDialog();
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
@@ -378,6 +380,11 @@ namespace TALVEBEX.WIFI260_S2
                     }
                     else
                         MessageBox.Show("导出失败！");
+                    }
+                    catch (Exception uiEx)
+                    {
+                        printInfo("\r\n OutPutParmeterFunction" + uiEx.Message.ToString());
+                    }
                 }));
             }
             catch (Exception ex)
