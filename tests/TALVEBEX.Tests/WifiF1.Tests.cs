@@ -40,7 +40,7 @@ namespace TALVEBEX.Tests
             Ui.Pump(300);
         }
 
-        /// <summary>Exit and factory reset do not hold the busy flag: wait for the command and its worker.</summary>
+        /// <summary>Exit and factory reset: wait for the command and its worker.</summary>
         private static void Step(Form form, string handler, StandIn dev, string command)
         {
             Ui.Call(form, handler, null, EventArgs.Empty);
@@ -188,13 +188,16 @@ namespace TALVEBEX.Tests
             Assert.Equal("Linked", Text(form, "WIFISSID1"));
             Ui.Get<ComboBox>(form, "LocalIp").Text = "192.168.7.7";
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "MyReg";
+            Ui.Get<TextBox>(form, "MqttIP1").Text = "192.168.7.8";
             string file = (string)Ui.Call(form, "ConvertControlToString");
             Ui.Get<ComboBox>(form, "LocalIp").Text = "";
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "";
+            Ui.Get<TextBox>(form, "MqttIP1").Text = "";
             Ui.Call(form, "ConvertStringToControl", file);
             Ui.Pump(200);
             Assert.Equal("192.168.7.7", Text(form, "LocalIp"));
             Assert.Equal("MyReg", Text(form, "RegistInformation1"));
+            Assert.Equal("192.168.7.8", Text(form, "MqttIP1"));
             Assert.DoesNotContain("AP网络参数导入失败", Shown(form));
         }
 
@@ -257,6 +260,19 @@ namespace TALVEBEX.Tests
             using (StandIn dev = StandIn.Start("WiFi260_S2", Tty))
             {
                 ConfigModeResetRestartTerminalAndBack(OpenWithPort<WiFi260_S2>(), dev);
+            }
+        }
+
+        /// <summary>Exit config clicked twice quickly: the second click waits for the first worker.</summary>
+        [Fact]
+        public void S2ExitConfigClickedTwiceSendsOneAto()
+        {
+            using (StandIn dev = StandIn.Start("WiFi260_S2", Tty))
+            {
+                WiFi260_S2 form = OpenWithPort<WiFi260_S2>();
+                Ui.Call(form, "Exit_Config_Click", null, EventArgs.Empty);
+                Step(form, "Exit_Config_Click", dev, "ATO");
+                Assert.Equal(new[] { "ATO" }, dev.Log.ToArray());
             }
         }
 
