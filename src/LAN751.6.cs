@@ -395,10 +395,12 @@ namespace TALVEBEX
                 
                  // The dialog and the file write must run on the UI thread, so the worker only
                  // posts this work and returns at once. Its finally block clears isThreadAlive
-                 // before the dialog is even shown, and the try/catch does not cover anything
-                 // thrown inside the posted action.
+                 // before the dialog is even shown. Errors thrown inside the posted action are
+                 // caught by its own try block.
                  this.BeginInvoke(new Action(()=>
                  {
+                    try
+                    {
                     Byte[] PassWord = new Byte[50000];
                     string TempPassWord = "";
                     SaveFileDialog dlg = new SaveFileDialog();
@@ -430,6 +432,11 @@ namespace TALVEBEX
                     }
                     else
                         MessageBox.Show("导出失败！");
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                    }
                  }));
             }
             catch (Exception ex)
