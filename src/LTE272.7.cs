@@ -579,9 +579,11 @@ namespace TALVEBEX
             {
                 // The file dialog and the control updates must run on the UI thread, so the work
                 // is posted with BeginInvoke. The worker thread ends right away, and exceptions
-                // thrown inside the lambda are not caught by the catch below.
+                // thrown inside the lambda are caught by the lambda's own try block.
                 BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     // At most 50000 bytes are read, and anything beyond that is ignored. Unused
                     // bytes stay zero and decode as trailing NUL characters, which the patterns
                     // ignore.
@@ -603,6 +605,11 @@ namespace TALVEBEX
                     else
                     {
                         MessageBox.Show("导入失败！");
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n" + ex.ToString() + "\r\n");
                     }
                 }));
             }
