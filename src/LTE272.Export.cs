@@ -13,6 +13,8 @@ namespace TALVEBEX
             {
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     SaveFileDialog savefile = new SaveFileDialog();
                     if (savefile.ShowDialog() == DialogResult.OK)
                     {
@@ -23,6 +25,11 @@ namespace TALVEBEX
                     }
                     else
                         MessageBox.Show("导出失败！");
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                    }
                 }));
             }
             catch (Exception exe)
