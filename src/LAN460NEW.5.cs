@@ -560,6 +560,8 @@ namespace TALVEBEX
             {
                 this.BeginInvoke(new Action(delegate()
                 {
+                    try
+                    {
                     byte[] bytes = new byte[50000];
                     string file = "";
 
@@ -586,6 +588,11 @@ namespace TALVEBEX
                     }
                     else
                         MessageBox.Show("导出失败！");
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                    }
                 }
                 ));
             }
