@@ -761,6 +761,8 @@ namespace TALVEBEX
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 fileName = saveFileDialog.FileName + ".txt";
+                try
+                {
                 FileStream saveFile = new FileStream(fileName, FileMode.Create);
                 saveFile.Seek(0, SeekOrigin.Begin);
                 Log = System.Text.Encoding.Default.GetBytes(textBox_comrev.Text);
@@ -769,6 +771,12 @@ namespace TALVEBEX
                 {
                     saveFile.Flush();
                     saveFile.Close();
+                }
+                }
+                catch (Exception ex)
+                {
+                    Printf("\r\n Button4_Click" + ex.Message.ToString());
+                    return;
                 }
                 // PromptIndex chooses the message the prompt window shows. Here 1 means saved and
                 // 2 means cancelled.
