@@ -931,6 +931,8 @@ namespace TALVEBEX
                 file = saveFileDialog.FileName + ".txt";
                 // FileMode.Create truncates an existing file, so an earlier save under the same
                 // name is replaced rather than appended to.
+                try
+                {
                 System.IO.FileStream fs = new System.IO.FileStream(file, System.IO.FileMode.Create);
                 fs.Seek(0, System.IO.SeekOrigin.Begin);
 
@@ -942,6 +944,12 @@ namespace TALVEBEX
                 {
                     fs.Flush();
                     fs.Close();
+                }
+                }
+                catch (Exception ExceptionMessage)
+                {
+                    Printf("\r\n Button4_Click" + ExceptionMessage.Message.ToString());
+                    return;
                 }
                 // PromptIndex and StateIndex are read by PromptWindows when it is shown, so they
                 // are set before ShowDialog; this prompt object was created earlier but shown only
