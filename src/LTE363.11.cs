@@ -36,6 +36,8 @@ namespace TALVEBEX
                 // isThreadAlive before the dialog has even opened.
                 BeginInvoke(new Action(delegate
              {
+                 try
+                 {
                  // This buffer is replaced by the encoded text below; the 50000 size does not
                  // limit the output.
                  Byte[] writebuff = new Byte[50000];
@@ -66,13 +68,18 @@ namespace TALVEBEX
                  }
                  else
                      MessageBox.Show("导出失败！");
+                 }
+                 catch (Exception uiEx)
+                 {
+                     printInfo("\r\n OutPutParmeterFunction" + uiEx.Message.ToString());
+                 }
 
              }));
             }
             catch (Exception ex)
             {
                 // Only an exception from posting the delegate lands here. Exceptions inside the
-                // delegate are raised on the UI thread instead.
+                // delegate are caught by its own try.
                 isThreadAlive = false;
                 printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
             }
