@@ -644,8 +644,10 @@ namespace TALVEBEX
             {
                 // BeginInvoke returns once the work is queued, so the finally block clears
                 // isThreadAlive before the dialog has even opened. The try and catch cover only
-                // the posting; an exception inside the lambda is raised on the UI thread.
+                // the posting; an exception inside the lambda is caught by its own try.
                 this.BeginInvoke(new Action(() => {
+                    try
+                    {
                     // At most the first 50000 bytes of the file are read. A shorter file leaves
                     // the rest of the buffer as zero bytes, and these are decoded too, so the
                     // string passed on ends in NUL characters.
@@ -672,6 +674,11 @@ namespace TALVEBEX
                         MessageBox.Show("导入成功！");
                     }
                     else MessageBox.Show("导入失败！");
+                    }
+                    catch (Exception uiEx)
+                    {
+                        printInfo("\r\n" + uiEx.ToString() + "\r\n");
+                    }
                 }));
             }
             catch (Exception ex)
