@@ -276,13 +276,9 @@ namespace TALVEBEX
                     Printf("\r\n未打开串口\r\n");
                     return;
                 }
-                // This path does not set isThreadAlive before starting and clears it right after,
-                // so the single-operation check does not block other commands while ATO is in
-                // flight.
+                isThreadAlive = true;
                 myThread = new Thread(GotoTrans);
                 myThread.Start();
-
-                isThreadAlive = false;
             }
             catch (Exception ex)
             {
