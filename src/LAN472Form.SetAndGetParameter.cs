@@ -299,18 +299,18 @@ namespace TALVEBEX
                 // each string is quoted, and each enable checkbox is sent as 0 or 1.
                 for (i = 0; i < 10; i++)
                 {
-                    strtosend = "AT+POLLSTR1=" + ((int)i + 1).ToString() +
+                    strtosend = "AT+POLLSTR1=" + (i + 1).ToString() +
                           "," + System.Convert.ToInt32(GetCheckBoxChecked(S1.PollStrEnControls[i])).ToString()+
 
                           ",\"" + GetComboBoxText(S1.PollStrControls[i]).Replace(" ", "")+ "\"";
                     SerialPortWrite(strtosend, true);
                     if (AtCmdIsOK("OK", WaitTime) == false)
-                        strError += "\r\n S1 自定义轮询" + ((int)i + 1).ToString() + " 错误\r";
+                        strError += "\r\n S1 自定义轮询" + (i + 1).ToString() + " 错误\r";
                 }
 
                 for (i = 0; i < 10; i++)
                 {
-                    strtosend = "AT+POLLSTR2=" + ((int)i + 1).ToString() +
+                    strtosend = "AT+POLLSTR2=" + (i + 1).ToString() +
                    "," + System.Convert.ToInt32(GetCheckBoxChecked(S2.PollStrEnControls[i])).ToString() +
 
                           ",\"" + GetComboBoxText(S2.PollStrControls[i]).Replace(" ", "") + "\"";
@@ -318,7 +318,7 @@ namespace TALVEBEX
 
                     SerialPortWrite(strtosend, true);
                     if (AtCmdIsOK("OK", WaitTime) == false)
-                        strError += "\r\n S2 自定义轮询" + ((int)i + 1).ToString() + " 错误\r";
+                        strError += "\r\n S2 自定义轮询" + (i + 1).ToString() + " 错误\r";
                 }
 
                 // AT&W comes last so that the values accepted above are saved in one step.
