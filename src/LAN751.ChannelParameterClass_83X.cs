@@ -391,8 +391,7 @@ namespace TALVEBEX
                 }
                 else
                 {
-                    Size size = new Size(x, y);
-                    Name.Size = size;
+                    Name.Size = new Size(x, y);
                 }
             }
             catch (Exception)
