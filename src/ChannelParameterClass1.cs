@@ -285,8 +285,7 @@ namespace TALVEBEX
                 }
                 else
                 {
-                    System.Drawing.Size SetSize = new System.Drawing.Size(x, y);
-                    Name.Size = SetSize;
+                    Name.Size = new System.Drawing.Size(x, y);
                 }
             }
             catch (Exception) { }
