@@ -868,9 +868,9 @@ namespace TALVEBEX
 
                     // The length sent is the character count of the header text, not its encoded
                     // byte count. For example, "a: b" is sent with length 4.
-                    int tempInt666 = -1;
-                    tempInt666 = GetTextBoxText(httpHead).Length;
-                    tempStr = "AT+HTTPHEAD=" + tempInt666.ToString() + ",\"" + GetTextBoxText(httpHead) + "\"";
+                    int httpHeadLength = -1;
+                    httpHeadLength = GetTextBoxText(httpHead).Length;
+                    tempStr = "AT+HTTPHEAD=" + httpHeadLength.ToString() + ",\"" + GetTextBoxText(httpHead) + "\"";
                     SerialPortWrite(tempStr, true);
                     if (!AtCmdIsOK("OK", 1500))
                     {
