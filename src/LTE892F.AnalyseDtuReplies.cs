@@ -478,10 +478,8 @@ namespace TALVEBEX
                 strComRecv = strComRecv.Replace(" ", "");
                 Regex regex;
                 Match match;
-                // equip is compared as an int with 0 here. It is compared with the enum value in
-                // the other two conditions.
-                if (((int)equip == 0) && (versionNumber >= 417)
-                   || (((int)equip == (int)eName.TAS_LTE_363E) && (versionNumber >= 114))
+                if ((equip == eName.TAS_LTE_363) && (versionNumber >= 417)
+                   || ((equip == eName.TAS_LTE_363E) && (versionNumber >= 114))
                || (equip == eName.E39) && (versionNumber >= 114))
                 {
                     // All four channel reads use the same pattern on the same string, so they
