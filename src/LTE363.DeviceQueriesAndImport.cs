@@ -436,9 +436,7 @@ namespace TALVEBEX
                 }
 
 
-                string strat;
-                strat = "AT+SYSTEMLOG?";
-                SerialPortWrite(strat, true);
+                SerialPortWrite("AT+SYSTEMLOG?", true);
                 // The system log can be long, so this waits up to 10 seconds instead of the 2
                 // seconds used for single queries.
                 if (!AtCmdIsOK("OK", 10000))
