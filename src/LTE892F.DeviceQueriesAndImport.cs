@@ -423,8 +423,7 @@ namespace TALVEBEX
                 }
                 else
                 {
-                    string strSystemLog = "AT+SYSTEMLOG?";
-                    SerialPortWrite(strSystemLog, true);
+                    SerialPortWrite("AT+SYSTEMLOG?", true);
                     // The system log can be long, so the wait is 10 s instead of the 2 s used for
                     // the single-value queries.
                     if (!AtCmdIsOK("OK", 10000))
