@@ -494,8 +494,7 @@ namespace TALVEBEX
                     Printf("\r\n未能进入配置模式  \r\n请检查串口信息是否设置正确\r\n");
                     return;
                 }
-                string strCmd = "AT+SYSTEMLOG?";
-                SerialPortWrite(strCmd, true);
+                SerialPortWrite("AT+SYSTEMLOG?", true);
 
                 // The log can be long, so this waits up to 10 s for OK. Only failure is reported
                 // here; the log text itself reaches the screen through whatever prints received
