@@ -32,7 +32,7 @@ namespace TALVEBEX
                 // The input is re-encoded from UTF-8 to GB2312 so that each hex digit maps to one
                 // byte before validation. A full-width or other multi-byte character becomes two
                 // or more bytes and fails the digit check below.
-                Encoding unicode = Encoding.GetEncoding("GB2312");
+                Encoding gb2312 = Encoding.GetEncoding("GB2312");
 
                 // Spaces are stripped so that input like "01 02 03" is accepted. A single trailing
                 // CRLF is also dropped; any other CR or LF stays in the string and is rejected as
@@ -40,7 +40,7 @@ namespace TALVEBEX
                 string str_out = str.Replace(" ", "");
                 if (str_out.EndsWith("\r\n")) str_out = str_out.Substring(0, str_out.Length - 2);
 
-                byte[] point = Encoding.Convert(Encoding.UTF8, unicode, System.Text.Encoding.UTF8.GetBytes(str_out));
+                byte[] point = Encoding.Convert(Encoding.UTF8, gb2312, System.Text.Encoding.UTF8.GetBytes(str_out));
                 //字符总数量不是偶数 求余为0  不是偶数
                 if (point.Length % 2 != 0)
                 {
