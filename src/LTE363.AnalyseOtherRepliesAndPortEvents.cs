@@ -940,15 +940,15 @@ namespace TALVEBEX
                         Byte[] needSent;
                         // Text is turned into UTF-8 bytes and then re-encoded to GB2312 before
                         // being written, so Chinese characters reach the device in GB2312.
-                        System.Text.Encoding utf8 = Encoding.GetEncoding("GB2312");
+                        System.Text.Encoding gb2312 = Encoding.GetEncoding("GB2312");
 
                         if (addNewLine)
                         {
-                            needSent = Encoding.Convert(Encoding.UTF8, utf8, Encoding.UTF8.GetBytes(Txtstr + "\r\n"));
+                            needSent = Encoding.Convert(Encoding.UTF8, gb2312, Encoding.UTF8.GetBytes(Txtstr + "\r\n"));
                         }
                         else
                         {
-                            needSent = Encoding.Convert(Encoding.UTF8, utf8, Encoding.UTF8.GetBytes(Txtstr));
+                            needSent = Encoding.Convert(Encoding.UTF8, gb2312, Encoding.UTF8.GetBytes(Txtstr));
                         }
                         serialPort1.Write(needSent, 0, needSent.Length);
                         if (needDataSource)
