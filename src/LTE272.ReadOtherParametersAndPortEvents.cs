@@ -1038,17 +1038,16 @@ namespace TALVEBEX
                     else
                     {
                         byte[] sdbuf;
-                        // Although the variable is named utf8, the text is converted from UTF-8
-                        // into GB2312 bytes before being written, so characters outside GB2312 are
-                        // replaced.
-                        Encoding utf8 = Encoding.GetEncoding("GB2312");
+                        // The text is converted from UTF-8 into GB2312 bytes before being written, so
+                        // characters outside GB2312 are replaced.
+                        Encoding gb2312 = Encoding.GetEncoding("GB2312");
                         if (addNewLine)
                         {
-                            sdbuf = Encoding.Convert(Encoding.UTF8, utf8, Encoding.UTF8.GetBytes(str + "\r\n"));
+                            sdbuf = Encoding.Convert(Encoding.UTF8, gb2312, Encoding.UTF8.GetBytes(str + "\r\n"));
                         }
                         else
                         {
-                            sdbuf = Encoding.Convert(Encoding.UTF8, utf8, Encoding.UTF8.GetBytes(str));
+                            sdbuf = Encoding.Convert(Encoding.UTF8, gb2312, Encoding.UTF8.GetBytes(str));
                         }
                         serialPort1.Write(sdbuf, 0, sdbuf.Length);//按下快捷键键发送
                         if (needDataSource)
