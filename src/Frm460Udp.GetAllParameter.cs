@@ -76,7 +76,7 @@ namespace TALVEBEX
                     // The trailing argument to LoadComboBoxSelectedIndex varies per control: 1, 2
                     // or 8 here and below. Its meaning lies in that helper, so keep the value that
                     // belongs with each control when editing.
-                    LoadComboBoxSelectedIndex(checkBox1_DHCP, (int)Convert.ToInt32(match.Groups[1].Value.ToString()), 1);
+                    LoadComboBoxSelectedIndex(checkBox1_DHCP, Convert.ToInt32(match.Groups[1].Value.ToString()), 1);
                     LoadTextBoxText(textBox_local_IP, match.Groups[2].Value.ToString() + "." + match.Groups[3].Value.ToString() + "." + match.Groups[4].Value.ToString() + "." + match.Groups[5].Value.ToString());
                     LoadTextBoxText(textBox_gate, match.Groups[6].Value.ToString() + "." + match.Groups[7].Value.ToString() + "." + match.Groups[8].Value.ToString() + "." + match.Groups[9].Value.ToString());
                     LoadTextBoxText(textBox_mask, match.Groups[10].Value.ToString() + "." + match.Groups[11].Value.ToString() + "." + match.Groups[12].Value.ToString() + "." + match.Groups[13].Value.ToString());
@@ -101,9 +101,9 @@ namespace TALVEBEX
                 if (match.Groups.Count == 5)
                 {
                     LoadComboBoxText(comboBox_baud, match.Groups[1].Value.ToString());
-                    LoadComboBoxSelectedIndex(comboBox_data_len, (int)Convert.ToInt32(match.Groups[2].Value.ToString()));
-                    LoadComboBoxSelectedIndex(comboBox_parity, (int)Convert.ToInt32(match.Groups[3].Value.ToString()));
-                    LoadComboBoxSelectedIndex(comboBox_stop_bit, (int)Convert.ToInt32(match.Groups[4].Value.ToString()));
+                    LoadComboBoxSelectedIndex(comboBox_data_len, Convert.ToInt32(match.Groups[2].Value.ToString()));
+                    LoadComboBoxSelectedIndex(comboBox_parity, Convert.ToInt32(match.Groups[3].Value.ToString()));
+                    LoadComboBoxSelectedIndex(comboBox_stop_bit, Convert.ToInt32(match.Groups[4].Value.ToString()));
                 }
 
                 reg = new Regex("\\+UARTTIME:(\\d+)\\r\\n");
@@ -131,9 +131,9 @@ namespace TALVEBEX
                 match = reg.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    LoadComboBoxSelectedIndex(CboNetState, (int)Convert.ToInt32(match.Groups[1].Value.ToString()));
-                    LoadComboBoxSelectedIndex(CboAtReady, (int)Convert.ToInt32(match.Groups[2].Value.ToString()));
-                    LoadComboBoxSelectedIndex(CboRestart, (int)Convert.ToInt32(match.Groups[3].Value.ToString()));
+                    LoadComboBoxSelectedIndex(CboNetState, Convert.ToInt32(match.Groups[1].Value.ToString()));
+                    LoadComboBoxSelectedIndex(CboAtReady, Convert.ToInt32(match.Groups[2].Value.ToString()));
+                    LoadComboBoxSelectedIndex(CboRestart, Convert.ToInt32(match.Groups[3].Value.ToString()));
                 }
 
                 // The pin-mux line is parsed only when versionNumber is exactly 755.
@@ -143,7 +143,7 @@ namespace TALVEBEX
                     match = reg.Match(strComRecv);
                     if (match.Groups.Count == 2)
                     {
-                        LoadComboBoxSelectedIndex(PinReuse, (int)Convert.ToInt32(match.Groups[1].Value.ToString()), 2);
+                        LoadComboBoxSelectedIndex(PinReuse, Convert.ToInt32(match.Groups[1].Value.ToString()), 2);
                     }
                 }
 
@@ -153,9 +153,9 @@ namespace TALVEBEX
                 match = reg.Match(strComRecv);
                 if (match.Groups.Count == 5)
                 {
-                    LoadComboBoxSelectedIndex(comboBox_DTUID_mode, (int)Convert.ToInt32(match.Groups[1].Value.ToString()), 2);
-                    LoadComboBoxSelectedIndex(RegisterMode, (int)Convert.ToInt32(match.Groups[2].Value.ToString()), 2);
-                    LoadComboBoxSelectedIndex(rDataType, (int)Convert.ToInt32(match.Groups[3].Value.ToString()), 1);
+                    LoadComboBoxSelectedIndex(comboBox_DTUID_mode, Convert.ToInt32(match.Groups[1].Value.ToString()), 2);
+                    LoadComboBoxSelectedIndex(RegisterMode, Convert.ToInt32(match.Groups[2].Value.ToString()), 2);
+                    LoadComboBoxSelectedIndex(rDataType, Convert.ToInt32(match.Groups[3].Value.ToString()), 1);
                     LoadTextBoxText(textBox_DTUID_data, match.Groups[4].Value.ToString());
                 }
 
@@ -172,8 +172,8 @@ namespace TALVEBEX
                 match = reg.Match(strComRecv);
                 if (match.Groups.Count == 5)
                 {
-                    LoadComboBoxSelectedIndex(HeartMode, (int)Convert.ToInt32(match.Groups[1].Value.ToString()), 1);
-                    LoadComboBoxSelectedIndex(hDataType, (int)Convert.ToInt32(match.Groups[2].Value.ToString()), 2);
+                    LoadComboBoxSelectedIndex(HeartMode, Convert.ToInt32(match.Groups[1].Value.ToString()), 1);
+                    LoadComboBoxSelectedIndex(hDataType, Convert.ToInt32(match.Groups[2].Value.ToString()), 2);
                     LoadTextBoxText(textBox_heart_time, match.Groups[4].Value.ToString());
                     LoadTextBoxText(textBox_heart_data, match.Groups[3].Value.ToString());
                 }
@@ -231,7 +231,7 @@ namespace TALVEBEX
                 match = reg.Match(strComRecv);
                 if (match.Groups.Count == 2)
                 {
-                    LoadComboBoxSelectedIndex(TCPModbusEn, (int)Convert.ToInt32(match.Groups[1].Value.ToString()), 1);
+                    LoadComboBoxSelectedIndex(TCPModbusEn, Convert.ToInt32(match.Groups[1].Value.ToString()), 1);
                 }
 
                 ReviseProgressBarValue(50);
@@ -427,9 +427,9 @@ namespace TALVEBEX
                     match = reg.Match(strComRecv);
                     if (match.Groups.Count == 4)
                     {
-                        LoadComboBoxSelectedIndex(linkMode, (int)Convert.ToInt32(match.Groups[1].Value.ToString()), 1);
-                        LoadComboBoxSelectedIndex(method, (int)Convert.ToInt32(match.Groups[2].Value.ToString()), 1);
-                        LoadComboBoxSelectedIndex(isReturnHead, (int)Convert.ToInt32(match.Groups[3].Value.ToString()), 1);
+                        LoadComboBoxSelectedIndex(linkMode, Convert.ToInt32(match.Groups[1].Value.ToString()), 1);
+                        LoadComboBoxSelectedIndex(method, Convert.ToInt32(match.Groups[2].Value.ToString()), 1);
+                        LoadComboBoxSelectedIndex(isReturnHead, Convert.ToInt32(match.Groups[3].Value.ToString()), 1);
                     }
                     // The path may contain quotes. It runs to the last quote before CR, since
                     // [^\r]* is greedy within the line.
@@ -448,7 +448,7 @@ namespace TALVEBEX
                     match = reg.Match(strComRecv);
                     if (match.Groups.Count == 2)
                     {
-                        int httpHeadLength = (int)Convert.ToInt32(match.Groups[1].Value.ToString());
+                        int httpHeadLength = Convert.ToInt32(match.Groups[1].Value.ToString());
                         if (httpHeadLength > 0)
                         {
                             string patternHttp = "\\+HTTPHEAD:(\\d+),\\\"([\\s\\S]{" + httpHeadLength.ToString() + "})\\\"";
@@ -473,7 +473,7 @@ namespace TALVEBEX
                     match = reg.Match(strComRecv);
                     if (match.Groups.Count == 4)
                     {
-                        pollMode = (int)Convert.ToInt32(match.Groups[1].Value.ToString());
+                        pollMode = Convert.ToInt32(match.Groups[1].Value.ToString());
                         modbusAddr = Convert.ToInt32(match.Groups[2].Value.ToString());
                         isModbus = pollMode > 0 ? 1 : 0;
                         LoadTextBoxText(PollingTime, match.Groups[3].Value.ToString());
@@ -496,9 +496,9 @@ namespace TALVEBEX
                         match = reg.Match(strComRecv);
                         if (match.Groups.Count == 4)
                         {
-                            int isPollOut = (int)Convert.ToInt32(match.Groups[1].Value.ToString());
-                            int switchOutAddr = (int)Convert.ToInt32(match.Groups[2].Value.ToString());
-                            int switchOutRegnum = (int)Convert.ToInt32(match.Groups[3].Value.ToString());
+                            int isPollOut = Convert.ToInt32(match.Groups[1].Value.ToString());
+                            int switchOutAddr = Convert.ToInt32(match.Groups[2].Value.ToString());
+                            int switchOutRegnum = Convert.ToInt32(match.Groups[3].Value.ToString());
                             if (isPollOut == 1)
                             {
                                 sendBytes[0] = (byte)modbusAddr;
@@ -531,9 +531,9 @@ namespace TALVEBEX
                         match = reg.Match(strComRecv);
                         if (match.Groups.Count == 4)
                         {
-                            int isPollIn = (int)Convert.ToInt32(match.Groups[1].Value.ToString());
-                            int switchInAddr = (int)Convert.ToInt32(match.Groups[2].Value.ToString());
-                            int switchInRegnum = (int)Convert.ToInt32(match.Groups[3].Value.ToString());
+                            int isPollIn = Convert.ToInt32(match.Groups[1].Value.ToString());
+                            int switchInAddr = Convert.ToInt32(match.Groups[2].Value.ToString());
+                            int switchInRegnum = Convert.ToInt32(match.Groups[3].Value.ToString());
                             if (isPollIn == 1)
                             {
                                 sendBytes[0] = (byte)modbusAddr;
@@ -566,9 +566,9 @@ namespace TALVEBEX
                         match = reg.Match(strComRecv);
                         if (match.Groups.Count == 4)
                         {
-                            int isPollOut = (int)Convert.ToInt32(match.Groups[1].Value.ToString());
-                            int analogOutAddr = (int)Convert.ToInt32(match.Groups[2].Value.ToString());
-                            int analogOutRegnum = (int)Convert.ToInt32(match.Groups[3].Value.ToString());
+                            int isPollOut = Convert.ToInt32(match.Groups[1].Value.ToString());
+                            int analogOutAddr = Convert.ToInt32(match.Groups[2].Value.ToString());
+                            int analogOutRegnum = Convert.ToInt32(match.Groups[3].Value.ToString());
                             if (isPollOut == 1)
                             {
                                 sendBytes[0] = (byte)modbusAddr;
@@ -601,9 +601,9 @@ namespace TALVEBEX
                         match = reg.Match(strComRecv);
                         if (match.Groups.Count == 4)
                         {
-                            int isPollIn = (int)Convert.ToInt32(match.Groups[1].Value.ToString());
-                            int analogInAddr = (int)Convert.ToInt32(match.Groups[2].Value.ToString());
-                            int analogInRegnum = (int)Convert.ToInt32(match.Groups[3].Value.ToString());
+                            int isPollIn = Convert.ToInt32(match.Groups[1].Value.ToString());
+                            int analogInAddr = Convert.ToInt32(match.Groups[2].Value.ToString());
+                            int analogInRegnum = Convert.ToInt32(match.Groups[3].Value.ToString());
                             if (isPollIn == 1)
                             {
                                 sendBytes[0] = (byte)modbusAddr;
@@ -775,7 +775,7 @@ namespace TALVEBEX
                         match = reg.Match(strComRecv);
                         if (match.Groups.Count == 2)
                         {
-                            LoadComboBoxSelectedIndex(CboEncrypt, (int)Convert.ToInt32(match.Groups[1].Value.ToString()));
+                            LoadComboBoxSelectedIndex(CboEncrypt, Convert.ToInt32(match.Groups[1].Value.ToString()));
                         }
                     }
                     SendbuffTemp = string.Concat(CommandstrHead, "AT+SYSTEMLOG?");
