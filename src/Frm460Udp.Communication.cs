@@ -400,7 +400,7 @@ namespace TALVEBEX
         private void ReviseProgressBarValue(Int32 ValueData)
         {
             LoadButtonVisible(Errorbutton, false);
-            LoadProgressBarValue(progressBar1, (int)ValueData);
+            LoadProgressBarValue(progressBar1, ValueData);
             if (ValueData != 0)
             {
                 ProgressBarHadData = true;
