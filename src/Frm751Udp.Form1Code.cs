@@ -87,22 +87,22 @@ namespace TALVEBEX
                     // bits are sent as the selected index, so the order of those combo box items
                     // must match the codes the device expects. Example: with parity index 1 and
                     // baud text 9600, port 1 becomes "AT+UARTCFG=1,9600,<len>,1,<stop>".
-                    atCmd = (CommandstrHead + "AT+UARTCFG=" + ((int)1).ToString() + "," + GetComboBoxText(comboBox_baud) + "," + ((int)GetComboBoxSelectedIndex(comboBox_data_len)).ToString()
-                    + "," + ((int)GetComboBoxSelectedIndex(comboBox_parity)).ToString() + "," + ((int)GetComboBoxSelectedIndex(comboBox_stop_bit)).ToString());
+                    atCmd = (CommandstrHead + "AT+UARTCFG=" + 1.ToString() + "," + GetComboBoxText(comboBox_baud) + "," + GetComboBoxSelectedIndex(comboBox_data_len).ToString()
+                    + "," + GetComboBoxSelectedIndex(comboBox_parity).ToString() + "," + GetComboBoxSelectedIndex(comboBox_stop_bit).ToString());
                     SendHandle(atCmd, true);
                     if (!AtCmdIsOK("OK", LeastWaitTime))
                     {
                         strError += "\r\n【串口1信息 设置失败】\r\n";
                     }
-                    atCmd = (CommandstrHead + "AT+UARTCFG=" + ((int)2).ToString() + "," + GetComboBoxText(comboBox_baud2) + "," + ((int)GetComboBoxSelectedIndex(comboBox_data_len2)).ToString()
-                    + "," + ((int)GetComboBoxSelectedIndex(comboBox_parity2)).ToString() + "," + ((int)GetComboBoxSelectedIndex(comboBox_stop_bit2)).ToString());
+                    atCmd = (CommandstrHead + "AT+UARTCFG=" + 2.ToString() + "," + GetComboBoxText(comboBox_baud2) + "," + GetComboBoxSelectedIndex(comboBox_data_len2).ToString()
+                    + "," + GetComboBoxSelectedIndex(comboBox_parity2).ToString() + "," + GetComboBoxSelectedIndex(comboBox_stop_bit2).ToString());
                     SendHandle(atCmd, true);
                     if (!AtCmdIsOK("OK", LeastWaitTime))
                     {
                         strError += "\r\n【串口2信息 设置失败】\r\n";
                     }
-                    atCmd = (CommandstrHead + "AT+UARTCFG=" + ((int)3).ToString() + "," + GetComboBoxText(comboBox_baud3) + "," + ((int)GetComboBoxSelectedIndex(comboBox_data_len3)).ToString()
-                    + "," + ((int)GetComboBoxSelectedIndex(comboBox_parity3)).ToString() + "," + ((int)GetComboBoxSelectedIndex(comboBox_stop_bit3)).ToString());
+                    atCmd = (CommandstrHead + "AT+UARTCFG=" + 3.ToString() + "," + GetComboBoxText(comboBox_baud3) + "," + GetComboBoxSelectedIndex(comboBox_data_len3).ToString()
+                    + "," + GetComboBoxSelectedIndex(comboBox_parity3).ToString() + "," + GetComboBoxSelectedIndex(comboBox_stop_bit3).ToString());
                     SendHandle(atCmd, true);
                     if (!AtCmdIsOK("OK", LeastWaitTime))
                     {
@@ -111,8 +111,8 @@ namespace TALVEBEX
                 }
                 else
                 {
-                    atCmd = (CommandstrHead + "AT+UARTCFG=" + GetComboBoxText(comboBox_baud) + "," + ((int)GetComboBoxSelectedIndex(comboBox_data_len)).ToString()
-                    + "," + ((int)GetComboBoxSelectedIndex(comboBox_parity)).ToString() + "," + ((int)GetComboBoxSelectedIndex(comboBox_stop_bit)).ToString());
+                    atCmd = (CommandstrHead + "AT+UARTCFG=" + GetComboBoxText(comboBox_baud) + "," + GetComboBoxSelectedIndex(comboBox_data_len).ToString()
+                    + "," + GetComboBoxSelectedIndex(comboBox_parity).ToString() + "," + GetComboBoxSelectedIndex(comboBox_stop_bit).ToString());
                     SendHandle(atCmd, true);
                     if (!AtCmdIsOK("OK", LeastWaitTime))
                     {
@@ -129,11 +129,11 @@ namespace TALVEBEX
                     // ignored. Any other index sends the text box value as it stands.
                     if (index == 0)
                     {
-                        atCmd = (CommandstrHead + "AT+UARTTIME=" + ((int)1).ToString() + "," + ((int)0).ToString());
+                        atCmd = (CommandstrHead + "AT+UARTTIME=" + 1.ToString() + "," + 0.ToString());
                     }
                     else
                     {
-                        atCmd = (CommandstrHead + "AT+UARTTIME=" + ((int)1).ToString() + "," + GetTextBoxText(this.uartPacketTime));
+                        atCmd = (CommandstrHead + "AT+UARTTIME=" + 1.ToString() + "," + GetTextBoxText(this.uartPacketTime));
                     }
                     SendHandle(atCmd, true);
                     if (!AtCmdIsOK("OK", 1500)) { strError += "\r\n 串口1分包时间 设置失败\r\n"; }
@@ -141,11 +141,11 @@ namespace TALVEBEX
                     index = GetComboBoxSelectedIndex(this.comboBoxUartPacket2);
                     if (index == 0)
                     {
-                        atCmd = (CommandstrHead + "AT+UARTTIME=" + ((int)2).ToString() + "," + ((int)0).ToString());
+                        atCmd = (CommandstrHead + "AT+UARTTIME=" + 2.ToString() + "," + 0.ToString());
                     }
                     else
                     {
-                        atCmd = (CommandstrHead + "AT+UARTTIME=" + ((int)2).ToString() + "," + GetTextBoxText(this.uartPacketTime2));
+                        atCmd = (CommandstrHead + "AT+UARTTIME=" + 2.ToString() + "," + GetTextBoxText(this.uartPacketTime2));
                     }
                     SendHandle(atCmd, true);
                     if (!AtCmdIsOK("OK", 1500)) { strError += "\r\n 串口2分包时间 设置失败\r\n"; }
@@ -153,11 +153,11 @@ namespace TALVEBEX
                     index = GetComboBoxSelectedIndex(this.comboBoxUartPacket3);
                     if (index == 0)
                     {
-                        atCmd = (CommandstrHead + "AT+UARTTIME=" + ((int)3).ToString() + "," + ((int)0).ToString());
+                        atCmd = (CommandstrHead + "AT+UARTTIME=" + 3.ToString() + "," + 0.ToString());
                     }
                     else
                     {
-                        atCmd = (CommandstrHead + "AT+UARTTIME=" + ((int)3).ToString() + "," + GetTextBoxText(this.uartPacketTime3));
+                        atCmd = (CommandstrHead + "AT+UARTTIME=" + 3.ToString() + "," + GetTextBoxText(this.uartPacketTime3));
                     }
                     SendHandle(atCmd, true);
                     if (!AtCmdIsOK("OK", 1500)) { strError += "\r\n 串口3分包时间 设置失败\r\n"; }
@@ -167,7 +167,7 @@ namespace TALVEBEX
                     int index = GetComboBoxSelectedIndex(this.comboBoxUartPacket);
                     if (index == 0)
                     {
-                        atCmd = (CommandstrHead + "AT+UARTTIME=" + ((int)0).ToString());
+                        atCmd = (CommandstrHead + "AT+UARTTIME=" + 0.ToString());
                     }
                     else
                     {
@@ -179,8 +179,8 @@ namespace TALVEBEX
 
                 // The heart mode and data type are indexes. The heartbeat data and interval are
                 // passed as typed, without quotes.
-                atCmd = (CommandstrHead + "AT+KEEPALIVE=" + ((int)GetComboBoxSelectedIndex(this.HeartMode)).ToString() +
-                    "," + ((int)GetComboBoxSelectedIndex(this.hDataType)).ToString() +
+                atCmd = (CommandstrHead + "AT+KEEPALIVE=" + GetComboBoxSelectedIndex(this.HeartMode).ToString() +
+                    "," + GetComboBoxSelectedIndex(this.hDataType).ToString() +
                     "," + GetTextBoxText(textBox_heart_data) + "," + GetTextBoxText(textBox_heart_time));
                 SendHandle(atCmd, true);
                 if (!AtCmdIsOK("OK", 1500))
@@ -308,7 +308,7 @@ namespace TALVEBEX
                     {
                         ReviseProgressBarValue(40);
                         atCmd = (CommandstrHead + "AT+TCPCFG=" + GetTextBoxText(textBox_local_IP_port) + "," + GetTextBoxText(textBox_Sever_ip_port) +
-                        "," + ((int)NetTypeIndex).ToString() + "," + GetTextBoxText(textBox_Sever_ip));
+                        "," + NetTypeIndex.ToString() + "," + GetTextBoxText(textBox_Sever_ip));
                         SendHandle(atCmd, true);
                         if (!AtCmdIsOK("OK", LeastWaitTime))
                         {
@@ -319,7 +319,7 @@ namespace TALVEBEX
                     {
                         ReviseProgressBarValue(45);
                         atCmd = (CommandstrHead + "AT+TCPCFG=" + GetTextBoxText(textBox_local_IP_port) + "," + GetTextBoxText(textBox_Sever_ip_port) +
-                        "," + ((int)NetTypeIndex).ToString() + ",\"" + GetTextBoxText(textBox_Sever_ip) + "\"");
+                        "," + NetTypeIndex.ToString() + ",\"" + GetTextBoxText(textBox_Sever_ip) + "\"");
                         SendHandle(atCmd, true);
                         if (!AtCmdIsOK("OK", LeastWaitTime))
                         {
@@ -358,7 +358,7 @@ namespace TALVEBEX
                 ReviseProgressBarValue(55);
                 // The DHCP setting is taken from a combo box index: 0 or 1. The address, gateway,
                 // mask and DNS are sent even when DHCP is chosen.
-                atCmd = (CommandstrHead + "AT+IPCONFIG=" + ((int)GetComboBoxSelectedIndex(this.checkBox1_DHCP)).ToString() + "," + GetTextBoxText(textBox_local_IP) +
+                atCmd = (CommandstrHead + "AT+IPCONFIG=" + GetComboBoxSelectedIndex(this.checkBox1_DHCP).ToString() + "," + GetTextBoxText(textBox_local_IP) +
                         "," + GetTextBoxText(textBox_gate) + "," + GetTextBoxText(textBox_mask) + "," + GetTextBoxText(textBox_DNS));
                 SendHandle(atCmd, true);
                 if (!AtCmdIsOK("OK", LeastWaitTime))
@@ -366,8 +366,8 @@ namespace TALVEBEX
                     strError += "\r\n【本地IP 设置失败】\r\n";
                 }
                 ReviseProgressBarValue(60);
-                atCmd = (CommandstrHead + "AT+REGIS=" + ((int)GetComboBoxSelectedIndex(this.comboBox_DTUID_mode)).ToString() + "," + ((int)GetComboBoxSelectedIndex(this.RegisterMode)).ToString()
-                    + "," + ((int)GetComboBoxSelectedIndex(this.rDataType)).ToString() + "," + GetTextBoxText(textBox_DTUID_data));
+                atCmd = (CommandstrHead + "AT+REGIS=" + GetComboBoxSelectedIndex(this.comboBox_DTUID_mode).ToString() + "," + GetComboBoxSelectedIndex(this.RegisterMode).ToString()
+                    + "," + GetComboBoxSelectedIndex(this.rDataType).ToString() + "," + GetTextBoxText(textBox_DTUID_data));
                 SendHandle(atCmd, true);
                 if (!AtCmdIsOK("OK", LeastWaitTime))
                 {
@@ -378,7 +378,7 @@ namespace TALVEBEX
                 // higher.
                 if (VersionNum >= 225)
                 {
-                    atCmd = (CommandstrHead + "AT+REGISLOCATION=" + ((int)GetComboBoxSelectedIndex(this.regisLocation)).ToString());
+                    atCmd = (CommandstrHead + "AT+REGISLOCATION=" + GetComboBoxSelectedIndex(this.regisLocation).ToString());
                     SendHandle(atCmd, true);
                     if (!AtCmdIsOK("OK", 1500))
                     {
@@ -387,7 +387,7 @@ namespace TALVEBEX
                 }
 
                 ReviseProgressBarValue(70);
-                atCmd = (CommandstrHead + "AT+TCPMODBUS=" + ((int)this.GetComboBoxSelectedIndex(TCPModbusEn)).ToString());
+                atCmd = (CommandstrHead + "AT+TCPMODBUS=" + this.GetComboBoxSelectedIndex(TCPModbusEn).ToString());
                 SendHandle(atCmd, true);
                 if (!AtCmdIsOK("OK", LeastWaitTime))
                 {
