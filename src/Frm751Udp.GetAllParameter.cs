@@ -135,7 +135,7 @@ namespace TALVEBEX
                 }
                 // The 754 model reports three serial ports, each on its own numbered line. Other
                 // models report one port on a single line, so each needs its own pattern.
-                if (deviceType == 754)
+                if (deviceType == DeviceType.DTU754)
                 {
                     r_version = new Regex("\\+UARTCFG:\\r\\n1:(\\d+),(\\d),(\\d),(\\d)\\r\\n2:(\\d+),(\\d),(\\d),(\\d)\\r\\n3:(\\d+),(\\d),(\\d),(\\d)\\r\\n");   //匹配串口信息
                     m_version = r_version.Match(strComRecv);
@@ -236,7 +236,7 @@ namespace TALVEBEX
                     LoadComboBoxSelectedIndex(CboRestart, Convert.ToInt32(m_version.Groups[3].Value.ToString()));
                 }
                 // Only the 755 model reports pin multiplexing.
-                if (deviceType == 755)
+                if (deviceType == DeviceType.DTU755)
                 {
                     r_version = new Regex("\\+PINMUX:(\\d)\\r\\n");   //匹配引脚复用信息
                     m_version = r_version.Match(strComRecv);
