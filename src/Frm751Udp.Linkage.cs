@@ -215,7 +215,7 @@ namespace TALVEBEX
                 // thread. Names that match neither type set deviceType back to its initial value.
                 if (userEquipArry[index].name.Contains("755"))
                 {
-                    deviceType = 755;
+                    deviceType = DeviceType.DTU755;
                    
                     this.BeginInvoke((Action)(() => {
                         panel8.Size = new Size(406,79);    
@@ -226,7 +226,7 @@ namespace TALVEBEX
                 }
                 else if (userEquipArry[index].name.Contains("754"))
                 {
-                    deviceType = 754;
+                    deviceType = DeviceType.DTU754;
                   
                     this.BeginInvoke((Action)(() => {
                         panel8.Size = new Size(406, 52);
