@@ -104,8 +104,8 @@ namespace TALVEBEX._894D
                     // The declared length must equal the number of characters captured between the
                     // quotes. On a mismatch the field is cleared and an error is noted. Because .
                     // stops at line breaks, the value and its closing quote must sit on one line.
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtCaCrt = match.Groups[3].Value.ToString().ToString();
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtCaCrt = match.Groups[3].Value.ToString();
                     else
                     {
                         errStr += "\r\n CA 证书读取错误";
@@ -116,8 +116,8 @@ namespace TALVEBEX._894D
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtClientCrt = match.Groups[3].Value.ToString().ToString();
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtClientCrt = match.Groups[3].Value.ToString();
                     else
                     {
                         errStr += "\r\n client 证书读取错误";
@@ -128,8 +128,8 @@ namespace TALVEBEX._894D
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtClientKeyCrt = match.Groups[3].Value.ToString().ToString();
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtClientKeyCrt = match.Groups[3].Value.ToString();
                     else
                     {
                         errStr += "\r\n key 证书读取错误";
@@ -140,8 +140,8 @@ namespace TALVEBEX._894D
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtClientPwd = match.Groups[3].Value.ToString().ToString();
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtClientPwd = match.Groups[3].Value.ToString();
                     else
                     {
                         errStr += "\r\n password 读取错误";
