@@ -35,8 +35,8 @@ namespace TALVEBEX._894D
                     // The declared length must equal the length of the captured text. On a
                     // mismatch the field is cleared and an error is queued. The capture runs to
                     // the last quote on the same line, since . does not match a newline.
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtCaCrt = match.Groups[3].Value.ToString().ToString(); 
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtCaCrt = match.Groups[3].Value.ToString(); 
                     else
                     {
                         errStr += "\r\n CA 证书读取错误";
@@ -49,8 +49,8 @@ namespace TALVEBEX._894D
                 if (match.Groups.Count == 4)
                 {
 
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtClientCrt = match.Groups[3].Value.ToString().ToString(); 
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtClientCrt = match.Groups[3].Value.ToString(); 
                     else
                     {
                         
@@ -62,8 +62,8 @@ namespace TALVEBEX._894D
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtClientKeyCrt = match.Groups[3].Value.ToString().ToString(); 
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtClientKeyCrt = match.Groups[3].Value.ToString(); 
                     else
                     {
                         errStr += "\r\n key 证书读取错误";
@@ -74,8 +74,8 @@ namespace TALVEBEX._894D
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtClientPwd = match.Groups[3].Value.ToString().ToString();
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtClientPwd = match.Groups[3].Value.ToString();
                     else
                     {
                         errStr += "\r\n password 读取错误";
