@@ -40,8 +40,8 @@ namespace TALVEBEX._894D
                     // The declared length must equal the number of captured characters. For
                     // example, "+CERTIFICATE: 0,1,5,"abcde"" passes because 5 equals 5. On a
                     // mismatch the field is cleared rather than left holding partial text.
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtCaCrt = match.Groups[3].Value.ToString().ToString();
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtCaCrt = match.Groups[3].Value.ToString();
                     else
                     {
                         errStr += "\r\n CA 证书读取错误";
@@ -52,8 +52,8 @@ namespace TALVEBEX._894D
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtClientCrt = match.Groups[3].Value.ToString().ToString();
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtClientCrt = match.Groups[3].Value.ToString();
                     else
                     {
                         errStr += "\r\n client 证书读取错误";
@@ -64,8 +64,8 @@ namespace TALVEBEX._894D
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtClientKeyCrt = match.Groups[3].Value.ToString().ToString();
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtClientKeyCrt = match.Groups[3].Value.ToString();
                     else
                     {
                         errStr += "\r\n key 证书读取错误";
@@ -76,8 +76,8 @@ namespace TALVEBEX._894D
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().ToString().Length)
-                        bOP.TxtClientPwd = match.Groups[3].Value.ToString().ToString();
+                    if (Convert.ToInt32(match.Groups[2].Value.ToString()) == match.Groups[3].Value.ToString().Length)
+                        bOP.TxtClientPwd = match.Groups[3].Value.ToString();
                     else
                     {
                         errStr += "\r\n password 读取错误";
