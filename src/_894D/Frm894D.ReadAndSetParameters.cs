@@ -433,8 +433,7 @@ namespace TALVEBEX._894D
                     {
                         return false;
                     }
-                    var bb = (crt.Length - 800);
-                    crt = crt.Substring(800, bb);
+                    crt = crt.Substring(800, crt.Length - 800);
 
                 }
                 else
