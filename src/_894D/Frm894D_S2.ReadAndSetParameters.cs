@@ -845,33 +845,33 @@ namespace TALVEBEX._894D
         /// </summary>
         private void SetSocket1_WEBSOCKET_Parmeter(int c)
         {
-            String sss = "";
+            String strSendData = "";
             int i = c + 1;
             if (!SetParmeter("AT+DTUMODE=" + chnOP[c].CboWorkMode.ToString() + "," + i.ToString() + "\r\n"))
             {
                 errStr += "\r\n配置 通道" + i.ToString() + " 工作模式  错误";
             }
-            sss = "AT+HTTPURL=" + (c + 1).ToString() + "," + chnOP[c].HTTPURL2;
-            SerialPortWrite(sss, true);
+            strSendData = "AT+HTTPURL=" + (c + 1).ToString() + "," + chnOP[c].HTTPURL2;
+            SerialPortWrite(strSendData, true);
             if (!AtCmdIsOK("OK", 1500))
             {
                 errStr += " 通道" + (c + 1).ToString() + " HTTP URL  设置失败 \r\n";
             }
 
-            sss = "AT+KEEPALIVE=" + chnOP[c].TxtHeartTime + "," + Convert.ToInt32(chnOP[c].CboHeartIsHex).ToString() + "," + "\"" + chnOP[c].TxtHeartData + "\"" + "," + (c + 1).ToString();
-            SerialPortWrite(sss, true);
+            strSendData = "AT+KEEPALIVE=" + chnOP[c].TxtHeartTime + "," + Convert.ToInt32(chnOP[c].CboHeartIsHex).ToString() + "," + "\"" + chnOP[c].TxtHeartData + "\"" + "," + (c + 1).ToString();
+            SerialPortWrite(strSendData, true);
             if (!AtCmdIsOK("OK", 1500))
             {
                 errStr += " 通道" + (c + 1).ToString() + " 心跳 设置失败 \r\n";
             }
-            sss = "AT+DTUID=" + chnOP[c].CboRegistSendMode.ToString() + "," + chnOP[c].CboRegistInfo.ToString() + "," + chnOP[c].CboRegistIsHex.ToString() + "," + "\"" + chnOP[c].TxtRegistData + "\"" + "," + (c + 1).ToString();
-            SerialPortWrite(sss, true);
+            strSendData = "AT+DTUID=" + chnOP[c].CboRegistSendMode.ToString() + "," + chnOP[c].CboRegistInfo.ToString() + "," + chnOP[c].CboRegistIsHex.ToString() + "," + "\"" + chnOP[c].TxtRegistData + "\"" + "," + (c + 1).ToString();
+            SerialPortWrite(strSendData, true);
             if (!AtCmdIsOK("OK", 1500))
             {
                 errStr += " 通道" + (c + 1).ToString() + " 注册包 设置失败 \r\n";
             }
-            sss = "AT+WEBSOCKET=" + chnOP[c].CboWebFormat.ToString() + "," + (c + 1).ToString();
-            SerialPortWrite(sss, true);
+            strSendData = "AT+WEBSOCKET=" + chnOP[c].CboWebFormat.ToString() + "," + (c + 1).ToString();
+            SerialPortWrite(strSendData, true);
             if (!AtCmdIsOK("OK", 1500))
             {
                 errStr += " 通道" + (c + 1).ToString() + " websocket数据格式 设置失败 \r\n";
