@@ -299,14 +299,11 @@ namespace TALVEBEX._894D
                     this.CboBaudrate.SelectedIndex = baudrate894;
 
                     //保存串口数据
-                    int dataLen894 = Settings.Default.ComParity_894D_Save;
-                    this.CboDataLen.SelectedIndex = dataLen894;
+                    this.CboDataLen.SelectedIndex = Settings.Default.ComParity_894D_Save;
 
-                    int parity894 = Settings.Default.ComData_894D_Save;
-                    this.CboParity.SelectedIndex = parity894;
+                    this.CboParity.SelectedIndex = Settings.Default.ComData_894D_Save;
 
-                    int stopBit894 = Settings.Default.ComStop_894D_Save;
-                    this.CboStopBit.SelectedIndex = stopBit894;
+                    this.CboStopBit.SelectedIndex = Settings.Default.ComStop_894D_Save;
 
                     //通道信息
                     this.chnOP[0] = Settings.Default.Channel_1_894D_S3_Save;
@@ -337,18 +334,14 @@ namespace TALVEBEX._894D
             try
             {
                 {
-                    int baudrate894 = CboBaudrate.SelectedIndex;
-                    Settings.Default.ComBaudRate_894D_Save = baudrate894;
+                    Settings.Default.ComBaudRate_894D_Save = CboBaudrate.SelectedIndex;
 
                     //保存串口数据
-                    int dataLen894 = CboDataLen.SelectedIndex;
-                    Settings.Default.ComParity_894D_Save = dataLen894;
+                    Settings.Default.ComParity_894D_Save = CboDataLen.SelectedIndex;
 
-                    int parity894 = CboParity.SelectedIndex;
-                    Settings.Default.ComData_894D_Save = parity894;
+                    Settings.Default.ComData_894D_Save = CboParity.SelectedIndex;
 
-                    int stopBit894 = CboStopBit.SelectedIndex;
-                    Settings.Default.ComStop_894D_Save = stopBit894;
+                    Settings.Default.ComStop_894D_Save = CboStopBit.SelectedIndex;
 
                     Settings.Default.Channel_1_894D_S3_Save = chnOP[0];
                     Settings.Default.Channel_2_894D_S3_Save = chnOP[1];
