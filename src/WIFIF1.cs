@@ -484,10 +484,10 @@ namespace TALVEBEX
             ICMPEn.SelectedIndex = Properties.Settings.Default.ICMPEnSave;
 
             // The STA and AP mode boxes both load from the same setting, wifimodeSave.
-            wifimode.SelectedIndex = (int)Properties.Settings.Default.wifimodeSave;
+            wifimode.SelectedIndex = Properties.Settings.Default.wifimodeSave;
             WIFISSID.Text = Properties.Settings.Default.WIFISSIDSave;
             WIFIPassword.Text = Properties.Settings.Default.WIFIPasswordSave;
-            DHCP.SelectedIndex = (int)Properties.Settings.Default.DHCPSave;
+            DHCP.SelectedIndex = Properties.Settings.Default.DHCPSave;
             LocalIp.Text = Properties.Settings.Default.LocalIpSave;
             Gateway.Text = Properties.Settings.Default.GatewaySave;
             SubMask.Text = Properties.Settings.Default.SubMaskSave;
@@ -498,10 +498,10 @@ namespace TALVEBEX
             LocalPort.Text = Properties.Settings.Default.LocalPortSave;
             // This is the same setting as wifimode above. SaveParmeterHandle writes wifimode1
             // last, so after a save both boxes come back with the AP selection.
-            wifimode1.SelectedIndex = (int)Properties.Settings.Default.wifimodeSave;
+            wifimode1.SelectedIndex = Properties.Settings.Default.wifimodeSave;
             WIFISSID1.Text = Properties.Settings.Default.WIFISSIDSave1;
             WIFIPassword1.Text = Properties.Settings.Default.WIFIPasswordSave1;
-            DHCP1.SelectedIndex = (int)Properties.Settings.Default.DHCPSave1;
+            DHCP1.SelectedIndex = Properties.Settings.Default.DHCPSave1;
             LocalIp1.Text = Properties.Settings.Default.LocalIpSave1;
             Gateway1.Text = Properties.Settings.Default.GatewaySave1;
             SubMask1.Text = Properties.Settings.Default.SubMaskSave1;
