@@ -474,7 +474,7 @@ namespace TALVEBEX
                         return false;
                     }
                     Thread.Sleep(100);
-                    Count += (int)100;
+                    Count += 100;
                 }
                 return false;
             }
