@@ -415,7 +415,7 @@ namespace TALVEBEX
                     // folded and hidden.
                     case 0:
                     case 7:
-                        FoldAllTableModule(NewObject, 15);
+                        FoldAllTableModule(NewObject, ChannelControlSequenceTotoal);
                         break;
                     case 1:
                         ChooseTCPUDPWorkMode(NewObject);
@@ -479,7 +479,7 @@ namespace TALVEBEX
         {
             try
             {
-                FoldAllTableModule(NewObject, 15);
+                FoldAllTableModule(NewObject, ChannelControlSequenceTotoal);
                 DisplayTableModule(NewObject, WorkModeDispllay.HideMasterPanel, ControlSequence.Reserve_Group);
                 // The mode's own connection section opens unfolded. Register, heartbeat and
                 // conversion appear as folded headers only.
@@ -508,7 +508,7 @@ namespace TALVEBEX
         {
             try
             {
-                FoldAllTableModule(NewObject, 15);
+                FoldAllTableModule(NewObject, ChannelControlSequenceTotoal);
                 DisplayTableModule(NewObject, WorkModeDispllay.HideMasterPanel, ControlSequence.Reserve_Group);
                 // In MQTT mode only the connection section opens. Subscribe, publish, will and the
                 // shared groups stay folded.
@@ -539,7 +539,7 @@ namespace TALVEBEX
         {
             try
             {
-                FoldAllTableModule(NewObject, 15);
+                FoldAllTableModule(NewObject, ChannelControlSequenceTotoal);
                 DisplayTableModule(NewObject, WorkModeDispllay.DiaplayAll, ControlSequence.Cloud_Group);
                 DisplayTableModule(NewObject, WorkModeDispllay.HideMasterPanel, ControlSequence.Register_Group);
                 DisplayTableModule(NewObject, WorkModeDispllay.HideMasterPanel, ControlSequence.Heart_Group);
@@ -564,7 +564,7 @@ namespace TALVEBEX
         {
             try
             {
-                FoldAllTableModule(NewObject, 15);
+                FoldAllTableModule(NewObject, ChannelControlSequenceTotoal);
                 DisplayTableModule(NewObject, WorkModeDispllay.DiaplayAll, ControlSequence.Cloud_Group);
                 DisplayTableModule(NewObject, WorkModeDispllay.HideMasterPanel, ControlSequence.Register_Group);
                 DisplayTableModule(NewObject, WorkModeDispllay.HideMasterPanel, ControlSequence.Heart_Group);
@@ -583,7 +583,7 @@ namespace TALVEBEX
         {
             try
             {
-                FoldAllTableModule(NewObject, 15);
+                FoldAllTableModule(NewObject, ChannelControlSequenceTotoal);
                 // HTTP mode shows only its own parameter section plus the three shared folded
                 // headers. It has no reserve group.
                 DisplayTableModule(NewObject, WorkModeDispllay.DiaplayAll, ControlSequence.HTTP_Group);
@@ -600,7 +600,7 @@ namespace TALVEBEX
         {
             try
             {
-                FoldAllTableModule(NewObject, 15);
+                FoldAllTableModule(NewObject, ChannelControlSequenceTotoal);
                 // Aliyun mode reuses the subscribe and publish sections as folded headers, next to
                 // its own connection parameters.
                 DisplayTableModule(NewObject, WorkModeDispllay.DiaplayAll, ControlSequence.ALY_Group);
