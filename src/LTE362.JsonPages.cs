@@ -653,7 +653,7 @@ namespace TALVEBEX
                     JsonPanelState = 1;
                 arg[0] = JsonPanelState;
 
-                myThread.Start((object)arg);//Add para
+                myThread.Start(arg);//Add para
             }
             catch (Exception me)
             {
@@ -686,7 +686,7 @@ namespace TALVEBEX
 
                 arg[0] = JsonPanelState;
 
-                myThread.Start((object)arg);//Add para
+                myThread.Start(arg);//Add para
             }
             catch (Exception me)
             {
