@@ -32,7 +32,7 @@ namespace TALVEBEX
                 Properties.Settings.Default.TCPModbusEn2Mode = this.TCPModbus2.Checked;
                 Properties.Settings.Default.TCPModbusEn3Mode = this.TCPModbus3.Checked;
                 Properties.Settings.Default.TCPModbusEn4Mode = this.TCPModbus4.Checked;
-                Properties.Settings.Default.PollModeSave_362 =((System.Windows.Forms.ComboBox)this.PollMode).SelectedIndex;
+                Properties.Settings.Default.PollModeSave_362 =this.PollMode.SelectedIndex;
                 Properties.Settings.Default.PollingTimeMode=this.PollingTime.Text;
                 Properties.Settings.Default.textBox_DsctimeInformation=this.textBox_Dsctime.Text;
                 Properties.Settings.Default.RelinkTimeMode=this.RelinkTime.Text;
