@@ -666,7 +666,7 @@ strsend = strsend + "\"" + GetTextBoxText(PhoneNumber)+ "\"";
             LoadCheckBoxChecked(PollStrFormat, true);
             // The poll command always ends with ",1". Its first field is the poll mode index and
             // its second the polling interval text.
-            strsend = "AT+POLL="+Convert.ToInt32(GetComboBoxSelectedIndex(PollMode)).ToString() + "," + GetTextBoxText(PollingTime) +",1";
+            strsend = "AT+POLL="+GetComboBoxSelectedIndex(PollMode).ToString() + "," + GetTextBoxText(PollingTime) +",1";
 
             SerialPortWrite(strsend, true);
             if (!AtCmdIsOK("OK", 1500))
@@ -744,17 +744,17 @@ strsend = strsend + "\"" + GetTextBoxText(PhoneNumber)+ "\"";
                 }
             }
             // From here on a missing OK is ignored with no message.
-            strsend = "AT+SENDID=" + Convert.ToInt32(GetComboBoxSelectedIndex(ChannelProcotol));
+            strsend = "AT+SENDID=" + GetComboBoxSelectedIndex(ChannelProcotol);
             SerialPortWrite(strsend, true);
             if (!AtCmdIsOK("OK", 1500))
             {
             }
-            strsend = "AT+CACHE=" + Convert.ToInt32(GetComboBoxSelectedIndex(CacheSaveMode));
+            strsend = "AT+CACHE=" + GetComboBoxSelectedIndex(CacheSaveMode);
             SerialPortWrite(strsend, true);
             if (!AtCmdIsOK("OK", 1500))
             {
             }
-            strsend = "AT+AUTOSTATUS=" + Convert.ToInt32(GetComboBoxSelectedIndex(ConnectReport)) + "," + Convert.ToInt32(GetComboBoxSelectedIndex(ATReadyReport));
+            strsend = "AT+AUTOSTATUS=" + GetComboBoxSelectedIndex(ConnectReport) + "," + GetComboBoxSelectedIndex(ATReadyReport);
             SerialPortWrite(strsend, true);
             if (!AtCmdIsOK("OK", 1500))
             {
