@@ -279,10 +279,8 @@ namespace TALVEBEX
             }
             //AT+ALYMQTT
             value = "";
-            // GetComboBoxSelectedIndex already gives a number, so Convert.ToInt32 leaves it
-            // unchanged. The product key, device secret and device name are each quoted, in that
-            // order.
-            value = "AT+ALYMQTT=" + Convert.ToInt32(GetComboBoxSelectedIndex(ALYStateModeSelected1)).ToString() + ",\"" + GetTextBoxText(ALYProductKey1) + "\",\"" + GetTextBoxText(ALYDeviceSecret1) + "\",\"" + GetTextBoxText(ALYDeviceName1) + "\",1";
+            // The product key, device secret and device name are each quoted, in that order.
+            value = "AT+ALYMQTT=" + GetComboBoxSelectedIndex(ALYStateModeSelected1).ToString() + ",\"" + GetTextBoxText(ALYProductKey1) + "\",\"" + GetTextBoxText(ALYDeviceSecret1) + "\",\"" + GetTextBoxText(ALYDeviceName1) + "\",1";
             SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
@@ -336,7 +334,7 @@ namespace TALVEBEX
             // last.
             string value = "";
             //HTTP模式
-            value = "AT+HTTPEN=1," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPMode1)).ToString() + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPHeadMode1)).ToString() + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPReconnectMode1)).ToString();
+            value = "AT+HTTPEN=1," + GetComboBoxSelectedIndex(HTTPMode1).ToString() + "," + GetComboBoxSelectedIndex(HTTPHeadMode1).ToString() + "," + GetComboBoxSelectedIndex(HTTPReconnectMode1).ToString();
             SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
@@ -927,7 +925,7 @@ namespace TALVEBEX
             value = "";
             // The ALYMQTT fields go in the same order as channel 1: mode index, product key,
             // device secret, device name, channel.
-            value = "AT+ALYMQTT=" + Convert.ToInt32(GetComboBoxSelectedIndex(ALYStateModeSelected2)).ToString() + ",\"" + GetTextBoxText(ALYProductKey2) + "\",\"" + GetTextBoxText(ALYDeviceSecret2) + "\",\"" + GetTextBoxText(ALYDeviceName2) + "\",2";
+            value = "AT+ALYMQTT=" + GetComboBoxSelectedIndex(ALYStateModeSelected2).ToString() + ",\"" + GetTextBoxText(ALYProductKey2) + "\",\"" + GetTextBoxText(ALYDeviceSecret2) + "\",\"" + GetTextBoxText(ALYDeviceName2) + "\",2";
             SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
@@ -979,7 +977,7 @@ namespace TALVEBEX
             value = "";
             // The channel number is the first field of HTTPEN, followed by the mode, head mode and
             // reconnect indexes.
-            value = "AT+HTTPEN=2," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPMode2)).ToString() + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPHeadMode2)).ToString() + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPReconnectMode2)).ToString();
+            value = "AT+HTTPEN=2," + GetComboBoxSelectedIndex(HTTPMode2).ToString() + "," + GetComboBoxSelectedIndex(HTTPHeadMode2).ToString() + "," + GetComboBoxSelectedIndex(HTTPReconnectMode2).ToString();
             SerialPortWrite(value, true);
             if (AtCmdIsOK("OK", 1500) == true)
             {
