@@ -420,7 +420,7 @@ namespace TALVEBEX
 
             // The product key, device secret and device name go to the device as quoted text in
             // that order, taken exactly as typed.
-            str = "AT+ALYMQTT=" + Convert.ToInt32(GetComboBoxSelectedIndex(ALYStateModeSelected3)) + ",\"" + GetTextBoxText(ALYProductKey3) + "\",\"" + GetTextBoxText(ALYDeviceSecret3) + "\",\"" + GetTextBoxText(ALYDeviceName3) + "\",3";
+            str = "AT+ALYMQTT=" + GetComboBoxSelectedIndex(ALYStateModeSelected3) + ",\"" + GetTextBoxText(ALYProductKey3) + "\",\"" + GetTextBoxText(ALYDeviceSecret3) + "\",\"" + GetTextBoxText(ALYDeviceName3) + "\",3";
             SerialPortWrite(str, true);
             if (AtCmdIsOK("OK", 1500))
             {
@@ -477,7 +477,7 @@ namespace TALVEBEX
             String str;
             str = "";
 
-            str = "AT+HTTPEN=3," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPMode3)) + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPHeadMode3)) + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPReconnectMode3));
+            str = "AT+HTTPEN=3," + GetComboBoxSelectedIndex(HTTPMode3) + "," + GetComboBoxSelectedIndex(HTTPHeadMode3) + "," + GetComboBoxSelectedIndex(HTTPReconnectMode3);
             SerialPortWrite(str, true);
             if (AtCmdIsOK("OK", 1500))
             {
@@ -1037,7 +1037,7 @@ namespace TALVEBEX
 
             //阿里
             str = "";
-            str = "AT+ALYMQTT=" + Convert.ToInt32(GetComboBoxSelectedIndex(ALYStateModeSelected4)) + ",\"" + GetTextBoxText(ALYProductKey4) + "\",\"" + GetTextBoxText(ALYDeviceSecret4) + "\",\"" + GetTextBoxText(ALYDeviceName4) + "\",4";
+            str = "AT+ALYMQTT=" + GetComboBoxSelectedIndex(ALYStateModeSelected4) + ",\"" + GetTextBoxText(ALYProductKey4) + "\",\"" + GetTextBoxText(ALYDeviceSecret4) + "\",\"" + GetTextBoxText(ALYDeviceName4) + "\",4";
             SerialPortWrite(str, true);
             if (AtCmdIsOK("OK", 1500))
             {
@@ -1090,7 +1090,7 @@ namespace TALVEBEX
             String str;
             str = "";
 
-            str = "AT+HTTPEN=4," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPMode4)) + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPHeadMode4)) + "," + Convert.ToInt32(GetComboBoxSelectedIndex(HTTPReconnectMode4));
+            str = "AT+HTTPEN=4," + GetComboBoxSelectedIndex(HTTPMode4) + "," + GetComboBoxSelectedIndex(HTTPHeadMode4) + "," + GetComboBoxSelectedIndex(HTTPReconnectMode4);
             SerialPortWrite(str, true);
             if (AtCmdIsOK("OK", 1500))
             {
