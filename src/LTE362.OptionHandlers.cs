@@ -744,14 +744,14 @@ namespace TALVEBEX
             }
             else
             {
-                Font fnot = new Font(FontFamily.GenericMonospace, 11, FontStyle.Bold);
+                Font font = new Font(FontFamily.GenericMonospace, 11, FontStyle.Bold);
 
                 // The start offset is taken before appending, so the selection covers exactly the
                 // new text.
-                int foece = textBox_comrev.Text.Length;
+                int start = textBox_comrev.Text.Length;
 
                 textBox_comrev.AppendText(str);
-                textBox_comrev.Select(foece, str.Length);
+                textBox_comrev.Select(start, str.Length);
 
                 Color color1 = Color.DarkGray;
                 // Keywords are checked in this order: success, then failure or error, then warning
@@ -763,14 +763,14 @@ namespace TALVEBEX
                 else if (str.Contains("警告") || str.Contains("提示"))
                     color1 = Color.Orange;
                 else
-                    fnot = new Font(FontFamily.GenericMonospace, 9, FontStyle.Bold);
+                    font = new Font(FontFamily.GenericMonospace, 9, FontStyle.Bold);
 
                 textBox_comrev.SelectionColor = color1;
 
                 // The same range is selected again before the font is set, so colour and font
                 // apply to the same span.
-                textBox_comrev.Select(foece, str.Length);
-                textBox_comrev.SelectionFont = fnot;
+                textBox_comrev.Select(start, str.Length);
+                textBox_comrev.SelectionFont = font;
 
                 // Update forces an immediate repaint, so a burst of messages is drawn as each one
                 // arrives.
