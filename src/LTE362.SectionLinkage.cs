@@ -210,26 +210,26 @@ namespace TALVEBEX
         {
             try
             {
-                int TableNumnber = (int)Sequence;
+                int TableNumber = (int)Sequence;
                 switch (Mode)
                 {
                     case WorkModeDispllay.HideAll:
-                        NewObject.LabelName[TableNumnber].Text = NewObject.LabelText_fold[TableNumnber];
-                        NewObject.LabelPanelName[TableNumnber].Visible = false;
-                        NewObject.PanelName[TableNumnber].Visible = false;
-                        NewObject.PanelVisible[TableNumnber] = false;
+                        NewObject.LabelName[TableNumber].Text = NewObject.LabelText_fold[TableNumber];
+                        NewObject.LabelPanelName[TableNumber].Visible = false;
+                        NewObject.PanelName[TableNumber].Visible = false;
+                        NewObject.PanelVisible[TableNumber] = false;
                         break;
                     case WorkModeDispllay.HideMasterPanel:
-                        NewObject.LabelName[TableNumnber].Text = NewObject.LabelText_fold[TableNumnber];
-                        NewObject.LabelPanelName[TableNumnber].Visible = true;
-                        NewObject.PanelName[TableNumnber].Visible = false;
-                        NewObject.PanelVisible[TableNumnber] = false;
+                        NewObject.LabelName[TableNumber].Text = NewObject.LabelText_fold[TableNumber];
+                        NewObject.LabelPanelName[TableNumber].Visible = true;
+                        NewObject.PanelName[TableNumber].Visible = false;
+                        NewObject.PanelVisible[TableNumber] = false;
                         break;
                     case WorkModeDispllay.DiaplayAll:
-                        NewObject.LabelName[TableNumnber].Text = NewObject.LabelText_Unfold[TableNumnber];
-                        NewObject.LabelPanelName[TableNumnber].Visible = true;
-                        NewObject.PanelName[TableNumnber].Visible = true;
-                        NewObject.PanelVisible[TableNumnber] = true;
+                        NewObject.LabelName[TableNumber].Text = NewObject.LabelText_Unfold[TableNumber];
+                        NewObject.LabelPanelName[TableNumber].Visible = true;
+                        NewObject.PanelName[TableNumber].Visible = true;
+                        NewObject.PanelVisible[TableNumber] = true;
                         break;
                     // An undefined mode value leaves the section exactly as it was and only logs.
                     default:
