@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Drawing;
 using System.Timers;
-using System.Timers;
 
 namespace TALVEBEX
 {
