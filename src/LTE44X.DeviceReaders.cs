@@ -19,9 +19,9 @@ namespace TALVEBEX
             {
                 byte[] WIFI_NetDHCPG_Result = new byte[VOLTAGE];
                 byte length = ((byte)((15 * 2) + 9));
-                byte[] AskWIFI_NetDHCPGCmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), DHCP_G, 15);
+                byte[] AskWIFI_NetDHCPGCmd = AskParmeterFucntion(dev_addr, FunctionCode03, DHCP_G, 15);
                 SendDataToSerialPort(AskWIFI_NetDHCPGCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 30, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 30, WatiTime))
                 {
                     string strData = "";
                     // Text stops at the first zero byte, or after 70 characters if no zero byte is
@@ -57,9 +57,9 @@ namespace TALVEBEX
             {
                 byte[] WIFI_NetDHCPS_Result = new byte[VOLTAGE];
                 byte length = ((byte)((15 * 2) + 9));
-                byte[] AskWIFI_NetDHCPSCmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), DHCP_S, 15);
+                byte[] AskWIFI_NetDHCPSCmd = AskParmeterFucntion(dev_addr, FunctionCode03, DHCP_S, 15);
                 SendDataToSerialPort(AskWIFI_NetDHCPSCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 30, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 30, WatiTime))
                 {
                     string strData = "";
                     for (int i = 0; i < 70; i++)
@@ -91,9 +91,9 @@ namespace TALVEBEX
             {
                 byte[] ASK_WIFI_NetResult = new byte[VOLTAGE];
                 byte length = ((byte)((15 * 2) + 9));
-                byte[] RATypeCmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), DHCP_DNS, 15);
+                byte[] RATypeCmd = AskParmeterFucntion(dev_addr, FunctionCode03, DHCP_DNS, 15);
                 SendDataToSerialPort(RATypeCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 30, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 30, WatiTime))
                 {
                     string strData = "";
                     for (int i = 0; i < 70; i++)
@@ -125,9 +125,9 @@ namespace TALVEBEX
             {
                 byte[] WIFI_NetDHCPS_Result = new byte[VOLTAGE];
                 byte length = ((byte)((1 * 2) + 9));
-                byte[] AskCmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), REPORTTIME, 1);
+                byte[] AskCmd = AskParmeterFucntion(dev_addr, FunctionCode03, REPORTTIME, 1);
                 SendDataToSerialPort(AskCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, WatiTime))
                 {
                     // Register values are big-endian 16-bit. For example, 0x01 0x2C gives 1*256 +
                     // 44 = 300.
@@ -149,9 +149,9 @@ namespace TALVEBEX
             {
                 byte[] WIFI_NetDHCPS_Result = new byte[VOLTAGE];
                 byte length = ((byte)((1 * 2) + 9));
-                byte[] AskCmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), REPORTTYPE, 1);
+                byte[] AskCmd = AskParmeterFucntion(dev_addr, FunctionCode03, REPORTTYPE, 1);
                 SendDataToSerialPort(AskCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, WatiTime))
                 {
                     int type = (response[3] * 256) + response[4];
                     // The raw value is used directly as the combo index. A value beyond the item
@@ -178,9 +178,9 @@ namespace TALVEBEX
             {
                 byte[] TestBOOLEAN_Result = new byte[VOLTAGE];
                 byte length = ((byte)((DIGITAL_INPUT * 2) + 9));
-                byte[] WriteTestBoolentConmand = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), USERLABLE, DIGITAL_INPUT);
+                byte[] WriteTestBoolentConmand = AskParmeterFucntion(dev_addr, FunctionCode03, USERLABLE, DIGITAL_INPUT);
                 SendDataToSerialPort(WriteTestBoolentConmand);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), KEY, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, KEY, WatiTime))
                 {
                     UserLableTextString = "";
                     // Exactly DIGITAL_INPUT bytes are copied, with no stop at a zero byte, so
@@ -210,7 +210,7 @@ namespace TALVEBEX
                 byte length = 3;
                 byte[] RATypeCmd = SendTrainCyclostyle(dev_addr, null, SWITCHOUTPUTENABLE, 4, length);
                 SendDataToSerialPort(RATypeCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 8, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 8, WatiTime))
                 {
                     // Each switch takes two bytes. Only 0xFF 0xFF counts as index 0; every other
                     // pair, including 0x00 0x00, selects index 1.
@@ -264,7 +264,7 @@ namespace TALVEBEX
                 byte length = 3;
                 byte[] RATypeCmd = SendTrainCyclostyle(dev_addr, null, SWITCHINPUTENABLE, 4, length);
                 SendDataToSerialPort(RATypeCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 8, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 8, WatiTime))
                 {
                     if (response[3] == 255 && response[4] == 255)
                     {
@@ -317,7 +317,7 @@ namespace TALVEBEX
                 byte length = 3;
                 byte[] RATypeCmd = SendTrainCyclostyle(dev_addr, null, TEMPERATUREENABLE, 1, length);
                 SendDataToSerialPort(RATypeCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, WatiTime))
                 {
                     if (response[3] == 255 && response[4] == 255)
                     {
@@ -344,7 +344,7 @@ namespace TALVEBEX
                 byte length = 3;
                 byte[] RATypeCmd = SendTrainCyclostyle(dev_addr, null, TEMPERATUREDATA, 3, length);
                 SendDataToSerialPort(RATypeCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 6, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 6, WatiTime))
                 {
                     // Byte 3 of the mode register is not used. The mode index comes from the low
                     // byte alone.
@@ -382,7 +382,7 @@ namespace TALVEBEX
                 byte length = 3;
                 byte[] RATypeCmd = SendTrainCyclostyle(dev_addr, null, VOLTAGEENABLE, 4, length);
                 SendDataToSerialPort(RATypeCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 8, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 8, WatiTime))
                 {
                     if (response[3] == 255 && response[4] == 255)
                     {
@@ -433,7 +433,7 @@ namespace TALVEBEX
                 byte length = 3;
                 byte[] RATypeCmd = SendTrainCyclostyle(dev_addr, null, VOLTAGEDATA, 3, length);
                 SendDataToSerialPort(RATypeCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 6, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 6, WatiTime))
                 {
                     this.LoadComboBoxSelectedIndex(comboBox20, (int)response[4]);
                     // Big-endian unsigned 16-bit values. For example, 0x01 0xF4 gives 500.
@@ -456,7 +456,7 @@ namespace TALVEBEX
                 byte length = 3;
                 byte[] RATypeCmd = SendTrainCyclostyle(dev_addr, null, CURRENTENABLE, 4, length);
                 SendDataToSerialPort(RATypeCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 8, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 8, WatiTime))
                 {
                     if (response[3] == 255 && response[4] == 255)
                     {
@@ -507,7 +507,7 @@ namespace TALVEBEX
                 byte length = 3;
                 byte[] RATypeCmd = SendTrainCyclostyle(dev_addr, null, CURRENTDATA, 3, length);
                 SendDataToSerialPort(RATypeCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 6, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 6, WatiTime))
                 {
                     this.LoadComboBoxSelectedIndex(comboBox37, (int)response[4]);
                     this.LoadTextBoxText(textBox59, ((response[5] * 256) + response[6]).ToString());
@@ -529,11 +529,11 @@ namespace TALVEBEX
             {
                 byte[] Read_MicoComplaion_Result = new byte[VOLTAGE];
                 byte length = ((byte)(30 * 2 + 9));
-                byte[] Read_MicoComplaion_Cmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), MICOCOMPLATION, 30);
+                byte[] Read_MicoComplaion_Cmd = AskParmeterFucntion(dev_addr, FunctionCode03, MICOCOMPLATION, 30);
                 SendDataToSerialPort(Read_MicoComplaion_Cmd);
                 // Thirty registers come back as 60 text bytes, and this read waits 2000 ms longer
                 // than the usual WatiTime.
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 60, WatiTime + 2000))
+                if (WaitRespondData(dev_addr, FunctionCode03, 60, WatiTime + 2000))
                 {
                     string strData = "";
                     int dd = 0;
@@ -634,9 +634,9 @@ namespace TALVEBEX
             {
                 byte[] WIFI_FMSVersion_Result = new byte[VOLTAGE];
                 byte length = ((byte)(30 * 2 + 9));
-                byte[] Read_WIFI_FMSVersion_Cmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), TransModeVersion, 30);
+                byte[] Read_WIFI_FMSVersion_Cmd = AskParmeterFucntion(dev_addr, FunctionCode03, TransModeVersion, 30);
                 SendDataToSerialPort(Read_WIFI_FMSVersion_Cmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 60, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 60, WatiTime))
                 {
                     int dd = 0;
                     // Same leading CR/LF skip as the module version read. Here the normal WatiTime
@@ -696,9 +696,9 @@ namespace TALVEBEX
             {
                 byte[] ResetTime_Result = new byte[VOLTAGE];
                 byte length = ((byte)((1 * 2) + 9));
-                byte[] Reset_Time_Cmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), RELINKTIME, 1);
+                byte[] Reset_Time_Cmd = AskParmeterFucntion(dev_addr, FunctionCode03, RELINKTIME, 1);
                 SendDataToSerialPort(Reset_Time_Cmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, WatiTime))
                 {
                     int time = (response[3] * 256) + response[4];
                     this.LoadTextBoxText(RelinkTime, Convert.ToString(time));
@@ -721,9 +721,9 @@ namespace TALVEBEX
             {
                 byte[] ResetTime_Result = new byte[VOLTAGE];
                 byte length = ((byte)((1 * 2) + 9));
-                byte[] Reset_Time_Cmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), RELINKOUTTIME, 1);
+                byte[] Reset_Time_Cmd = AskParmeterFucntion(dev_addr, FunctionCode03, RELINKOUTTIME, 1);
                 SendDataToSerialPort(Reset_Time_Cmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, WatiTime))
                 {
                     int time = (response[3] * 256) + response[4];
                     this.LoadTextBoxText(RelinkOutTime, Convert.ToString(time));
@@ -746,9 +746,9 @@ namespace TALVEBEX
             {
                 byte[] ResetTime_Result = new byte[VOLTAGE];
                 byte length = ((byte)((1 * 2) + 9));
-                byte[] Reset_Time_Cmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), RECEIVEOUTTIME, 1);
+                byte[] Reset_Time_Cmd = AskParmeterFucntion(dev_addr, FunctionCode03, RECEIVEOUTTIME, 1);
                 SendDataToSerialPort(Reset_Time_Cmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, WatiTime))
                 {
                     int time = (response[3] * 256) + response[4];
                     this.LoadTextBoxText(ReceiveOutTimes, Convert.ToString(time));
@@ -771,9 +771,9 @@ namespace TALVEBEX
             {
                 byte[] ResetTime_Result = new byte[VOLTAGE];
                 byte length = ((byte)((1 * 2) + 9));
-                byte[] Reset_Time_Cmd = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), RESETTIME, 1);
+                byte[] Reset_Time_Cmd = AskParmeterFucntion(dev_addr, FunctionCode03, RESETTIME, 1);
                 SendDataToSerialPort(Reset_Time_Cmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, WatiTime))
                 {
                     int time = (response[3] * 256) + response[4];
                     this.LoadTextBoxText(ResetTime, Convert.ToString(time));
@@ -796,9 +796,9 @@ namespace TALVEBEX
             try
             {
                 byte length = ((byte)((8 * 2) + 9));
-                byte[] WriteTestBoolentConmand = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), IMEINUMBER, 8);
+                byte[] WriteTestBoolentConmand = AskParmeterFucntion(dev_addr, FunctionCode03, IMEINUMBER, 8);
                 SendDataToSerialPort(WriteTestBoolentConmand);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 16, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 16, WatiTime))
                 {
                     String IMEINumberString = "";
                     // All 16 bytes are copied as characters. Zero padding is kept and is not
@@ -824,9 +824,9 @@ namespace TALVEBEX
             try
             {
                 byte length = ((byte)((10 * 2) + 9));
-                byte[] WriteTestBoolentConmand = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), ICCIDREGISTER, 10);
+                byte[] WriteTestBoolentConmand = AskParmeterFucntion(dev_addr, FunctionCode03, ICCIDREGISTER, 10);
                 SendDataToSerialPort(WriteTestBoolentConmand);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 20, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 20, WatiTime))
                 {
                     String CCIDNumberString = "";
                     // All 20 bytes become characters, with no stop at zero bytes.
@@ -851,9 +851,9 @@ namespace TALVEBEX
             try
             {
                 byte length = ((byte)((1 * 2) + 9));
-                byte[] WriteTestBoolentConmand = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), CSQREGISTER, 1);
+                byte[] WriteTestBoolentConmand = AskParmeterFucntion(dev_addr, FunctionCode03, CSQREGISTER, 1);
                 SendDataToSerialPort(WriteTestBoolentConmand);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, WatiTime))
                 {
                     // The value is shown exactly as it is read, with no scaling.
                     int hotCold = (response[3] * 256) + response[4];
@@ -875,9 +875,9 @@ namespace TALVEBEX
             try
             {
                 byte length = ((byte)((3 * 2) + 9));
-                byte[] WriteTestBoolentConmand = AskParmeterFucntion(dev_addr, ((byte)FunctionCode03), BASESTATION, 3);
+                byte[] WriteTestBoolentConmand = AskParmeterFucntion(dev_addr, FunctionCode03, BASESTATION, 3);
                 SendDataToSerialPort(WriteTestBoolentConmand);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 6, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 6, WatiTime))
                 {
                     // LAC is shown as 4 hex digits and the cell ID as 8. For example, 0x12 0x34
                     // shows "1234".
@@ -909,7 +909,7 @@ namespace TALVEBEX
                 byte[] askGPSin = SendTrainCyclostyle(dev_addr, null, GPSENABLE, 1, length);
                 SendDataToSerialPort(askGPSin);
                 // This read waits a fixed 600 ms instead of WatiTime.
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, 600))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, 600))
                 {
                     // This flag uses the opposite encoding to the switch registers: only 0x00 0x00
                     // selects index 0, and any other value selects index 1.
@@ -939,7 +939,7 @@ namespace TALVEBEX
                 byte[] Aks_Individual_Data = new byte[30];
                 byte[] askGPSInformation = SendTrainCyclostyle(dev_addr, null, GPSInformation, 4, length);
                 SendDataToSerialPort(askGPSInformation);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 8, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 8, WatiTime))
                 {
                     // The byte count must be 8, meaning two 4-byte floats. Any other count returns
                     // false without touching the boxes.
@@ -975,7 +975,7 @@ namespace TALVEBEX
                 byte[] Aks_Individual_Data = new byte[30];
                 byte[] askGPSInformation = SendTrainCyclostyle(dev_addr, null, 21504, 1, length);
                 SendDataToSerialPort(askGPSInformation);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, WatiTime))
                 {
 
                     // Big-endian 16-bit value. 0x00 0x3C shows 60.
@@ -1000,7 +1000,7 @@ namespace TALVEBEX
 
                 SendDataToSerialPort(askTCPMODBUSEn);
 
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, WatiTime))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, WatiTime))
                 {
                     // Only the exact value 0x0001 selects index 1. Every other value, including
                     // 0xFFFF, shows index 0.
@@ -1031,7 +1031,7 @@ namespace TALVEBEX
                 byte[] LtesetPlatform = SendTrainCyclostyle(dev_addr, null, LTEsetPlatform, 1, length);
                 SendDataToSerialPort(LtesetPlatform);
 
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, 600))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, 600))
                 {
                     // Zero means index 0 and any non-zero value means index 1, with a fixed 600 ms
                     // wait, like the GPS enable read.
@@ -1061,7 +1061,7 @@ namespace TALVEBEX
                 byte[] askIOsetPlatform = SendTrainCyclostyle(dev_addr, null, IOsetPlatform, 1, length);
                 SendDataToSerialPort(askIOsetPlatform);
 
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, 600))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, 600))
                 {
                     if (response[3] == 0 && response[4] == 0)
                     {
@@ -1090,7 +1090,7 @@ namespace TALVEBEX
 
                 SendDataToSerialPort(askUpdatet);
 
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 2, 600))
+                if (WaitRespondData(dev_addr, FunctionCode03, 2, 600))
                 {
 
                     // Same zero or non-zero mapping as the platform reads above.
@@ -1127,7 +1127,7 @@ namespace TALVEBEX
                 byte length = 3;
                 byte[] RATypeCmd = SendTrainCyclostyle(dev_addr, null, ReportInforamtion, 20, length);
                 SendDataToSerialPort(RATypeCmd);
-                if (WaitRespondData(dev_addr, ((byte)FunctionCode03), 40, 2000))
+                if (WaitRespondData(dev_addr, FunctionCode03, 40, 2000))
                 {
                     // A byte count other than 40 means the groups cannot be split into fours, so
                     // nothing is loaded and every combo box keeps its previous value.
