@@ -433,7 +433,7 @@ namespace TALVEBEX
             // SerialPortWatiTime also sets the poll step in WaitRespondData, so changing it
             // changes both the read gather time and the timeout granularity.
             Thread.Sleep(SerialPortWatiTime);
-            int n = (int)serialPort1.BytesToRead;
+            int n = serialPort1.BytesToRead;
             byte[] buf = new byte[n];//声明一个临时数组存储当前来的串口数据
             serialPort1.Read(buf, 0, n);//读取缓冲数据
 
