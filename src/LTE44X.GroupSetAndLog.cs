@@ -1196,9 +1196,7 @@ namespace TALVEBEX
             long lTime = long.Parse(timestamp + "0000000");
             TimeSpan toNow = new TimeSpan(lTime);
             // The fixed 8-hour addition applies no matter which time zone the PC is set to.
-            DateTime targetDt = dateTime.Add(toNow).AddHours(8);
-
-            return targetDt;
+            return dateTime.Add(toNow).AddHours(8);
         }
 
         /// <summary>
