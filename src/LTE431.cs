@@ -3544,8 +3544,7 @@ namespace TALVEBEX
         //获取当前系统日期
         public static string GetNowTimeStrMore()
         {
-            string dateStr = System.DateTime.Now.ToString("G");
-            return dateStr;
+            return System.DateTime.Now.ToString("G");
         }
         /// <summary>
         /// Adds a timestamp-based file name to the folder path. The "G" format depends on the
