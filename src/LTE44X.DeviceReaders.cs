@@ -996,7 +996,7 @@ namespace TALVEBEX
             try
             {
                 byte length = 3;
-                byte[] askTCPMODBUSEn = SendTrainCyclostyle(dev_addr, null, 8704, 1, length);
+                byte[] askTCPMODBUSEn = SendTrainCyclostyle(dev_addr, null, TCPMODBUSEn, 1, length);
 
                 SendDataToSerialPort(askTCPMODBUSEn);
 
