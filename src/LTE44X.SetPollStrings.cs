@@ -45,7 +45,7 @@ namespace TALVEBEX
                 // Register count 1 must match writedata.Length / 2. Changing the payload size
                 // without changing this count gives a frame whose byte count and register count
                 // disagree.
-                byte[] Packdate = CommandArrangeFunction(dev_addr, cmd, 0x2200, writedata, 1);
+                byte[] Packdate = CommandArrangeFunction(dev_addr, cmd, TCPMODBUSEn, writedata, 1);
                 SendDataToSerialPort(Packdate);
                 // Waits up to WatiTime for a reply with function code 0x10. A timeout or a
                 // mismatched reply is only printed; there is no retry and the setting on the
