@@ -666,7 +666,7 @@ namespace TALVEBEX
 
                 int stat = 0x03;
                 byte state = Convert.ToByte(stat);
-                byte[] byte_frames = SendTrainCyclostyle(dev_addr, null, 0x0110, 4, state);
+                byte[] byte_frames = SendTrainCyclostyle(dev_addr, null, TIME_NORMAL, 4, state);
                 SendDataToSerialPort(byte_frames);
                 if (WaitRespondData(dev_addr, 3, 8, WatiTime))
                 {
@@ -754,7 +754,7 @@ namespace TALVEBEX
                 // giving the 8 bytes written.
                 byteSendData[6] = 0x00;
                 byteSendData[7] = (byte)week;
-                byte[] byte_frames = SendTrainCyclostyle(dev_addr, byteSendData, 0x0110, 4, state);
+                byte[] byte_frames = SendTrainCyclostyle(dev_addr, byteSendData, TIME_NORMAL, 4, state);
                 SendDataToSerialPort(byte_frames);
                 if (!WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
@@ -1234,7 +1234,7 @@ namespace TALVEBEX
 
                 int stat = 0x03;
                 byte state = Convert.ToByte(stat);
-                byte[] byte_frames = SendTrainCyclostyle(dev_addr, null, 0x2200, 1, state);
+                byte[] byte_frames = SendTrainCyclostyle(dev_addr, null, TCPMODBUSEn, 1, state);
                 SendDataToSerialPort(byte_frames);
                 if (WaitRespondData(dev_addr, 0x03, 2, WatiTime))
                 {
