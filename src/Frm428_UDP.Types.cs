@@ -15,7 +15,7 @@ namespace TALVEBEX
         public enum Eum7Byte_LoRa { LoRa_EncryptKey = 0x3040 }
     }
 
-    /// <summary>Report types of the active report page (Frm428.9.cs).</summary>
+    /// <summary>Report types of the active report page (Frm428.GetNetworkAndPolls.cs).</summary>
     public enum REPORTTYPE { DISABLE = 0, FAULT = 2, LOW_VOLT = 3, RECV_COM_TIMEOUT = 4, ICCID = 7 }
 
     public static class ConstValue { public const int MAX_BUF_LEN = 1024; }
