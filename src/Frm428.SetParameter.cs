@@ -417,9 +417,7 @@ namespace TALVEBEX
                     AddressData[1] = 0x01;
                 }
 
-                // Register 0x2200 is given as a literal here, not through a named constant like
-                // the other setters.
-                byte[] sendCommand = CommandArrangeFunction(dev_addr, length, 0x2200, AddressData, 1); //数据传送函数形成指令
+                byte[] sendCommand = CommandArrangeFunction(dev_addr, length, TCPMODBUSEn, AddressData, 1); //数据传送函数形成指令
                 SendDataToSerialPort(sendCommand);
 
                 if (!WaitRespondData(dev_addr, 0x10, WatiTime))  //等待返回信息命令区分=0x10
