@@ -1079,8 +1079,7 @@ namespace TALVEBEX
 
                     btTemp[1] = 0X01;
                 }
-                // Register 8704 is given as a literal here, not as a named constant.
-                byte[] Pack_Cmddata = CommandArrangeFunction(dev_addr, secCmdNumber, 8704, btTemp, 1);
+                byte[] Pack_Cmddata = CommandArrangeFunction(dev_addr, secCmdNumber, TCPMODBUSEn, btTemp, 1);
                 SendDataToSerialPort(Pack_Cmddata);
                 if (WaitRespondData(dev_addr, 16, WatiTime) == false)
                 {
