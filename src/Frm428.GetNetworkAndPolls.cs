@@ -477,7 +477,7 @@ namespace TALVEBEX
                 int ttes = 0x03;
 
                 byte text = (byte)ttes;
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, 0x2200, 1, text);
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, TCPMODBUSEn, 1, text);
                 SendDataToSerialPort(txBuffer);
 
                 WaitRespondData(dev_addr, 3, 2, 600);
