@@ -1151,9 +1151,7 @@ namespace TALVEBEX
                     length[1] = 1;
                 }
 
-                // The command code is a literal here rather than a SubContrlFrame member. Any
-                // change to the device's code table must be made here by hand.
-                byte[] sendcommandbuf = CommandArrangeFunction(dev_addr, datalen, 8704, length, 1);
+                byte[] sendcommandbuf = CommandArrangeFunction(dev_addr, datalen, TCPMODBUSEn, length, 1);
 
                 UdpSendFunction(sendcommandbuf);
 
@@ -1238,8 +1236,7 @@ namespace TALVEBEX
                     length[1] = 2;
                 }
 
-                // This is a literal command code, like the TCP Modbus one, and is not drawn from
-                // the enum.
+                // This is a literal command code and is not drawn from the enum.
                 byte[] sendcommandbuf = CommandArrangeFunction(dev_addr, datalen, 25680, length, 1);
 
                 UdpSendFunction(sendcommandbuf);
