@@ -319,9 +319,8 @@ namespace TALVEBEX
 					py[0]=0x00;
 					py[1]=0x01;//en one
 				}
-				// 0x2200 is written here as a literal register. py[1] is 0 for the first combo
-				// item and 1 for any other.
-				byte[] CmdStr=CommandArrangeFunction(dev_addr,addr,0x2200,py,1);
+				// py[1] is 0 for the first combo item and 1 for any other.
+				byte[] CmdStr=CommandArrangeFunction(dev_addr,addr,TCPMODBUSEn,py,1);
 				UdpSendFunction(CmdStr);
 				if(!WaitRespondData(dev_addr,0x10,WatiTime))
 				{
