@@ -486,7 +486,7 @@ namespace TALVEBEX
                 int offset = 3;
                 byte dataLen = (byte)offset;
 
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, 0X2200, 1, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, TCPMODBUSEn, 1, dataLen);
                 UdpSendFunction(send_single_register);
 
                 WaitRespondData(dev_addr, 3, 2, 600);
