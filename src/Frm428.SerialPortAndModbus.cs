@@ -353,7 +353,7 @@ namespace TALVEBEX
                 {
                     int stat = 3;
                     byte b_stat = (byte)stat;
-                    byte[] arr = SendTrainCyclostyle(search_cnt, null, 0x1200, 30, b_stat);
+                    byte[] arr = SendTrainCyclostyle(search_cnt, null, DEVICE_NAME, 30, b_stat);
                     SendDataToSerialPort(arr);//发送
                     if (WaitRespondData(search_cnt, stat, 4 * 15, SearchDeviceWaitTime) == true)
                     {
@@ -697,7 +697,7 @@ namespace TALVEBEX
                 // The device clock is read from register 272 (0x110), the same register CheckTime
                 // writes, as 4 registers or 8 bytes.
                 byte[] mybuf = new byte[VOLTAGE];
-                if (readModBusAddress(4, 272, ref mybuf, 0x03) == false)
+                if (readModBusAddress(4, TIME_NORMAL, ref mybuf, 0x03) == false)
                 {
                     return;
                 }
@@ -879,7 +879,7 @@ namespace TALVEBEX
                     arr[7] = 0x07;
                 // Eight bytes are written as 4 registers at 0x110: year, month, day, hour, minute,
                 // second, 0, day of week.
-                byte[] arr1 = SendTrainCyclostyle(dev_addr, arr, 0x110, 4, b_stat);
+                byte[] arr1 = SendTrainCyclostyle(dev_addr, arr, TIME_NORMAL, 4, b_stat);
                 SendDataToSerialPort(arr1);
                 bool bo = WaitRespondData(dev_addr, 0x10, WatiTime);
                 if (!bo)
@@ -1133,7 +1133,7 @@ namespace TALVEBEX
 
                 int stat = 0x03;
                 byte b_stat = (byte)stat;
-                byte[] arr = SendTrainCyclostyle(dev_addr, null, 0x1200, dev_reg_len, b_stat);
+                byte[] arr = SendTrainCyclostyle(dev_addr, null, DEVICE_NAME, dev_reg_len, b_stat);
                 SendDataToSerialPort(arr);//发送
                 if (WaitRespondData(dev_addr, 3, 4 * 15, WatiTime) == false)
                 {
@@ -1180,7 +1180,7 @@ namespace TALVEBEX
                 //请求发送
                 int stat = 0x03;
                 byte b_stat = (byte)stat;
-                byte[] arr = SendTrainCyclostyle(dev_addr, null, 0x300, 2, b_stat);
+                byte[] arr = SendTrainCyclostyle(dev_addr, null, UART_CFG, 2, b_stat);
                 SendDataToSerialPort(arr);//发送
 
                 WaitRespondData(dev_addr, 3, 4, WatiTime);
