@@ -489,7 +489,7 @@ namespace TALVEBEX
                 TempByte.CopyTo(AddressData, 0);
                 byte[] sendCommand;
 
-                sendCommand = SendTrainCyclostyle(dev_addr, AddressData, 0x1200, 30, command); //数据传送函数形成指令
+                sendCommand = SendTrainCyclostyle(dev_addr, AddressData, DEVICE_NAME, 30, command); //数据传送函数形成指令
                 SendDataToSerialPort(sendCommand);
 
                 if (!WaitRespondData(dev_addr, 0x10, WatiTime))  //等待返回信息命令区分=0x10
