@@ -483,7 +483,7 @@ namespace TALVEBEX
 
                 // 4 registers from address 272 give 8 bytes: year, month, day, hour, minute,
                 // second, then two more. CheckTime writes the same block.
-                if (!readModBusAddress(4, 272, ref usartReadLen))
+                if (!readModBusAddress(4, TIME_NORMAL, ref usartReadLen))
                 {
                     return;
                 }
@@ -681,7 +681,7 @@ namespace TALVEBEX
                     arr1[7] = 0x07;
                 // 4 registers (8 bytes) are written at 272, the same block ReadCurrentTime reads
                 // back.
-                byte[] arr = SendTrainCyclostyle(dev_addr, arr1, 272, 4, CMD);
+                byte[] arr = SendTrainCyclostyle(dev_addr, arr1, TIME_NORMAL, 4, CMD);
                 UdpSendFunction(arr);
 
                 if (!WaitRespondData(dev_addr, 1500))
@@ -909,7 +909,7 @@ namespace TALVEBEX
 
                 // dev_reg_len registers are read from 0x1200. The name bytes follow the count byte
                 // at offset 3.
-                byte[] arr = SendTrainCyclostyle(dev_addr, null, 0x1200, dev_reg_len, CMD);
+                byte[] arr = SendTrainCyclostyle(dev_addr, null, DEVICE_NAME, dev_reg_len, CMD);
                 UdpSendFunction(arr);
 
                 //等待应答
