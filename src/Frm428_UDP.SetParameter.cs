@@ -369,7 +369,7 @@ namespace TALVEBEX
                 // PC's locale.
                 byte[] buf1 = Encoding.Default.GetBytes(textBox_devname2.Text);
                 buf1.CopyTo(py, 0);
-                byte[] CmdStr = SendTrainCyclostyle(dev_addr, py, 0x1200, 15 * 2, head);
+                byte[] CmdStr = SendTrainCyclostyle(dev_addr, py, DEVICE_NAME, 15 * 2, head);
                 UdpSendFunction(CmdStr); 
                 if (!WaitRespondData(dev_addr, 0x10, WatiTime))
                 {
