@@ -18,7 +18,7 @@ namespace TALVEBEX
             {
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
 
@@ -183,7 +183,7 @@ namespace TALVEBEX
             {
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
 
@@ -305,7 +305,7 @@ namespace TALVEBEX
             {
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
                 byte _btnNumber = (byte)BtnNumber;
 
                 // This uses the same request layout as rule 5 but reads the CONDITION_CTL7 block.
@@ -424,7 +424,7 @@ namespace TALVEBEX
             {
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
 
@@ -744,7 +744,7 @@ namespace TALVEBEX
                 int Cnt = 0;
                 int DecimalSs;
 
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
 
@@ -787,7 +787,7 @@ namespace TALVEBEX
             {
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
 
@@ -858,7 +858,7 @@ namespace TALVEBEX
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
 
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
                 int regnum = 0;
@@ -921,7 +921,7 @@ namespace TALVEBEX
 
                 int Cnt = 0;
 
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
 
@@ -974,7 +974,7 @@ namespace TALVEBEX
             {
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
 
@@ -1055,7 +1055,7 @@ namespace TALVEBEX
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
 
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
 
@@ -1104,7 +1104,7 @@ namespace TALVEBEX
             {
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
 
@@ -1143,7 +1143,7 @@ namespace TALVEBEX
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
 
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
 
@@ -1194,7 +1194,7 @@ namespace TALVEBEX
             {
                 byte[] ReceiveDataArry = new byte[VOLTAGE];
                 int Cnt = 0;
-                int BtnNumber = (int)0x03;
+                int BtnNumber = 0x03;
 
                 byte _btnNumber = (byte)BtnNumber;
                 byte[] SendArry = SendTrainCyclostyle(dev_addr, null, MQTTSSL, 1, _btnNumber);
