@@ -100,7 +100,7 @@ namespace TALVEBEX
         {
             try
             {
-                int var_Add = (int)0x03;
+                int var_Add = 0x03;
                 byte sendCount = (byte)(var_Add);
                 byte[] szBufResult = SendTrainCyclostyle(dev_addr, null, LoRa_WorkMode, 1, sendCount);
                 UdpSendFunction(szBufResult);
@@ -137,7 +137,7 @@ namespace TALVEBEX
         {
             try
             {
-                int var_Add = (int)0x03;
+                int var_Add = 0x03;
                 byte sendCount = (byte)(var_Add);
                 byte[] szBufResult = SendTrainCyclostyle(dev_addr, null, LoRa_WeakUpSleep, 1, sendCount);
                 UdpSendFunction(szBufResult);
@@ -196,7 +196,7 @@ namespace TALVEBEX
         {
             try
             {
-                int var_Add = (int)0x03;
+                int var_Add = 0x03;
                 byte sendCount = (byte)(var_Add);
                 byte[] szBufResult = SendTrainCyclostyle(dev_addr, null, LoRa_AirSpeed, 1, sendCount);
                 UdpSendFunction(szBufResult);
