@@ -545,21 +545,21 @@ namespace TALVEBEX
                     for (int i = 0; i < 10; i++)
                     {
                         //显示类型
-                        BlockingLoadComboBoxSelectedIndex(ReportTypeArry[i], (int)GetReportType(response[2 + 4 * i + 2]));
+                        BlockingLoadComboBoxSelectedIndex(ReportTypeArry[i], GetReportType(response[2 + 4 * i + 2]));
 
                         // The same type byte decides both the shown type and how the start address
                         // and length boxes are filled.
-                        switch ((int)GetReportType(response[2 + 4 * i + 2]))
+                        switch (GetReportType(response[2 + 4 * i + 2]))
                         {
 
                             case 0x02:                                                                  //RTC日期时钟，一种显示模式，指示起始地址，和长度为最大长度
                             case 0x03:
-                                BlockingLoadComboBoxSelectedIndex(ReportStartAddressArry[i], (int)GetReportStartAddress(response[2 + 4 * i + 2]));
+                                BlockingLoadComboBoxSelectedIndex(ReportStartAddressArry[i], GetReportStartAddress(response[2 + 4 * i + 2]));
                                 // The length index is 8 minus the length byte minus the start
                                 // address. For example, a length of 4 and a start of 2 give index
                                 // 2.
                                 BlockingLoadComboBoxSelectedIndex(ReportAddressLenArry[i], 8 - response[2 + 4 * i + 4] -
-                                    (int)GetReportStartAddress(response[2 + 4 * i + 2]));
+                                    GetReportStartAddress(response[2 + 4 * i + 2]));
                                 break;
                             //IMEI，ICCID,固定长度，没有起始地址
                             case 0x04:                                                                  //IMEI
@@ -584,8 +584,8 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    BlockingLoadComboBoxSelectedIndex(ReportStartAddressArry[i], (int)GetReportStartAddress(response[2 + 4 * i + 2]));
-                                    int x = (8 - response[2 + 4 * i + 4] - (int)GetReportStartAddress(response[2 + 4 * i + 2]));
+                                    BlockingLoadComboBoxSelectedIndex(ReportStartAddressArry[i], GetReportStartAddress(response[2 + 4 * i + 2]));
+                                    int x = (8 - response[2 + 4 * i + 4] - GetReportStartAddress(response[2 + 4 * i + 2]));
                                     // A length of zero clears the selection with -1. Otherwise
                                     // only indexes 0 through 3 are applied, so an out-of-range
                                     // index leaves the box unchanged.
@@ -599,11 +599,11 @@ namespace TALVEBEX
 
 
                             default:
-                                BlockingLoadComboBoxSelectedIndex(ReportStartAddressArry[i], (int)GetReportStartAddress(response[2 + 4 * i + 2]));
+                                BlockingLoadComboBoxSelectedIndex(ReportStartAddressArry[i], GetReportStartAddress(response[2 + 4 * i + 2]));
 
                                 // Same rule as the custom case: a zero length clears the box, and
                                 // only indexes 0 through 3 are applied.
-                                int k = (8 - response[2 + 4 * i + 4] - (int)GetReportStartAddress(response[2 + 4 * i + 2]));
+                                int k = (8 - response[2 + 4 * i + 4] - GetReportStartAddress(response[2 + 4 * i + 2]));
                                 if (response[2 + 4 * i + 4] == 0x00)
                                     BlockingLoadComboBoxSelectedIndex(ReportAddressLenArry[i], -1);
                                 else if (k > -1 && k < 4)
