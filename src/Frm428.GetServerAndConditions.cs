@@ -21,7 +21,7 @@ namespace TALVEBEX
 
                 Byte[] RxBuffer = new Byte[VOLTAGE];
 
-                Byte TxLen = (Byte)(READDATA);
+                Byte TxLen = READDATA;
 
 
                 Byte[] TempSendDataBuffer;
@@ -71,7 +71,7 @@ namespace TALVEBEX
         private bool Get_HeartData_Length()//读取心跳长度
         {
             int address = DTU_HEARTDATALENGTH;
-            const Byte TxLen = (Byte)(READDATA);
+            const Byte TxLen = READDATA;
 
             try
             {
@@ -385,7 +385,7 @@ namespace TALVEBEX
             try
             {
                 int address = 16896;
-                const Byte TxLen = (Byte)(WRITEDATA);
+                const Byte TxLen = WRITEDATA;
 
                 Byte[] RxBuffer = new Byte[VOLTAGE];
 
