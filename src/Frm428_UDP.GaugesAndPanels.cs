@@ -143,12 +143,12 @@ namespace TALVEBEX
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             // The pivot is centred horizontally and 14 pixels above the bottom edge, so the needle
             // sweeps up over a half-dial.
-            Point cer = new Point((int)(c.Width / 2), (int)c.Height - 14);
+            Point cer = new Point(c.Width / 2, c.Height - 14);
 
             // Radius is half the height less an 8-pixel margin. It switches to half the width when
             // the control is narrower than it is tall, so the needle stays inside the control.
             // Example: 120x100 gives 100/2-8 = 42.
-            int radius = (int)c.Height / 2 - 8;
+            int radius = c.Height / 2 - 8;
             if (c.Width < c.Height)
             {
                 radius = c.Width / 2 - 8;
