@@ -139,7 +139,7 @@ namespace TALVEBEX
                     {
                         return false;
                     }
-                    comboNoWheel19.SelectedIndex = (int)(info[0] * 256 + info[1]);
+                    comboNoWheel19.SelectedIndex = info[0] * 256 + info[1];
 
                     return true;
 
@@ -630,7 +630,7 @@ namespace TALVEBEX
                         }
                         else if (info[1] >= 0xD0 && (info[1] & 0x0f) < 2)
                         {
-                            comboBox_Conditional_1_output.SelectedIndex = (int)(info[1] & 0x0f);
+                            comboBox_Conditional_1_output.SelectedIndex = info[1] & 0x0f;
                         }
                         else
                         {
@@ -795,7 +795,7 @@ namespace TALVEBEX
                         }
                         else if (info[1] >= 0xD0 && (info[1] & 0x0f) < 2)
                         {
-                            comboBox_Conditional_2_output.SelectedIndex = (int)(info[1] & 0x0f);
+                            comboBox_Conditional_2_output.SelectedIndex = info[1] & 0x0f;
                         }
                         else
                         {
@@ -958,7 +958,7 @@ namespace TALVEBEX
                         }
                         else if (info[1] >= 0xD0 && (info[1] & 0x0f) < 2)
                         {
-                            comboBox_Conditional_3_output.SelectedIndex = (int)(info[1] & 0x0f);
+                            comboBox_Conditional_3_output.SelectedIndex = info[1] & 0x0f;
                         }
                         else
                         {
@@ -1114,7 +1114,7 @@ namespace TALVEBEX
                         }
                         else if (info[1] >= 0xD0 && (info[1] & 0x0f) < 2)
                         {
-                            comboBox_Conditional_4_output.SelectedIndex = (int)(info[1] & 0x0f);
+                            comboBox_Conditional_4_output.SelectedIndex = info[1] & 0x0f;
                         }
                         else
                         {
@@ -1268,7 +1268,7 @@ namespace TALVEBEX
                         }
                         else if (info[1] >= 0xD0 && (info[1] & 0x0f) < 2)
                         {
-                            comboBox_Conditional_5_output.SelectedIndex = (int)(info[1] & 0x0f);
+                            comboBox_Conditional_5_output.SelectedIndex = info[1] & 0x0f;
                         }
                         else
                         {
