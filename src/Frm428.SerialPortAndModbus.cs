@@ -872,7 +872,7 @@ namespace TALVEBEX
                 arr[4] = Convert.ToByte(scurrent_Mintue, 16);
                 arr[5] = Convert.ToByte(scurrent_Second, 16);
                 arr[6] = 0;
-                arr[7] = (byte)((int)dt.DayOfWeek);
+                arr[7] = (byte)dt.DayOfWeek;
                 // DayOfWeek counts Sunday as 0. The device value uses 7 for Sunday and keeps 1 to
                 // 6 for Monday to Saturday.
                 if (arr[7] == 0x00)
