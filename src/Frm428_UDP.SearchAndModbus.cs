@@ -676,7 +676,7 @@ namespace TALVEBEX
                 // Byte 6 is always 0. Byte 7 is the weekday with Sunday moved from 0 to 7, so
                 // Monday..Sunday map to 1..7.
                 arr1[6] = 0x00;
-                arr1[7] = (byte)(int)dt.DayOfWeek;
+                arr1[7] = (byte)dt.DayOfWeek;
                 if (arr1[7] == 0x00)
                     arr1[7] = 0x07;
                 // 4 registers (8 bytes) are written at 272, the same block ReadCurrentTime reads
