@@ -97,7 +97,7 @@ namespace LAN_428.LTE428
 
             // Each field is parsed as hex from its decimal text, so the clock is written in BCD:
             // 23 minutes becomes 0x23, and year 2024 becomes 0x24.
-            byte[] data = new byte[] { Convert.ToByte(year, 16), Convert.ToByte(month, 16), Convert.ToByte(day, 16), Convert.ToByte(hour, 16), Convert.ToByte(minute, 16), Convert.ToByte(second, 16), 0x00, (byte)(int)dt.DayOfWeek };
+            byte[] data = new byte[] { Convert.ToByte(year, 16), Convert.ToByte(month, 16), Convert.ToByte(day, 16), Convert.ToByte(hour, 16), Convert.ToByte(minute, 16), Convert.ToByte(second, 16), 0x00, (byte)dt.DayOfWeek };
             return writerModBusAddress(0x0110, data, data.Length / 2);
         }
         #endregion
