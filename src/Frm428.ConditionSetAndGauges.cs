@@ -208,7 +208,7 @@ namespace TALVEBEX
                 // list position.
                 if (Condition.SelectedIndex == 5)
                 {
-                    ConditionalDa[3] = (byte)0xFF;
+                    ConditionalDa[3] = 0xFF;
                 }
                 else
                 {
