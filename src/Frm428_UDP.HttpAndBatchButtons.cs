@@ -49,14 +49,14 @@ namespace TALVEBEX
                 if (do_status[index] == 1)
                 {
                     button.Image = Properties.Resources.软件图标01_211;
-                    j[0] = (byte)0x00;
+                    j[0] = 0x00;
                 }
                 else
                 {
                     button.Image = Properties.Resources.软件图标01_212;
                     j[0] = (byte)255;
                 }
-                j[1] = (byte)0x00;
+                j[1] = 0x00;
 
 
                 // Sends the relay write for output `index` with a two-byte value: 0xFF,0x00 to
