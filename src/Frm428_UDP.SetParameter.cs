@@ -307,7 +307,7 @@ namespace TALVEBEX
 			try
 			{
 				int addr=0x10;
-				byte head =(byte)0x10;
+				byte head =0x10;
 				byte[] py=new byte[2];
 				if(comboBox50.SelectedIndex==0)//TCP Modbus
 				{
