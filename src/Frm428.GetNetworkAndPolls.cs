@@ -36,9 +36,9 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, TransModeVersion, 30);
                 SendDataToSerialPort(txBuffer);
 
@@ -97,9 +97,9 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, 0x3480, 1);
                 SendDataToSerialPort(txBuffer);
                 WaitRespondData(dev_addr, 3, 2, WatiTime);
@@ -134,9 +134,9 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, RELINKTIME, 1);
                 SendDataToSerialPort(txBuffer);
                 WaitRespondData(dev_addr, 3, 2, WatiTime);
@@ -170,9 +170,9 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
 
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, RELINKOUTTIME, 1);
                 SendDataToSerialPort(txBuffer);
@@ -204,9 +204,9 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, RECEIVEOUTTIME, 1);
                 SendDataToSerialPort(txBuffer);
                 WaitRespondData(dev_addr, 3, 2, 600);
@@ -240,9 +240,9 @@ namespace TALVEBEX
         {
             try
             {
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, IMEINUMBER, 8);     //15个字节
                 SendDataToSerialPort(txBuffer);
                 WaitRespondData(dev_addr, 3, 16, 600);
@@ -277,9 +277,9 @@ namespace TALVEBEX
             try
             {
 
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, ICCIDREGISTER, 16);
                 SendDataToSerialPort(txBuffer);
                 WaitRespondData(dev_addr, 3, 20, 600);
@@ -313,9 +313,9 @@ namespace TALVEBEX
         {
             try
             {
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, CSQREGISTER, 1);
                 SendDataToSerialPort(txBuffer);
                 WaitRespondData(dev_addr, 3, 2, 700);
@@ -346,9 +346,9 @@ namespace TALVEBEX
         {
             try
             {
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, BASESTATION, 3);
                 SendDataToSerialPort(txBuffer);
                 WaitRespondData(dev_addr, 3, 6, 600);
@@ -388,10 +388,10 @@ namespace TALVEBEX
         {
             try
             {
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, GPSENABLE, 1, text);
+                byte functionCodeByte = (byte)functionCode;
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, GPSENABLE, 1, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
 
                 WaitRespondData(dev_addr, 3, 2, 600);
@@ -428,13 +428,13 @@ namespace TALVEBEX
         {
             try
             {
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
 
 
                 byte[] Ares = new byte[30];
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, GPSInformation, 4, text);
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, GPSInformation, 4, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
 
                 WaitRespondData(dev_addr, 3, 8, 700);
@@ -474,10 +474,10 @@ namespace TALVEBEX
         {
             try
             {
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, TCPMODBUSEn, 1, text);
+                byte functionCodeByte = (byte)functionCode;
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, TCPMODBUSEn, 1, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
 
                 WaitRespondData(dev_addr, 3, 2, 600);
@@ -520,11 +520,11 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
 
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, ReportInforamtion, 20, text);
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, ReportInforamtion, 20, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
 
                 if (!WaitRespondData(dev_addr, 3, 40, 2000))
@@ -640,10 +640,10 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, 0x6450, 1, text);
+                byte functionCodeByte = (byte)functionCode;
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, 0x6450, 1, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
                 WaitRespondData(dev_addr, 3, 2, WatiTime);
 
@@ -671,9 +671,9 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, REPORTTIME, 1);
                 SendDataToSerialPort(txBuffer);
 
@@ -759,9 +759,9 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
 
                 byte[] txBuffer = AskParmeterFucntion(dev_addr, 3, PollTimeNumber, 1);
                 SendDataToSerialPort(txBuffer);
@@ -795,12 +795,12 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 string prpval = "";
 
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString1, 20, text);
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString1, 20, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
 
 
@@ -845,12 +845,12 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 string prpval = "";
 
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString2, 20, text);
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString2, 20, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
 
 
@@ -889,12 +889,12 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 string prpval = "";
 
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString3, 20, text);
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString3, 20, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
 
 
@@ -934,12 +934,12 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 string prpval = "";
 
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString4, 20, text);
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString4, 20, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
 
 
@@ -978,12 +978,12 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 string prpval = "";
 
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString5, 20, text);
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString5, 20, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
 
 
@@ -1025,12 +1025,12 @@ namespace TALVEBEX
             try
             {
                 byte[] send = new byte[VOLTAGE];
-                int ttes = 0x03;
+                int functionCode = 0x03;
 
-                byte text = (byte)ttes;
+                byte functionCodeByte = (byte)functionCode;
                 string prpval = "";
 
-                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString6, 20, text);
+                byte[] txBuffer = SendTrainCyclostyle(dev_addr, null, PollString6, 20, functionCodeByte);
                 SendDataToSerialPort(txBuffer);
 
 
