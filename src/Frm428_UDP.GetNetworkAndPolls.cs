@@ -29,8 +29,8 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
                 sendBuf = AskParmeterFucntion(dev_addr, 3, TransModeVersion, 30);
                 UdpSendFunction(sendBuf);
 
@@ -92,8 +92,8 @@ namespace TALVEBEX
             {
                 //定义缓冲区
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
                 sendBuf = AskParmeterFucntion(dev_addr, 3, 0x3480, 1);
                 UdpSendFunction(sendBuf);
@@ -129,8 +129,8 @@ namespace TALVEBEX
             {
                 //定义缓冲区
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
                 sendBuf = AskParmeterFucntion(dev_addr, 3, RELINKTIME, 1);
                 UdpSendFunction(sendBuf);
@@ -169,8 +169,8 @@ namespace TALVEBEX
             {
                 //定义缓冲区
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
                 sendBuf = AskParmeterFucntion(dev_addr, 3, RELINKOUTTIME, 1);
                 UdpSendFunction(sendBuf);
@@ -206,8 +206,8 @@ namespace TALVEBEX
             {
                 //定义缓冲区
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
                 sendBuf = AskParmeterFucntion(dev_addr, 3, RECEIVEOUTTIME, 1);
                 UdpSendFunction(sendBuf);
@@ -240,8 +240,8 @@ namespace TALVEBEX
 
             try
             {
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
                 byte[] sendBuf = AskParmeterFucntion(dev_addr, 3, IMEINUMBER, 8);
                 UdpSendFunction(sendBuf);
@@ -279,8 +279,8 @@ namespace TALVEBEX
         {
             try
             {
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
                 byte[] sendBuf = AskParmeterFucntion(dev_addr, 3, ICCIDREGISTER, 16);
                 UdpSendFunction(sendBuf);
@@ -317,8 +317,8 @@ namespace TALVEBEX
         {
             try
             {
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
                 byte[] sendBuf = AskParmeterFucntion(dev_addr, 3, CSQREGISTER, 1);
                 UdpSendFunction(sendBuf);
@@ -352,8 +352,8 @@ namespace TALVEBEX
 
             try
             {
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] sendBuf = AskParmeterFucntion(dev_addr, 3, BASESTATION, 3);
                 UdpSendFunction(sendBuf);
 
@@ -399,10 +399,10 @@ namespace TALVEBEX
         {
             try
             {
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, GPSENABLE, 1, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, GPSENABLE, 1, functionCodeByte);
                 UdpSendFunction(send_single_register);
 
                 WaitRespondData(dev_addr, 3, 2, 600);
@@ -440,10 +440,10 @@ namespace TALVEBEX
             float buf;
             try
             {
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
                 byte[] sendBuf = new byte[30];
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, GPSInformation, 4, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, GPSInformation, 4, functionCodeByte);
                 UdpSendFunction(send_single_register);
 
                 WaitRespondData(dev_addr, 3, 8, 700);
@@ -483,10 +483,10 @@ namespace TALVEBEX
         {
             try
             {
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, TCPMODBUSEn, 1, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, TCPMODBUSEn, 1, functionCodeByte);
                 UdpSendFunction(send_single_register);
 
                 WaitRespondData(dev_addr, 3, 2, 600);
@@ -525,9 +525,9 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
-                sendBuf = SendTrainCyclostyle(dev_addr, null, ReportInforamtion, 20, dataLen);
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
+                sendBuf = SendTrainCyclostyle(dev_addr, null, ReportInforamtion, 20, functionCodeByte);
                 UdpSendFunction(sendBuf);
                 // Unlike most reads here, a timeout returns false before the CRC is checked.
                 if (!WaitRespondData(dev_addr, 3, 40, 2000))
@@ -633,10 +633,10 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, 0x6450, 1, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, 0x6450, 1, functionCodeByte);
                 UdpSendFunction(send_single_register);
 
                 WaitRespondData(dev_addr, 3, 2, WatiTime);
@@ -668,8 +668,8 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
                 byte[] send_single_register = AskParmeterFucntion(dev_addr, 3, REPORTTIME, 1);
                 UdpSendFunction(send_single_register);
@@ -753,8 +753,8 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
 
                 byte[] send_single_register = AskParmeterFucntion(dev_addr, 3, PollTimeNumber, 1);
                 UdpSendFunction(send_single_register);
@@ -788,11 +788,11 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
                 string StringC = "";
 
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString1, 20, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString1, 20, functionCodeByte);
                 UdpSendFunction(send_single_register);
                 // Unlike most reads here, a timeout returns false without checking the CRC.
                 if (WaitRespondData(dev_addr, 3, 40, WatiTime))
@@ -842,11 +842,11 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
                 string StringC = "";
 
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString2, 20, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString2, 20, functionCodeByte);
                 UdpSendFunction(send_single_register);
                 if (WaitRespondData(dev_addr, 3, 40, WatiTime))
                 {
@@ -889,11 +889,11 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
                 string StringC = "";
 
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString3, 20, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString3, 20, functionCodeByte);
                 UdpSendFunction(send_single_register);
                 if (WaitRespondData(dev_addr, 3, 40, WatiTime))
                 {
@@ -937,11 +937,11 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
                 string StringC = "";
 
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString4, 20, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString4, 20, functionCodeByte);
                 UdpSendFunction(send_single_register);
                 if (WaitRespondData(dev_addr, 3, 40, WatiTime))
                 {
@@ -985,11 +985,11 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
                 string StringC = "";
 
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString5, 20, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString5, 20, functionCodeByte);
                 UdpSendFunction(send_single_register);
                 if (WaitRespondData(dev_addr, 3, 40, WatiTime))
                 {
@@ -1043,11 +1043,11 @@ namespace TALVEBEX
             try
             {
                 byte[] sendBuf = new byte[ConstValue.MAX_BUF_LEN];
-                int offset = 3;
-                byte dataLen = (byte)offset;
+                int functionCode = 3;
+                byte functionCodeByte = (byte)functionCode;
                 string StringC = "";
 
-                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString6, 20, dataLen);
+                byte[] send_single_register = SendTrainCyclostyle(dev_addr, null, PollString6, 20, functionCodeByte);
                 UdpSendFunction(send_single_register);
                 if (WaitRespondData(dev_addr, 3, 40, WatiTime))
                 {
