@@ -761,7 +761,7 @@ namespace TALVEBEX
                     DecimalSs = ReceiveDataArry[1] + 256 * ReceiveDataArry[0];
                     MQTTEnable.SelectedIndexChanged -= new EventHandler(MQTTEnable_SelectedIndexChanged);
                     // A value that is larger than the item count throws, and the handler is then
-                    // not reattached because the catch returns before line 685 runs.
+                    // not reattached because the catch returns before the += line below runs.
                     MQTTEnable.SelectedIndex = DecimalSs;
                     MQTTEnable.SelectedIndexChanged += new EventHandler(MQTTEnable_SelectedIndexChanged);
                     return true;
