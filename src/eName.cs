@@ -3,8 +3,7 @@ namespace TALVEBEX
     /// <summary>
     /// The device models that a form tells apart by the version string. The TELLAVIA_* names,
     /// TALVEBEX and LTE363 are other names of the same models as the TAS_* names; so are the
-    /// names the LTE363/LTE892F gates test where their twin gates test TAS_LTE_363/363E/892CE
-    /// (TAS_LTE_363 is 0, which LTE892F also tests as a number).
+    /// names the LTE363/LTE892F gates test where their twin gates test TAS_LTE_363/363E/892CE.
     /// </summary>
     public enum eName
     {
