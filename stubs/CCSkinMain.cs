@@ -1,6 +1,6 @@
 // Stand-in for the skinned form base class CCWin.CCSkinMain of an outside skin library that
 // cannot be had here. It is a plain Form that holds the skin properties the designers set
-// (src/Frm751Udp.Designpart4.cs and the Frm460Udp designer) and draws nothing of its own.
+// (src/Frm751Udp.InitializeComponentPart4.cs and the Frm460Udp designer) and draws nothing of its own.
 using System.Drawing;
 using System.Windows.Forms;
 
