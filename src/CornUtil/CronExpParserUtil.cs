@@ -253,9 +253,9 @@ namespace TALVEBEX.CornUtil
             String[] temp = time.Split('/');
             string start = temp[0];
             string gap = temp[1];
-            // For example, minute "5/10" gives 60 + 5 - 10 = 55. A non-numeric start or gap
-            // throws.
-            string end = (rangeNum + Convert.ToInt16(start) - Convert.ToInt16(gap)) + "";
+            // For example, minute "5/10" gives 60 + 5 - 10 = 55. A "*" start counts from 0, as
+            // in "*/5"; any other non-numeric start or gap throws.
+            string end = (rangeNum + (start == "*" ? 0 : Convert.ToInt16(start)) - Convert.ToInt16(gap)) + "";
             String chineseVal = CRON_TIME_CN[index];
             chineseStr.Append(",每隔").Append(gap).Append(chineseVal);
             return chineseStr.ToString();
