@@ -30,9 +30,9 @@ namespace TALVEBEX.CornUtil
         /// <returns></returns>
         public static string translateToChinese(string cronExp, String[] cronTimeArr = null)
         {
-            // The static table is copied, so any edit to cronTimeArr never changes CRON_TIME_CN
-            // for later calls.
-            cronTimeArr = (string[])CRON_TIME_CN.Clone();
+            // Without a caller's array the static table is copied, so any edit to cronTimeArr
+            // never changes CRON_TIME_CN for later calls.
+            cronTimeArr = cronTimeArr ?? (string[])CRON_TIME_CN.Clone();
             StringBuilder chineseStr = new StringBuilder();
             // A null or empty expression yields an empty string.
             if (cronExp == null || cronExp.Length < 1) return "";
@@ -142,7 +142,7 @@ namespace TALVEBEX.CornUtil
                 if (!hour.Equals("*"))
                 {
                     if (hour.Contains("/"))
-                        chineseStr.Append(appendGapInfo(hour, HOURS, 2));
+                        chineseStr.Append(appendGapInfo(hour, HOURS, 2, cronTimeArr));
                     else
                         if (chineseStr.Length <= 0)
                         chineseStr.Append("每天").Append(hour).Append(cronTimeArr[2]);
@@ -163,7 +163,7 @@ namespace TALVEBEX.CornUtil
                     if (minute.Contains("/"))
                     {
                         chineseStr.Append("从第").Append(minute.Split('/')[0]).Append("分开始");
-                        chineseStr.Append(appendGapInfo(minute, TIMESCALE, 1));
+                        chineseStr.Append(appendGapInfo(minute, TIMESCALE, 1, cronTimeArr));
                     }
                     else if (minute.Equals("0"))
                     {
@@ -194,7 +194,7 @@ namespace TALVEBEX.CornUtil
                         // The leading "内" attaches the second range to the minute text written
                         // before it.
                         chineseStr.Append("内，从第").Append(second.Split('/')[0]).Append("秒开始");
-                        chineseStr.Append(appendGapInfo(second, TIMESCALE, 0));
+                        chineseStr.Append(appendGapInfo(second, TIMESCALE, 0, cronTimeArr));
                     }
                     else if (!second.Equals("0"))
                         chineseStr.Append("第" + second).Append(cronTimeArr[0]);
@@ -244,10 +244,10 @@ namespace TALVEBEX.CornUtil
         }
 
         /// <summary>
-        /// Only the ",每隔{gap}{unit}" text is returned. The unit always comes from the fixed table
-        /// by index, not from a caller's custom array. The input must contain '/'.
+        /// Only the ",每隔{gap}{unit}" text is returned. The unit comes from cronTimeArr by index.
+        /// The input must contain '/'.
         /// </summary>
-        private static string appendGapInfo(string time, int rangeNum, int index)
+        private static string appendGapInfo(string time, int rangeNum, int index, String[] cronTimeArr)
         {
             StringBuilder chineseStr = new StringBuilder();
             String[] temp = time.Split('/');
@@ -256,7 +256,7 @@ namespace TALVEBEX.CornUtil
             // For example, minute "5/10" gives 60 + 5 - 10 = 55. A "*" start counts from 0, as
             // in "*/5"; any other non-numeric start or gap throws.
             string end = (rangeNum + (start == "*" ? 0 : Convert.ToInt16(start)) - Convert.ToInt16(gap)) + "";
-            String chineseVal = CRON_TIME_CN[index];
+            String chineseVal = cronTimeArr[index];
             chineseStr.Append(",每隔").Append(gap).Append(chineseVal);
             return chineseStr.ToString();
         }
