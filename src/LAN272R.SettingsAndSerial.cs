@@ -765,8 +765,8 @@ namespace TALVEBEX
             }
         }
         /// <summary>
-        /// Same three-step sequence as GetIntoAtMode. Only an OK to the first attempt returns true,
-        /// so callers go on only in that case. This method leaves isThreadAlive unchanged.
+        /// Same three-step sequence as GetIntoAtMode. Whichever attempt succeeds returns true, so
+        /// callers go on. This method leaves isThreadAlive unchanged.
         /// </summary>
         private bool GoIntoAtMode()
         {
@@ -784,14 +784,14 @@ namespace TALVEBEX
                 if (WaitStr("ERROR", 1000))
                 {
                     Printf("\r\n已经进入AT模式\r\n", Color.Lime);
-                    return false;
+                    return true;
                 }
                 SerialPortWrite("+++", false);
                 waitReturn = true;
                 if (AtCmdIsOK("OK", 3000))
                 {
                     Printf("\r\n已经进入AT模式\r\n", Color.Lime);
-                    return false;
+                    return true;
                 }
                 return false;
             }

@@ -369,6 +369,19 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
+        public void RestartsWhenOnlyALaterPlusPlusPlusIsAnswered()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN272R form = Connect(dev);
+                // A stray byte ahead of the first "+++" makes the device answer it with ERROR.
+                Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").Write("X");
+                Run(form, "Restart_Click");
+                Assert.Contains("AT+CFUN=1,1", dev.Log);
+            }
+        }
+
+        [Fact]
         public void RegisterAndHeartbeatChoicesEnableTheirFields()
         {
             LAN272R form = Ui.Open<LAN272R>();
