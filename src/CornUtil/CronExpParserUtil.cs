@@ -254,8 +254,9 @@ namespace TALVEBEX.CornUtil
             string start = temp[0];
             string gap = temp[1];
             // For example, minute "5/10" gives 60 + 5 - 10 = 55. A "*" start counts from 0, as
-            // in "*/5"; any other non-numeric start or gap throws.
-            string end = (rangeNum + (start == "*" ? 0 : Convert.ToInt16(start)) - Convert.ToInt16(gap)) + "";
+            // in "*/5", and a range start from its first number, as in "8-18/2"; any other
+            // non-numeric start or gap throws.
+            string end = (rangeNum + (start == "*" ? 0 : Convert.ToInt16(start.Split('-')[0])) - Convert.ToInt16(gap)) + "";
             String chineseVal = cronTimeArr[index];
             chineseStr.Append(",每隔").Append(gap).Append(chineseVal);
             return chineseStr.ToString();

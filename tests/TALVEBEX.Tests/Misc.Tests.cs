@@ -289,6 +289,7 @@ namespace TALVEBEX.Tests
         public void CronTextTakesAWildcardStepAndTheCallersUnits()
         {
             Assert.Equal("每天每时从第*分开始,每隔5分钟第0秒执行一次", CornUtil.CronExpParserUtil.translateToChinese("0 */5 * * * ?"));
+            Assert.Equal("每天,每隔2小时整第0秒执行一次", CornUtil.CronExpParserUtil.translateToChinese("0 0 8-18/2 * * ?"));
             string[] units = { "s", "m", "h", "d", "M", "w", "" };
             Assert.Equal("每d8h整第0s执行一次", CornUtil.CronExpParserUtil.translateToChinese("0 0 8 * * ?", units));
             Assert.Equal("每d,每隔2h整第0s执行一次", CornUtil.CronExpParserUtil.translateToChinese("0 0 */2 * * ?", units));
