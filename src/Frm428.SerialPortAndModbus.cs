@@ -1021,8 +1021,9 @@ namespace TALVEBEX
                 Printf("\r\n");
 
                 System.Threading.Thread.Sleep(100);//等待响应数据
-                // This loop polls without sleeping until bytes arrive or get_all is cleared. It
-                // reads whatever has arrived by that point, which may be only part of the reply.
+                // This loop polls without sleeping until bytes arrive, get_all is cleared or the
+                // port's read timeout has passed since the send. It reads whatever has arrived by
+                // that point, which may be only part of the reply.
                 while (true)
                 {
                     //开始解析
@@ -1033,8 +1034,9 @@ namespace TALVEBEX
                         serialPort1.Read(response, 0, response_len);
                         break;
                     }
-                    if (!get_all)
+                    if (!get_all || DateTime.Now > dt.AddMilliseconds(serialPort1.ReadTimeout))
                     {
+                        get_all = false;
                         return;
                     }
                 }

@@ -92,7 +92,8 @@ namespace TALVEBEX.Tests
         }
     
 
-        /// <summary>恢复出厂设置 ends once the device answers after its restore and logs 恢复成功; a read all then shows the seed.</summary>
+        /// <summary>恢复出厂设置 ends once the device answers after its restore and logs 恢复成功; a read all then shows the seed.
+        /// With no answer it ends too.</summary>
         [Fact]
         public void FactoryResetReturnsAndRestores()
         {
@@ -106,6 +107,12 @@ namespace TALVEBEX.Tests
                 Assert.Contains("恢复成功", Text(form, "textBox_comrev"));
                 Run(form, "read_all_Click");
                 Assert.Equal("60", Text(form, "HeartTime"));
+                // to address 0 no device answers: the wait ends and the next job runs
+                Ui.Set(form, "dev_addr", 0);
+                System.Threading.Thread job = new System.Threading.Thread(() => Ui.Call(form, "reset_fac_Click", null, EventArgs.Empty)) { IsBackground = true };
+                job.Start();
+                Assert.True(Ui.WaitUntil(() => !job.IsAlive, 10000));
+                Assert.False(Ui.Get<bool>(form, "get_all"));
             }
         }
 
