@@ -118,7 +118,7 @@ namespace TALVEBEX
                         }
                         else if ((buf[1] >= 0xd0) && ((buf[1] & 0x0f) < 2))
                         {
-                            comboBox_Conditional_6_output.SelectedIndex = buf[1] & 0x0f;
+                            comboBox_Conditional_6_act.SelectedIndex = 0;
                         }
                         else
                         {

@@ -137,6 +137,26 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>Local rule 6 written as 模拟输出 (an AO output, sent with no action) reads back with the action every other rule
+        /// shows for no action, entry 0.</summary>
+        [Fact]
+        public void LocalAoRuleReadsBackNoAction()
+        {
+            using (StandIn dev = Device())
+            {
+                Frm428_UDP form = Ui.Open<Frm428_UDP>();
+                SearchAndPick(form);
+                Ui.Get<ComboBox[]>(form, "LocalConditionArry")[5].SelectedIndex = 7;
+                Ui.Get<TextBox[]>(form, "LocalConditionThresholdArry")[5].Text = "100";
+                Run(form, "button14_Click_1");
+                Assert.Equal(0xD0, dev.Register(0x0250) & 0xFF);
+                ComboBox act = Ui.Get<ComboBox[]>(form, "LocalConditionOutputActionArry")[5];
+                act.SelectedItem = "翻转";
+                Run(form, "Button36_Click");
+                Assert.Equal(0, act.SelectedIndex);
+            }
+        }
+
         /// <summary>On the 主动上报 page: groups 1 and 2 and the interval written and read back with their words (as Frm428's).</summary>
         [Fact]
         public void TimedReportGroupsAndIntervalReadBackAsWritten()
