@@ -494,8 +494,8 @@ namespace TALVEBEX
                         else 
                         {
                             // deadCount counts polls in a row where the buffer length still equals
-                            // the length recorded before the time limit; any other length resets
-                            // it. More than 20 such polls, about 2 s, ends the wait as failed.
+                            // the length last recorded; a new length resets it and is recorded.
+                            // More than 20 such polls, about 2 s, ends the wait as failed.
                             if (lastMonitorCouner == strComRecv.Length)
                             {
                                 if (++deadCount > 20) return false;
@@ -503,6 +503,7 @@ namespace TALVEBEX
                             else
                             {
                                 deadCount = 0;
+                                lastMonitorCouner = strComRecv.Length;
                             }
                         }
                     }

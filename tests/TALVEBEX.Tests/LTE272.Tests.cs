@@ -186,5 +186,29 @@ namespace TALVEBEX.Tests
             Assert.Equal("17", Ui.Get<PublicFunctionClass1_272>(form, "pFunction").RadiatePower);
             Assert.DoesNotContain("失败", Shown(form));
         }
+
+        /// <summary>A reply that grows after the wait's data limit and then stops without OK ends the wait as failed.</summary>
+        [Fact]
+        public void WaitEndsWhenALateReplyStopsWithoutOk()
+        {
+            LTE272 form = Ui.Open<LTE272>();
+            Ui.Set(form, "isSerialPortOpen", true);
+            Ui.Set(form, "strComRecv", "\r\n+CSQ:");
+            object result = null;
+            var wait = new System.Threading.Thread(() => result = Ui.Call(form, "AtCmdIsOK", "OK", 4500));
+            wait.Start();
+            try
+            {
+                Ui.Pump(2000);
+                Ui.Set(form, "strComRecv", "\r\n+CSQ: 31,99\r\n");
+                Assert.True(Ui.WaitUntil(() => !wait.IsAlive, 8000));
+                Assert.Equal(false, result);
+            }
+            finally
+            {
+                Ui.Set(form, "strComRecv", "OK");
+                Ui.Set(form, "isSerialPortOpen", false);
+            }
+        }
     }
 }
