@@ -312,10 +312,11 @@ namespace TALVEBEX
                     SendbuffTemp = string.Concat(CommandstrHead, "AT+POLLALL?");
                     SendHandle(SendbuffTemp, true);
                     // A missing OK here returns before the restart and before ModbusPollMode and
-                    // the net type are applied. strError stays empty, so the finally block reports
-                    // completion anyway.
+                    // the net type are applied. The error it records makes the finally block
+                    // report the read as failed.
                     if (!AtCmdIsOK("OK", 1500))
                     {
+                        strError += "\r\n【轮询参数 读取失败】\r\n";
                         return;
                     }
                     // Spaces are stripped again because strComRecv now holds the new reply.
@@ -420,6 +421,7 @@ namespace TALVEBEX
                     SendHandle(SendbuffTemp, true);
                     if (!AtCmdIsOK("OK", 1500))
                     {
+                        strError += "\r\n【HTTP参数 读取失败】\r\n";
                         return;
                     }
                     ReviseProgressBarValue(80);
