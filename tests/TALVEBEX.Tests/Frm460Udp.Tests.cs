@@ -207,6 +207,21 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>A device that refuses AT+POLLALL? stops the read before the restart: reported as failed, not completed.</summary>
+        [Fact]
+        public void ReadAllStoppedAtThePollingQueryFails460()
+        {
+            using (StandIn dev = StandIn.Start("UDP460_NOPOLL", null, Address))
+            {
+                Form form = OpenAndFind("Frm460Udp");
+                Enter(form);
+                Run(form, "ReadAllInformation_Click");
+                Assert.Contains("读取参数有误", Ui.Get<Label>(form, "Log2").Text);
+                Assert.DoesNotContain("AT+CFUN=1,1", dev.Log);
+                Back(form);
+            }
+        }
+
         /// <summary>An empty polling time fails the write, reported as such, and the program runs on.</summary>
         [Fact]
         public void WriteWithAnEmptyPollingTimeFails460()
