@@ -195,6 +195,32 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>A reply that grows after the grace period and then stops, with no OK or ERROR, ends the wait.</summary>
+        [Theory]
+        [InlineData("Frm894D", "894D")]
+        [InlineData("Frm894D_S2", "894D_S2")]
+        [InlineData("Frm894D_S3", "894D_S3")]
+        public void WaitEndsWhenTheReplyStalls(string name, string model)
+        {
+            using (StandIn dev = StandIn.Start(model, Tty))
+            {
+                Form form = OpenWithPort(name);
+                int grace = Ui.Get<int>(form, "mustHaveDataTime");
+                object ok = null;
+                Ui.Set(form, "strComRecv", "\r\n+CSQ: ");
+                var wait = new System.Threading.Thread(() => ok = Ui.Call(form, "AtCmdIsOK", "OK", 2000)) { IsBackground = true };
+                wait.Start();
+                // a byte every 50 ms until well past the grace period, then silence
+                for (int t = 0; t < 2 * grace + 500; t += 50)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Ui.Set(form, "strComRecv", Ui.Get<string>(form, "strComRecv") + "2");
+                }
+                Assert.True(wait.Join(3000));
+                Assert.Equal(false, ok);
+            }
+        }
+
         [Theory]
         [InlineData("Frm894D 892CE", "894D")]
         [InlineData("Frm894D_S2 892CE", "894D_S2")]
