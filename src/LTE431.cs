@@ -1900,9 +1900,14 @@ namespace TALVEBEX
                 }
                 threadRefreshData = new Thread(new ThreadStart(ThreadRefreashDataHandle));
                 // Parsed before any state changes, so a non-numeric interval throws here and
-                // nothing is started. Values of zero or below make the Timer interval assignment
-                // throw later on the worker thread.
+                // nothing is started. Values of zero or below are refused here too, as the Timer
+                // takes no such interval.
                 RefreshDataTime = Convert.ToInt32(RefreshTime.Text);
+                if (RefreshDataTime <= 0)
+                {
+                    MessageBox.Show("\r\n 采集时间输入错误，只能为正整数");
+                    return;
+                }
                 // The button toggles polling: with no polling running it starts, otherwise it
                 // stops.
                 if (!HavingContinueCollectionData)

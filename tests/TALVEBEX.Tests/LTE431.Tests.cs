@@ -131,6 +131,18 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
+        public void AcquisitionRefusesAnIntervalOfZero()
+        {
+            using (StandIn dev = StandIn.Start("LTE431", Tty))
+            {
+                LTE431 form = OpenWithPort();
+                Ui.Get<TextBox>(form, "RefreshTime").Text = "0";
+                Assert.Contains("采集时间输入错误", Run(form, "ContinueCollectionData_Click"));
+                Ui.Call(form, "Taobao_Click", null, EventArgs.Empty);
+            }
+        }
+
+        [Fact]
         public void AcquisitionChartsExportsAndClears()
         {
             using (StandIn dev = StandIn.Start("LTE431", Tty))
