@@ -3439,12 +3439,6 @@ namespace TALVEBEX
             {
                 Printf("\r\n" + ex.ToString() + "\r\n");
             }
-            finally
-            {
-                // This finally block clears the flag right after starting the thread, so it does
-                // not guard the version read against other commands.
-                isThreadAlive = false;
-            }
         }
         private void GetVersionThread()
         {
@@ -3452,6 +3446,8 @@ namespace TALVEBEX
             {
                 strError += "\r\n【获取 软件版本 错误】\r\n";
             }
+            // Cleared when the read ends, so other commands wait for it.
+            isThreadAlive = false;
         }
         private void DataFormat_SelectedIndexChanged(object sender, EventArgs e)
         {

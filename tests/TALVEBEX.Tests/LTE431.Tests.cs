@@ -124,8 +124,12 @@ namespace TALVEBEX.Tests
                 Assert.Contains("重启成功", Run(form, "Restart_Click"));
                 Assert.Equal(new[] { "AT+FACTORY", "AT+CFUN=1,1" }, dev.Log.ToArray());
                 Ui.Call(form, "ReadVersion_Click", null, EventArgs.Empty);
+                // refused while the version read is under way
+                Ui.Call(form, "Read_All_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => Ui.Get<ComboBox>(form, "SoftModeSelect").SelectedIndex == 1));
                 Assert.Contains("RTU_431_V1.0.2", Ui.Get<Control>(form, "SoftVersion").Text);
+                Assert.Equal(new[] { "AT+FACTORY", "AT+CFUN=1,1", "AT+CGMR" }, dev.Log.ToArray());
+                Assert.Contains("获取当前参数成功", Run(form, "Read_All_Click"));
                 Ui.Call(form, "Taobao_Click", null, EventArgs.Empty);
             }
         }
