@@ -363,6 +363,7 @@ namespace TALVEBEX
                 {
                     er += "\r\n读取HTTP HEAD 失败";
                 }
+                Printf(er);
             }
             catch (Exception err)
             {
@@ -819,6 +820,7 @@ namespace TALVEBEX
                 {
                     er += "\r\n读取电信云 使能 失败";
                 }
+                Printf(er);
             }
             catch (Exception err)
             {

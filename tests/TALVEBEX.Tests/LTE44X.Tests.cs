@@ -265,6 +265,19 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>A device that does not answer the cloud read: the form says so.</summary>
+        [Fact]
+        public void CloudReadWithNoAnswerIsReported()
+        {
+            using (StandIn dev = StandIn.Start("NB161", Tty))
+            {
+                LTE44X form = OpenWithPort();
+                Run(form, "BtnReadCTParm_Click");
+                Assert.Contains("读取电信云 使能 失败", Text(form, "textBox_comrev"));
+                Leave(form);
+            }
+        }
+
         /// <summary>The restart log read fills its boxes and switches its panels from the UI thread.</summary>
         [Fact]
         public void LogReadSetsTheFormOnTheUiThread()
