@@ -20,9 +20,9 @@ namespace TALVEBEX.WIFI260_S2 {
             strError = "";
 
 
-            // All spaces are removed before parsing, so any space inside an SSID, password, path,
-            // topic or payload is lost before it reaches the screens.
-            strComRecv = strComRecv.Replace(" ", ""); //去除数据中的空格
+            // Spaces outside double quotes are removed before parsing; a quoted SSID, password,
+            // path, topic or payload keeps its spaces.
+            strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", m => m.Value == " " ? "" : m.Value); //去除数据中的空格
 
 
             try{

@@ -315,7 +315,7 @@ namespace TALVEBEX.Tests
             {
                 WiFi260_S2 form = OpenWithPort<WiFi260_S2>();
                 Run(form, "Read_All_Click");
-                Ui.Get<ComboBox>(form, "WIFISSID").Text = "S2New";
+                Ui.Get<ComboBox>(form, "WIFISSID").Text = "S2 New";
                 Ui.Get<ComboBox>(form, "LocalIp").Text = "192.168.1.61";
                 Ui.Get<ComboBox>(form, "RegistInformation1").Text = "Reg2";
                 Ui.Get<ComboBox>(form, "NetWorkMode").SelectedIndex = 7;
@@ -323,7 +323,7 @@ namespace TALVEBEX.Tests
                 Ui.Get<ComboBox>(form, "SubEn2").SelectedIndex = 1;
                 Ui.Get<ComboBox>(form, "TargetIp").Text = "dtu.example";
                 Run(form, "Save_Config_Click");
-                Assert.Equal("0,\"S2New\",\"sta12345\"", dev.Get("SSID"));
+                Assert.Equal("0,\"S2 New\",\"sta12345\"", dev.Get("SSID"));
                 Assert.Equal("0,192.168.1.61,192.168.1.1,255.255.255.0,192.168.1.1", dev.Get("IPCONFIG"));
                 Assert.Equal("2,1,0,\"Reg2\"", dev.Get("regis"));
                 Assert.Equal("1,\"sub/one\",1,1", dev.Get("MQTTSUB"));
@@ -332,6 +332,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("AT+CFUN=1,1", dev.Log.Last());
                 Run(form, "Read_All_Click");
                 Assert.Equal("dtu.example", Text(form, "TargetIp"));
+                Assert.Equal("S2 New", Text(form, "WIFISSID"));
                 Ui.Get<ComboBox>(form, "MAC").Text = "30aea4c5cccc";
                 Worker(form, "startSetMAC");
                 Assert.Equal("30aea4c5cccc", dev.Get("MACADDR"));
@@ -342,7 +343,7 @@ namespace TALVEBEX.Tests
                 Ui.Get<CheckBox>(form, "S2PollStrEn1").Checked = false;
                 ThroughFile(form, "button4_Click", file + ".txt");
                 Assert.Equal("115200", Text(form, "BaudRate1"));
-                Assert.Equal("S2New", Text(form, "WIFISSID"));
+                Assert.Equal("S2 New", Text(form, "WIFISSID"));
                 Assert.True(Ui.Get<CheckBox>(form, "S2PollStrEn1").Checked);
                 Assert.Equal(7, Ui.Get<ComboBox>(form, "NetWorkMode").SelectedIndex);
             }
