@@ -271,6 +271,7 @@ namespace TALVEBEX
                     LoadTextBoxText(this.rHttpTargetAnalyseIp, m.Groups[4].Value.ToString() + "." + m.Groups[5].Value.ToString() + "." + m.Groups[6].Value.ToString() + "." + m.Groups[7].Value.ToString());
                     LoadTextBoxText(this.AnalyseIp, m.Groups[4].Value.ToString() + "." + m.Groups[5].Value.ToString() + "." + m.Groups[6].Value.ToString() + "." + m.Groups[7].Value.ToString());
                     LoadTextBoxText(this.rClientTargetIp, m.Groups[8].Value.ToString());
+                    LoadTextBoxText(this.rDoubleTargetIP1, m.Groups[8].Value.ToString());
                     LoadTextBoxText(this.rHttpTarget, m.Groups[8].Value.ToString());
                     LoadTextBoxText(this.MqttIP, m.Groups[8].Value.ToString());
                 }
