@@ -119,6 +119,20 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>A first AT+ALL? answered without OK (a stray byte ahead of it): the form enters command mode and asks again.</summary>
+        [Fact]
+        public void ReadAllAsksAgainAfterEnteringCommandMode()
+        {
+            using (StandIn dev = StandIn.Start("LAN472", Tty))
+            {
+                LAN472Form form = OpenWithPort();
+                Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").Write("X");
+                Run(form, "Read_All_Click");
+                Assert.Equal(new[] { "XAT+ALL?", "+++", "AT+ALL?" }, dev.Log.ToArray());
+                Assert.Equal("192.168.0.7", Text(form, "LocalIp"));
+            }
+        }
+
         /// <summary>Write all ends with AT&amp;W, writes the keep-alive choice and saves what the load reads.</summary>
         [Fact]
         public void WriteAllSetMacExportImport()
