@@ -593,7 +593,7 @@ namespace TALVEBEX
 
         /// <summary>
         /// Recovers the start combo index from a device start register. Offsets 0 to 7 of each named
-        /// block and 0 to 3 of the 160 block are listed, along with 0x21B0. Any other value returns -1, which
+        /// block and 0 to 3 of the 160 block are listed, along with 0x21B0 and its low byte 176. Any other value returns -1, which
         /// GenerateALLCommand turns into an all-zero item.
         /// </summary>
         private int GetReportStartAddress(int Nunber)
@@ -714,7 +714,8 @@ namespace TALVEBEX
                     return 7;
 
                 // The fixed GPS start register maps to start index 0, matching type 6 in
-                // GenerateALLCommand.
+                // GenerateALLCommand. The read-back passes only its low byte, 176.
+                case 176:
                 case 0x21B0:
                     return 0;
             }
