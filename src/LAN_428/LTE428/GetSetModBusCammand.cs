@@ -33,7 +33,8 @@ namespace LAN_428.LTE428
         }
         public bool wirtDoOnOff(int addr, int action)
         {
-            return writerModBusAddress(addr, null, (byte)5, action);
+            // The coil value goes in the data bytes, which take the place of the count field.
+            return writerModBusAddress(addr, new byte[] { (byte)(action >> 8 & 0xff), (byte)(action & 0xff) }, (byte)5, action);
         }
         #endregion
         #region 四代及以上设备
