@@ -295,6 +295,31 @@ namespace TALVEBEX.Tests
             Assert.Equal("每d,每隔2h整第0s执行一次", CornUtil.CronExpParserUtil.translateToChinese("0 0 */2 * * ?", units));
         }
 
+        /// <summary>The IO-428 Modbus commands over a UDP transport: coil 2 switched on reads back in the 6-byte coil reply.</summary>
+        [Fact]
+        public void ModbusCommandsOverUdpSwitchAndReadTheCoils()
+        {
+            using (StandIn dev = StandIn.Start("IO428_UDP", null, "127.0.0.2"))
+            using (UdpClient udp = new UdpClient())
+            {
+                udp.Client.ReceiveTimeout = 2000;
+                LAN_428.LTE428.GetSetModBusCammand modbus = new LAN_428.LTE428.GetSetModBusCammand(null);
+                modbus.setSendGetByte((data, len) => { udp.Send(data, data.Length, "127.0.0.2", 8083); IPEndPoint from = null; return udp.Receive(ref from); });
+                Program.isudp_750 = true;
+                try
+                {
+                    Assert.True(modbus.wirtDoOnOff(1, 0xFF00));
+                    byte[] coils = new byte[1];
+                    Assert.True(modbus.readModBusAddress(8, 0, ref coils, 1));
+                    Assert.Equal(0x07, coils[0]);
+                }
+                finally
+                {
+                    Program.isudp_750 = false;
+                }
+            }
+        }
+
         [Fact]
         public void SqlHelperOfflineModeAllowsSavingWithoutTheServer()
         {

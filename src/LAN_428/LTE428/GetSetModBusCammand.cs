@@ -117,14 +117,14 @@ namespace LAN_428.LTE428
             {
                 if (stat == 2 || stat == 1)
                 {
-                    // A coil or input read reply carries one data byte, so the fixed length is 7
-                    // and the byte count must be 1.
-                    byte[] dat = sendGet(data, 2 + 2 + 1 + 2);
-                    if (dat.Length != (2 + 2 + 1 + 2)) return false;
+                    // A coil or input read reply is address, function, byte count 1, one data
+                    // byte and a two-byte CRC, 6 bytes in all.
+                    byte[] dat = sendGet(data, 2 + 1 + 1 + 2);
+                    if (dat.Length != (2 + 1 + 1 + 2)) return false;
                     else if (dat[0] != 0x11 || dat[1] != stat || dat[2] != 1) return false;
                     int crc = ModBusSend.Crc16(dat, 4);
-                    // The CRC is taken over the first five bytes and stored low byte first; the
-                    // CRC length passed here is 4, so it does not cover the data byte.
+                    // The CRC is taken over the first four bytes, the data byte included, and
+                    // stored low byte first.
                     if (crc != ((dat[5] << 8) + dat[4])) return false;
                     else
                     {
