@@ -166,9 +166,9 @@ namespace TALVEBEX
         /// <returns></returns>
         public static long GetTimeStamp()
         {
-            // Seconds are counted from 1970-01-01 on the local DateTime.Now clock. Convert.ToInt64
+            // Seconds are counted from 1970-01-01 UTC on the DateTime.UtcNow clock. Convert.ToInt64
             // rounds the fractional seconds to the nearest whole second.
-            var ts = Convert.ToInt64(DateTime.Now.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds);
+            var ts = Convert.ToInt64(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds);
             return ts;
         }
 
