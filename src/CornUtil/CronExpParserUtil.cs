@@ -65,10 +65,11 @@ namespace TALVEBEX.CornUtil
                         StringBuilder temp = new StringBuilder();
                         foreach (string tempArr in tempArrs)
                         {
-                            // Non-numeric items such as "MON" make Convert.ToInt16 throw. Each
+                            // A weekday name such as "MON" counts as its number, SUN being 1. Each
                             // value is shifted down by one and 1 wraps to 7, so "1,2" is written
                             // as "7,1," with the trailing comma kept.
-                            int numTemp = Convert.ToInt16(tempArr) - 1;
+                            int dayName = Array.IndexOf(new string[] { "SUN", "MON", "TUE", "WED", "THU", "FRI", "SAT" }, tempArr.ToUpper());
+                            int numTemp = (dayName < 0 ? Convert.ToInt16(tempArr) : dayName + 1) - 1;
                             if (numTemp == 0) numTemp = 7;
                             tempArrs[i] = numTemp + "";
                             temp.Append(tempArrs[i] + ",");

@@ -293,6 +293,7 @@ namespace TALVEBEX.Tests
             string[] units = { "s", "m", "h", "d", "M", "w", "" };
             Assert.Equal("每d8h整第0s执行一次", CornUtil.CronExpParserUtil.translateToChinese("0 0 8 * * ?", units));
             Assert.Equal("每d,每隔2h整第0s执行一次", CornUtil.CronExpParserUtil.translateToChinese("0 0 */2 * * ?", units));
+            Assert.Equal("每周的第1,3,天8小时整第0秒执行一次", CornUtil.CronExpParserUtil.translateToChinese("0 0 8 ? * MON,WED"));
         }
 
         /// <summary>The IO-428 Modbus commands over a UDP transport: coil 2 switched on reads back in the 6-byte coil reply.</summary>
