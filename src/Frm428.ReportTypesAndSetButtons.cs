@@ -531,8 +531,8 @@ namespace TALVEBEX
             }
             else if (Nunber == 0xb0)
             {
-                // Only the low byte 0xB0 is tested here, while GetReportStartAddress expects the
-                // full 0x21B0.
+                // Only the low byte 0xB0 is tested here; GetReportStartAddress takes it as well as
+                // the full 0x21B0.
                 return 6;
             }
             else
@@ -620,7 +620,9 @@ namespace TALVEBEX
                 case 0x63:      //开关量输出03     3
                     return 3;
 
-                // GPS has a single fixed position, so its offset is always 0.
+                // GPS has a single fixed position, so its offset is always 0. The read-back passes
+                // only its low byte, 0xB0.
+                case 0xB0:
                 case 0x21B0://GPS
                     return 0;
             }

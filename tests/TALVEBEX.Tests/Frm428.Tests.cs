@@ -228,8 +228,8 @@ namespace TALVEBEX.Tests
             Assert.DoesNotContain("解析错误", Ui.Get<Control>(form, "textBox_comrev").Text);
         }
 
-        /// <summary>On the 主动上报 page: group 1 written as 电压 / 电压3开始 / 电压3-5 and group 2 as DI / DI2开始 / DI2-6, and the
-        /// interval 120, read back with those words.</summary>
+        /// <summary>On the 主动上报 page: group 1 written as 电压 / 电压3开始 / 电压3-5, group 2 as DI / DI2开始 / DI2-6, group 3 as GPS,
+        /// and the interval 120, read back with those words; written again, the GPS group keeps its 0x21B0 item.</summary>
         [Fact]
         public void TimedReportGroupsAndIntervalReadBackAsWritten()
         {
@@ -248,8 +248,8 @@ namespace TALVEBEX.Tests
             foreach (string c in new[] { "Button35", "Button13", "TextboxJsonTime", "SetReportTimebutton" })
                 Assert.True(Ui.WaitUntil(() => Ui.InWindow(form, Ui.Get<Control>(form, c)), 3000), c);
             for (int i = 0; i < 10; i++) Assert.True(Ui.InWindow(form, s[i]) && Ui.InWindow(form, n[i]) && Ui.InWindow(form, l[i]), "group " + (i + 1));
-            string[][] rows = { new[] { "电压", "电压3开始", "电压3,电压4,电压5上报" }, new[] { "DI", "DI2开始", "DI2,DI3,DI4,DI5,DI6上报" } };
-            for (int i = 0; i < 2; i++)
+            string[][] rows = { new[] { "电压", "电压3开始", "电压3,电压4,电压5上报" }, new[] { "DI", "DI2开始", "DI2,DI3,DI4,DI5,DI6上报" }, new[] { "GPS", "GPS信息", "GPS 信息定长" } };
+            for (int i = 0; i < 3; i++)
             {
                 s[i].SelectedItem = rows[i][0];
                 Ui.Pump(200);
@@ -261,16 +261,19 @@ namespace TALVEBEX.Tests
             Ui.Get<TextBox>(form, "TextboxJsonTime").Text = "120";
             run("SetReportTimebutton_Click");
             run("Button35_Click");
-            Assert.True(Ui.WaitUntil(() => dev.Register(0x2310) == 0x82 && dev.Register(0x2311) == 3 && dev.Register(0x2312) == 0x21 && dev.Register(0x2313) == 5, 5000));
+            Assert.True(Ui.WaitUntil(() => dev.Register(0x2310) == 0x82 && dev.Register(0x2311) == 3 && dev.Register(0x2312) == 0x21 && dev.Register(0x2313) == 5 && dev.Register(0x2314) == 0x21B0 && dev.Register(0x2315) == 4, 5000));
             Assert.Equal(120, dev.Register(0x2300));
             s[0].SelectedItem = "关闭";
             s[1].SelectedItem = "GPS";
+            s[2].SelectedItem = "关闭";
             Ui.Get<TextBox>(form, "TextboxJsonTime").Text = "7";
             Ui.Pump(200);
             run("Button13_Click");
             Ui.Pump(300);
-            for (int i = 0; i < 2; i++) Assert.Equal(rows[i], new[] { s[i].Text, n[i].Text, l[i].Text });
+            for (int i = 0; i < 3; i++) Assert.Equal(rows[i], new[] { s[i].Text, n[i].Text, l[i].Text });
             Assert.Equal("120", Ui.Get<TextBox>(form, "TextboxJsonTime").Text);
+            run("Button35_Click");
+            Assert.Equal(0x21B0, dev.Register(0x2314));
         }
 
         /// <summary>On 主动上报: group 1 written as 电压 / 电压5开始 / 电压5-7 reads back with those words (a start past the fourth channel).</summary>

@@ -157,7 +157,7 @@ namespace TALVEBEX.Tests
             }
         }
 
-        /// <summary>On the 主动上报 page: groups 1 and 2 and the interval written and read back with their words (as Frm428's).</summary>
+        /// <summary>On the 主动上报 page: groups 1 to 3 (the third GPS) and the interval written and read back with their words (as Frm428's).</summary>
         [Fact]
         public void TimedReportGroupsAndIntervalReadBackAsWritten()
         {
@@ -166,30 +166,6 @@ namespace TALVEBEX.Tests
                 Frm428_UDP form = Ui.Open<Frm428_UDP>();
                 SearchAndPick(form);
                 Frm428Tests.AssertReportReadsBack(form, dev, h => Run(form, h));
-            }
-        }
-
-        /// <summary>On 主动上报: group 1 written as GPS reads back as GPS / GPS信息, and written again keeps its 0x21B0 item.</summary>
-        [Fact]
-        public void GpsReportGroupReadsBackAndIsWrittenAgain()
-        {
-            using (StandIn dev = Device())
-            {
-                Frm428_UDP form = Ui.Open<Frm428_UDP>();
-                SearchAndPick(form);
-                Ui.Get<ComboBox>(form, "ChosePanle").SelectedItem = "主动上报";
-                ComboBox s = Ui.Get<ComboBox[]>(form, "ReportTypeArry")[0], n = Ui.Get<ComboBox[]>(form, "ReportStartAddressArry")[0];
-                s.SelectedItem = "GPS";
-                Ui.Pump(200);
-                Run(form, "Button35_Click");
-                Assert.True(Ui.WaitUntil(() => dev.Register(0x2310) == 0x21B0 && dev.Register(0x2311) == 4, 5000));
-                s.SelectedItem = "关闭";
-                Run(form, "Button13_Click");
-                Ui.Pump(300);
-                Assert.Equal(new[] { "GPS", "GPS信息" }, new[] { s.Text, n.Text });
-                Run(form, "Button35_Click");
-                Ui.Pump(300);
-                Assert.Equal(0x21B0, dev.Register(0x2310));
             }
         }
 
