@@ -69,10 +69,10 @@ namespace TALVEBEX
                             }
                         }
                     }
-                    // Every space is removed from the reply from here on, so all later patterns
-                    // are written without spaces. The HTTP head is read before this step so that
-                    // spaces inside it are kept.
-                    strComRecv = strComRecv.Replace(" ", "");
+                    // Every space outside double quotes is removed from the reply from here on, so
+                    // all later patterns are written without spaces; a quoted head, path, topic or
+                    // poll string keeps its spaces.
+                    strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
                     r = new Regex(@"\+STATIC/DHCP:(\d)\r\nIP:(\d+).(\d+).(\d+).(\d+)\r\nGW:(\d+).(\d+).(\d+).(\d+)\r\nSUB:(\d+).(\d+).(\d+).(\d+)\r\nDNS:(\d+).(\d+).(\d+).(\d+)\r\n");
                     m = r.Match(strComRecv);
                     if (m.Groups.Count == 18)
@@ -499,8 +499,8 @@ namespace TALVEBEX
                         LoadComboBoxSelectedIndex(method, Convert.ToInt32(m.Groups[2].Value.ToString()), 1);
                         LoadComboBoxSelectedIndex(isReturnHead, Convert.ToInt32(m.Groups[3].Value.ToString()), 1);
                     }
-                    // Second HTTP head pattern, run on the reply with spaces removed; it accepts
-                    // any characters except a carriage return between the quotes.
+                    // Second HTTP head pattern, run on the reply with spaces outside quotes removed;
+                    // it accepts any characters except a carriage return between the quotes.
                     r = new Regex(@"\+HTTPHEAD:(\d*),\""([^\r]*)\""\r\n");
                     m = r.Match(strComRecv);
                     if (m.Success)

@@ -276,6 +276,22 @@ namespace TALVEBEX.Tests
             }
         }
 
+        [Fact]
+        public void WrittenHttpHeadAndPathReadBackWithTheirSpaces()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN751 form = ReadAll(dev);
+                Ui.Get<ComboBox>(form, "WorkMode").SelectedIndex = 8;
+                SetText(form, "rHttpPath", "/api v1");
+                SetText(form, "httpHead", "Content-Type: text/plain");
+                Run(form, "setParamterButton_Click");
+                Run(form, "Read_All_Click");
+                Assert.Equal("Content-Type: text/plain", Text(form, "httpHead"));
+                Assert.Equal("/api v1", Text(form, "rHttpPath"));
+            }
+        }
+
         /// <summary>导入参数 / 导出参数 lie in the window that Form1_Load sizes (under Mono, with stubs/fonts.conf's 6x12 font).</summary>
         [Fact]
         public void ImportAndExportLieInTheWindow()
