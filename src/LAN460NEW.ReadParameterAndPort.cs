@@ -146,7 +146,7 @@ namespace TALVEBEX
                     LoadTextBoxText(rDoubleAnalyseIp1, m.Groups[4].Value.ToString() + "." + m.Groups[5].Value.ToString() + "." + m.Groups[6].Value.ToString() + "." + m.Groups[7].Value.ToString());
                     LoadTextBoxText(rHttpTargetAnalyseIp, m.Groups[4].Value.ToString() + "." + m.Groups[5].Value.ToString() + "." + m.Groups[6].Value.ToString() + "." + m.Groups[7].Value.ToString());
                     LoadTextBoxText(rClientTargetIp, m.Groups[8].Value.ToString());
-                    LoadTextBoxText(rClientTargetIp, m.Groups[8].Value.ToString());
+                    LoadTextBoxText(rDoubleTargetIP1, m.Groups[8].Value.ToString());
                     LoadTextBoxText(rHttpTarget, m.Groups[8].Value.ToString());
                 }
                 else

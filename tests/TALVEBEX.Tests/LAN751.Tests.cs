@@ -234,6 +234,18 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
+        public void ReadFillsTheDoubleServerTarget()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN460NEW form = Connect(dev);
+                SetText(form, "rDoubleTargetIP1", "10.9.9.9");
+                Run(form, "Read_All_Click");
+                Assert.Equal("10.1.2.3", Text(form, "rDoubleTargetIP1"));
+            }
+        }
+
+        [Fact]
         public void ExportThenImportKeepsADomainTarget()
         {
             using (var dev = StandIn.Start(Model, Tty))
