@@ -43,8 +43,8 @@ namespace TALVEBEX
                     strError += "\r\n 读取设备参数失败\r\n";
                     return;
                 }
-                // 去掉返回的空格字符
-                strComRecv = strComRecv.Replace(" ", "");
+                // 去掉返回的空格字符 (spaces inside double quotes, such as a path's, are kept)
+                strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
                 Regex r;
                 Match m;
                 // The "." between octets is an unescaped regex dot, so it matches any character,

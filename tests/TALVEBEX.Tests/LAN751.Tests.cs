@@ -246,6 +246,20 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
+        public void WrittenPathReadsBackWithItsSpaces()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN460NEW form = ReadAll(dev);
+                Ui.Get<ComboBox>(form, "WorkMode").SelectedIndex = 8;
+                SetText(form, "rHttpPath", "/api v1");
+                Run(form, "setParamterButton_Click");
+                Run(form, "Read_All_Click");
+                Assert.Equal("/api v1", Text(form, "rHttpPath"));
+            }
+        }
+
+        [Fact]
         public void ExportThenImportKeepsADomainTarget()
         {
             using (var dev = StandIn.Start(Model, Tty))
