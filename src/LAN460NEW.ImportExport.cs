@@ -203,10 +203,10 @@ namespace TALVEBEX
             {
                 Regex regex;
                 Match match;
-                // All spaces are stripped before matching, which is why no pattern allows spaces.
-                // It also removes spaces inside free-text values such as paths, headers and poll
-                // strings.
-                string Str1 = Str.Replace(" ", "");
+                // Spaces at the start or end of a line are stripped before matching, which is why
+                // no pattern allows spaces there; spaces between other characters, as inside
+                // paths, headers, registration data and poll strings, are kept.
+                string Str1 = Regex.Replace(Str, @"\S +(?=\S)| ", q => q.Value == " " ? "" : q.Value);
                 string printsInfo = "";
 
                 #region 串口参数

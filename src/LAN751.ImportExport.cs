@@ -32,10 +32,10 @@ namespace TALVEBEX
             {
                 Regex regex;
                 Match pData;
-                // All spaces are stripped before matching, so every pattern below is written
-                // without spaces, and any space inside a saved value such as a topic, password or
-                // polling string is lost on import.
-                string temp = Str.Replace(" ", "");
+                // Spaces at the start or end of a line are stripped before matching, so no pattern
+                // below allows spaces there; spaces between other characters, as inside a saved
+                // topic, password or polling string, are kept.
+                string temp = Regex.Replace(Str, @"\S +(?=\S)| ", q => q.Value == " " ? "" : q.Value);
                 string notification = "";
                 // Each of the first five fields matches exactly one digit, so these are combo-box
                 // indexes rather than raw values; an index of 10 or more would make the whole

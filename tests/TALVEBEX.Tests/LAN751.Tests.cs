@@ -265,12 +265,15 @@ namespace TALVEBEX.Tests
             using (var dev = StandIn.Start(Model, Tty))
             {
                 LAN460NEW form = ReadAll(dev);
-                SetText(form, "rClientTargetIp", "dtu.example.com");
+                string[] boxes = { "rClientTargetIp", "rHttpPath" };
+                string[] values = { "dtu.example.com", "/api v1" };
+                for (int i = 0; i < boxes.Length; i++) SetText(form, boxes[i], values[i]);
                 string text = (string)Ui.Call(form, "ConvertControlToString");
-                SetText(form, "rClientTargetIp", "");
+                foreach (string box in boxes) SetText(form, box, "");
+                Ui.Call(form, "ConvertControlToString"); // a section left out keeps these blanks
                 Ui.Call(form, "ConvertStringToControl", text);
                 Assert.True(Ui.WaitUntil(() => Text(form, "rClientTargetIp") != ""));
-                Assert.Equal("dtu.example.com", Text(form, "rClientTargetIp"));
+                Assert.Equal(values, boxes.Select(box => Text(form, box)));
             }
         }
     }
@@ -315,6 +318,22 @@ namespace TALVEBEX.Tests
                 Run(form, "Read_All_Click");
                 Assert.Equal("Content-Type: text/plain", Text(form, "httpHead"));
                 Assert.Equal("/api v1", Text(form, "rHttpPath"));
+            }
+        }
+
+        [Fact]
+        public void ExportThenImportKeepsSpaces()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                LAN751 form = ReadAll(dev);
+                SetText(form, "heartData", "hello beat");
+                string text = (string)Ui.Call(form, "ConvertControlToString");
+                SetText(form, "heartData", "");
+                Ui.Call(form, "ConvertControlToString"); // a section left out keeps these blanks
+                Ui.Call(form, "ConvertStringToControl", text);
+                Assert.True(Ui.WaitUntil(() => Text(form, "heartData") != ""));
+                Assert.Equal("hello beat", Text(form, "heartData"));
             }
         }
 
