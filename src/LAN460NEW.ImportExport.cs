@@ -311,16 +311,17 @@ namespace TALVEBEX
 
                 // Six lines: two address lines and a "remote,local" port line for server 1, then
                 // the same three lines for server 2. Groups 1 to 10 are server 1 and 11 to 20 are
-                // server 2.
-                regex = new Regex(@"双服务器参数=(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)");
+                // server 2. A target line may hold an IP or a domain name: groups 1 and 11 take the
+                // whole line, and groups 2 to 4 and 12 to 14 then match empty.
+                regex = new Regex(@"双服务器参数=([^\r\n]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)\r\n([^\r\n]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)");
                 match = regex.Match(Str1);
                 if (match.Success)
                 {
-                    pFunction.rDoubleTargetIP1 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.rDoubleTargetIP1 = match.Groups[1].Value;
                     pFunction.rDoubleAnalyseIp1 = match.Groups[5].Value + "." + match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value;
                     pFunction.rDoublePort1 = match.Groups[9].Value;
                     pFunction.lDoublePort1 = match.Groups[10].Value;
-                    pFunction.rDoubleTarget2 = match.Groups[11].Value + "." + match.Groups[12].Value + "." + match.Groups[13].Value + "." + match.Groups[14].Value;
+                    pFunction.rDoubleTarget2 = match.Groups[11].Value;
                     pFunction.rDoubleAnalyseIp2 = match.Groups[15].Value + "." + match.Groups[16].Value + "." + match.Groups[17].Value + "." + match.Groups[18].Value;
                     pFunction.rDoublePort2 = match.Groups[19].Value;
                     pFunction.lDoublePort2 = match.Groups[20].Value;

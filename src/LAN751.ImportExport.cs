@@ -158,7 +158,7 @@ namespace TALVEBEX
 
                 // Same layout as the client section, twice over: target line, resolved address
                 // line, then "remote,local" ports, for the first and then the second server.
-                regex = new Regex(@"双服务器参数=([^\r\n]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)");
+                regex = new Regex(@"双服务器参数=([^\r\n]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)\r\n([^\r\n]*)\.*([^\r\n.]*)\.*([^\r\n.]*)\.*([^\r\n]*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d*)");
                 pData = regex.Match(temp);
                 if (pData.Success)
                 {
@@ -166,7 +166,7 @@ namespace TALVEBEX
                     pFunction.rDoubleAnalyseIp1 = pData.Groups[5].Value + "." + pData.Groups[6].Value + "." + pData.Groups[7].Value + "." + pData.Groups[8].Value;
                     pFunction.rDoublePort1 = pData.Groups[9].Value;
                     pFunction.lDoublePort1 = pData.Groups[10].Value;
-                    pFunction.rDoubleTarget2 = pData.Groups[11].Value + "." + pData.Groups[12].Value + "." + pData.Groups[13].Value + "." + pData.Groups[14].Value;
+                    pFunction.rDoubleTarget2 = pData.Groups[11].Value;
                     pFunction.rDoubleAnalyseIp2 = pData.Groups[15].Value + "." + pData.Groups[16].Value + "." + pData.Groups[17].Value + "." + pData.Groups[18].Value;
                     pFunction.rDoublePort2 = pData.Groups[19].Value;
                     pFunction.lDoublePort2 = pData.Groups[20].Value;

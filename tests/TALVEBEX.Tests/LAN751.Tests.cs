@@ -265,8 +265,8 @@ namespace TALVEBEX.Tests
             using (var dev = StandIn.Start(Model, Tty))
             {
                 LAN460NEW form = ReadAll(dev);
-                string[] boxes = { "rClientTargetIp", "rHttpPath" };
-                string[] values = { "dtu.example.com", "/api v1" };
+                string[] boxes = { "rClientTargetIp", "rDoubleTargetIP1", "rDoubleTarget2", "rHttpPath" };
+                string[] values = { "dtu.example.com", "dtu2.example.com", "dtu3.example.com", "/api v1" };
                 for (int i = 0; i < boxes.Length; i++) SetText(form, boxes[i], values[i]);
                 string text = (string)Ui.Call(form, "ConvertControlToString");
                 foreach (string box in boxes) SetText(form, box, "");
@@ -322,18 +322,21 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
-        public void ExportThenImportKeepsSpaces()
+        public void ExportThenImportKeepsSpacesAndADomainSecondServer()
         {
             using (var dev = StandIn.Start(Model, Tty))
             {
                 LAN751 form = ReadAll(dev);
                 SetText(form, "heartData", "hello beat");
+                SetText(form, "rDoubleTarget2", "dtu2.example.com");
                 string text = (string)Ui.Call(form, "ConvertControlToString");
                 SetText(form, "heartData", "");
+                SetText(form, "rDoubleTarget2", "");
                 Ui.Call(form, "ConvertControlToString"); // a section left out keeps these blanks
                 Ui.Call(form, "ConvertStringToControl", text);
                 Assert.True(Ui.WaitUntil(() => Text(form, "heartData") != ""));
                 Assert.Equal("hello beat", Text(form, "heartData"));
+                Assert.Equal("dtu2.example.com", Text(form, "rDoubleTarget2"));
             }
         }
 
