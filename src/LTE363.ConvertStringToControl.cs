@@ -357,11 +357,11 @@ namespace TALVEBEX
                 }
                 for (i = 0; i < chanNum; i++)
                 {
-                    regex = new Regex("MQTT目标地址=" + (i + 1).ToString() + ",(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)");
+                    regex = new Regex("MQTT目标地址=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     match = regex.Match(str);
                     if (match.Success)
                     {
-                        chanParmArry[i].MqttIP1 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                        chanParmArry[i].MqttIP1 = match.Groups[1].Value;
                     }
                     else
                     {
@@ -528,13 +528,13 @@ namespace TALVEBEX
                 }
                 for (i = 0; i < chanNum; i++)
                 {
-                    // A copy of the primary MQTT address pattern. The result is always a four-part
-                    // dotted string, even when some parts are empty.
-                    regex = new Regex("备用MQTT目标地址=" + (i + 1).ToString() + ",(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)");
+                    // A copy of the primary MQTT address pattern: the rest of the line, so a host
+                    // name is kept as well as a numeric address.
+                    regex = new Regex("备用MQTT目标地址=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     match = regex.Match(str);
                     if (match.Success)
                     {
-                        chanParmArry[i].RMqttip1 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                        chanParmArry[i].RMqttip1 = match.Groups[1].Value;
                     }
                     else
                     {
@@ -741,7 +741,7 @@ namespace TALVEBEX
                 }
                 for (i = 0; i < chanNum; i++)
                 {
-                    // Unlike the MQTT address patterns, this takes the whole rest of the line, so
+                    // Like the MQTT address patterns, this takes the whole rest of the line, so
                     // host names are kept here.
                     regex = new Regex("阿里云IP地址=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     match = regex.Match(str);

@@ -457,11 +457,11 @@ namespace TALVEBEX
                 }
                 for (int i = 0; i < this.chanNum; i++)
                 {
-                    reg = new System.Text.RegularExpressions.Regex(@"MQTT目标地址=" + (i + 1).ToString() + @",(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                    reg = new System.Text.RegularExpressions.Regex(@"MQTT目标地址=" + (i + 1).ToString() + @",([^\r\n]*)");
                     match = reg.Match(AALLStr);
-                    if (match.Groups.Count == 5)
+                    if (match.Groups.Count == 2)
                     {
-                        chanParmArry[i].MqttIP1 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                        chanParmArry[i].MqttIP1 = match.Groups[1].Value;
                     }
                     else
                         errstr += "\r\n 通道" + (i + 1).ToString() + "MQTT目标地址读取失败";
@@ -612,13 +612,13 @@ namespace TALVEBEX
                 }
                 for (int i = 0; i < this.chanNum; i++)
                 {
-                    // Built the same way as the main MQTT address: four optional digit runs that
-                    // are always re-joined with dots.
-                    reg = new System.Text.RegularExpressions.Regex(@"备用MQTT目标地址=" + (i + 1).ToString() + @",(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                    // Read the same way as the main MQTT address: the rest of the line, so a host
+                    // name is kept as well as a numeric address.
+                    reg = new System.Text.RegularExpressions.Regex(@"备用MQTT目标地址=" + (i + 1).ToString() + @",([^\r\n]*)");
                     match = reg.Match(AALLStr);
-                    if (match.Groups.Count == 5)
+                    if (match.Groups.Count == 2)
                     {
-                        chanParmArry[i].RMqttip1 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                        chanParmArry[i].RMqttip1 = match.Groups[1].Value;
                     }
                     else
                         errstr += "\r\n 通道" + (i + 1).ToString() + "备用MQTT目标地址读取失败";
@@ -795,7 +795,7 @@ namespace TALVEBEX
                 }
                 for (int i = 0; i < this.chanNum; i++)
                 {
-                    // Unlike the MQTT address lines, this value is taken as free text up to the
+                    // Like the MQTT address lines, this value is taken as free text up to the
                     // line end, so a host name is kept as written, minus spaces.
                     reg = new System.Text.RegularExpressions.Regex(@"阿里云IP地址=" + (i + 1).ToString() + ",([^\r\n]*)");
                     match = reg.Match(AALLStr);

@@ -238,24 +238,30 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>An exported text imports back, MQTT addresses that are host names too (issue 83 finds 64, 71), on both forms.</summary>
         [Fact]
         public void ExportTextImportsBackIntoTheControls()
         {
-            using (StandIn dev = StandIn.Start("LTE363", Tty))
-            {
-                LTE363 form = OpenWithPort<LTE363>();
-                Run(form, "Read_All_Click");
-                Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
-                Field(form, "chanControl", "targetip1").Text = "10.1.2.3";
-                Field(form, "chanControl", "ReserveIP1").Text = "192.168.9.9";
-                string text = (string)Ui.Call(form, "ConvertControlToString");
-                Field(form, "pUControl", "DeviceID").Text = "changed";
-                Ui.Call(form, "ConvertStringToControl", text);
-                Ui.Pump(300);
-                Assert.Equal("DEV-LTE363", Field(form, "pUControl", "DeviceID").Text);
-                Assert.Equal("10.1.2.3", Field(form, "chanControl", "targetip1").Text);
-                Assert.Equal("192.168.9.9", Field(form, "chanControl", "ReserveIP1").Text);
-            }
+            foreach (Func<Form> open in new Func<Form>[] { OpenWithPort<LTE363>, OpenWithPort<LTE892F> })
+                using (StandIn dev = StandIn.Start("LTE363", Tty))
+                {
+                    Form form = open();
+                    Run(form, "Read_All_Click");
+                    Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
+                    Field(form, "chanControl", "targetip1").Text = "10.1.2.3";
+                    Field(form, "chanControl", "ReserveIP1").Text = "192.168.9.9";
+                    Field(form, "chanControl", "MqttIP1").Text = "broker.emqx.io";
+                    Field(form, "chanControl", "RMqttip1").Text = "backup.example.com";
+                    string text = (string)Ui.Call(form, "ConvertControlToString");
+                    Field(form, "pUControl", "DeviceID").Text = "changed";
+                    Ui.Call(form, "ConvertStringToControl", text);
+                    Ui.Pump(300);
+                    Assert.Equal("DEV-LTE363", Field(form, "pUControl", "DeviceID").Text);
+                    Assert.Equal("10.1.2.3", Field(form, "chanControl", "targetip1").Text);
+                    Assert.Equal("192.168.9.9", Field(form, "chanControl", "ReserveIP1").Text);
+                    Assert.Equal("broker.emqx.io", Field(form, "chanControl", "MqttIP1").Text);
+                    Assert.Equal("backup.example.com", Field(form, "chanControl", "RMqttip1").Text);
+                }
         }
 
         [Fact]
