@@ -23,11 +23,9 @@ namespace TALVEBEX
                 Regex AReg;
                 Match AMatch;
 
-                // All spaces are stripped before matching, so none of the patterns need to allow
-                // for padding around "=" or ",". This also removes spaces inside free-text values
-                // such as APN names, MQTT topics or passwords, so such values cannot be imported
-                // with spaces.
-                string ParaSetStr = Str.Replace(" ", "");
+                // The text is matched as exported, with no padding around "=" or ",", so spaces
+                // inside free-text values such as APN names, MQTT topics or passwords are kept.
+                string ParaSetStr = Str;
 
                 // Collects one "\r\n"-prefixed line per section that failed to match; it stays
                 // empty when every section is found.

@@ -160,7 +160,7 @@ namespace TALVEBEX.Tests
         {
             LTE395 form = Ui.Open<LTE395>();
             Ui.Get<TextBox>(form, "targetip3").Text = "127.0.0.3";
-            Ui.Get<TextBox>(form, "willtopic4").Text = "will/exported";
+            Ui.Get<TextBox>(form, "willtopic4").Text = "will/ex ported";
             Ui.Get<ComboBox>(form, "SSLMode2").SelectedIndex = 2;
             string text = (string)Ui.Call(form, "ConvertControlToString");
             Ui.Get<TextBox>(form, "targetip3").Text = "";
@@ -169,7 +169,7 @@ namespace TALVEBEX.Tests
             Ui.Call(form, "ConvertStringToControl", text);
             Ui.Pump(200);
             Assert.Equal("127.0.0.3", Ui.Get<TextBox>(form, "targetip3").Text);
-            Assert.Equal("will/exported", Ui.Get<TextBox>(form, "willtopic4").Text);
+            Assert.Equal("will/ex ported", Ui.Get<TextBox>(form, "willtopic4").Text);
             Assert.Equal(2, Ui.Get<ComboBox>(form, "SSLMode2").SelectedIndex);
         }
 
