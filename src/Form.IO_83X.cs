@@ -291,6 +291,7 @@ namespace TALVEBEX
         /// </summary>
         void Read_AT_HTTP_Parmeter_363E(string strComRecv)
         {
+            string rawRecv = strComRecv;
             strComRecv = strComRecv.Replace(" ", ""); ;
             Regex r;
             Match m;
@@ -347,7 +348,8 @@ namespace TALVEBEX
 
             // URL and header contents are length-prefixed, so they are read in two passes. The
             // first pass gets the declared length. The second pass takes exactly that many
-            // characters with [\s\S], so commas, quotes and line breaks inside the value are kept.
+            // characters of the reply as sent (rawRecv, spaces kept) with [\s\S], so spaces,
+            // commas, quotes and line breaks inside the value are kept.
             // Example: "+HTTPURL:1,5,abcde\r\n" gives "abcde".
             r = new Regex(@"\+HTTPURL:1,(\d+),");
             m = r.Match(strComRecv);
@@ -356,8 +358,8 @@ namespace TALVEBEX
                 Int32 length = Convert.ToInt32(m.Groups[1].ToString());
                 // If fewer characters follow than the length says, this pass finds nothing. A
                 // length of 0 yields an empty string.
-                r = new Regex(@"\+HTTPURL:1,(\d+),([\s\S]{" + length.ToString() + @"})");
-                m = r.Match(strComRecv);
+                r = new Regex(@"\+HTTPURL: ?1,(\d+),([\s\S]{" + length.ToString() + @"})");
+                m = r.Match(rawRecv);
                 if (m.Groups.Count == 3)
                 {
                     chanParmArry[0].HTTPURL1 = m.Groups[2].Value.ToString();
@@ -373,8 +375,8 @@ namespace TALVEBEX
             if (m.Groups.Count == 2)
             {
                 Int32 length = Convert.ToInt32(m.Groups[1].ToString());
-                r = new Regex(@"\+HTTPURL:2,(\d+),([\s\S]{" + length.ToString() + @"})");
-                m = r.Match(strComRecv);
+                r = new Regex(@"\+HTTPURL: ?2,(\d+),([\s\S]{" + length.ToString() + @"})");
+                m = r.Match(rawRecv);
                 if (m.Groups.Count == 3)
                 {
                     chanParmArry[1].HTTPURL1 = m.Groups[2].Value.ToString();
@@ -390,8 +392,8 @@ namespace TALVEBEX
             if (m.Groups.Count == 2)
             {
                 Int32 length = Convert.ToInt32(m.Groups[1].ToString());
-                r = new Regex(@"\+HTTPURL:3,(\d+),([\s\S]{" + length.ToString() + @"})");
-                m = r.Match(strComRecv);
+                r = new Regex(@"\+HTTPURL: ?3,(\d+),([\s\S]{" + length.ToString() + @"})");
+                m = r.Match(rawRecv);
                 if (m.Groups.Count == 3)
                 {
                     chanParmArry[2].HTTPURL1 = m.Groups[2].Value.ToString();
@@ -407,8 +409,8 @@ namespace TALVEBEX
             if (m.Groups.Count == 2)
             {
                 Int32 length = Convert.ToInt32(m.Groups[1].ToString());
-                r = new Regex(@"\+HTTPURL:4,(\d+),([\s\S]{" + length.ToString() + @"})");
-                m = r.Match(strComRecv);
+                r = new Regex(@"\+HTTPURL: ?4,(\d+),([\s\S]{" + length.ToString() + @"})");
+                m = r.Match(rawRecv);
                 if (m.Groups.Count == 3)
                 {
                     chanParmArry[3].HTTPURL1 = m.Groups[2].Value.ToString();
@@ -425,8 +427,8 @@ namespace TALVEBEX
             if (m.Groups.Count == 2)
             {
                 Int32 length = Convert.ToInt32(m.Groups[1].ToString());
-                r = new Regex(@"\+HTTPHEAD:1,(\d+),([\s\S]{" + length.ToString() + @"})");
-                m = r.Match(strComRecv);
+                r = new Regex(@"\+HTTPHEAD: ?1,(\d+),([\s\S]{" + length.ToString() + @"})");
+                m = r.Match(rawRecv);
                 if (m.Groups.Count == 3)
                 {
                     chanParmArry[0].HTTPHeadInformation1 = m.Groups[2].Value.ToString();
@@ -442,8 +444,8 @@ namespace TALVEBEX
             if (m.Groups.Count == 2)
             {
                 Int32 length = Convert.ToInt32(m.Groups[1].ToString());
-                r = new Regex(@"\+HTTPHEAD:2,(\d+),([\s\S]{" + length.ToString() + @"})");
-                m = r.Match(strComRecv);
+                r = new Regex(@"\+HTTPHEAD: ?2,(\d+),([\s\S]{" + length.ToString() + @"})");
+                m = r.Match(rawRecv);
                 if (m.Groups.Count == 3)
                 {
                     chanParmArry[1].HTTPHeadInformation1 = m.Groups[2].Value.ToString();
@@ -459,8 +461,8 @@ namespace TALVEBEX
             if (m.Groups.Count == 2)
             {
                 Int32 length = Convert.ToInt32(m.Groups[1].ToString());
-                r = new Regex(@"\+HTTPHEAD:3,(\d+),([\s\S]{" + length.ToString() + @"})");
-                m = r.Match(strComRecv);
+                r = new Regex(@"\+HTTPHEAD: ?3,(\d+),([\s\S]{" + length.ToString() + @"})");
+                m = r.Match(rawRecv);
                 if (m.Groups.Count == 3)
                 {
                     chanParmArry[2].HTTPHeadInformation1 = m.Groups[2].Value.ToString();
@@ -476,8 +478,8 @@ namespace TALVEBEX
             if (m.Groups.Count == 2)
             {
                 Int32 length = Convert.ToInt32(m.Groups[1].ToString());
-                r = new Regex(@"\+HTTPHEAD:4,(\d+),([\s\S]{" + length.ToString() + @"})");
-                m = r.Match(strComRecv);
+                r = new Regex(@"\+HTTPHEAD: ?4,(\d+),([\s\S]{" + length.ToString() + @"})");
+                m = r.Match(rawRecv);
                 if (m.Groups.Count == 3)
                 {
                     chanParmArry[3].HTTPHeadInformation1 = m.Groups[2].Value.ToString();

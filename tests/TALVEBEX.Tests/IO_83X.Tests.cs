@@ -58,6 +58,10 @@ namespace TALVEBEX.Tests
                 Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+UART2CFG=1,19200,1,2,0";
                 Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => dev.Get("UART2CFG") == "1,19200,1,2,0", 3000));
+                // an HTTP head with spaces is read back whole (its length counts the spaces)
+                Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+HTTPHEAD=1,Content-Type: text/html";
+                Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
+                Assert.True(Ui.WaitUntil(() => dev.Get("HTTPHEAD") == "1,23,Content-Type: text/html", 3000));
                 Run(form, "Read_All_Click");
                 Assert.Equal(new[] { "19200", "8", "Even", "1" }, port2.Select(c => Field(form, "pUControl", c).Text).ToArray());
                 Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
@@ -65,6 +69,7 @@ namespace TALVEBEX.Tests
                 // MQTT and HTTP lines of the same answer are parsed too
                 Assert.Equal("client1", Field(form, "chanControl", "ClientID1").Text);
                 Assert.Equal("http://127.0.0.1/dtu1", Field(form, "chanControl", "HTTPURL1").Text);
+                Assert.Equal("Content-Type: text/html", Field(form, "chanControl", "HTTPHeadInformation1").Text);
                 Ui.Call(form, "labeldatapoint_Click", null, EventArgs.Empty);
                 Assert.Equal("Key1", Field(form, "dataPoint1", "TxtKeyStr").Text);
                 Assert.Equal("201", Field(form, "dataPoint1", "TxtRAddr").Text);
