@@ -202,7 +202,7 @@ namespace TALVEBEX
 
         /// <summary>
         /// Reads the 100-byte HTTP URL field and shows it with padding bytes removed. Returns false
-        /// when the CRC does not match.
+        /// when no full reply arrives in time or the CRC does not match.
         /// </summary>
         private bool get_HttpURL()
         {
@@ -213,12 +213,14 @@ namespace TALVEBEX
                 // 100-byte buffer sent by rtu_dtu_http_url_set and the 100 bytes awaited below.
                 byte[] txbuffer = SendTrainCyclostyle(dev_addr, null, 0x6550, 50, 0x03);
                 SendDataToSerialPort(txbuffer);
+                // Only the full 100-byte reply counts. After a timeout the buffer may hold a late
+                // reply to an earlier exchange, which would pass the CRC check below.
                 if (!WaitRespondData(dev_addr, 3, 100, WatiTime))
                 {
+                    return false;
                 }
 
-                // The CRC is checked over ReceiveLen bytes of the shared response buffer. This
-                // check decides whether the URL is shown, not the result of the wait above.
+                // The CRC is checked over ReceiveLen bytes of the shared response buffer.
                 if (CRC16.Check(response, ReceiveLen))
                 {
                     int i = 0;

@@ -517,10 +517,9 @@ namespace TALVEBEX
                 string profuctmode = "";
                 byte[] s = SendTrainCyclostyle(dev_addr, null, (101 * 256 + 80), 50, siLen);
                 UdpSendFunction(s);
-                // The result of the wait is ignored. Whether the read counts as successful depends
-                // only on the CRC check of whatever is in the receive buffer, which may be left
-                // over from an earlier exchange.
-                if (!WaitRespondData(dev_addr, 3, 100, WatiTime)) { }
+                // Only the full 100-byte reply counts. After a timeout the buffer may hold a late
+                // reply to an earlier exchange, which would pass the CRC check below.
+                if (!WaitRespondData(dev_addr, 3, 100, WatiTime)) { return false; }
                 if (CRC16.Check(udpRecvBuf, udpRecvIndex))
                 {
 
@@ -644,7 +643,7 @@ namespace TALVEBEX
             }
         }
         /// <summary>
-        /// Reads the HTTP header text: 65 registers (130 bytes) starting at 102*256+48. Unlike
+        /// Reads the HTTP header text: 65 registers (130 bytes) starting at 102*256+48. As in
         /// get_HttpURL, a timeout returns false.
         /// </summary>
         private bool get_Http1headSet()

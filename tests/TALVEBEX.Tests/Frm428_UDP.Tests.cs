@@ -1,4 +1,6 @@
 using System;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -219,6 +221,32 @@ namespace TALVEBEX.Tests
                     Assert.Equal(i, baud.SelectedIndex);
                 }
             }
+        }
+
+        /// <summary>The HTTP URL read with the device silent: a late reply of an earlier one-register read is not shown as the URL.</summary>
+        [Fact]
+        public void HttpUrlReadWithNoAnswerKeepsTheUrl()
+        {
+            Frm428_UDP form;
+            using (StandIn dev = Device())
+            {
+                form = Ui.Open<Frm428_UDP>();
+                SearchAndPick(form);
+            }
+            Ui.Get<TextBox>(form, "HttpURL").Text = "http://h/u";
+            byte[] late = { 0x11, 0x03, 0x02, 0x41, 0x42, 0, 0 };
+            int crc = MyConvert.Crc16(late, 5);
+            late[5] = (byte)crc;
+            late[6] = (byte)(crc >> 8);
+            bool read = true;
+            // the read runs on a worker thread, as in its job
+            Thread job = new Thread(() => read = (bool)Ui.Call(form, "get_HttpURL"));
+            job.Start();
+            Ui.Pump(100);
+            using (UdpClient udp = new UdpClient()) udp.Send(late, late.Length, "127.0.0.1", 8083);
+            Assert.True(Ui.WaitUntil(() => !job.IsAlive, 5000));
+            Assert.False(read);
+            Assert.Equal("http://h/u", Text(form, "HttpURL"));
         }
 
         /// <summary>Each page menu item opens the page its case names; 轮询 and 远程条件控制 hold the controls of their jobs.</summary>
