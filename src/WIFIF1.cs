@@ -757,11 +757,6 @@ namespace TALVEBEX
                 // is only reset in the finally block, so every exit path clears it, including an
                 // exception or the early return above.
                 listening = true;//设置标记，说明我已经开始处理数据，一会儿要使用系统UI的。
-                            // BytesToRead is captured before the sleep, so bytes that arrive
-                            // during the sleep are not read here; they stay in the driver buffer
-                            // and raise a later DataReceived event, which means one burst can be
-                            // printed in several pieces.
-                            int n = serialPort1.BytesToRead;//先记录下来，避免某种原因，人为的原因，操作几次之间时间长，缓存不一致
                             // The wait lets the rest of a frame arrive before reading: 120 ms
                             // above 4800 baud, 300 ms at 4800 baud or lower. At 9600 baud, about
                             // 960 bytes per second, 120 ms covers roughly 115 bytes.
@@ -773,8 +768,11 @@ namespace TALVEBEX
                             {
                                 Thread.Sleep(300);
                             }
-                            // The buffer is sized from the count captured before the sleep, so
-                            // Read never asks for more bytes than were present at that moment.
+                            // BytesToRead is captured after the sleep, so bytes that arrived
+                            // during it are read in this pass with the rest of the burst; the
+                            // buffer is sized from it, so Read never asks for more bytes than
+                            // are present.
+                            int n = serialPort1.BytesToRead;//先记录下来，避免某种原因，人为的原因，操作几次之间时间长，缓存不一致
                             byte[] buf = new byte[n];//声明一个临时数组存储当前来的串口数据
                             serialPort1.Read(buf, 0, n);//读取缓冲数据
                             strComRecv += Encoding.Default.GetString(buf);

@@ -593,9 +593,6 @@ namespace TALVEBEX.WIFI260_S2
                 // The listening flag is raised before any read and cleared in finally, so every
                 // close path that spins on it waits only for this one pass of the handler.
                 listening = true;
-                // BytesToRead is sampled before the sleep, so bytes that arrive during the wait
-                // are left in the driver buffer and are read on a later event, not in this one.
-                int num = serialPort1.BytesToRead;
                 if (serialPort1.BaudRate > 4800)
                 {
                     // Above 4800 baud the handler waits 120 ms so a reply can finish arriving
@@ -607,7 +604,9 @@ namespace TALVEBEX.WIFI260_S2
                     //md-----S1 串口接收字符串 等待300...
                     Thread.Sleep(300); 
                 }       
-              
+                // BytesToRead is sampled after the sleep, so bytes that arrive during the wait
+                // are read in this pass with the rest of the reply.
+                int num = serialPort1.BytesToRead;
                 byte[] received_buf = new byte[num];
                 serialPort1.Read(received_buf, 0, num);
                 strComRecv += System.Text.Encoding.Default.GetString(received_buf);

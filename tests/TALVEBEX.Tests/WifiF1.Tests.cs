@@ -254,6 +254,28 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>Bytes that arrive during the receive wait are read in the same pass: one "->Rx:" block.</summary>
+        [Fact]
+        public void BytesArrivingDuringTheReceiveWaitAreReadInOnePass()
+        {
+            foreach (string model in new[] { "WifiF1", "WiFi260_S2" })
+            using (StandIn dev = StandIn.Start(model, Tty))
+            {
+                Form form = model == "WifiF1" ? (Form)OpenWithPort<WifiF1>() : OpenWithPort<WiFi260_S2>();
+                Ui.Get<CheckBox>(form, "DataSource").Checked = true;
+                Ui.Get<CheckBox>(form, "checkBox_newline").Checked = true;
+                foreach (string command in new[] { "AT", "AT+POLL?" })   // the second reply comes 50 ms after the first
+                {
+                    Ui.Get<TextBox>(form, "textBox_comsend").Text = command;
+                    Ui.Call(form, "Button_send_Click", null, EventArgs.Empty);
+                    Ui.Pump(50);
+                }
+                Assert.True(Ui.WaitUntil(() => Shown(form).Contains("+POLL:1,5"), 3000));
+                Ui.Pump(300);
+                Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(Shown(form), "->Rx:").Count);
+            }
+        }
+
         [Fact]
         public void S2ConfigModeResetRestartTerminalAndBack()
         {
