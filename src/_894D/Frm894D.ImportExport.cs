@@ -356,48 +356,44 @@ namespace TALVEBEX._894D
                         res += "\r\n 通道" + (i + 1).ToString() + " 工作模式读取失败";
                     }
                     //目标服务器
-                    Regexs = @"目标服务器=" + (i + 1).ToString() + @",(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)";
+                    Regexs = @"目标服务器=" + (i + 1).ToString() + @",(\d),(\d*)\r\n([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)";
                     r = new Regex(Regexs);
                     msMatch = r.Match(tmp);
                     if (msMatch.Success)
                     {
                         chnOP[i].CboIsUdp   = Convert.ToInt32(msMatch.Groups[1].Value);
                         chnOP[i].TxtTcpPort = msMatch.Groups[2].Value;
-                        chnOP[i].TxtTcpIp   = msMatch.Groups[3].Value +"."+ msMatch.Groups[4].Value +"."+ 
-                                                msMatch.Groups[5].Value +"." + msMatch.Groups[6].Value;
+                        chnOP[i].TxtTcpIp   = msMatch.Groups[3].Value;
                     }
                     else
                     {
                         res += "\r\n 通道" + (i + 1).ToString() + " 目标服务器读取失败";
                     }
                     //备用服务器参数
-                    Regexs = @"备用服务器参数=" + (i + 1).ToString() + @",(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)";
+                    Regexs = @"备用服务器参数=" + (i + 1).ToString() + @",(\d),(\d*)\r\n([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)";
                     r = new Regex(Regexs);
                     msMatch = r.Match(tmp);
                     if (msMatch.Success)
                     {
-                        // The group order (mode, number, dotted address) is the same as for 目标服务器
+                        // The group order (mode, number, address) is the same as for 目标服务器
                         // above.
                         chnOP[i].Cbo2IsUdp   = Convert.ToInt32(msMatch.Groups[1].Value);
                         chnOP[i].Txt2TcpPort = msMatch.Groups[2].Value;
-                        chnOP[i].Txt2TcpIp   = msMatch.Groups[3].Value +"."+ msMatch.Groups[4].Value +"."+ 
-                                                msMatch.Groups[5].Value + "." + msMatch.Groups[6].Value;
+                        chnOP[i].Txt2TcpIp   = msMatch.Groups[3].Value;
                     }
                     else
                     {
                         res += "\r\n 通道" + (i + 1).ToString() + " 备用服务器参数读取失败";
                     }
                     //Mqtt连接参数
-                    Regexs = @"MQTT连接参数=" + (i + 1).ToString() + @",(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)";
+                    Regexs = @"MQTT连接参数=" + (i + 1).ToString() + @",([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)";
                     r = new Regex(Regexs);
                     msMatch = r.Match(tmp);
                     if (msMatch.Success)
                     {
-                        // The address is built from four \d* groups, so the first line has to be
-                        // numeric. Port, user name, password and client id follow on the next
-                        // line.
-                        chnOP[i].TxtMqttIp          =  msMatch.Groups[1].Value +"."+ msMatch.Groups[2].Value +"."+ 
-                                                        msMatch.Groups[3].Value + "." +msMatch.Groups[4].Value;
+                        // The address, a number or a host name, is the whole first line. Port,
+                        // user name, password and client id follow on the next line.
+                        chnOP[i].TxtMqttIp          =  msMatch.Groups[1].Value;
                         chnOP[i].TxtMqttPort        = msMatch.Groups[5].Value;
                         chnOP[i].TxtMqttUName       = msMatch.Groups[6].Value;
                         chnOP[i].TxtMqttUPwd        = msMatch.Groups[7].Value;
@@ -408,13 +404,12 @@ namespace TALVEBEX._894D
                         res += "\r\n 通道" + (i + 1).ToString() + " MQTT连接参数读取失败";
                     }
                     //备用MQtt连接参数
-                    Regexs = @"备用MQTT连接参数=" + (i + 1).ToString() + @",(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)";
+                    Regexs = @"备用MQTT连接参数=" + (i + 1).ToString() + @",([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)";
                     r = new Regex(Regexs);
                     msMatch = r.Match(tmp);
                     if (msMatch.Success)
                     {
-                        chnOP[i].TxtDeputyMqttIp        = msMatch.Groups[1].Value +"."+ msMatch.Groups[2].Value 
-                                                            +"."+ msMatch.Groups[3].Value + "." +msMatch.Groups[4].Value;
+                        chnOP[i].TxtDeputyMqttIp        = msMatch.Groups[1].Value;
                         chnOP[i].TxtDeputyMqttPort      = msMatch.Groups[5].Value;
                         chnOP[i].TxtDeputyMqttUName     = msMatch.Groups[6].Value;
                         chnOP[i].TxtDeputyMqttUPwd      = msMatch.Groups[7].Value;
@@ -472,7 +467,7 @@ namespace TALVEBEX._894D
                         res += "\r\n 通道" + (i + 1).ToString() + " 阿里云直连读取失败";
                     }
                     //Onenet直连
-                    Regexs = @"ONENET直连=" + (i + 1).ToString() + @",([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*)";
+                    Regexs = @"ONENET直连=" + (i + 1).ToString() + @",([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n(\d*)";
                     r = new Regex(Regexs);
                     msMatch = r.Match(tmp);
                     if (msMatch.Success)
@@ -481,7 +476,7 @@ namespace TALVEBEX._894D
                         chnOP[i].TxtOneNetClientId      = msMatch.Groups[2].Value;
                         chnOP[i].TxtOneNetProductKey    = msMatch.Groups[3].Value;
                         chnOP[i].CboOneNetServerMode    = Convert.ToInt32(msMatch.Groups[4].Value);
-                        chnOP[i].TxtOneNetIp            = msMatch.Groups[5].Value + "." + msMatch.Groups[6].Value + "." + msMatch.Groups[7].Value + "."+ msMatch.Groups[8].Value;
+                        chnOP[i].TxtOneNetIp            = msMatch.Groups[5].Value;
                         chnOP[i].TxtOneNetPort          = msMatch.Groups[9].Value;
                     }
                     else

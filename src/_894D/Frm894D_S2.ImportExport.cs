@@ -226,33 +226,33 @@ namespace TALVEBEX._894D
                     }
                     else
                         strFlag += "\r\n 通道" + (i + 1) + " 工作模式读取失败";
-                    reg = new Regex(@"目标服务器=" + (i + 1) + @",(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                    reg = new Regex(@"目标服务器=" + (i + 1) + @",(\d),(\d*)\r\n([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)");
                     match = reg.Match(resultStr);
                     if (match.Success == true)
                     {
                         chnOP[i].CboIsUdp = Convert.ToInt32(match.Groups[1].Value);
                         chnOP[i].TxtTcpPort = match.Groups[2].Value;
-                        chnOP[i].TxtTcpIp = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                        chnOP[i].TxtTcpIp = match.Groups[3].Value;
                     }
                     else
                         strFlag += "\r\n 通道" + (i + 1) + " 目标服务器读取失败";
-                    reg = new Regex(@"备用服务器参数=" + (i + 1) + @",(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                    reg = new Regex(@"备用服务器参数=" + (i + 1) + @",(\d),(\d*)\r\n([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)");
                     match = reg.Match(resultStr);
                     if (match.Success == true)
                     {
                         chnOP[i].Cbo2IsUdp = Convert.ToInt32(match.Groups[1].Value);
                         chnOP[i].Txt2TcpPort = match.Groups[2].Value;
-                        chnOP[i].Txt2TcpIp = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                        chnOP[i].Txt2TcpIp = match.Groups[3].Value;
                     }
                     else
                         strFlag += "\r\n 通道" + (i + 1) + " 备用服务器参数读取失败";
                     // The IP is on the key line. Port, user name, password and client ID follow on
                     // the next line, separated by commas.
-                    reg = new Regex(@"MQTT连接参数=" + (i + 1) + @",(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)");
+                    reg = new Regex(@"MQTT连接参数=" + (i + 1) + @",([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)");
                     match = reg.Match(resultStr);
                     if (match.Success == true)
                     {
-                        chnOP[i].TxtMqttIp = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                        chnOP[i].TxtMqttIp = match.Groups[1].Value;
                         chnOP[i].TxtMqttPort = match.Groups[5].Value;
                         chnOP[i].TxtMqttUName = match.Groups[6].Value;
                         chnOP[i].TxtMqttUPwd = match.Groups[7].Value;
@@ -260,11 +260,11 @@ namespace TALVEBEX._894D
                     }
                     else
                         strFlag += "\r\n 通道" + (i + 1) + " MQTT连接参数读取失败";
-                    reg = new Regex(@"备用MQTT连接参数=" + (i + 1) + @",(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)");
+                    reg = new Regex(@"备用MQTT连接参数=" + (i + 1) + @",([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)");
                     match = reg.Match(resultStr);
                     if (match.Success == true)
                     {
-                        chnOP[i].TxtDeputyMqttIp = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                        chnOP[i].TxtDeputyMqttIp = match.Groups[1].Value;
                         chnOP[i].TxtDeputyMqttPort = match.Groups[5].Value;
                         chnOP[i].TxtDeputyMqttUName = match.Groups[6].Value;
                         chnOP[i].TxtDeputyMqttUPwd = match.Groups[7].Value;
@@ -307,7 +307,7 @@ namespace TALVEBEX._894D
                     }
                     else
                         strFlag += "\r\n 通道" + (i + 1) + " 阿里云直连读取失败";
-                    reg = new Regex(@"ONENET直连=" + (i + 1) + @",([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*)");
+                    reg = new Regex(@"ONENET直连=" + (i + 1) + @",([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n(\d*)");
                     match = reg.Match(resultStr);
                     if (match.Success == true)
                     {
@@ -315,7 +315,7 @@ namespace TALVEBEX._894D
                         chnOP[i].TxtOneNetClientId = match.Groups[2].Value;
                         chnOP[i].TxtOneNetProductKey = match.Groups[3].Value;
                         chnOP[i].CboOneNetServerMode = Convert.ToInt32(match.Groups[4].Value);
-                        chnOP[i].TxtOneNetIp = match.Groups[5].Value + "." + match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value;
+                        chnOP[i].TxtOneNetIp = match.Groups[5].Value;
                         chnOP[i].TxtOneNetPort = match.Groups[9].Value;
                     }
                     else

@@ -256,13 +256,13 @@ namespace TALVEBEX._894D
                         err += "\r\n 通道" + (i + 1).ToString() + " 工作模式读取失败";
                     }
 
-                    rex = new Regex(@"目标服务器=" + (i + 1).ToString() + @",(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");//通道x配置
+                    rex = new Regex(@"目标服务器=" + (i + 1).ToString() + @",(\d),(\d*)\r\n([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)");//通道x配置
                     match = rex.Match(Input);
                     if (match.Success)
                     {
                         chnOP[i].CboIsUdp =  Convert.ToInt32(match.Groups[1].Value);//TCP/UDP
                         chnOP[i].TxtTcpPort =  match.Groups[2].Value;//目标地址端口
-                        chnOP[i].TxtTcpIp =  match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                        chnOP[i].TxtTcpIp =  match.Groups[3].Value;
                     }
                     else
                     {
@@ -271,13 +271,13 @@ namespace TALVEBEX._894D
 
                     // Same layout as the target server line. The two keys share no tail, so their
                     // relative order does not matter.
-                    rex = new Regex(@"备用服务器参数=" + (i + 1).ToString() + @",(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");//通道x配置
+                    rex = new Regex(@"备用服务器参数=" + (i + 1).ToString() + @",(\d),(\d*)\r\n([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)");//通道x配置
                     match = rex.Match(Input);
                     if (match.Success)
                     {
                         chnOP[i].Cbo2IsUdp =  Convert.ToInt32(match.Groups[1].Value);//TCP/UDP
                         chnOP[i].Txt2TcpPort =  match.Groups[2].Value;//目标地址端口
-                        chnOP[i].Txt2TcpIp = match.Groups[3].Value + "." + match.Groups[4].Value + "." + match.Groups[5].Value + "." + match.Groups[6].Value;
+                        chnOP[i].Txt2TcpIp = match.Groups[3].Value;
                     }
                     else
                     {
@@ -288,11 +288,11 @@ namespace TALVEBEX._894D
                     // The main MQTT line must therefore come before the backup line in the text,
                     // or it picks up the backup values. The address is on the key line; port, user
                     // name, password and client ID are on the next line.
-                    rex = new Regex(@"MQTT连接参数=" + (i + 1).ToString() + @",(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)");//通道x配置
+                    rex = new Regex(@"MQTT连接参数=" + (i + 1).ToString() + @",([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)");//通道x配置
                     match = rex.Match(Input);
                     if (match.Success)
                     {
-                        chnOP[i].TxtMqttIp =  match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;//Mqtt服务器
+                        chnOP[i].TxtMqttIp =  match.Groups[1].Value;//Mqtt服务器
                         chnOP[i].TxtMqttPort =  match.Groups[5].Value;//MQTT服务器端口
                         chnOP[i].TxtMqttUName=  match.Groups[6].Value;//MQTT服务器MQTT连接用户名
                         chnOP[i].TxtMqttUPwd =  match.Groups[7].Value;//MQTT服务器MQTT连接密码
@@ -305,11 +305,11 @@ namespace TALVEBEX._894D
 
                     // The key overlap with the main MQTT line applies here too, so this line must
                     // follow that one.
-                    rex = new Regex(@"备用MQTT连接参数=" + (i + 1).ToString() + @",(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)");//通道x配置
+                    rex = new Regex(@"备用MQTT连接参数=" + (i + 1).ToString() + @",([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*)");//通道x配置
                     match = rex.Match(Input);
                     if (match.Success)
                     {
-                        chnOP[i].TxtDeputyMqttIp =  match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;//Mqtt服务器
+                        chnOP[i].TxtDeputyMqttIp =  match.Groups[1].Value;//Mqtt服务器
                         chnOP[i].TxtDeputyMqttPort =  match.Groups[5].Value;//MQTT服务器端口
                         chnOP[i].TxtDeputyMqttUName =  match.Groups[6].Value;//MQTT服务器MQTT连接用户名
                         chnOP[i].TxtDeputyMqttUPwd =  match.Groups[7].Value;//MQTT服务器MQTT连接密码
@@ -373,7 +373,7 @@ namespace TALVEBEX._894D
 
                     // Extra commas land in the device name. The address and port lines follow, as
                     // for the server lines.
-                    rex = new Regex(@"ONENET直连=" + (i + 1).ToString() + @",([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*)");//通道x配置
+                    rex = new Regex(@"ONENET直连=" + (i + 1).ToString() + @",([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\.*([^\r\n]*)\r\n(\d*)");//通道x配置
                     match = rex.Match(Input);
                     if (match.Success)
                     {
@@ -381,7 +381,7 @@ namespace TALVEBEX._894D
                         chnOP[i].TxtOneNetClientId =  match.Groups[2].Value;//鉴权信息
                         chnOP[i].TxtOneNetProductKey =  match.Groups[3].Value;//产品ID
                         chnOP[i].CboOneNetServerMode = Convert.ToInt32(match.Groups[4].Value);//服务器类型
-                        chnOP[i].TxtOneNetIp = match.Groups[5].Value + "." + match.Groups[6].Value + "." + match.Groups[7].Value + "." + match.Groups[8].Value;//自定义域名
+                        chnOP[i].TxtOneNetIp = match.Groups[5].Value;//自定义域名
                         chnOP[i].TxtOneNetPort =  match.Groups[9].Value;//自定义端口
                     }
                     else

@@ -366,15 +366,22 @@ namespace TALVEBEX.Tests
                 Form form = OpenWithPort(name);
                 Run(form, "Read_All_Click");
                 Page(form, 1);
+                Field(form, "UC894DChannel", "TxtTcpIp").Text = "dtu.example";
+                Page(form, 1);
                 string text = (string)Ui.Call(form, "ConvertControlToString");
                 Assert.Contains("产品信息=894D-SEED,", text);
                 Field(form, "UC894DChannel", "TxtTcpPort").Text = "1";
+                Field(form, "UC894DChannel", "TxtTcpIp").Text = "x";
+                Field(form, "UC894DChannel", "TxtMqttIp").Text = "x";
                 Field(form, "UC894DChannel", "Txt2TcpIp").Text = "x";
                 Field(form, "UC894DBasic", "TxtDeviceId").Text = "x";
                 Page(form, 1);
                 Ui.Call(form, "ConvertStringToControl", text);
                 Ui.Pump(300);
                 Assert.Equal("5001", Field(form, "UC894DChannel", "TxtTcpPort").Text);
+                // host names, typed or read from the device, come back whole
+                Assert.Equal("dtu.example", Field(form, "UC894DChannel", "TxtTcpIp").Text);
+                Assert.Equal("mqtt1.local", Field(form, "UC894DChannel", "TxtMqttIp").Text);
                 Assert.Equal("127.0.1.1", Field(form, "UC894DChannel", "Txt2TcpIp").Text);
                 Assert.Equal("6001", Field(form, "UC894DChannel", "Txt2TcpPort").Text);
                 Assert.Equal("894D-SEED", Field(form, "UC894DBasic", "TxtDeviceId").Text);
