@@ -55,6 +55,19 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>A quoted TCPCFG target also fills the double-server target box.</summary>
+        [Fact]
+        public void ReadFillsTheDoubleServerTarget()
+        {
+            using (var dev = StandIn.Start(Model, Tty))
+            {
+                T form = Connect(dev);
+                SetText(form, "rDoubleTargetIP1", "10.9.9.9");
+                Run(form, "Read_All_Click");
+                Assert.Equal("10.1.2.3", Text(form, "rDoubleTargetIP1"));
+            }
+        }
+
         [Fact]
         public void EntersAndLeavesConfigMode()
         {
@@ -234,18 +247,6 @@ namespace TALVEBEX.Tests
         }
 
         [Fact]
-        public void ReadFillsTheDoubleServerTarget()
-        {
-            using (var dev = StandIn.Start(Model, Tty))
-            {
-                LAN460NEW form = Connect(dev);
-                SetText(form, "rDoubleTargetIP1", "10.9.9.9");
-                Run(form, "Read_All_Click");
-                Assert.Equal("10.1.2.3", Text(form, "rDoubleTargetIP1"));
-            }
-        }
-
-        [Fact]
         public void WrittenPathReadsBackWithItsSpaces()
         {
             using (var dev = StandIn.Start(Model, Tty))
@@ -394,18 +395,6 @@ namespace TALVEBEX.Tests
                 Assert.Equal("9600", Text(form, "baudRate2"));
                 Assert.Equal("38400", Text(form, "baudRate3"));
                 Assert.Equal("115200", Text(form, "baudRate"));
-            }
-        }
-
-        [Fact]
-        public void ReadFillsTheDoubleServerTarget()
-        {
-            using (var dev = StandIn.Start(Model, Tty))
-            {
-                LAN272R form = Connect(dev);
-                SetText(form, "rDoubleTargetIP1", "10.9.9.9");
-                Run(form, "Read_All_Click");
-                Assert.Equal("10.1.2.3", Text(form, "rDoubleTargetIP1"));
             }
         }
 
