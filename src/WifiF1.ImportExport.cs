@@ -257,10 +257,9 @@ namespace TALVEBEX
                 Regex r;
                 Match m;
 
-                // Spaces are stripped from the whole file before matching, so none of the patterns
-                // below allow for spaces. Any space inside a value, such as an SSID, password,
-                // topic or URL, is lost on import.
-                String TempStr = Str.Replace(" ", "");
+                // The text is matched as exported, with no padding around "=" or ",", so a space
+                // inside a value, such as an SSID, password, topic or URL, is kept.
+                String TempStr = Str;
                 String ErrorStr = "";
 
                 //串口参数1

@@ -182,22 +182,26 @@ namespace TALVEBEX.Tests
         public void F1ExportImportAndSsidLinkage()
         {
             WifiF1 form = Ui.Open<WifiF1>();
-            Ui.Get<ComboBox>(form, "WIFISSID").Text = "Linked";
+            Ui.Get<ComboBox>(form, "WIFISSID").Text = "Linked Net";
             Ui.Call(form, "WIFISSID_Leave_1", null, EventArgs.Empty);
             Ui.Pump(200);
-            Assert.Equal("Linked", Text(form, "WIFISSID1"));
+            Assert.Equal("Linked Net", Text(form, "WIFISSID1"));
             Ui.Get<ComboBox>(form, "LocalIp").Text = "192.168.7.7";
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "MyReg";
             Ui.Get<TextBox>(form, "MqttIP1").Text = "192.168.7.8";
+            Ui.Get<TextBox>(form, "Subtxt1").Text = "sub/my topic";
             string file = (string)Ui.Call(form, "ConvertControlToString");
             Ui.Get<ComboBox>(form, "LocalIp").Text = "";
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "";
             Ui.Get<TextBox>(form, "MqttIP1").Text = "";
+            Ui.Get<TextBox>(form, "Subtxt1").Text = "";
             Ui.Call(form, "ConvertStringToControl", file);
             Ui.Pump(200);
             Assert.Equal("192.168.7.7", Text(form, "LocalIp"));
             Assert.Equal("MyReg", Text(form, "RegistInformation1"));
             Assert.Equal("192.168.7.8", Text(form, "MqttIP1"));
+            Assert.Equal("Linked Net", Text(form, "WIFISSID"));
+            Assert.Equal("sub/my topic", Text(form, "Subtxt1"));
             Assert.DoesNotContain("AP网络参数导入失败", Shown(form));
         }
 
