@@ -69,9 +69,10 @@ namespace TALVEBEX
             string[] Data = new string[10];
             int[] WidthofData = new int[5];
             strError = "";
-            // Spaces are removed once from the whole reply, so every tag and field below is
-            // matched without spaces.
-            strComRecv = strComRecv.Replace(" ", "");
+            // Spaces outside double quotes are removed once from the whole reply, so every tag and
+            // field below is matched without spaces; a quoted SSID, password or topic keeps its
+            // spaces.
+            strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
 
             try
             {

@@ -153,7 +153,7 @@ namespace TALVEBEX.Tests
             {
                 WifiF1 form = OpenWithPort<WifiF1>();
                 Run(form, "Read_All_Click");
-                Ui.Get<ComboBox>(form, "WIFISSID").Text = "NewNet";
+                Ui.Get<ComboBox>(form, "WIFISSID").Text = "New Net";
                 Ui.Get<ComboBox>(form, "TargetIp").Text = "dtu.example";
                 Ui.Get<ComboBox>(form, "NetWorkMode").SelectedIndex = 6;
                 Ui.Get<ComboBox>(form, "HTTPURL").Text = "10.0.0.1:80/x";
@@ -161,7 +161,7 @@ namespace TALVEBEX.Tests
                 Ui.Get<CheckBox>(form, "S2PollStrEn2").Checked = true;
                 Ui.Get<ComboBox>(form, "S2PollStr2").Text = "01 03 00 01";
                 Run(form, "Save_Config_Click");
-                Assert.Equal("0,\"NewNet\",\"sta12345\"", dev.Get("SSID"));
+                Assert.Equal("0,\"New Net\",\"sta12345\"", dev.Get("SSID"));
                 Assert.Equal("1,0,\"S1Heart\",120", dev.Get("KEEPALIVE"));
                 Assert.Contains("2,1,\"01030001\"", dev.GetAll("POLLSTR"));
                 Assert.Equal("AT+CFUN=1,1", dev.Log.Last());
@@ -169,6 +169,7 @@ namespace TALVEBEX.Tests
                 Assert.DoesNotContain("未读取到", Shown(form));
                 Assert.Equal("dtu.example", Text(form, "TargetIp"));
                 Assert.Equal("10.0.0.1:80/x", Text(form, "HTTPURL"));
+                Assert.Equal("New Net", Text(form, "WIFISSID"));
                 Ui.Get<ComboBox>(form, "MAC").Text = "30aea4c5aaaa";
                 Ui.Get<ComboBox>(form, "MAC1").Text = "32aea4c5bbbb";
                 Worker(form, "startSetMAC", (object)0);
