@@ -263,15 +263,15 @@ namespace TALVEBEX
                 String ErrorStr = "";
 
                 //串口参数1
-                r = new Regex("串口参数=(\\d),(\\d),(\\d),(\\d),(\\d*),(\\d*)");
+                r = new Regex("串口参数=(\\d+),(\\d),(\\d),(\\d),(\\d*),(\\d*)");
                 m = r.Match(TempStr);
                 // Only the first four fields are parsed as numbers. Packet time and length stay as
                 // text and may be empty because they use \d*.
                 if (m.Success)
                 {
-                    // Parsed digits are stored straight into fields that RefreshControlFunction
-                    // uses as SelectedIndex. A digit beyond a combo's item count throws there, not
-                    // here.
+                    // Parsed numbers (the baud rate index may have two digits) are stored straight
+                    // into fields that RefreshControlFunction uses as SelectedIndex. A number beyond
+                    // a combo's item count throws there, not here.
                     pFunction.BaudRate1 = Convert.ToInt32(m.Groups[1].Value);
                     pFunction.DataBit1 = Convert.ToInt32(m.Groups[2].Value);
                     pFunction.StopBit1 = Convert.ToInt32(m.Groups[3].Value);

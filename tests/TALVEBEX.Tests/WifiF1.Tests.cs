@@ -191,11 +191,13 @@ namespace TALVEBEX.Tests
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "MyReg";
             Ui.Get<TextBox>(form, "MqttIP1").Text = "192.168.7.8";
             Ui.Get<TextBox>(form, "Subtxt1").Text = "sub/my topic";
+            Ui.Get<ComboBox>(form, "BaudRate1").SelectedIndex = 10;
             string file = (string)Ui.Call(form, "ConvertControlToString");
             Ui.Get<ComboBox>(form, "LocalIp").Text = "";
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "";
             Ui.Get<TextBox>(form, "MqttIP1").Text = "";
             Ui.Get<TextBox>(form, "Subtxt1").Text = "";
+            Ui.Get<ComboBox>(form, "BaudRate1").SelectedIndex = 0;
             Ui.Call(form, "ConvertStringToControl", file);
             Ui.Pump(200);
             Assert.Equal("192.168.7.7", Text(form, "LocalIp"));
@@ -203,7 +205,8 @@ namespace TALVEBEX.Tests
             Assert.Equal("192.168.7.8", Text(form, "MqttIP1"));
             Assert.Equal("Linked Net", Text(form, "WIFISSID"));
             Assert.Equal("sub/my topic", Text(form, "Subtxt1"));
-            Assert.DoesNotContain("AP网络参数导入失败", Shown(form));
+            Assert.Equal("1000000", Text(form, "BaudRate1"));
+            Assert.DoesNotContain("导入失败", Shown(form));
         }
 
         /// <summary>AtCmdIsOK honours its cmpStr and its timeout; Get_intot_ATMode fails on a silent device.</summary>
