@@ -460,13 +460,14 @@ namespace TALVEBEX
                 }
 
                 //网络参数
-                r = new Regex("网络参数=(\\d)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*),(\\d)");
+                r = new Regex("网络参数=(\\d)\\r\\n([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*),(\\d)");
                 m = r.Match(TempStr);
                 if (m.Success)
                 {
                     pFunction.NetWorkMode = Convert.ToInt32(m.Groups[1].Value);
 
-                    pFunction.TargetIp = m.Groups[2].Value + "." + m.Groups[3].Value + "." + m.Groups[4].Value + "." + m.Groups[5].Value;
+                    // The target, an address or a host name, is the whole line.
+                    pFunction.TargetIp = m.Groups[2].Value;
                     pFunction.AnalyseIp = m.Groups[6].Value + "." + m.Groups[7].Value + "." + m.Groups[8].Value + "." + m.Groups[9].Value;
                     pFunction.TargetPort = m.Groups[10].Value;
                     pFunction.LocalPort = m.Groups[11].Value;
@@ -598,13 +599,14 @@ namespace TALVEBEX
                 }
 
                 //AP网络参数
-                r = new Regex("AP网络参数=(\\d)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*),(-?\\d)");
+                r = new Regex("AP网络参数=(\\d)\\r\\n([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\.*([^\\r\\n]*)\\r\\n(\\d*)\\.*(\\d*)\\.*(\\d*)\\.*(\\d*)\\r\\n(\\d*),(\\d*),(-?\\d)");
                 m = r.Match(TempStr);
                 if (m.Success)
                 {
                     pFunction.NetWorkMode1 = Convert.ToInt32(m.Groups[1].Value);
 
-                    pFunction.TargetIp1 = m.Groups[2].Value + "." + m.Groups[3].Value + "." + m.Groups[4].Value + "." + m.Groups[5].Value;
+                    // The target, an address or a host name, is the whole line.
+                    pFunction.TargetIp1 = m.Groups[2].Value;
                     pFunction.AnalyseIp1 = m.Groups[6].Value + "." + m.Groups[7].Value + "." + m.Groups[8].Value + "." + m.Groups[9].Value;
                     pFunction.TargetPort1 = m.Groups[10].Value;
                     pFunction.LocalPort1 = m.Groups[11].Value;

@@ -192,12 +192,15 @@ namespace TALVEBEX.Tests
             Ui.Get<TextBox>(form, "MqttIP1").Text = "192.168.7.8";
             Ui.Get<TextBox>(form, "Subtxt1").Text = "sub/my topic";
             Ui.Get<ComboBox>(form, "BaudRate1").SelectedIndex = 10;
+            Ui.Get<ComboBox>(form, "TargetIp").Text = "dtu.example";
+            Ui.Get<ComboBox>(form, "TargetIp1").Text = "ap.example";
             string file = (string)Ui.Call(form, "ConvertControlToString");
             Ui.Get<ComboBox>(form, "LocalIp").Text = "";
             Ui.Get<ComboBox>(form, "RegistInformation1").Text = "";
             Ui.Get<TextBox>(form, "MqttIP1").Text = "";
             Ui.Get<TextBox>(form, "Subtxt1").Text = "";
             Ui.Get<ComboBox>(form, "BaudRate1").SelectedIndex = 0;
+            Ui.Get<ComboBox>(form, "TargetIp").Text = "";
             Ui.Call(form, "ConvertStringToControl", file);
             Ui.Pump(200);
             Assert.Equal("192.168.7.7", Text(form, "LocalIp"));
@@ -206,6 +209,8 @@ namespace TALVEBEX.Tests
             Assert.Equal("Linked Net", Text(form, "WIFISSID"));
             Assert.Equal("sub/my topic", Text(form, "Subtxt1"));
             Assert.Equal("1000000", Text(form, "BaudRate1"));
+            Assert.Equal("dtu.example", Text(form, "TargetIp"));
+            Assert.Equal("ap.example", Text(form, "TargetIp1"));
             Assert.DoesNotContain("导入失败", Shown(form));
         }
 
