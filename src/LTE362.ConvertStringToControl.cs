@@ -44,12 +44,11 @@ namespace TALVEBEX
                 Regex reg;
                 Match match;
 
-                // Every space is removed before matching, so the patterns never have to allow for
-                // padding around "=" or ",". The cost is that spaces inside free-text values such
-                // as URLs, topics, passwords or the APN are lost too. Line breaks survive, and
-                // several patterns need a literal "\r\n" between a header line and its data line,
+                // The text is matched as exported, with no padding around "=" or ",", so spaces
+                // inside free-text values such as URLs, topics, passwords or the APN are kept.
+                // Several patterns need a literal "\r\n" between a header line and its data line,
                 // so a file saved with bare "\n" endings fails exactly those sections.
-                string regThing = Str.Replace(" ", "");
+                string regThing = Str;
                 // Collects one failure line per section that did not match. It stays empty when
                 // every section is found.
                 string regStr = "";

@@ -26,10 +26,10 @@ namespace TALVEBEX
             {
                 Regex regex;
                 Match match;
-                // All spaces are removed before matching, so no pattern needs to allow for padding
-                // around "=" or ",". This also removes spaces inside values: an APN password, MQTT
-                // account, topic, URL or HTTP body written with spaces is imported without them.
-                string str = Str.Replace(" ", "");
+                // The text is matched as exported, with no padding around "=" or ",", so spaces
+                // inside values such as an APN password, MQTT account, topic, URL or HTTP body are
+                // kept.
+                string str = Str;
                 // Collects one line per entry that failed to match. It stays empty when everything
                 // imports, and it is printed once at the end.
                 string str2 = "";

@@ -171,10 +171,9 @@ namespace TALVEBEX
                 System.Text.RegularExpressions.Regex reg;
                 System.Text.RegularExpressions.Match match;
 
-                // Spaces are stripped from the whole text before any pattern runs, so every value
-                // read below is stored without spaces, including passwords, topics, URLs and HTTP
-                // bodies.
-                string AALLStr = Str.Replace(" ", "");
+                // The text is matched as exported, with no padding around "=" or ",", so spaces
+                // inside values such as passwords, topics, URLs and HTTP bodies are kept.
+                string AALLStr = Str;
                 // Collects one line per missing item. It is shown once at the end, so a partial
                 // import still lists everything that was not found.
                 string errstr = "";
@@ -481,8 +480,7 @@ namespace TALVEBEX
                 }
                 for (int i = 0; i < this.chanNum; i++)
                 {
-                    // The account runs to the line end and may be empty. Because spaces were
-                    // stripped, an account that contained spaces is stored without them.
+                    // The account runs to the line end and may be empty.
                     reg = new System.Text.RegularExpressions.Regex(@"MQTT设备账户=" + (i + 1).ToString() + ",([^\r\n]*)");
                     match = reg.Match(AALLStr);
                     if (match.Groups.Count == 2)
@@ -796,7 +794,7 @@ namespace TALVEBEX
                 for (int i = 0; i < this.chanNum; i++)
                 {
                     // Like the MQTT address lines, this value is taken as free text up to the
-                    // line end, so a host name is kept as written, minus spaces.
+                    // line end, so a host name is kept as written.
                     reg = new System.Text.RegularExpressions.Regex(@"阿里云IP地址=" + (i + 1).ToString() + ",([^\r\n]*)");
                     match = reg.Match(AALLStr);
                     if (match.Groups.Count == 2)
@@ -866,7 +864,7 @@ namespace TALVEBEX
                 for (int i = 0; i < this.chanNum; i++)
                 {
                     // The body text is stored in HTTPHeadInformation1, not in a separate body
-                    // field. Spaces inside it are lost because of the stripping at the start.
+                    // field.
                     reg = new System.Text.RegularExpressions.Regex(@"HTTP请求Body=" + (i + 1).ToString() + ",([^\r\n]*)");
                     match = reg.Match(AALLStr);
                     if (match.Success)

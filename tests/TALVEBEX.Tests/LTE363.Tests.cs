@@ -252,6 +252,7 @@ namespace TALVEBEX.Tests
                     Field(form, "chanControl", "ReserveIP1").Text = "192.168.9.9";
                     Field(form, "chanControl", "MqttIP1").Text = "broker.emqx.io";
                     Field(form, "chanControl", "RMqttip1").Text = "backup.example.com";
+                    Field(form, "chanControl", "pubtxt1").Text = "dev/up link";
                     string text = (string)Ui.Call(form, "ConvertControlToString");
                     Field(form, "pUControl", "DeviceID").Text = "changed";
                     Ui.Call(form, "ConvertStringToControl", text);
@@ -261,6 +262,7 @@ namespace TALVEBEX.Tests
                     Assert.Equal("192.168.9.9", Field(form, "chanControl", "ReserveIP1").Text);
                     Assert.Equal("broker.emqx.io", Field(form, "chanControl", "MqttIP1").Text);
                     Assert.Equal("backup.example.com", Field(form, "chanControl", "RMqttip1").Text);
+                    Assert.Equal("dev/up link", Field(form, "chanControl", "pubtxt1").Text);
                 }
         }
 
