@@ -306,9 +306,9 @@ namespace TALVEBEX
                     regStr += "\r\n 通道1备用服务器参数读取失败";
                 }
                 /*通道1云参数*/
-                reg = new Regex(@"通道1云参数=(\d),(\d*),(\d*)");
-                // The cloud account and password must be digits only, or empty. For example,
-                // "1,abc,1" fails the whole section instead of loading a partial value.
+                reg = new Regex(@"通道1云参数=(\d),([^\r\n]*),([^\r\n]*)");
+                // The cloud account and password are free text, as the device reads and takes them.
+                // The account is greedy, so a comma in either one moves the split to the last comma.
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
@@ -577,7 +577,7 @@ namespace TALVEBEX
                     regStr += "\r\n 通道2备用服务器参数读取失败";
                 }
                 /*通道2云参数*/
-                reg = new Regex(@"通道2云参数=(\d),(\d*),(\d*)");
+                reg = new Regex(@"通道2云参数=(\d),([^\r\n]*),([^\r\n]*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
@@ -806,7 +806,7 @@ namespace TALVEBEX
                     regStr += "\r\n 通道3备用服务器参数读取失败";
                 }
                 /*通道3云参数*/
-                reg = new Regex(@"通道3云参数=(\d),(\d*),(\d*)");
+                reg = new Regex(@"通道3云参数=(\d),([^\r\n]*),([^\r\n]*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
@@ -1034,7 +1034,7 @@ namespace TALVEBEX
                     regStr += "\r\n 通道4备用服务器参数读取失败";
                 }
                 /*通道4云参数*/
-                reg = new Regex(@"通道4云参数=(\d),(\d*),(\d*)");
+                reg = new Regex(@"通道4云参数=(\d),([^\r\n]*),([^\r\n]*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {

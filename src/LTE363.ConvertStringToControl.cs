@@ -331,7 +331,7 @@ namespace TALVEBEX
                 }
                 for (i = 0; i < chanNum; i++)
                 {
-                    regex = new Regex("云参数设备ID=" + (i + 1).ToString() + ",(\\d*)");
+                    regex = new Regex("云参数设备ID=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     match = regex.Match(str);
                     if (match.Success)
                     {
@@ -344,7 +344,7 @@ namespace TALVEBEX
                 }
                 for (i = 0; i < chanNum; i++)
                 {
-                    regex = new Regex("云参数设备密码=" + (i + 1).ToString() + ",(\\d*)");
+                    regex = new Regex("云参数设备密码=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     match = regex.Match(str);
                     if (match.Success)
                     {

@@ -434,7 +434,7 @@ namespace TALVEBEX
                 }
                 for (int i = 0; i < this.chanNum; i++)
                 {
-                    reg = new System.Text.RegularExpressions.Regex(@"云参数设备ID=" + (i + 1).ToString() + @",(\d*)");
+                    reg = new System.Text.RegularExpressions.Regex(@"云参数设备ID=" + (i + 1).ToString() + @",([^\r\n]*)");
                     match = reg.Match(AALLStr);
                     if (match.Groups.Count == 2)
                     {
@@ -445,7 +445,7 @@ namespace TALVEBEX
                 }
                 for (int i = 0; i < this.chanNum; i++)
                 {
-                    reg = new System.Text.RegularExpressions.Regex(@"云参数设备密码=" + (i + 1).ToString() + @",(\d*)");
+                    reg = new System.Text.RegularExpressions.Regex(@"云参数设备密码=" + (i + 1).ToString() + @",([^\r\n]*)");
                     match = reg.Match(AALLStr);
                     if (match.Groups.Count == 2)
                     {

@@ -245,6 +245,7 @@ namespace TALVEBEX.Tests
             LTE362 form = Ui.Open<LTE362>();
             Get<TextBox>(form, "MqttIP3").Text = "127.0.0.3";
             Get<TextBox>(form, "pubtxt1").Text = "dev/up link";
+            Get<TextBox>(form, "DtuCloudaccount2").Text = "dev2";
             Get<ComboBox>(form, "SerialPort2Stopbit").SelectedIndex = 1;
             Get<ComboBox>(form, "SerialPort2Parity").SelectedIndex = 0;
             string text = (string)Ui.Call(form, "ConvertControlToString");
@@ -255,6 +256,7 @@ namespace TALVEBEX.Tests
             Assert.Equal("127.0.0.3", Get<TextBox>(form, "MqttIP3").Text);
             Assert.Equal("dev/up link", Get<TextBox>(form, "pubtxt1").Text);
             Assert.DoesNotContain("自定义轮询参数导入失败", Shown(form));
+            Assert.DoesNotContain("通道2云参数导入失败", Shown(form));
             Assert.Equal(1, Get<ComboBox>(form, "SerialPort2Stopbit").SelectedIndex);
             Assert.Equal(0, Get<ComboBox>(form, "SerialPort2Parity").SelectedIndex);
         }

@@ -263,6 +263,7 @@ namespace TALVEBEX.Tests
                     Assert.Equal("broker.emqx.io", Field(form, "chanControl", "MqttIP1").Text);
                     Assert.Equal("backup.example.com", Field(form, "chanControl", "RMqttip1").Text);
                     Assert.Equal("dev/up link", Field(form, "chanControl", "pubtxt1").Text);
+                    Assert.Equal("clouduser1", Field(form, "chanControl", "DtuCloudaccount1").Text);
                 }
         }
 
