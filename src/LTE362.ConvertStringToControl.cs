@@ -321,15 +321,15 @@ namespace TALVEBEX
                     regStr += "\r\n 通道1云参数读取失败";
                 }
                 /*通道1MQTT连接参数*/
-                reg = new Regex(@"通道1MQTT连接参数=(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d)");
+                reg = new Regex(@"通道1MQTT连接参数=([^\r\n]*)()()()\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d)");
                 // The broker address comes first on the header line. Port and options follow on
                 // the next line after "\r\n". This is thirteen groups in total.
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
-                    // The address is rebuilt from four dotted digit runs. A host-name broker does
-                    // not match them, so this whole section fails.
-                    pFunction.MqttIP1 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    // The address line is taken whole, so a host name is kept as written. The
+                    // three empty groups after it keep the numbers of the later groups.
+                    pFunction.MqttIP1 = match.Groups[1].Value;
                     pFunction.MqttPort1 = match.Groups[5].Value;
                     pFunction.cleardialog1 = (match.Groups[6].Value == "1") ? true : false;
                     pFunction.mqttuserid1 = match.Groups[7].Value;
@@ -417,14 +417,14 @@ namespace TALVEBEX
                     regStr += "\r\n 通道1MQTT遗嘱参数读取失败";
                 }
                 /*通道1备用MQTT连接参数*/
-                reg = new Regex(@"通道1备用MQTT连接参数=(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d),(\d),([^\r\n]*),(\d),(\d),([^\r\n]*),(\d)");
+                reg = new Regex(@"通道1备用MQTT连接参数=([^\r\n]*)()()()\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d),(\d),([^\r\n]*),(\d),(\d),([^\r\n]*),(\d)");
                 // The backup broker section has twenty-two groups after one "\r\n" break. Any
                 // single missing field fails all twenty-two, and every backup MQTT value for the
                 // channel keeps its old content.
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
-                    pFunction.RMqttip1 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.RMqttip1 = match.Groups[1].Value;
                     pFunction.RMqttPort1 = match.Groups[5].Value;
                     // Several targets here are named after checkbox controls. Groups 6, 17 and 20
                     // are mapped to them strictly by position.
@@ -451,10 +451,9 @@ namespace TALVEBEX
                     regStr += "\r\n 通道1备用MQTT连接参数读取失败";
                 }
                 /*通道1阿里云直连参数*/
-                reg = new Regex(@"通道1阿里云直连参数=(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*),(\d*)");
+                reg = new Regex(@"通道1阿里云直连参数=(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n([^\r\n]*)()()(),(\d*)");
                 // Product key, secret, device name and region are greedy. The server mode digit
-                // ends the first line. The second line holds the dotted address followed by
-                // ",port".
+                // ends the first line. The second line holds the address followed by ",port".
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
@@ -464,9 +463,9 @@ namespace TALVEBEX
                     pFunction.ALYDeviceName1 = match.Groups[4].Value;
                     pFunction.RegionID1 = match.Groups[5].Value;
                     pFunction.ALYServerMode1 = Convert.ToInt32(match.Groups[6].Value);
-                    // This uses the same dotted rebuild as the other addresses. A host name is
-                    // stored as "...".
-                    pFunction.MqttIP1_1 = match.Groups[7].Value + "." + match.Groups[8].Value + "." + match.Groups[9].Value + "." + match.Groups[10].Value;
+                    // The address is taken whole like the other addresses, so a host name is
+                    // kept as written.
+                    pFunction.MqttIP1_1 = match.Groups[7].Value;
                     pFunction.MqttPort1_1 = match.Groups[11].Value;
                 }
                 else
@@ -590,11 +589,11 @@ namespace TALVEBEX
                     regStr += "\r\n 通道2云参数读取失败";
                 }
                 /*通道2MQTT连接参数*/
-                reg = new Regex(@"通道2MQTT连接参数=(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d)");
+                reg = new Regex(@"通道2MQTT连接参数=([^\r\n]*)()()()\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
-                    pFunction.MqttIP2 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.MqttIP2 = match.Groups[1].Value;
                     pFunction.MqttPort2 = match.Groups[5].Value;
                     pFunction.cleardialog2 = (match.Groups[6].Value == "1") ? true : false;
                     pFunction.mqttuserid2 = match.Groups[7].Value;
@@ -643,11 +642,11 @@ namespace TALVEBEX
                     regStr += "\r\n 通道2推送主题读取失败";
                 }
                 /*通道2备用MQTT连接参数*/
-                reg = new Regex(@"通道2备用MQTT连接参数=(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d),(\d),([^\r\n]*),(\d),(\d),([^\r\n]*),(\d)");
+                reg = new Regex(@"通道2备用MQTT连接参数=([^\r\n]*)()()()\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d),(\d),([^\r\n]*),(\d),(\d),([^\r\n]*),(\d)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
-                    pFunction.RMqttip2 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.RMqttip2 = match.Groups[1].Value;
                     pFunction.RMqttPort2 = match.Groups[5].Value;
                     pFunction.checkBox2 = (match.Groups[6].Value == "1") ? true : false;
                     pFunction.RMqttAccount2 = match.Groups[7].Value;
@@ -686,7 +685,7 @@ namespace TALVEBEX
                     regStr += "\r\n 通道2MQTT遗嘱参数读取失败";
                 }
                 /*通道2阿里云直连参数*/
-                reg = new Regex(@"通道2阿里云直连参数=(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*),(\d*)");
+                reg = new Regex(@"通道2阿里云直连参数=(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n([^\r\n]*)()()(),(\d*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
@@ -696,7 +695,7 @@ namespace TALVEBEX
                     pFunction.ALYDeviceName2 = match.Groups[4].Value;
                     pFunction.RegionID2 = match.Groups[5].Value;
                     pFunction.ALYServerMode2 = Convert.ToInt32(match.Groups[6].Value);
-                    pFunction.MqttIP2_1 = match.Groups[7].Value + "." + match.Groups[8].Value + "." + match.Groups[9].Value + "." + match.Groups[10].Value;
+                    pFunction.MqttIP2_1 = match.Groups[7].Value;
                     pFunction.MqttPort2_1 = match.Groups[11].Value;
                 }
                 else
@@ -819,11 +818,11 @@ namespace TALVEBEX
                     regStr += "\r\n 通道3云参数读取失败";
                 }
                 /*通道3MQTT连接参数*/
-                reg = new Regex(@"通道3MQTT连接参数=(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d)");
+                reg = new Regex(@"通道3MQTT连接参数=([^\r\n]*)()()()\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
-                    pFunction.MqttIP3 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.MqttIP3 = match.Groups[1].Value;
                     pFunction.MqttPort3 = match.Groups[5].Value;
                     pFunction.cleardialog3 = (match.Groups[6].Value == "1") ? true : false;
                     pFunction.mqttuserid3 = match.Groups[7].Value;
@@ -871,11 +870,11 @@ namespace TALVEBEX
                     regStr += "\r\n 通道3推送主题读取失败";
                 }
                 /*通道3备用MQTT连接参数*/
-                reg = new Regex(@"通道3备用MQTT连接参数=(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d),(\d),([^\r\n]*),(\d),(\d),([^\r\n]*),(\d)");
+                reg = new Regex(@"通道3备用MQTT连接参数=([^\r\n]*)()()()\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d),(\d),([^\r\n]*),(\d),(\d),([^\r\n]*),(\d)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
-                    pFunction.RMqttip3 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.RMqttip3 = match.Groups[1].Value;
                     pFunction.RMqttPort3 = match.Groups[5].Value;
                     pFunction.checkBox7 = (match.Groups[6].Value == "1") ? true : false;
                     pFunction.RMqttAccount3 = match.Groups[7].Value;
@@ -914,7 +913,7 @@ namespace TALVEBEX
                     regStr += "\r\n 通道3MQTT遗嘱参数读取失败";
                 }
                 /*通道3阿里云直连参数*/
-                reg = new Regex(@"通道3阿里云直连参数=(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*),(\d*)");
+                reg = new Regex(@"通道3阿里云直连参数=(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n([^\r\n]*)()()(),(\d*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
@@ -924,7 +923,7 @@ namespace TALVEBEX
                     pFunction.ALYDeviceName3 = match.Groups[4].Value;
                     pFunction.RegionID3 = match.Groups[5].Value;
                     pFunction.ALYServerMode3 = Convert.ToInt32(match.Groups[6].Value);
-                    pFunction.MqttIP3_1 = match.Groups[7].Value + "." + match.Groups[8].Value + "." + match.Groups[9].Value + "." + match.Groups[10].Value;
+                    pFunction.MqttIP3_1 = match.Groups[7].Value;
                     pFunction.MqttPort3_1 = match.Groups[11].Value;
                 }
                 else
@@ -1047,11 +1046,11 @@ namespace TALVEBEX
                     regStr += "\r\n 通道4云参数读取失败";
                 }
                 /*通道4MQTT连接参数*/
-                reg = new Regex(@"通道4MQTT连接参数=(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d)");
+                reg = new Regex(@"通道4MQTT连接参数=([^\r\n]*)()()()\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
-                    pFunction.MqttIP4 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.MqttIP4 = match.Groups[1].Value;
                     pFunction.MqttPort4 = match.Groups[5].Value;
                     pFunction.cleardialog4 = (match.Groups[6].Value == "1") ? true : false;
                     pFunction.mqttuserid4 = match.Groups[7].Value;
@@ -1100,11 +1099,11 @@ namespace TALVEBEX
                     regStr += "\r\n 通道4推送主题读取失败";
                 }
                 /*通道4备用MQTT连接参数*/
-                reg = new Regex(@"通道4备用MQTT连接参数=(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d),(\d),([^\r\n]*),(\d),(\d),([^\r\n]*),(\d)");
+                reg = new Regex(@"通道4备用MQTT连接参数=([^\r\n]*)()()()\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),([^\r\n]*),([^\r\n]*),(\d),(\d),(\d*),(\d),(\d),([^\r\n]*),(\d),(\d),([^\r\n]*),(\d)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
-                    pFunction.RMqttip4 = match.Groups[1].Value + "." + match.Groups[2].Value + "." + match.Groups[3].Value + "." + match.Groups[4].Value;
+                    pFunction.RMqttip4 = match.Groups[1].Value;
                     pFunction.RMqttPort4 = match.Groups[5].Value;
                     pFunction.checkBox10 = (match.Groups[6].Value == "1") ? true : false;
                     pFunction.RMqttAccount4 = match.Groups[7].Value;
@@ -1143,7 +1142,7 @@ namespace TALVEBEX
                     regStr += "\r\n 通道4MQTT遗嘱参数读取失败";
                 }
                 /*通道4阿里云直连参数*/
-                reg = new Regex(@"通道4阿里云直连参数=(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*),(\d*)");
+                reg = new Regex(@"通道4阿里云直连参数=(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n([^\r\n]*)()()(),(\d*)");
                 match = reg.Match(regThing);
                 if (match.Success)
                 {
@@ -1153,7 +1152,7 @@ namespace TALVEBEX
                     pFunction.ALYDeviceName4 = match.Groups[4].Value;
                     pFunction.RegionID4 = match.Groups[5].Value;
                     pFunction.ALYServerMode4 = Convert.ToInt32(match.Groups[6].Value);
-                    pFunction.MqttIP4_1 = match.Groups[7].Value + "." + match.Groups[8].Value + "." + match.Groups[9].Value + "." + match.Groups[10].Value;
+                    pFunction.MqttIP4_1 = match.Groups[7].Value;
                     pFunction.MqttPort4_1 = match.Groups[11].Value;
                 }
                 else

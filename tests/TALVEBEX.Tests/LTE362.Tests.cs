@@ -229,6 +229,9 @@ namespace TALVEBEX.Tests
             LTE362 form = Ui.Open<LTE362>();
             Get<TextBox>(form, "targetip1").Text = "dtu.example.com";
             Get<TextBox>(form, "ReserveIP2").Text = "backup.example.com";
+            Get<TextBox>(form, "MqttIP1").Text = "broker.emqx.io";
+            Get<TextBox>(form, "RMqttip1").Text = "broker2.example.com";
+            Get<TextBox>(form, "MqttIP1_1").Text = "iot.example.com";
             string text = (string)Ui.Call(form, "ConvertControlToString");
             Get<TextBox>(form, "targetip1").Text = "";
             Get<TextBox>(form, "ReserveIP2").Text = "";
@@ -236,6 +239,9 @@ namespace TALVEBEX.Tests
             Ui.Pump(200);
             Assert.Equal("dtu.example.com", Get<TextBox>(form, "targetip1").Text);
             Assert.Equal("backup.example.com", Get<TextBox>(form, "ReserveIP2").Text);
+            Assert.DoesNotContain("通道1MQTT连接参数导入失败", Shown(form));
+            Assert.DoesNotContain("通道1备用MQTT连接参数导入失败", Shown(form));
+            Assert.DoesNotContain("通道1阿里云直连参数导入失败", Shown(form));
         }
 
         /// <summary>Export writes port 2's stop bits before its parity; import must read them back in that order.</summary>
