@@ -830,9 +830,10 @@ namespace TALVEBEX
             }
             catch (Exception ex)
             {
-                // Any parse or conversion exception lands here. It is only printed. strError may
-                // still be empty, so the status label can still say the read completed.
+                // Any parse or conversion exception lands here. It is printed and recorded in
+                // strError, so the finally block reports the read as failed.
                 Printf("\r\n" + ex.Message.ToString() + "\r\n");
+                strError = string.Concat(strError, "\r\n", "【参数解析 失败】", "\r\n");
             }
             finally
             {

@@ -895,6 +895,7 @@ namespace TALVEBEX
             catch (Exception e)
             {
                 Printf("\r\n" + e.Message.ToString() + "\r\n");
+                strError += "\r\n【参数解析 失败】\r\n";
             }
             finally
             {

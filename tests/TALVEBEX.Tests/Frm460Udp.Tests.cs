@@ -222,6 +222,27 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>A packet time written past Int32 makes the read stop at its conversion: reported as failed, not completed.</summary>
+        [Theory]
+        [InlineData("Frm460Udp", "UDP460")]
+        [InlineData("Frm751Udp", "UDP751")]
+        public void ReadAllStoppedByAPacketTimePastInt32Fails(string name, string model)
+        {
+            using (StandIn dev = StandIn.Start(model, null, Address))
+            {
+                Form form = OpenAndFind(name);
+                Enter(form);
+                Run(form, "ReadAllInformation_Click");
+                Ui.Get<ComboBox>(form, "comboBoxUartPacket").SelectedIndex = 1;
+                Ui.Get<TextBox>(form, "uartPacketTime").Text = "3000000000";
+                Run(form, "SetInformation_Click");
+                Assert.Contains("3000000000", dev.Get("UARTTIME"));
+                Run(form, "ReadAllInformation_Click");
+                Assert.Contains("读取参数有误", Ui.Get<Label>(form, "Log2").Text);
+                Back(form);
+            }
+        }
+
         /// <summary>An empty polling time fails the write, reported as such, and the program runs on.</summary>
         [Fact]
         public void WriteWithAnEmptyPollingTimeFails460()
