@@ -22,10 +22,10 @@ namespace TALVEBEX
         {
             try
             {
-                // Every space is stripped before matching, and all patterns below are written with
-                // no spaces around commas or quotes. As a side effect, quoted values such as
-                // topics, passwords or will messages also lose any spaces they contain.
-                strComRecv = strComRecv.Replace(" ", "");
+                // Every space outside double quotes is stripped before matching, and all patterns
+                // below are written with no spaces around commas or quotes. Quoted values such as
+                // topics, passwords or will messages keep the spaces they contain.
+                strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
 
                 #region//是否开启 SSL
                 // One line carries the SSL flag of all four channels in order. For example,

@@ -47,11 +47,11 @@ namespace TALVEBEX
                 }
                 else
                 {
-                    // All spaces are removed from the response before parsing, so the patterns up
-                    // to ALYREGIONID are written with no blanks after the colon or the commas.
-                    // Spaces inside quoted values are removed too: a topic read back as "my topic"
-                    // is stored as "mytopic".
-                    strComRecv = strComRecv.Replace(" ", "");
+                    // All spaces outside double quotes are removed from the response before
+                    // parsing, so the patterns up to ALYREGIONID are written with no blanks after
+                    // the colon or the commas. Spaces inside quoted values are kept: a topic read
+                    // back as "my topic" is stored with its space.
+                    strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
 
                     //MQTTSSL
                     regex = new Regex(@"\+MQTTSSL:(\d),(\d),(\d),(\d)\r");

@@ -103,7 +103,8 @@ namespace TALVEBEX.Tests
             }
         }
 
-        /// <summary>Writing channel 1 as MQTT with its backup server on sends each channel's own backup switch.</summary>
+        /// <summary>Writing channel 1 as MQTT with its backup server on sends each channel's own backup switch;
+        /// a topic with a space is written and read back whole.</summary>
         [Fact]
         public void MqttWriteSendsEachChannelsBackupSwitch()
         {
@@ -114,8 +115,12 @@ namespace TALVEBEX.Tests
                 Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
                 ((ComboBox)Field(form, "chanControl", "workmode1")).SelectedIndex = 2;
                 ((ComboBox)Field(form, "chanControl", "ReserveMode1")).SelectedIndex = 1;
+                Field(form, "chanControl", "pubtxt1").Text = "my topic";
                 Run(form, "Save_Config_Click");
                 Assert.Equal("1,0,0,0", dev.Get("SECSERVER"));
+                Assert.Equal("1,\"my topic\",0,0,1,1", dev.Get("MQTTPUB"));
+                Run(form, "Read_All_Click");
+                Assert.Equal("my topic", Field(form, "chanControl", "pubtxt1").Text);
             }
         }
 
