@@ -17,15 +17,15 @@ namespace TALVEBEX
         /// <param name="strComRecv"></param>
         void ReadReserveMQTTParmeter_363E(string strComRecv)
         {
-            // Spaces are stripped before matching, so no value read here can keep an embedded
-            // space. A conversion error is caught below, so fields set before the failure keep
-            // their new values.
+            // Spaces outside double quotes are stripped before matching, so a quoted client ID,
+            // account or password keeps its spaces. A conversion error is caught below, so fields
+            // set before the failure keep their new values.
             try
             {
                 Regex r;
                 Match m;
 
-                String ti = strComRecv.Replace(" ", "");
+                String ti = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
 
                 // The trailing digit after the port picks the channel, so "+IP2PORT:"host",1883,2"
                 // fills chanParmArry[1] only. The same reply can hold all four channels.
@@ -562,7 +562,9 @@ namespace TALVEBEX
         {
             try
             {
-                strComRecv = strComRecv.Replace(" ", "");
+                // Spaces outside double quotes are stripped; a quoted key, unit or custom value
+                // keeps its spaces.
+                strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
                 Regex r;
                 Match m;
 

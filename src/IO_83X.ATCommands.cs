@@ -17,10 +17,11 @@ namespace TALVEBEX
         /// </summary>
         private void Read_AT_DTUALL_Parmeter()
         {
-            // Spaces are removed first so that every pattern below can be written without the
-            // space that may follow a colon or comma in the reply. Later reads that expect "+TAG:
-            // " therefore depend on the buffer being refilled by a new command first.
-            strComRecv = strComRecv.Replace(" ", "");
+            // Spaces outside double quotes are removed first so that every pattern below can be
+            // written without the space that may follow a colon or comma in the reply; a quoted
+            // value keeps its spaces. Later reads that expect "+TAG: " therefore depend on the
+            // buffer being refilled by a new command first.
+            strComRecv = System.Text.RegularExpressions.Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
             int i;
             System.Text.RegularExpressions.Match match;
             //工作模式

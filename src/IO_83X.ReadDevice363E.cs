@@ -93,9 +93,9 @@ namespace TALVEBEX
         /// <param name="strComRecv">接收到的指令</param>
         private void Read_AT_DTUALL_Parmeter_363E(string strComRecv)
         {
-            // Spaces are removed once here for all of the patterns below. This also strips spaces
-            // from the quoted addresses, heartbeat text and account strings.
-            strComRecv = strComRecv.Replace(" ", "");
+            // Spaces outside double quotes are removed once here for all of the patterns below.
+            // Quoted addresses, heartbeat text, registration text and account strings keep theirs.
+            strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
             //读取工作模式 
             regex = new Regex("\\+DTUMODE:(\\d),(\\d),(\\d),(\\d)\\r");
             match = regex.Match(strComRecv);

@@ -62,16 +62,26 @@ namespace TALVEBEX.Tests
                 Ui.Get<TextBox>(form, "textBox_comsend").Text = "AT+HTTPHEAD=1,Content-Type: text/html";
                 Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitUntil(() => dev.Get("HTTPHEAD") == "1,23,Content-Type: text/html", 3000));
+                // quoted values with spaces (backup client ID, cloud account, data point key) keep them
+                string[] spaced = { "AT+CLIENT2ID=\"my backup\",1", "AT+DTUCLOUD=0,\"my user\",\"cloudpwd1\",1", "AT+JSONCFG=1,0,\"my key\",0,0" };
+                foreach (string cmd in spaced)
+                {
+                    Ui.Get<TextBox>(form, "textBox_comsend").Text = cmd;
+                    Ui.Call(form, "button_send_Click", null, EventArgs.Empty);
+                    Assert.True(Ui.WaitUntil(() => dev.Log.Contains(cmd), 3000), cmd);
+                }
                 Run(form, "Read_All_Click");
                 Assert.Equal(new[] { "19200", "8", "Even", "1" }, port2.Select(c => Field(form, "pUControl", c).Text).ToArray());
                 Ui.Call(form, "labelchannel1_Click", null, EventArgs.Empty);
                 Assert.Equal("8001", Field(form, "chanControl", "targetport1").Text);
                 // MQTT and HTTP lines of the same answer are parsed too
                 Assert.Equal("client1", Field(form, "chanControl", "ClientID1").Text);
+                Assert.Equal("my backup", Field(form, "chanControl", "RMqttClientId1").Text);
+                Assert.Equal("my user", Field(form, "chanControl", "DtuCloudaccount1").Text);
                 Assert.Equal("http://127.0.0.1/dtu1", Field(form, "chanControl", "HTTPURL1").Text);
                 Assert.Equal("Content-Type: text/html", Field(form, "chanControl", "HTTPHeadInformation1").Text);
                 Ui.Call(form, "labeldatapoint_Click", null, EventArgs.Empty);
-                Assert.Equal("Key1", Field(form, "dataPoint1", "TxtKeyStr").Text);
+                Assert.Equal("my key", Field(form, "dataPoint1", "TxtKeyStr").Text);
                 Assert.Equal("201", Field(form, "dataPoint1", "TxtRAddr").Text);
                 Ui.Call(form, "Ex_2_Click", null, EventArgs.Empty);
                 Assert.Equal("17", Field(form, "ModbusControl", "slaveAddr").Text);
