@@ -213,10 +213,9 @@ namespace TALVEBEX
             {
                 Regex r;
                 Match m;
-                // Every space is stripped from the whole file before matching. Values that contain
-                // spaces (commands, topics, URLs, passwords) come back without them, and the
-                // patterns below never need to allow for spaces around '=' or ','.
-                string Str1 = Str.Replace(" ", "");
+                // The text is matched as exported, with no padding around '=' or ',', so spaces
+                // inside values (commands, topics, URLs, passwords) are kept.
+                string Str1 = Str;
                 string Str2 = "";
 
                 // Each (\d) takes exactly one digit, so only combo indexes 0 to 9 can be imported.

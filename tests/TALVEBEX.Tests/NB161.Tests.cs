@@ -141,14 +141,14 @@ namespace TALVEBEX.Tests
         {
             NB161 form = Ui.Open<NB161>();
             Ui.Get<TextBox>(form, "HTTPURL1").Text = "http://127.0.0.1/export";
-            Ui.Get<TextBox>(form, "Subtxt2").Text = "sub/exported";
+            Ui.Get<TextBox>(form, "Subtxt2").Text = "sub/ex ported";
             string text = (string)Ui.Call(form, "ConvertControlToString");
             Ui.Get<TextBox>(form, "HTTPURL1").Text = "";
             Ui.Get<TextBox>(form, "Subtxt2").Text = "";
             Ui.Call(form, "ConvertStringToControl", text);
             Ui.Pump(300);
             Assert.Equal("http://127.0.0.1/export", Ui.Get<TextBox>(form, "HTTPURL1").Text);
-            Assert.Equal("sub/exported", Ui.Get<TextBox>(form, "Subtxt2").Text);
+            Assert.Equal("sub/ex ported", Ui.Get<TextBox>(form, "Subtxt2").Text);
         }
 
         [Fact]
