@@ -633,9 +633,9 @@ namespace TALVEBEX
             {
                 Regex r;        //定义正则表达式变量
                 Match m;        //用于获取得到的正则表达式后的值
-                // All spaces are removed before matching, so the patterns contain no spaces, and
-                // spaces inside values such as passwords or topics are lost.
-                string str = Str.Replace(" ", "");
+                // The text is matched as exported, with no padding around "=" or ",", so spaces
+                // inside values such as passwords or topics are kept.
+                string str = Str;
                 string retStr = "";
                 // Each section is matched independently. A missing section only adds a line to the
                 // report and leaves the existing values unchanged. Convert.ToInt32 on a captured

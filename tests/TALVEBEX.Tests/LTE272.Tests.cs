@@ -169,7 +169,7 @@ namespace TALVEBEX.Tests
             LTE272 form = Ui.Open<LTE272>();
             ChannelParameterClass1_272 c = Ui.Get<ChannelParameterClass1_272[]>(form, "chanParmArry")[1];
             c.MqttIP1 = "127.0.0.5"; c.Mqttheart1 = "120"; c.CloseSubtopic1 = 1; c.Keepdialog1 = true; c.cleardialog1 = true;
-            c.registformat1 = true; c.Subtxt3 = "sub/three";
+            c.registformat1 = true; c.Subtxt3 = "sub/th ree";
             Field(form, "pUControl", "RadiatePower").Text = "17";
             string text = (string)Ui.Call(form, "ConvertControlToString");
             ChannelParameterClass1_272 fresh = new ChannelParameterClass1_272();
@@ -182,7 +182,7 @@ namespace TALVEBEX.Tests
             Assert.True(fresh.Keepdialog1);
             Assert.True(fresh.cleardialog1);
             Assert.True(fresh.registformat1);
-            Assert.Equal("sub/three", fresh.Subtxt3);
+            Assert.Equal("sub/th ree", fresh.Subtxt3);
             Assert.Equal("17", Ui.Get<PublicFunctionClass1_272>(form, "pFunction").RadiatePower);
             Assert.DoesNotContain("失败", Shown(form));
         }
