@@ -308,13 +308,13 @@ namespace TALVEBEX
 
 
 
-                r = new Regex(@"目标服务器参数=(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");
+                r = new Regex(@"目标服务器参数=(\d),(\d*)\r\n([^\r\n]*)\.*(\d*)\.*(\d*)\.*(\d*)");
                 m = r.Match(Str1);
                 if (m.Success)
                 {
                     pFunction.dtulinkmode1 = Convert.ToInt32(m.Groups[1].Value);
                     pFunction.targetport1 = m.Groups[2].Value;
-                    pFunction.targetip1 = m.Groups[3].Value + "." + m.Groups[4].Value + "." + m.Groups[5].Value + "." + m.Groups[6].Value;
+                    pFunction.targetip1 = m.Groups[3].Value;
                 }
                 else
                 {
@@ -336,14 +336,14 @@ namespace TALVEBEX
 
 
 
-                // The broker address is on the first line and is rebuilt the same way as the
+                // The broker address, a number or a host name, is the whole first line, like the
                 // target address. The second line holds port, clean-session flag, user, password
                 // and client id, in that order, as written at 509.
-                r = new Regex(@"MQTT连接参数=(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*)");
+                r = new Regex(@"MQTT连接参数=([^\r\n]*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*)");
                 m = r.Match(Str1);
                 if (m.Success)
                 {
-                    pFunction.MqttIP1 = m.Groups[1].Value + "." + m.Groups[2].Value + "." + m.Groups[3].Value + "." + m.Groups[4].Value; ;
+                    pFunction.MqttIP1 = m.Groups[1].Value; ;
                     pFunction.MqttPort1 = m.Groups[5].Value;
                     pFunction.cleardialog1 = m.Groups[6].Value == "1" ? true : false;
                     pFunction.mqttuserid1 = m.Groups[7].Value;

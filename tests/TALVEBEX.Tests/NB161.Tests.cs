@@ -142,13 +142,20 @@ namespace TALVEBEX.Tests
             NB161 form = Ui.Open<NB161>();
             Ui.Get<TextBox>(form, "HTTPURL1").Text = "http://127.0.0.1/export";
             Ui.Get<TextBox>(form, "Subtxt2").Text = "sub/ex ported";
+            Ui.Get<TextBox>(form, "targetip1").Text = "dtu.example.com";
+            Ui.Get<TextBox>(form, "MqttIP1").Text = "broker.example.com";
             string text = (string)Ui.Call(form, "ConvertControlToString");
             Ui.Get<TextBox>(form, "HTTPURL1").Text = "";
             Ui.Get<TextBox>(form, "Subtxt2").Text = "";
+            Ui.Get<TextBox>(form, "targetip1").Text = "";
+            Ui.Get<TextBox>(form, "MqttIP1").Text = "";
             Ui.Call(form, "ConvertStringToControl", text);
             Ui.Pump(300);
             Assert.Equal("http://127.0.0.1/export", Ui.Get<TextBox>(form, "HTTPURL1").Text);
             Assert.Equal("sub/ex ported", Ui.Get<TextBox>(form, "Subtxt2").Text);
+            Assert.Equal("dtu.example.com", Ui.Get<TextBox>(form, "targetip1").Text);
+            Assert.Equal("broker.example.com", Ui.Get<TextBox>(form, "MqttIP1").Text);
+            Assert.DoesNotContain("失败", Shown(form));
         }
 
         [Fact]
