@@ -745,13 +745,13 @@ namespace TALVEBEX
                     {
                         retStr += "\r\n 通道" + (i + 1).ToString() + " 工作模式读取失败";
                     }
-                    r = new Regex(@"目标服务器参数=" + (i + 1).ToString() + @",(\d),(\d*)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)");   //创建匹配规则
+                    r = new Regex(@"目标服务器参数=" + (i + 1).ToString() + @",(\d),(\d*)\r\n([^\r\n]*)\.*(\d*)\.*(\d*)\.*(\d*)");   //创建匹配规则
                     m = r.Match(str);                                                      //在str上根据r匹配
                     if (m.Success)
                     {
                         chanParmArry[i].dtulinkmode1 = Convert.ToInt32(m.Groups[1].Value);
                         chanParmArry[i].targetport1 = m.Groups[2].Value;
-                        chanParmArry[i].targetip1 = m.Groups[3].Value + "." + m.Groups[4].Value + "." + m.Groups[5].Value + "." + m.Groups[6].Value;
+                        chanParmArry[i].targetip1 = m.Groups[3].Value;
                     }
                     else
                     {
@@ -768,11 +768,11 @@ namespace TALVEBEX
                     {
                         retStr += "\r\n 通道" + (i + 1).ToString() + "云参数读取失败";
                     }
-                    r = new Regex(@"MQTT连接参数=" + (i + 1).ToString() + @",(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d*),(\d)");   //创建匹配规则
+                    r = new Regex(@"MQTT连接参数=" + (i + 1).ToString() + @",([^\r\n]*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d),(\d*),(\d)");   //创建匹配规则
                     m = r.Match(str);                                                      //在str上根据r匹配
                     if (m.Success)
                     {
-                        chanParmArry[i].MqttIP1 = m.Groups[1].Value + "." + m.Groups[2].Value + "." + m.Groups[3].Value + "." + m.Groups[4].Value;
+                        chanParmArry[i].MqttIP1 = m.Groups[1].Value;
                         chanParmArry[i].MqttPort1 = m.Groups[5].Value;
                         chanParmArry[i].cleardialog1 = m.Groups[6].Value == "1" ? true : false;
                         chanParmArry[i].mqttuserid1 = m.Groups[7].Value;
@@ -835,9 +835,9 @@ namespace TALVEBEX
                     {
                         retStr += "\r\n 通道" + (i + 1).ToString() + "MQTT遗嘱参数读取失败";
                     }
-                    // Twelve groups are spread over three lines: the settings, the dotted IP, and
+                    // Twelve groups are spread over three lines: the settings, the address, and
                     // then the port and the close-subtopic flag.
-                    r = new Regex(@"阿里云直连参数=" + (i + 1).ToString() + @",(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d)");   //创建匹配规则
+                    r = new Regex(@"阿里云直连参数=" + (i + 1).ToString() + @",(\d),([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n([^\r\n]*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d)");   //创建匹配规则
                     m = r.Match(str);                                                      //在str上根据r匹配
                     if (m.Success)
                     {
@@ -847,7 +847,7 @@ namespace TALVEBEX
                         chanParmArry[i].ALYDeviceName1 = m.Groups[4].Value;
                         chanParmArry[i].RegionID1 = m.Groups[5].Value;
                         chanParmArry[i].ALYServerMode1 = Convert.ToInt32(m.Groups[6].Value);
-                        chanParmArry[i].MqttIP1_1 = m.Groups[7].Value + "." + m.Groups[8].Value + "." + m.Groups[9].Value + "." + m.Groups[10].Value;
+                        chanParmArry[i].MqttIP1_1 = m.Groups[7].Value;
                         chanParmArry[i].MqttPort1_1 = m.Groups[11].Value;
                         chanParmArry[i].ALYCloseSubtopic = Convert.ToInt32(m.Groups[12].Value);
                     }
@@ -904,7 +904,7 @@ namespace TALVEBEX
                     {
                         retStr += "\r\n 通道" + (i + 1).ToString() + "数据转换读取失败";
                     }
-                    r = new Regex(@"ONENET直连参数=" + (i + 1).ToString() + @",([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n(\d*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d)");   //创建匹配规则
+                    r = new Regex(@"ONENET直连参数=" + (i + 1).ToString() + @",([^\r\n]*),([^\r\n]*),([^\r\n]*),(\d)\r\n([^\r\n]*)\.*(\d*)\.*(\d*)\.*(\d*)\r\n(\d*),(\d)");   //创建匹配规则
                     m = r.Match(str);                                                      //在str上根据r匹配
                     if (m.Success)
                     {
@@ -912,7 +912,7 @@ namespace TALVEBEX
                         chanParmArry[i].ONENETClientId1 = m.Groups[2].Value;
                         chanParmArry[i].ONENETUsername1 = m.Groups[3].Value;
                         chanParmArry[i].ONENETServerMode1 = Convert.ToInt32(m.Groups[4].Value);
-                        chanParmArry[i].ONENETMqttIP1_1 = m.Groups[5].Value + "." + m.Groups[6].Value + "." + m.Groups[7].Value + "." + m.Groups[8].Value;
+                        chanParmArry[i].ONENETMqttIP1_1 = m.Groups[5].Value;
                         chanParmArry[i].ONENETMqttPort1_1 = m.Groups[9].Value;
                         chanParmArry[i].OnenetCloseSubtopic = Convert.ToInt32(m.Groups[10].Value);
                     }

@@ -168,7 +168,7 @@ namespace TALVEBEX.Tests
         {
             LTE272 form = Ui.Open<LTE272>();
             ChannelParameterClass1_272 c = Ui.Get<ChannelParameterClass1_272[]>(form, "chanParmArry")[1];
-            c.MqttIP1 = "127.0.0.5"; c.Mqttheart1 = "120"; c.CloseSubtopic1 = 1; c.Keepdialog1 = true; c.cleardialog1 = true;
+            c.MqttIP1 = "broker.example.com"; c.targetip1 = "dtu.example.com"; c.Mqttheart1 = "120"; c.CloseSubtopic1 = 1; c.Keepdialog1 = true; c.cleardialog1 = true;
             c.registformat1 = true; c.Subtxt3 = "sub/th ree";
             Field(form, "pUControl", "RadiatePower").Text = "17";
             string text = (string)Ui.Call(form, "ConvertControlToString");
@@ -176,7 +176,8 @@ namespace TALVEBEX.Tests
             Ui.Get<ChannelParameterClass1_272[]>(form, "chanParmArry")[1] = fresh;
             Ui.Get<PublicFunctionClass1_272>(form, "pFunction").RadiatePower = "";
             Ui.Call(form, "ConvertStringToControl", text);
-            Assert.Equal("127.0.0.5", fresh.MqttIP1);
+            Assert.Equal("broker.example.com", fresh.MqttIP1);
+            Assert.Equal("dtu.example.com", fresh.targetip1);
             Assert.Equal("120", fresh.Mqttheart1);
             Assert.Equal(1, fresh.CloseSubtopic1);
             Assert.True(fresh.Keepdialog1);
