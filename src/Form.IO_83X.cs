@@ -25,7 +25,7 @@ namespace TALVEBEX
                 Regex r;
                 Match m;
 
-                String ti = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+                String ti = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
 
                 // The trailing digit after the port picks the channel, so "+IP2PORT:"host",1883,2"
                 // fills chanParmArry[1] only. The same reply can hold all four channels.
@@ -564,7 +564,7 @@ namespace TALVEBEX
             {
                 // Spaces outside double quotes are stripped; a quoted key, unit or custom value
                 // keeps its spaces.
-                strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+                strComRecv = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
                 Regex r;
                 Match m;
 

@@ -21,7 +21,7 @@ namespace TALVEBEX
             // written without the space that may follow a colon or comma in the reply; a quoted
             // value keeps its spaces. Later reads that expect "+TAG: " therefore depend on the
             // buffer being refilled by a new command first.
-            strComRecv = System.Text.RegularExpressions.Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+            strComRecv = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
             int i;
             System.Text.RegularExpressions.Match match;
             //工作模式

@@ -95,7 +95,7 @@ namespace TALVEBEX
         {
             // Spaces outside double quotes are removed once here for all of the patterns below.
             // Quoted addresses, heartbeat text, registration text and account strings keep theirs.
-            strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+            strComRecv = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
             //读取工作模式 
             regex = new Regex("\\+DTUMODE:(\\d),(\\d),(\\d),(\\d)\\r");
             match = regex.Match(strComRecv);

@@ -25,7 +25,7 @@ namespace TALVEBEX
                 // Every space outside double quotes is stripped before matching, and all patterns
                 // below are written with no spaces around commas or quotes. Quoted values such as
                 // topics, passwords or will messages keep the spaces they contain.
-                strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+                strComRecv = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
 
                 #region//是否开启 SSL
                 // One line carries the SSL flag of all four channels in order. For example,

@@ -84,7 +84,7 @@ namespace TALVEBEX
          }
          {
 
-             string tempStr = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+             string tempStr = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
              reg = new Regex("\\+CLIENT2ID:\\\"(.*)\\\",1");
              ma = reg.Match(tempStr);
              {
@@ -97,7 +97,7 @@ namespace TALVEBEX
          }
          {
 
-             string tempStr = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+             string tempStr = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
              reg = new Regex("\\+CLIENT2ID:\\\"(.*)\\\",2");
              ma = reg.Match(tempStr);
              {
@@ -109,7 +109,7 @@ namespace TALVEBEX
              }
          }
          {
-             string tempStr = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+             string tempStr = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
              reg = new Regex("\\+CLIENT2ID:\\\"(.*)\\\",3");
              ma = reg.Match(tempStr);
              {
@@ -121,7 +121,7 @@ namespace TALVEBEX
              }
          }
          {
-             string tempStr = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+             string tempStr = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
              reg = new Regex("\\+CLIENT2ID:\\\"(.*)\\\",4");
              ma = reg.Match(tempStr);
              {
@@ -133,7 +133,7 @@ namespace TALVEBEX
              }
          }
          {
-             string tempStr = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+             string tempStr = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
              // The account and the password are two quoted fields, followed by the channel number.
              reg = new Regex("\\+USER2PWD:\\\"(.*)\\\",\\\"(.*)\\\",1");
              ma = reg.Match(tempStr);
@@ -147,7 +147,7 @@ namespace TALVEBEX
              }
          }
          {
-             string tempStr = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+             string tempStr = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
              reg = new Regex("\\+USER2PWD:\\\"(.*)\\\",\\\"(.*)\\\",2");
              ma = reg.Match(tempStr);
              {
@@ -160,7 +160,7 @@ namespace TALVEBEX
              }
          }
          {
-             string tempStr = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+             string tempStr = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
              reg = new Regex("\\+USER2PWD:\\\"(.*)\\\",\\\"(.*)\\\",3");
              ma = reg.Match(tempStr);
              {
@@ -173,7 +173,7 @@ namespace TALVEBEX
              }
          }
          {
-             string tempStr = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+             string tempStr = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
              reg = new Regex("\\+USER2PWD:\\\"(.*)\\\",\\\"(.*)\\\",4");
              ma = reg.Match(tempStr);
              {

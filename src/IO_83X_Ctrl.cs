@@ -51,7 +51,7 @@ namespace TALVEBEX
                     // parsing, so the patterns up to ALYREGIONID are written with no blanks after
                     // the colon or the commas. Spaces inside quoted values are kept: a topic read
                     // back as "my topic" is stored with its space.
-                    strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+                    strComRecv = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
 
                     //MQTTSSL
                     regex = new Regex(@"\+MQTTSSL:(\d),(\d),(\d),(\d)\r");

@@ -44,7 +44,7 @@ namespace TALVEBEX
                     return;
                 }
                 // 去掉返回的空格字符 (spaces inside double quotes, such as a path's, are kept)
-                strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+                strComRecv = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
                 Regex r;
                 Match m;
                 // The "." between octets is an unescaped regex dot, so it matches any character,

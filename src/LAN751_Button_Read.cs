@@ -72,7 +72,7 @@ namespace TALVEBEX
                     // Every space outside double quotes is removed from the reply from here on, so
                     // all later patterns are written without spaces; a quoted head, path, topic or
                     // poll string keeps its spaces.
-                    strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+                    strComRecv = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
                     r = new Regex(@"\+STATIC/DHCP:(\d)\r\nIP:(\d+).(\d+).(\d+).(\d+)\r\nGW:(\d+).(\d+).(\d+).(\d+)\r\nSUB:(\d+).(\d+).(\d+).(\d+)\r\nDNS:(\d+).(\d+).(\d+).(\d+)\r\n");
                     m = r.Match(strComRecv);
                     if (m.Groups.Count == 18)

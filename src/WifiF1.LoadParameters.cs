@@ -72,7 +72,7 @@ namespace TALVEBEX
             // Spaces outside double quotes are removed once from the whole reply, so every tag and
             // field below is matched without spaces; a quoted SSID, password or topic keeps its
             // spaces.
-            strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", q => q.Value == " " ? "" : q.Value);
+            strComRecv = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv);
 
             try
             {

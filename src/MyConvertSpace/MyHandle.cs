@@ -75,6 +75,15 @@ namespace MyConvertSpace
             return Str;
         }
         #endregion
+
+        /// <summary>
+        /// Removes the spaces of a device reply that lie outside double quotes, so that the
+        /// "+TAG: a, b" padding goes while a quoted value such as "my topic" keeps its spaces.
+        /// </summary>
+        public static string RemoveSpacesOutsideQuotes(string Str)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(Str, "\"[^\"]*\"| ", m => m.Value == " " ? "" : m.Value);
+        }
     }
 
 }

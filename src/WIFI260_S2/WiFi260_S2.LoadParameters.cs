@@ -22,7 +22,7 @@ namespace TALVEBEX.WIFI260_S2 {
 
             // Spaces outside double quotes are removed before parsing; a quoted SSID, password,
             // path, topic or payload keeps its spaces.
-            strComRecv = Regex.Replace(strComRecv, "\"[^\"]*\"| ", m => m.Value == " " ? "" : m.Value); //去除数据中的空格
+            strComRecv = MyConvertSpace.MyHandle.RemoveSpacesOutsideQuotes(strComRecv); //去除数据中的空格
 
 
             try{
